@@ -1,0 +1,616 @@
+using System;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal partial class Module1
+{
+    private static int storedValue;
+
+    internal static void BtnRfTestStart_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        // Function value 17 takes its own execution path; every other value runs the ordinary RF
+        // test.
+        if (17 == testMode.RfTestFunction)
+        {
+            ExecuteSpecialRfTest(testMode);
+        }
+        else
+        {
+            ExecuteRfTest(testMode);
+        }
+        testMode.Form.BtnRfTestStop.Focus();
+    }
+
+    /// <summary>
+    /// Same steps as the Start click handler, for callers that have no event arguments.
+    /// </summary>
+    internal static void StartRfTest(TestMode testMode)
+    {
+        if (17 == testMode.RfTestFunction)
+        {
+            ExecuteSpecialRfTest(testMode);
+        }
+        else
+        {
+            ExecuteRfTest(testMode);
+        }
+        testMode.Form.BtnRfTestStop.Focus();
+    }
+
+    internal static void BtnRfTestStop_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        StopRfTest(testMode);
+    }
+
+    internal static void BtnRfTestApply_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        ApplyRfTest(testMode);
+    }
+
+    internal static void BtnModelRead_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        ReadModel(testMode);
+    }
+
+    internal static void BtnModelWrite_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        WriteModel(testMode);
+    }
+
+    internal static void BtnMmTestStart_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        StartMmTest(testMode);
+    }
+
+    internal static void BtnMmTestStop_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        StopMmTest(testMode);
+    }
+
+    internal static void BtnMemTestRead_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        ReadMemTest(testMode);
+    }
+
+    /// <summary>
+    /// Index pairs a label with its input for 0-11, then the RF test value controls and buttons up
+    /// to 26. Any other index returns null, so callers must check.
+    /// </summary>
+    internal static Control GetControl(TestMode testMode, int index)
+    {
+        FormTestMode form = testMode.Form;
+        Control control;
+        switch (index)
+        {
+            case 0:
+            {
+                control = form.LblModeDectMode;
+                break;
+            }
+            case 1:
+            {
+                control = form.CbModeDectMode;
+                break;
+            }
+            case 2:
+            {
+                control = form.LblSlotChNum;
+                break;
+            }
+            case 3:
+            {
+                control = form.CbSlotChNum;
+                break;
+            }
+            case 4:
+            {
+                control = form.LblSlotOutputControl;
+                break;
+            }
+            case 5:
+            {
+                control = form.CbSlotOutputControl;
+                break;
+            }
+            case 6:
+            {
+                control = form.LblSlotAnntena;
+                break;
+            }
+            case 7:
+            {
+                control = form.CbSlotAnntena;
+                break;
+            }
+            case 8:
+            {
+                control = form.LblSlotTransmitData;
+                break;
+            }
+            case 9:
+            {
+                control = form.CbSlotTransmitData;
+                break;
+            }
+            case 10:
+            {
+                control = form.LblSlotSlotLen;
+                break;
+            }
+            case 11:
+            {
+                control = form.CbSlotSlotLen;
+                break;
+            }
+            case 12:
+            {
+                control = form.LblRfTestCurrentValue;
+                break;
+            }
+            case 13:
+            {
+                control = form.LblRfTestCurrentValueDisp;
+                break;
+            }
+            case 14:
+            {
+                control = form.LblRfTestTuningValue;
+                break;
+            }
+            case 15:
+            {
+                control = form.NudRfTestTuningValueDisp;
+                break;
+            }
+            case 16:
+            {
+                control = form.LblRfTestTuningValueDisp;
+                break;
+            }
+            case 17:
+            {
+                control = form.BtnRfTestStart;
+                break;
+            }
+            case 18:
+            {
+                control = form.BtnRfTestStop;
+                break;
+            }
+            case 19:
+            {
+                control = form.BtnRfTestApply;
+                break;
+            }
+            case 20:
+            {
+                control = form.BtnModelRead;
+                break;
+            }
+            case 21:
+            {
+                control = form.BtnModelWrite;
+                break;
+            }
+            case 22:
+            {
+                control = form.BtnMmTestStart;
+                break;
+            }
+            case 23:
+            {
+                control = form.BtnMmTestStop;
+                break;
+            }
+            case 24:
+            {
+                control = form.BtnMemTestRead;
+                break;
+            }
+            case 25:
+            {
+                control = form.BtnMemTestWrite;
+                break;
+            }
+            case 26:
+            {
+                control = form.BtnInitResetExecute;
+                break;
+            }
+            default:
+            {
+                control = null;
+                break;
+            }
+        }
+        return control;
+    }
+
+    internal static void DisableControls(TestMode testMode)
+    {
+        // Greys the system-menu Close item so the title-bar close cannot end the dialog while
+        // BtnClose is disabled.
+        NativeMethods.EnableMenuItem(NativeMethods.GetSystemMenu(testMode.WindowHandle, false), NativeMethods.SC_CLOSE, NativeMethods.MF_GRAYED);
+        FormTestMode form = testMode.Form;
+        form.BtnModelRead.Enabled = false;
+        form.BtnModelWrite.Enabled = false;
+        form.BtnRfTestStart.Enabled = false;
+        form.BtnRfTestStop.Enabled = false;
+        form.BtnRfTestApply.Enabled = false;
+        form.BtnMmTestStart.Enabled = false;
+        form.BtnMmTestStop.Enabled = false;
+        form.BtnMemTestRead.Enabled = false;
+        form.BtnMemTestWrite.Enabled = false;
+        form.BtnInitResetExecute.Enabled = false;
+        form.BtnClose.Enabled = false;
+        form.CbModeDectMode.Enabled = false;
+        form.CbSlotChNum.Enabled = false;
+        form.CbSlotSlotLen.Enabled = false;
+        form.CbSlotOutputControl.Enabled = false;
+        form.CbSlotAnntena.Enabled = false;
+        form.CbSlotTransmitData.Enabled = false;
+        form.CbRfTestFunction.Enabled = false;
+        form.CbMmTestFunction.Enabled = false;
+        form.CbMemTestDevice.Enabled = false;
+        form.CbInitResetFunction.Enabled = false;
+        form.TxtRfpiDisp.Enabled = false;
+        form.TxtIpeiDisp.Enabled = false;
+        form.NudMemTestAddress.Enabled = false;
+        form.NudMemTestData.Enabled = false;
+        // Refresh repaints at once, so the greyed look shows even if the UI thread stays busy
+        // right after this call.
+        form.CbModeDectMode.Refresh();
+        form.CbSlotChNum.Refresh();
+        form.CbSlotSlotLen.Refresh();
+        form.CbSlotOutputControl.Refresh();
+        form.CbSlotAnntena.Refresh();
+        form.CbSlotTransmitData.Refresh();
+        form.CbRfTestFunction.Refresh();
+        form.CbMmTestFunction.Refresh();
+        form.CbMemTestDevice.Refresh();
+        form.CbInitResetFunction.Refresh();
+        form.TxtRfpiDisp.Refresh();
+        form.TxtIpeiDisp.Refresh();
+        form.NudMemTestAddress.Refresh();
+        form.NudMemTestData.Refresh();
+    }
+
+    internal static void InitializeSettings(TestMode testMode)
+    {
+        // Model type 0 starts with mode 1 and channel 1; every other model starts with mode 3 and
+        // channel 4.
+        if (0 == testMode.ModelType)
+        {
+            testMode.DectMode = 1;
+            testMode.SlotChNum = 1;
+        }
+        else
+        {
+            testMode.DectMode = 3;
+            testMode.SlotChNum = 4;
+        }
+        testMode.SlotLen = 0;
+        testMode.SlotOutputControl = 2;
+        testMode.SlotAntenna = 0;
+        testMode.SlotTransmitData = 0;
+        testMode.SlotOption = 0;
+        testMode.RfTestFunction = 0;
+        testMode.RfTestCurrentValue = 0;
+        testMode.RfTestTuningValue = 0;
+        testMode.RfTestStatus = 0;
+        testMode.MmTestFunction = 2;
+        testMode.MmTestStatus = 0;
+        testMode.MemTestAddress = 0;
+        testMode.MemTestData = 0;
+        testMode.MemTestDevice = 1;
+        // Only device type 18 defaults the init/reset function to 2.
+        if (18 != testMode.DeviceType)
+        {
+            testMode.InitResetFunction = 1;
+        }
+        else
+        {
+            testMode.InitResetFunction = 2;
+        }
+    }
+
+    internal static void InitializeControls(TestMode testMode)
+    {
+        // Mode is set up before the channel list, since a mode change rebuilds the channel items.
+        InitForm(testMode);
+        InitButtons(testMode);
+        InitDectMode(testMode);
+        InitSlotChNum(testMode);
+        InitSlotLen(testMode);
+        InitSlotOutputControl(testMode);
+        InitSlotAntenna(testMode);
+        InitSlotTransmitData(testMode);
+        InitRfTestFunction(testMode);
+        InitMmTestFunction(testMode);
+        InitMemTestDevice(testMode);
+        InitInitResetFunction(testMode);
+        InitRfpi(testMode);
+        InitIpei(testMode);
+        InitRfTestTuningValue(testMode);
+        InitMemTestAddress(testMode);
+        InitMemTestData(testMode);
+    }
+
+    internal static void SelectComboValues(TestMode testMode)
+    {
+        FormTestMode form = testMode.Form;
+        SelectComboItem(testMode, form.CbModeDectMode, testMode.DectMode);
+        SelectComboItem(testMode, form.CbSlotChNum, testMode.SlotChNum);
+        SelectComboItem(testMode, form.CbSlotSlotLen, testMode.SlotLen);
+        SelectComboItem(testMode, form.CbSlotOutputControl, testMode.SlotOutputControl);
+        SelectComboItem(testMode, form.CbSlotAnntena, testMode.SlotAntenna);
+        SelectComboItem(testMode, form.CbSlotTransmitData, testMode.SlotTransmitData);
+        SelectComboItem(testMode, form.CbRfTestFunction, testMode.RfTestFunction);
+        SelectComboItem(testMode, form.CbMmTestFunction, testMode.MmTestFunction);
+        SelectComboItem(testMode, form.CbMemTestDevice, testMode.MemTestDevice);
+        SelectComboItem(testMode, form.CbInitResetFunction, testMode.InitResetFunction);
+    }
+
+    /// <summary>
+    /// First item whose value equals the argument wins; with no match the selection is left
+    /// unchanged. Changing SelectedIndex raises SelectedValueChanged, so the change handlers run,
+    /// store the value again and may rerun the RF test.
+    /// </summary>
+    internal static void SelectComboItem(TestMode testMode, ComboBox comboBox, byte value)
+    {
+        int count = comboBox.Items.Count;
+        ulong expected = value;
+        for (int index = 0; index < count; index++)
+        {
+            if (((CbDataValue)comboBox.Items[index]).GetValue == expected)
+            {
+                comboBox.SelectedIndex = index;
+                break;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Needs a selection: SelectedIndex -1 throws ArgumentOutOfRangeException. The value is cut to
+    /// its low byte, e.g. 0x1FF gives 0xFF.
+    /// </summary>
+    internal static byte GetComboValue(TestMode testMode, ComboBox comboBox)
+    {
+        return (byte)((CbDataValue)comboBox.Items[comboBox.SelectedIndex]).GetValue;
+    }
+
+    /// <summary>
+    ///  [変更] モード設定コンボの変更処理
+    /// </summary>
+    internal static void CbModeDectMode_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.DectMode = GetComboValue(testMode, testMode.Form.CbModeDectMode);
+        // The channel list is rebuilt after DectMode is stored, so it follows the new mode.
+        UpdateSlotChNumItems(testMode);
+        // With RfTestStatus 1 the test is run again so the device receives the new setting.
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    internal static void InitSlotChNum(TestMode testMode)
+    {
+        // The handler is attached before the list is filled, so a selection made while filling
+        // also reaches SlotChNum.
+        testMode.Form.CbSlotChNum.SelectedValueChanged += (sender, e) => CbSlotChNum_SelectedValueChanged(testMode, sender, e);
+        UpdateSlotChNumItems(testMode);
+    }
+
+    internal static void CbSlotChNum_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.SlotChNum = GetComboValue(testMode, testMode.Form.CbSlotChNum);
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    internal static void CbSlotSlotLen_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.SlotLen = GetComboValue(testMode, testMode.Form.CbSlotSlotLen);
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    /// <summary>
+    /// [変更] 出力制御コンボボックスの変更処理
+    /// </summary>
+    internal static void CbSlotOutputControl_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.SlotOutputControl = GetComboValue(testMode, testMode.Form.CbSlotOutputControl);
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    /// <summary>
+    ///  [変更] アンテナ制御コンボボックスの変更処理
+    /// </summary>
+    internal static void CbSlotAnntena_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.SlotAntenna = GetComboValue(testMode, testMode.Form.CbSlotAnntena);
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    /// <summary>
+    ///  [変更] データ制御コンボボックスの変更処理
+    /// </summary>
+    internal static void CbSlotTransmitData_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.SlotTransmitData = GetComboValue(testMode, testMode.Form.CbSlotTransmitData);
+        if (1 == testMode.RfTestStatus)
+        {
+            ExecuteRfTest(testMode);
+        }
+    }
+
+    /// <summary>
+    ///  [変更] RF送信テスト変更処理
+    /// </summary>
+    internal static void ChangeRfTestFunction(TestMode testMode)
+    {
+        testMode.RfTestFunction = GetComboValue(testMode, testMode.Form.CbRfTestFunction);
+        // Control states are reset first, then the combos are set back to the stored values, and
+        // only then are the groups updated for the new function.
+        SetControlState(testMode, 0);
+        SelectComboValues(testMode);
+        UpdateModeGroup(testMode);
+        UpdateSlotGroup(testMode);
+        UpdateRfTestGroup(testMode);
+        UpdateMmTestGroup(testMode);
+        UpdateModelGroup(testMode);
+        UpdateMemTestGroup(testMode);
+        UpdateMemTestAddress(testMode);
+        UpdateMemTestData(testMode);
+    }
+
+    /// <summary>
+    ///  [変更] RF送信テストの機能の変更処理
+    /// </summary>
+    internal static void CbRfTestFunction_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        ChangeRfTestFunction(testMode);
+    }
+
+    internal static void CbMmTestFunction_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.MmTestFunction = GetComboValue(testMode, testMode.Form.CbMmTestFunction);
+    }
+
+    /// <summary>
+    ///  [変更] メモリテストのデバイスの変更処理
+    /// </summary>
+    internal static void CbMemTestDevice_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.MemTestDevice = GetComboValue(testMode, testMode.Form.CbMemTestDevice);
+    }
+
+    /// <summary>
+    ///  [変更] 初期化／リセットテスト機能の変更処理
+    /// </summary>
+    internal static void CbInitResetFunction_SelectedValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        testMode.InitResetFunction = GetComboValue(testMode, testMode.Form.CbInitResetFunction);
+    }
+
+    internal static void InitRfpi(TestMode testMode)
+    {
+        // RFPI is applied when the box loses focus, not on each keystroke.
+        testMode.Form.TxtRfpiDisp.LostFocus += (sender, e) => TxtRfpiDisp_LostFocus(testMode, sender, e);
+    }
+
+    /// <summary>
+    ///  [変更] RFPIのテキスト入力処理
+    /// </summary>
+    internal static void TxtRfpiDisp_LostFocus(TestMode testMode, object sender, EventArgs e)
+    {
+        ApplyRfpi(testMode);
+    }
+
+    internal static void InitIpei(TestMode testMode)
+    {
+        // IPEI is applied when the box loses focus, not on each keystroke.
+        testMode.Form.TxtIpeiDisp.LostFocus += (sender, e) => TxtIpeiDisp_LostFocus(testMode, sender, e);
+    }
+
+    /// <summary>
+    ///  [変更] IPEIのテキスト入力処理
+    /// </summary>
+    internal static void TxtIpeiDisp_LostFocus(TestMode testMode, object sender, EventArgs e)
+    {
+        ApplyIpei(testMode);
+    }
+
+    /// <summary>
+    ///  [変更] RF送信テストモードのTX周波数チューニング値の変更処理
+    /// </summary>
+    internal static void NudRfTestTuningValueDisp_ValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        // The tuning value goes to the device only while RfTestStatus is 1; otherwise the change
+        // stays on the control.
+        if (1 == testMode.RfTestStatus)
+        {
+            ApplyTuningValue(testMode);
+        }
+    }
+
+    /// <summary>
+    ///  [変更] メモリテストテキストボックス（アドレス）の入力処理
+    /// </summary>
+    internal static void NudMemTestAddress_ValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        decimal value = testMode.Form.NudMemTestAddress.Value;
+        // decimal.ToInt64 drops any fraction toward zero before the value is narrowed to int.
+        testMode.MemTestAddress = (int)decimal.ToInt64(value);
+        UpdateMemTestAddress(testMode);
+    }
+
+    /// <summary>
+    /// [変更] メモリテストテキストボックス（データ）の入力処理
+    /// </summary>
+    internal static void NudMemTestData_ValueChanged(TestMode testMode, object sender, EventArgs e)
+    {
+        decimal value = testMode.Form.NudMemTestData.Value;
+        // decimal.ToInt16 throws OverflowException outside -32768..32767; the unchecked cast then
+        // keeps the low 8 bits, e.g. 200 becomes -56 and 255 becomes -1.
+        testMode.MemTestData = unchecked((sbyte)decimal.ToInt16(value));
+        UpdateMemTestData(testMode);
+    }
+
+    internal static FormTestMode GetForm(TestModeDialog dialog)
+    {
+        return dialog.Form;
+    }
+
+    /// <summary>
+    /// The dialog argument is not used; the application comes from GetTestApplication.
+    /// </summary>
+    internal static TestApplication GetApplication(TestModeDialog dialog)
+    {
+        return GetTestApplication();
+    }
+
+    /// <summary>
+    /// Cuts the path after its last '\\', '/' or ':' so only the folder part remains, e.g.
+    /// "C:\dir\a.txt" becomes "C:\dir\". With no separator the string becomes empty; an empty
+    /// string is left as is.
+    /// </summary>
+    internal static unsafe void RemoveFileName(char* path)
+    {
+        char* end = path;
+        while (*path != '\0')
+        {
+            // A byte that IsLeadByte reports as a lead byte is never taken as a separator, and
+            // NextChar does the stepping, so parts of double-byte characters are not mistaken for
+            // separators.
+            if (IsLeadByte((byte)*path) == 0 && (*path == '\\' || *path == '/' || *path == ':'))
+            {
+                end = path + 1;
+            }
+            path = NextChar(path);
+        }
+        // When the last separator is the final character, end already equals the terminator and
+        // nothing is written.
+        if (end != path)
+        {
+            *end = '\0';
+        }
+    }
+
+    internal static void SetStoredValue(int value)
+    {
+        storedValue = value;
+    }
+}

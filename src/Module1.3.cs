@@ -1,0 +1,929 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Security;
+using WD_ZS10_FORM;
+using System.Drawing;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    [SecuritySafeCritical]
+    internal static unsafe FormFirmUpdateMenu crb(go* self)
+    {
+        // The first four bytes of self hold a GCHandle address; the cast assumes that handle's
+        // target is a FormFirmUpdateMenu.
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (FormFirmUpdateMenu)gCHandle.Target;
+    }
+
+    internal static unsafe void a(gs* self)
+    {
+        // The resource at +24 is released only while the flag at +28 is set, and both are cleared
+        // afterwards, so a second call does not release it again.
+        if (*(int*)((byte*)self + 28) != 0)
+        {
+            *(int*)((byte*)self + 28) = 0;
+            b(*(int*)((byte*)self + 24));
+            *(int*)((byte*)self + 24) = 0;
+        }
+        a(*(int*)((byte*)self + 20));
+    }
+
+    internal static unsafe void f(e0* self)
+    {
+        d((ae*)self);
+    }
+
+    internal static unsafe ushort c(e0* self)
+    {
+        return *(ushort*)((byte*)self + 26);
+    }
+
+    internal static unsafe x* dn()
+    {
+        return i();
+    }
+
+    internal static unsafe void a(g2* self, ab* other)
+    {
+    }
+
+    internal static unsafe ac* a(g2* self)
+    {
+        return dm();
+    }
+
+    internal static unsafe g3* b(g2* self, int id)
+    {
+        g3* result = null;
+        // The id is rebased by 169 and mapped to a fixed offset inside self. The offsets are not
+        // in id order (ids 178 and 179 fall between 169 and 170), and any id outside 169..179
+        // returns null.
+        switch (id - 169)
+        {
+        case 0:
+            result = (g3*)((byte*)self + 165);
+            break;
+        case 1:
+            result = (g3*)((byte*)self + 173);
+            break;
+        case 2:
+            result = (g3*)((byte*)self + 197);
+            break;
+        case 3:
+            result = (g3*)((byte*)self + 205);
+            break;
+        case 4:
+            result = (g3*)((byte*)self + 213);
+            break;
+        case 5:
+            result = (g3*)((byte*)self + 221);
+            break;
+        case 6:
+            result = (g3*)((byte*)self + 229);
+            break;
+        case 7:
+            result = (g3*)((byte*)self + 237);
+            break;
+        case 8:
+            result = (g3*)((byte*)self + 245);
+            break;
+        case 9:
+            result = (g3*)((byte*)self + 181);
+            break;
+        case 10:
+            result = (g3*)((byte*)self + 189);
+            break;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Maps each bit number to one bit of the flag byte at +153. The order is not sequential, and
+    /// any bit number outside 0..6 returns 0.
+    /// </summary>
+    internal static unsafe int a(g2* self, int bit)
+    {
+        int result = 0;
+        switch (bit)
+        {
+        case 0:
+            result = (*((byte*)self + 153) >> 2) & 1;
+            break;
+        case 1:
+            result = (*((byte*)self + 153) >> 3) & 1;
+            break;
+        case 2:
+            result = (*((byte*)self + 153) >> 1) & 1;
+            break;
+        case 3:
+            result = (*((byte*)self + 153) >> 4) & 1;
+            break;
+        case 4:
+            result = *((byte*)self + 153) & 1;
+            break;
+        case 5:
+            result = (*((byte*)self + 153) >> 5) & 1;
+            break;
+        case 6:
+            result = (*((byte*)self + 153) >> 6) & 1;
+            break;
+        }
+        return result;
+    }
+
+    internal static unsafe void crd(g2* self)
+    {
+        b(*(int*)((byte*)self + 32), 16u, 0u, 0);
+    }
+
+    internal static unsafe int a(ck* self, int arg1, int arg2, int arg3, int arg4, ck* other, int arg6, int arg7, uint arg8)
+    {
+        // When other is null, null is passed on in place of its handle.
+        hb* otherHandle = other != null ? (hb*)*(int*)((byte*)other + 4) : null;
+        return a(*(int*)((byte*)self + 4), arg1, arg2, arg3, arg4, otherHandle, arg6, arg7, arg8);
+    }
+
+    internal static unsafe x* dl()
+    {
+        return i();
+    }
+
+    internal static unsafe void a(ho* self)
+    {
+        coh((y*)self);
+    }
+
+    internal static unsafe void a(hm* self, ab* other)
+    {
+    }
+
+    internal static unsafe void crf(hm* self)
+    {
+        int num = crj((hp*)((byte*)self + 264)).CbLanguage.Items.Count;
+        for (int i = 0; i < num; i++)
+        {
+            if (((CbDataValue)crj((hp*)((byte*)self + 264)).CbLanguage.Items[i]).GetValue == (uint)(*(int*)((byte*)self + 268)))
+            {
+                crj((hp*)((byte*)self + 264)).CbLanguage.SelectedIndex = i;
+                break;
+            }
+        }
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void b(hp* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        // Frees the handle and zeroes the slot, so the same handle is not freed twice through this
+        // field.
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe hr* b(hr* self)
+    {
+        // Allocates an empty handle and stores its address in the first four bytes of self; a
+        // later call sets the target, and the matching free must run exactly once, after which the
+        // slot is zeroed.
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void a(hr* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe hr* a(hr* self, hm.a target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe hm.a crg(hr* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (hm.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe hm.a crh(hr* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (hm.a)gCHandle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe hp* a(hp* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe hp* a(hp* self, FormLanguage target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe FormLanguage crj(hp* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (FormLanguage)gCHandle.Target;
+    }
+
+    internal static unsafe x* di()
+    {
+        return i();
+    }
+
+    internal static unsafe void a(hw* self)
+    {
+        coh((y*)self);
+    }
+
+    internal static unsafe void a(hu* self, ab* other)
+    {
+    }
+
+    internal static unsafe void j(hu* self)
+    {
+        i(self);
+        h(self);
+        hx* logForm = (hx*)((byte*)self + 264);
+        crp(logForm).LvLogList.Columns.Clear();
+        crp(logForm).LvLogList.Columns.Add("", 30, HorizontalAlignment.Center);
+        // The text column takes the list width minus the 30-pixel first column, twice cuo(45) and
+        // cuo(2), so the two columns together fit inside the list.
+        int num = crp(logForm).LvLogList.Width - (cuo(45) * 2) - crp(logForm).LvLogList.Columns[0].Width - cuo(2);
+        crp(logForm).LvLogList.Columns.Add("", num, HorizontalAlignment.Left);
+    }
+
+    internal static unsafe void f(hu* self)
+    {
+        crp((hx*)((byte*)self + 264)).BtnLogSave.Enabled = false;
+    }
+
+    internal static unsafe void f(hu* self, object sender, EventArgs args)
+    {
+        e(self);
+    }
+
+    internal static unsafe void e(hu* self, object sender, EventArgs args)
+    {
+        d(self);
+    }
+
+    internal static unsafe void d(hu* self, object sender, EventArgs args)
+    {
+        c(self);
+    }
+
+    internal static unsafe void c(hu* self, object sender, EventArgs args)
+    {
+        crk(self);
+    }
+
+    internal static unsafe void b(hu* self, object sender, EventArgs args)
+    {
+        crl(self);
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void b(hx* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe hz* b(hz* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void a(hz* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe hz* a(hz* self, hu.a target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe hu.a crm(hz* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (hu.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe hu.a crn(hz* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (hu.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe hx* a(hx* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe hx* a(hx* self, FormLogDisplay target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe FormLogDisplay crp(hx* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (FormLogDisplay)gCHandle.Target;
+    }
+
+    internal static unsafe x* df()
+    {
+        return i();
+    }
+
+    internal static unsafe void a(h3* self)
+    {
+        coh((y*)self);
+    }
+
+    internal static unsafe void a(h1* self, ab* other)
+    {
+    }
+
+    internal static unsafe void b(h1* self, object sender, EventArgs args)
+    {
+        crq(self);
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void b(h4* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe h6* b(h6* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void a(h6* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe h6* a(h6* self, h1.a target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe h1.a crs(h6* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (h1.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe h1.a crt(h6* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (h1.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe h4* a(h4* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe h4* a(h4* self, FormModelInfo target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe FormModelInfo crv(h4* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (FormModelInfo)gCHandle.Target;
+    }
+
+    internal static unsafe char* b(c2* self, int id)
+    {
+        return b(id);
+    }
+
+    internal static unsafe x* dc()
+    {
+        return i();
+    }
+
+    internal static unsafe void a(aw* self)
+    {
+        coh((y*)self);
+    }
+
+    internal static unsafe void a(t* self, ab* other)
+    {
+    }
+
+    internal static unsafe ac* a(t* self)
+    {
+        return db();
+    }
+
+    internal static unsafe void b(t* self, byte value)
+    {
+        *((byte*)self + 275) = value;
+    }
+
+    internal static unsafe int a(t* self, ad* message)
+    {
+        bool flag = false;
+        // Handles only messages whose code field equals 256; every other message, and any key that
+        // is not handled below, falls through to the base handler.
+        if (256 == *(int*)((byte*)message + 4))
+        {
+            // The key value is rebased by 9, so each case number is the key code minus 9.
+            switch (*(int*)((byte*)message + 8) - 9)
+            {
+            case 0:
+                // The sign of c(16) sets the tab direction: a value of zero or more moves focus
+                // forward, a negative value moves it back.
+                if (0 <= c(16))
+                {
+                    flag = true;
+                }
+                ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                return 1;
+            case 1:
+                return a((cg*)self, message);
+            case 4:
+                // The default button action is routed to whichever of the four buttons has focus;
+                // with none focused, focus moves on just as for case 0.
+                if (csc((@as*)((byte*)self + 264)).BtnListReload.Focused)
+                {
+                    d(self);
+                }
+                else if (csc((@as*)((byte*)self + 264)).BtnFileOpen.Focused)
+                {
+                    e(self);
+                }
+                else if (csc((@as*)((byte*)self + 264)).BtnOtapWrite.Focused)
+                {
+                    c(self);
+                }
+                else if (csc((@as*)((byte*)self + 264)).BtnClose.Focused)
+                {
+                    a(*(int*)((byte*)self + 32), 16u, 0u, 0);
+                }
+                else
+                {
+                    if (0 <= c(16))
+                    {
+                        flag = true;
+                    }
+                    ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                }
+                return 1;
+            case 26:
+                {
+                    // Cases 26 and 27 jump to the last and first cell of the grid only while the
+                    // grid holds focus. Case 26 indexes RowCount - 1, so it assumes the grid has
+                    // at least one row.
+                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl == csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    {
+                        csc((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = csc((@as*)((byte*)self + 264)).DgvTerminalList.Rows[csc((@as*)((byte*)self + 264)).DgvTerminalList.RowCount - 1].Cells[csc((@as*)((byte*)self + 264)).DgvTerminalList.ColumnCount - 1];
+                        return 1;
+                    }
+                    break;
+                }
+            case 27:
+                {
+                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl == csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    {
+                        csc((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = csc((@as*)((byte*)self + 264)).DgvTerminalList.Rows[0].Cells[0];
+                        return 1;
+                    }
+                    break;
+                }
+            case 29:
+                {
+                    // Cases 29 and 31 move focus back or forward between controls, except inside
+                    // the grid, where the key is passed on so it can move between cells.
+                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl != csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    {
+                        ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, false, true, true, true);
+                        return 1;
+                    }
+                    break;
+                }
+            case 31:
+                {
+                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl != csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    {
+                        ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, true, true, true, true);
+                        return 1;
+                    }
+                    break;
+                }
+            case 2:
+            case 3:
+            case 5:
+            case 6:
+            case 7:
+            case 8:
+            case 9:
+            case 10:
+            case 11:
+            case 12:
+            case 13:
+            case 14:
+            case 15:
+            case 16:
+            case 17:
+            case 18:
+            case 19:
+            case 20:
+            case 21:
+            case 22:
+            case 23:
+            case 24:
+            case 25:
+            case 28:
+            case 30:
+                break;
+            }
+        }
+        return a((cg*)self, message);
+    }
+
+    internal static unsafe void m(t* self)
+    {
+        // Resets all 12 terminal entries (29 bytes apart, starting at +447): the status byte is
+        // set to -15 and both the selected flag (+468) and the selectable flag (+472) are cleared.
+        for (ushort num = 0; num < 12; ++num)
+        {
+            byte* entry = (byte*)self + num * 29;
+            *(sbyte*)(entry + 447) = -15;
+            *(int*)(entry + 468) = 0;
+            *(int*)(entry + 472) = 0;
+        }
+    }
+
+    internal static unsafe void a(t* self, uint value)
+    {
+    }
+
+    internal static unsafe void i(t* self, object sender, EventArgs args)
+    {
+        bool flag = true;
+        @as* form = (@as*)((byte*)self + 264);
+        // The same filter runs in both branches; only the value written to column 4 differs,
+        // following the state of the "write all" box.
+        if (flag == csc(form).ChkWriteAll.Checked)
+        {
+            for (ushort num = 0; num < 12; num++)
+            {
+                byte* entry = (byte*)self + num * 29;
+                // Only entries whose status byte is 0 and whose +472 flag is 1 are ticked or
+                // unticked, so rows in any other state keep their checkbox as it is.
+                if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
+                {
+                    csc(form).DgvTerminalList.Rows[num].Cells[4].Value = true;
+                }
+            }
+        }
+        else
+        {
+            for (ushort num = 0; num < 12; num++)
+            {
+                byte* entry = (byte*)self + num * 29;
+                if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
+                {
+                    csc(form).DgvTerminalList.Rows[num].Cells[4].Value = false;
+                }
+            }
+        }
+    }
+
+    internal static unsafe void h(t* self, object sender, EventArgs args)
+    {
+        e(self);
+    }
+
+    internal static unsafe void g(t* self, object sender, EventArgs args)
+    {
+        d(self);
+    }
+
+    internal static unsafe void d(t* self)
+    {
+        @as* form = (@as*)((byte*)self + 264);
+        csc(form).BtnListReload.Enabled = false;
+        // The count is cleared before reloading because the rows are rebuilt; unticking "write
+        // all" first keeps a stale check from carrying into the new list.
+        csc(form).ChkWriteAll.Checked = false;
+        *(short*)((byte*)self + 297) = 0;
+        // When the reload call returns 1, the +979 flag is cleared and the reload button is
+        // enabled again; otherwise the button stays disabled. The write button is re-evaluated in
+        // either case.
+        if (1 == a(self, 0))
+        {
+            *(int*)((byte*)self + 979) = 0;
+            csc(form).BtnListReload.Enabled = true;
+        }
+        crw(self);
+    }
+
+    internal static unsafe void f(t* self, object sender, EventArgs args)
+    {
+        c(self);
+    }
+
+    internal static unsafe void crw(t* self)
+    {
+        int num = 1;
+        @as* form = (@as*)((byte*)self + 264);
+        if (0 == csc(form).LblFileName.Text.Length)
+        {
+            num = 0;
+        }
+        if (0 == *(ushort*)((byte*)self + 297))
+        {
+            num = 0;
+        }
+        bool enabled;
+        // Writing is enabled only when a file name is shown, at least one terminal is selected,
+        // and the flag at +979 is not 1.
+        if (1 != *(int*)((byte*)self + 979) && num == 1)
+        {
+            enabled = true;
+        }
+        else
+        {
+            enabled = false;
+        }
+        csc(form).BtnOtapWrite.Enabled = enabled;
+    }
+
+    internal static unsafe void e(t* self, object sender, EventArgs args)
+    {
+        a(*(int*)((byte*)self + 32), 16u, 0u, 0);
+    }
+
+    internal static unsafe void d(t* self, object sender, EventArgs args)
+    {
+    }
+
+    internal static unsafe void c(t* self, object sender, EventArgs args)
+    {
+        @as* form = (@as*)((byte*)self + 264);
+        Point currentCellAddress = csc(form).DgvTerminalList.CurrentCellAddress;
+        // Checkbox edits in column 4 stay pending until committed, so committing here while the
+        // cell is dirty makes the value-changed handler run at once rather than when the cell
+        // loses focus.
+        if (4 == currentCellAddress.X && csc(form).DgvTerminalList.IsCurrentCellDirty)
+        {
+            csc(form).DgvTerminalList.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+    }
+
+    internal static unsafe void a(t* self, object sender, DataGridViewCellEventArgs args)
+    {
+        bool flag = true;
+        if (4 == args.ColumnIndex)
+        {
+            @as* form = (@as*)((byte*)self + 264);
+            // A tick in column 4 marks the row's entry as selected (slot +468 = 1) and increments
+            // the 16-bit selected count at +297; clearing it reverts both. The count is kept in
+            // step with the flags only as long as each tick and untick reaches this handler once.
+            if (flag == (bool)csc(form).DgvTerminalList[args.ColumnIndex, args.RowIndex].Value)
+            {
+                *(int*)((byte*)self + args.RowIndex * 29 + 468) = 1;
+                *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) + 1);
+            }
+            else
+            {
+                *(int*)((byte*)self + args.RowIndex * 29 + 468) = 0;
+                *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) - 1);
+            }
+            crw(self);
+        }
+    }
+
+    internal static unsafe void b(t* self, object sender, EventArgs args)
+    {
+        Color highlight = SystemColors.Highlight;
+        @as* form = (@as*)((byte*)self + 264);
+        csc(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = highlight;
+        Color highlightText = SystemColors.HighlightText;
+        csc(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = highlightText;
+        csc(form).DgvTerminalList.Refresh();
+    }
+
+    internal static unsafe void a(t* self, object sender, EventArgs args)
+    {
+        Color window = SystemColors.Window;
+        @as* form = (@as*)((byte*)self + 264);
+        csc(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = window;
+        Color controlText = SystemColors.ControlText;
+        csc(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = controlText;
+        csc(form).DgvTerminalList.Refresh();
+    }
+
+    internal static unsafe ushort cry(t* self)
+    {
+        return *(ushort*)((byte*)self + 297);
+    }
+
+    internal static unsafe byte a(t* self, byte position)
+    {
+        byte selected = 0;
+        byte index = 0;
+        ushort num = *(ushort*)((byte*)self + 297);
+        if (0u < (uint)num)
+        {
+            do
+            {
+                // Walks the 12 entries in order and returns the slot index of the position-th
+                // selected one (zero-based). Example: with slots 1, 4 and 7 selected, position 2
+                // returns 7. If position is not below the selected count, the loop ends once all
+                // selected entries are passed and returns the index one past the last selected
+                // slot.
+                if (1 == *(int*)((byte*)self + index * 29 + 468))
+                {
+                    if (selected == position)
+                    {
+                        break;
+                    }
+                    selected += 1;
+                }
+                index += 1;
+            }
+            while ((uint)selected < (uint)num);
+        }
+        return index;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void b(@as* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe am* b(am* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void a(am* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Free();
+        *(int*)self = 0;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe am* a(am* self, t.a target)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        gCHandle.Target = target;
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe t.a crz(am* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (t.a)gCHandle.Target;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe t.a csa(am* self)
+    {
+        IntPtr intPtr = new IntPtr(*(int*)self);
+        GCHandle gCHandle = (GCHandle)intPtr;
+        return (t.a)gCHandle.Target;
+    }
+
+    internal static unsafe FormOtapSuota crx(av* self)
+    {
+        return csc((@as*)((byte*)self + 264));
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe @as* a(@as* self)
+    {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)self = (int)intPtr.ToPointer();
+        return self;
+    }
+}

@@ -1,0 +1,1423 @@
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal unsafe partial class Module1
+{
+    internal static byte bw(c5* block, byte channel)
+    {
+        // The stride is 3 bytes per channel; bt reads the next byte of the same entry, at offset
+        // 68.
+        return *(byte*)((ulong)block + (ulong)(channel * 3 + 67));
+    }
+
+    internal static void l(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 3 + 67));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bv(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static byte bt(c5* block, byte channel)
+    {
+        return *(byte*)((ulong)block + (ulong)(channel * 3 + 68));
+    }
+
+    internal static void k(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 3 + 68));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bs(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int br(c5* block, byte channel)
+    {
+        int state;
+        // The mode byte for each channel sits at 56 + 5n. Only value 4 gives 5 here; every other
+        // value gives 0.
+        if (4UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int bq(c5* block, byte channel)
+    {
+        int state;
+        // The same test appears in bn, bk, bh, bf, bc and a9; only mode 3 gives 5.
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int bp(c5* block, byte channel)
+    {
+        // The field sits at (channel + 12) * 6, that is 72 + 6n. It shares the 6-byte stride of
+        // the fields at 73 through 77. Any value other than 1 reads as off.
+        return 1 == (ulong)(*(byte*)((ulong)block + (ulong)((channel + 12) * 6))) ? 1 : 0;
+    }
+
+    internal static void g(c5* block, byte channel, int enabled)
+    {
+        c5* field;
+        // Any enabled value other than exactly 1 is stored as 0, so the byte only ever holds 0 or
+        // 1.
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        field = (c5*)((ulong)block + (ulong)((channel + 12) * 6));
+        if (*(byte*)field != flag)
+        {
+            *(byte*)field = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bo(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int bn(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int bm(c5* block, byte channel)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 6 + 73))) ? 1 : 0;
+    }
+
+    internal static void f(c5* block, byte channel, int enabled)
+    {
+        c5* field;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        field = (c5*)((ulong)block + (ulong)(channel * 6 + 73));
+        if (*(byte*)field != flag)
+        {
+            *(byte*)field = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bl(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int bk(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int bj(c5* block, byte channel)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 6 + 74))) ? 1 : 0;
+    }
+
+    internal static void e(c5* block, byte channel, int enabled)
+    {
+        c5* field;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        field = (c5*)((ulong)block + (ulong)(channel * 6 + 74));
+        if (*(byte*)field != flag)
+        {
+            *(byte*)field = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bi(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int bh(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static void b(c5* block, NudCustom nud, byte channel)
+    {
+        a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
+    }
+
+    internal static void f(c5* block, byte channel, NudCustom nud)
+    {
+        // The box shows a 1-based number and the block stores it 0-based. A box value of 0 wraps
+        // to 65535 in the ushort subtraction, and the clamp then turns it into 4, not 0.
+        ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+        // Only the upper bound needs checking, because the unsigned value cannot go below 0.
+        if (4U < (ulong)number)
+        {
+            number = 4;
+        }
+
+        c5* field;
+        byte stored = (byte)(number);
+        // Nothing is written while the int at offset 2599 is nonzero, and then the changed flag is
+        // not set either.
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)))
+        {
+            // The stride is 6 bytes per channel here, the same as the flags at 73 and 74 and the
+            // bytes at 76 and 77.
+            field = (c5*)((ulong)block + (ulong)(channel * 6 + 75));
+            if (*(byte*)field != stored)
+            {
+                *(byte*)field = stored;
+                *(int*)((ulong)block + 2595UL) = 1;
+            }
+        }
+    }
+
+    internal static int bg(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int bf(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static byte be(c5* block, byte channel)
+    {
+        return *(byte*)((ulong)block + (ulong)(channel * 6 + 76));
+    }
+
+    internal static void j(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 6 + 76));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int bd(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int bc(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static byte bb(c5* block, byte channel)
+    {
+        return *(byte*)((ulong)block + (ulong)(channel * 6 + 77));
+    }
+
+    internal static void i(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 6 + 77));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int ba(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int a9(c5* block, byte channel)
+    {
+        int state;
+        if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int a8(c5* block, byte channel)
+    {
+        int state;
+        // The check uses the global byte at offset 14, not the channel, so every channel gets the
+        // same answer.
+        if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static byte a7(c5* block, byte channel)
+    {
+        return *(byte*)((ulong)block + (ulong)(channel * 2 + 84));
+    }
+
+    internal static void h(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 2 + 84));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int a6(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int a5(c5* block, byte channel)
+    {
+        int state;
+        if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static void e(c5* block, byte channel, NudCustom nud)
+    {
+        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        // The box value is scaled down by 100 and rounded half up. Example: 1250 gives 12.5 + 0.5
+        // = 13, and 20000 gives 200, which is clamped to 100.
+        ushort number = (ushort)((uint)(amount / 100d + 0.5) & 65535u);
+        if (100U < (ulong)number)
+        {
+            number = 100;
+        }
+
+        c5* field;
+        byte stored = (byte)(number);
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)))
+        {
+            // The stride is 2 bytes per channel; the byte read and written by a7/h sits at offset
+            // 84 of the same pair.
+            field = (c5*)((ulong)block + (ulong)(channel * 2 + 85));
+            if (*(byte*)field != stored)
+            {
+                *(byte*)field = stored;
+                *(int*)((ulong)block + 2595UL) = 1;
+            }
+        }
+    }
+
+    internal static int a4(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int a3(c5* block, byte channel)
+    {
+        int state;
+        if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static void af(c5* block, NudCustom nud)
+    {
+        // Parameters appear to match the clamp in ae: 50 and 5 agree with its upper and lower
+        // limits, and 10 with its scale factor.
+        a(block, nud, (short)50, (short)5, (short)1, (short)0, (ushort)10, 0, 1, 0, 0);
+    }
+
+    internal static void ae(c5* block, NudCustom nud)
+    {
+        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        // Tenths are stored as an integer. Example: 2.34 gives 23.4 + 0.5 = 23, and the result is
+        // then held between 5 and 50.
+        ushort number = (ushort)((uint)(amount * 10d + 0.5) & 65535u);
+        if (50U < (ulong)number)
+        {
+            number = 50;
+        }
+        else if (5U > (ulong)number)
+        {
+            number = 5;
+        }
+
+        byte stored = (byte)(number);
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)) && *(byte*)((ulong)block + 88UL) != stored)
+        {
+            *(byte*)((ulong)block + 88UL) = stored;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int e4(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int e3(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int e2(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 89UL)) ? 1 : 0;
+    }
+
+    internal static void ah(c5* block, int enabled)
+    {
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        if (*(byte*)((ulong)block + 89UL) != flag)
+        {
+            *(byte*)((ulong)block + 89UL) = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int e1(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int e0(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int ez(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int ey(c5* block)
+    {
+        return 5;
+    }
+
+    internal static byte ex(c5* block)
+    {
+        return *(byte*)((ulong)block + 90UL);
+    }
+
+    internal static void a2(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 90UL) != value)
+        {
+            *(byte*)((ulong)block + 90UL) = value;
+            // Selecting value 2 also calls g8 before the block is marked changed.
+            if (2 == value)
+            {
+                g8(block);
+            }
+
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int ew(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int ev(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int eu(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 91UL)) ? 1 : 0;
+    }
+
+    internal static void ag(c5* block, int enabled)
+    {
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        if (*(byte*)((ulong)block + 91UL) != flag)
+        {
+            *(byte*)((ulong)block + 91UL) = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int et(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int es(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int er(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int eq(c5* block)
+    {
+        return 5;
+    }
+
+    internal static void ab(c5* block, NudCustom nud)
+    {
+        a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
+    }
+
+    internal static void aa(c5* block, NudCustom nud)
+    {
+        // 1-based box value stored 0-based; a 0 in the box wraps and is clamped to 4, as in the
+        // per-channel version.
+        ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+        if (4U < (ulong)number)
+        {
+            number = 4;
+        }
+
+        byte stored = (byte)(number);
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)) && *(byte*)((ulong)block + 94UL) != stored)
+        {
+            *(byte*)((ulong)block + 94UL) = stored;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int ep(c5* block)
+    {
+        int state;
+        // The result is inverted relative to most checks here: 1 when the byte at offset 36 is not
+        // 1, otherwise 0.
+        if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int eo(c5* block)
+    {
+        return 5;
+    }
+
+    internal static byte en(c5* block)
+    {
+        return *(byte*)((ulong)block + 94UL);
+    }
+
+    internal static void a1(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 94UL) != value)
+        {
+            *(byte*)((ulong)block + 94UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int em(c5* block)
+    {
+        int state;
+        if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int el(c5* block)
+    {
+        int state;
+        if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static void z(c5* block, NudCustom nud)
+    {
+        a(block, nud, (short)100, (short)0, (short)1, (short)0, (ushort)10, 0, 0, 0, 0);
+    }
+
+    internal static void y(c5* block, NudCustom nud)
+    {
+        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        // Example: 456 / 10 = 45.6, plus 0.5 gives 46. Inputs of 1005 and above end up as 100.
+        ushort number = (ushort)((uint)(amount / 10d + 0.5) & 65535u);
+        if (100U < (ulong)number)
+        {
+            number = 100;
+        }
+
+        byte stored = (byte)(number);
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)) && *(byte*)((ulong)block + 95UL) != stored)
+        {
+            *(byte*)((ulong)block + 95UL) = stored;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int ek(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int ej(c5* block)
+    {
+        return 0;
+    }
+
+    internal static void x(c5* block, NudCustom nud)
+    {
+        a(block, nud, (short)10, (short)0, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
+    }
+
+    internal static void w(c5* block, NudCustom nud)
+    {
+        // No offset is subtracted, so the box value is stored as is, from 0 to 10. Negative input
+        // becomes a large ushort and is clamped to 10.
+        ushort number = (ushort)(decimal.ToInt16(((NumericUpDown)nud).Value));
+        if (10U < (ulong)number)
+        {
+            number = 10;
+        }
+
+        byte stored = (byte)(number);
+        if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)) && *(byte*)((ulong)block + 96UL) != stored)
+        {
+            *(byte*)((ulong)block + 96UL) = stored;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int ei(c5* block)
+    {
+        int state;
+        if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int eh(c5* block)
+    {
+        return 5;
+    }
+
+    internal static void v(c5* block, NudCustom nud)
+    {
+        a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
+    }
+
+    internal static void u(c5* block, NudCustom nud)
+    {
+        // The box is read only when the byte at offset 14 is 18; otherwise the call leaves the
+        // block untouched. The field at offset 96 is the same one w writes.
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+            if (4U < (ulong)number)
+            {
+                number = 4;
+            }
+
+            byte stored = (byte)(number);
+            if (0UL == (ulong)(*(int*)((ulong)block + 2599UL)) && *(byte*)((ulong)block + 96UL) != stored)
+            {
+                *(byte*)((ulong)block + 96UL) = stored;
+                *(int*)((ulong)block + 2595UL) = 1;
+            }
+        }
+    }
+
+    internal static int eg(c5* block)
+    {
+        int state;
+        if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int ef(c5* block)
+    {
+        int state;
+        if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            state = 0;
+        }
+        else
+        {
+            state = 5;
+        }
+
+        return state;
+    }
+
+    internal static int ee(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int ed(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int ec(c5* block)
+    {
+        return 1 == (*(byte*)((ulong)block + 97UL) & 1) ? 1 : 0;
+    }
+
+    internal static void af(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 97UL);
+        if ((bits & 1) != flag)
+        {
+            *(byte*)((ulong)block + 97UL) = (byte)((bits ^ flag) & 1 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int eb(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int ea(c5* block)
+    {
+        int state;
+        // Any nonzero byte at offset 15 counts; elsewhere that byte is compared with exactly 1.
+        if (0UL != (ulong)(*(byte*)((ulong)block + 15UL)))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int d9(c5* block)
+    {
+        return 2 == (*(byte*)((ulong)block + 97UL) & 2) ? 1 : 0;
+    }
+
+    internal static void ae(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 97UL);
+        if (((bits & 2) >> 1) != flag)
+        {
+            *(byte*)((ulong)block + 97UL) = (byte)((flag << 1 ^ bits) & 2 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int d8(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int d7(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int d6(c5* block)
+    {
+        return 4 == (*(byte*)((ulong)block + 97UL) & 4) ? 1 : 0;
+    }
+
+    internal static void ad(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 97UL);
+        if (((bits & 4) >> 2) != flag)
+        {
+            *(byte*)((ulong)block + 97UL) = (byte)((flag << 2 ^ bits) & 4 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int d5(c5* block)
+    {
+        int state;
+        if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int d4(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int d3(c5* block)
+    {
+        return 8 == (*(byte*)((ulong)block + 97UL) & 8) ? 1 : 0;
+    }
+
+    internal static void ac(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 97UL);
+        if (((bits & 8) >> 3) != flag)
+        {
+            *(byte*)((ulong)block + 97UL) = (byte)((flag << 3 ^ bits) & 8 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int d2(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int d1(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int d0(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int dz(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int dy(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
+    }
+
+    internal static void ab(c5* block, int enabled)
+    {
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        if (*(byte*)((ulong)block + 98UL) != flag)
+        {
+            *(byte*)((ulong)block + 98UL) = flag;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dx(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int dw(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int dv(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
+    }
+
+    internal static int du(c5* block)
+    {
+        return 1 == (*(byte*)((ulong)block + 99UL) & 1) ? 1 : 0;
+    }
+
+    internal static void aa(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 99UL);
+        if ((bits & 1) != flag)
+        {
+            *(byte*)((ulong)block + 99UL) = (byte)((bits ^ flag) & 1 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dt(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
+    }
+
+    internal static int ds(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int dr(c5* block)
+    {
+        return 2 == (*(byte*)((ulong)block + 99UL) & 2) ? 1 : 0;
+    }
+
+    internal static void z(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 99UL);
+        if (((bits & 2) >> 1) != flag)
+        {
+            *(byte*)((ulong)block + 99UL) = (byte)((flag << 1 ^ bits) & 2 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dq(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
+    }
+
+    internal static int dp(c5* block)
+    {
+        return 5;
+    }
+
+    internal static int @do(c5* block)
+    {
+        return 4 == (*(byte*)((ulong)block + 99UL) & 4) ? 1 : 0;
+    }
+
+    internal static void y(c5* block, int enabled)
+    {
+        byte bits;
+        byte flag = (byte)(1 == enabled ? 1 : 0);
+        bits = *(byte*)((ulong)block + 99UL);
+        if (((bits & 4) >> 2) != flag)
+        {
+            *(byte*)((ulong)block + 99UL) = (byte)((flag << 2 ^ bits) & 4 ^ bits);
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dn(c5* block)
+    {
+        return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
+    }
+
+    internal static int dm(c5* block)
+    {
+        return 5;
+    }
+
+    /// <summary>
+    /// Reading also repairs: an out-of-range mode is written back as 0 without setting the changed
+    /// flag at offset 2595. Values 0 and 1 are always kept; 2 is kept only when the byte at offset
+    /// 14 is 17, or it is 16 and the byte at offset 15 is 1.
+    /// </summary>
+    internal static byte dl(c5* block)
+    {
+        int mode = *(byte*)((ulong)block + 100UL);
+        bool valid = mode <= 1;
+        if (2 == mode)
+        {
+            byte kind = *(byte*)((ulong)block + 14UL);
+            valid = 17 == kind || 16 == kind && 1 == (ulong)(*(byte*)((ulong)block + 15UL));
+        }
+
+        if (!valid)
+        {
+            *(byte*)((ulong)block + 100UL) = 0;
+        }
+
+        // Re-read after the repair so callers see the corrected value; they can rely on it being
+        // 0, 1 or 2.
+        return *(byte*)((ulong)block + 100UL);
+    }
+
+    internal static void a0(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 100UL) != value)
+        {
+            *(byte*)((ulong)block + 100UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dk(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int dj(c5* block)
+    {
+        // When the byte at offset 14 is 18, the result is 0 without calling g9.
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            return 0;
+        }
+
+        int state;
+        if (0L != g9(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    /// <summary>
+    /// Same read-and-repair rule: anything above 1 becomes 0, silently, without marking the block
+    /// changed.
+    /// </summary>
+    internal static byte di(c5* block)
+    {
+        if ((uint)(*(byte*)((ulong)block + 101UL)) > 1U)
+        {
+            *(byte*)((ulong)block + 101UL) = 0;
+        }
+
+        return *(byte*)((ulong)block + 101UL);
+    }
+
+    internal static void az(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 101UL) != value)
+        {
+            *(byte*)((ulong)block + 101UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int dh(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int dg(c5* block)
+    {
+        byte kind = *(byte*)((ulong)block + 14UL);
+        // This passes the same kind test as the value-2 case in dl: 17, or 16 together with the
+        // byte at offset 15 being 1.
+        if (17 != kind)
+        {
+            if (16 != kind || 1 != (ulong)(*(byte*)((ulong)block + 15UL)))
+            {
+                return 0;
+            }
+        }
+
+        if (0L == g9(block))
+        {
+            return 0;
+        }
+
+        int state;
+        // Calling dl here may also rewrite an invalid mode to 0.
+        if (1UL == (ulong)dl(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    /// <summary>
+    /// Unlike its neighbours, this field falls back to 1, not 0, when it holds more than 2, so the
+    /// range kept is 0 to 2.
+    /// </summary>
+    internal static byte df(c5* block)
+    {
+        if ((uint)(*(byte*)((ulong)block + 102UL)) > 2U)
+        {
+            *(byte*)((ulong)block + 102UL) = 1;
+        }
+
+        return *(byte*)((ulong)block + 102UL);
+    }
+
+    internal static void ay(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 102UL) != value)
+        {
+            *(byte*)((ulong)block + 102UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int de(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int dd(c5* block)
+    {
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            return 0;
+        }
+
+        if (0L == g9(block))
+        {
+            return 0;
+        }
+
+        int state;
+        if (2UL == (ulong)dl(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static byte dc(c5* block)
+    {
+        if ((uint)(*(byte*)((ulong)block + 103UL)) > 1U)
+        {
+            *(byte*)((ulong)block + 103UL) = 0;
+        }
+
+        return *(byte*)((ulong)block + 103UL);
+    }
+
+    internal static void ax(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 103UL) != value)
+        {
+            *(byte*)((ulong)block + 103UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int db(c5* block)
+    {
+        int state;
+        // This tests the raw byte without the range repair that c9 applies, so a stored 2 or more
+        // still gives 1.
+        if (0UL != (ulong)(*(byte*)((ulong)block + 104UL)))
+        {
+            state = 1;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static int da(c5* block)
+    {
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            return 0;
+        }
+
+        if (0L == g9(block))
+        {
+            return 0;
+        }
+
+        int state;
+        if (2UL == (ulong)dl(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static byte c9(c5* block)
+    {
+        if ((uint)(*(byte*)((ulong)block + 104UL)) > 1U)
+        {
+            *(byte*)((ulong)block + 104UL) = 0;
+        }
+
+        return *(byte*)((ulong)block + 104UL);
+    }
+
+    internal static void aw(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 104UL) != value)
+        {
+            *(byte*)((ulong)block + 104UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int c8(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int c7(c5* block)
+    {
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            return 0;
+        }
+
+        if (0L == g9(block))
+        {
+            return 0;
+        }
+
+        int state;
+        if (0UL != (ulong)dl(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static byte c6(c5* block)
+    {
+        if ((uint)(*(byte*)((ulong)block + 105UL)) > 1U)
+        {
+            *(byte*)((ulong)block + 105UL) = 0;
+        }
+
+        return *(byte*)((ulong)block + 105UL);
+    }
+
+    internal static void av(c5* block, byte value)
+    {
+        if (*(byte*)((ulong)block + 105UL) != value)
+        {
+            *(byte*)((ulong)block + 105UL) = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int c5(c5* block)
+    {
+        return 1;
+    }
+
+    internal static int c4(c5* block)
+    {
+        if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
+        {
+            return 0;
+        }
+
+        if (0L == g9(block))
+        {
+            return 0;
+        }
+
+        int state;
+        if (0UL != (ulong)dl(block))
+        {
+            state = 5;
+        }
+        else
+        {
+            state = 0;
+        }
+
+        return state;
+    }
+
+    internal static void g(c5* block, byte channel, byte value)
+    {
+        // Entries are 7 bytes apart, so channel n's byte at 106 sits at 106 + 7n. The same layout
+        // is used by ar, f and aq.
+        c5* entry = (c5*)((ulong)block + (ulong)(channel * 7));
+        if (*(byte*)((ulong)entry + 106UL) != value)
+        {
+            *(byte*)((ulong)entry + 106UL) = value;
+            // g8 runs only when the new value is 5 and this entry's byte at offset 111 is 2.
+            if (5UL == (ulong)value && 2 == (ulong)(*(byte*)((ulong)entry + 111UL)))
+            {
+                g8(block);
+            }
+
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int at(c5* block, byte channel)
+    {
+        return 1;
+    }
+
+    internal static int @as(c5* block, byte channel)
+    {
+        return 5;
+    }
+
+    internal static byte ar(c5* block, byte channel)
+    {
+        return *(byte*)((ulong)block + (ulong)(channel * 7 + 107));
+    }
+
+    internal static void f(c5* block, byte channel, byte value)
+    {
+        c5* field = (c5*)((ulong)block + (ulong)(channel * 7 + 107));
+        if (*(byte*)field != value)
+        {
+            *(byte*)field = value;
+            *(int*)((ulong)block + 2595UL) = 1;
+        }
+    }
+
+    internal static int aq(c5* block, byte channel)
+    {
+        // Both the global byte at offset 15 and the channel's byte at 106 + 7n must be exactly 1.
+        if (1UL == (ulong)(*(byte*)((ulong)block + 15UL)) && 1UL == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 7 + 106))))
+        {
+            return 1;
+        }
+
+        return 0;
+    }
+}

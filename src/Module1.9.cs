@@ -1,0 +1,439 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal partial class Module1 {
+    internal static unsafe void kq(ja* self) {
+        int broadRecvTop, broadTop, extRadioTop, ctrlPointTop, groupTop, pttTop, funcTop;
+        int keyTop = cue((jh*)((nint)self + 264)).LblFuncBtn1Short_Key.Top;
+        int chk3LongTop, chk3ShortTop, chk2LongTop, chk2ShortTop, chk1LongTop, chk1ShortTop;
+        FormSystemSet form2ShortGroupCheck, form2ShortGroupTop, form2ShortGroup, form1LongGroupCheck, form1LongGroupTop, form1LongGroup, form1ShortGroupCheck, form1ShortGroupTop, form1ShortGroup, form3LongPtt, form3ShortPtt, form2LongPtt, form2ShortPtt, form1LongPtt, form1ShortPtt, form3LongFunc, form3ShortFunc, form2LongFunc, form2ShortFunc, form1LongFunc, form1ShortFunc, form3LongKey, form3ShortKey, form2LongKey, form2ShortKey, form1LongKey;
+        FormSystemSet form1ShortKey = cue((jh*)((nint)self + 264));
+        keyTop = a(self, form1ShortKey.LblFuncBtn1Short_Key, keyTop);
+        form1LongKey = cue((jh*)((nint)self + 264));
+        keyTop = a(self, form1LongKey.LblFuncBtn1Long_Key, keyTop);
+        form2ShortKey = cue((jh*)((nint)self + 264));
+        keyTop = a(self, form2ShortKey.LblFuncBtn2Short_Key, keyTop);
+        form2LongKey = cue((jh*)((nint)self + 264));
+        keyTop = a(self, form2LongKey.LblFuncBtn2Long_Key, keyTop);
+        form3ShortKey = cue((jh*)((nint)self + 264));
+        keyTop = a(self, form3ShortKey.LblFuncBtn3Short_Key, keyTop);
+        form3LongKey = cue((jh*)((nint)self + 264));
+        a(self, form3LongKey.LblFuncBtn3Long_Key, keyTop);
+        funcTop = cue((jh*)((nint)self + 264)).LblFuncBtn1Short_Func.Top;
+        form1ShortFunc = cue((jh*)((nint)self + 264));
+        funcTop = a(self, form1ShortFunc.LblFuncBtn1Short_Func, funcTop);
+        form1LongFunc = cue((jh*)((nint)self + 264));
+        funcTop = a(self, form1LongFunc.LblFuncBtn1Long_Func, funcTop);
+        form2ShortFunc = cue((jh*)((nint)self + 264));
+        funcTop = a(self, form2ShortFunc.LblFuncBtn2Short_Func, funcTop);
+        form2LongFunc = cue((jh*)((nint)self + 264));
+        funcTop = a(self, form2LongFunc.LblFuncBtn2Long_Func, funcTop);
+        form3ShortFunc = cue((jh*)((nint)self + 264));
+        funcTop = a(self, form3ShortFunc.LblFuncBtn3Short_Func, funcTop);
+        form3LongFunc = cue((jh*)((nint)self + 264));
+        a(self, form3LongFunc.LblFuncBtn3Long_Func, funcTop);
+        pttTop = cue((jh*)((nint)self + 264)).LblFuncBtn1Short_Ptt.Top;
+        form1ShortPtt = cue((jh*)((nint)self + 264));
+        pttTop = a(self, form1ShortPtt.LblFuncBtn1Short_Ptt, pttTop);
+        form1LongPtt = cue((jh*)((nint)self + 264));
+        pttTop = a(self, form1LongPtt.LblFuncBtn1Long_Ptt, pttTop);
+        form2ShortPtt = cue((jh*)((nint)self + 264));
+        pttTop = a(self, form2ShortPtt.LblFuncBtn2Short_Ptt, pttTop);
+        form2LongPtt = cue((jh*)((nint)self + 264));
+        pttTop = a(self, form2LongPtt.LblFuncBtn2Long_Ptt, pttTop);
+        form3ShortPtt = cue((jh*)((nint)self + 264));
+        pttTop = a(self, form3ShortPtt.LblFuncBtn3Short_Ptt, pttTop);
+        form3LongPtt = cue((jh*)((nint)self + 264));
+        a(self, form3LongPtt.LblFuncBtn3Long_Ptt, pttTop);
+        groupTop = cue((jh*)((nint)self + 264)).LblFuncBtn1Short_Group.Top;
+        form1ShortGroup = cue((jh*)((nint)self + 264));
+        groupTop = a(self, form1ShortGroup.LblFuncBtn1Short_Group, groupTop);
+        form1ShortGroupTop = cue((jh*)((nint)self + 264));
+        FormSystemSet form1ShortGroupLabel = cue((jh*)((nint)self + 264));
+        form1ShortGroupCheck = cue((jh*)((nint)self + 264));
+        chk1ShortTop = (form1ShortGroupLabel.LblFuncBtn1Short_Group.Height - form1ShortGroupCheck.ChkFuncBtn1Short_Group1.Height) / 2 + form1ShortGroupTop.LblFuncBtn1Short_Group.Top + 1;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Short_Group1.Top = chk1ShortTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Short_Group2.Top = chk1ShortTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Short_Group3.Top = chk1ShortTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Short_Group4.Top = chk1ShortTop;
+        form1LongGroup = cue((jh*)((nint)self + 264));
+        groupTop = a(self, form1LongGroup.LblFuncBtn1Long_Group, groupTop);
+        form1LongGroupTop = cue((jh*)((nint)self + 264));
+        FormSystemSet form1LongGroupLabel = cue((jh*)((nint)self + 264));
+        form1LongGroupCheck = cue((jh*)((nint)self + 264));
+        chk1LongTop = (form1LongGroupLabel.LblFuncBtn1Long_Group.Height - form1LongGroupCheck.ChkFuncBtn1Long_Group1.Height) / 2 + form1LongGroupTop.LblFuncBtn1Long_Group.Top + 1;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Long_Group1.Top = chk1LongTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Long_Group2.Top = chk1LongTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Long_Group3.Top = chk1LongTop;
+        cue((jh*)((nint)self + 264)).ChkFuncBtn1Long_Group4.Top = chk1LongTop;
+        form2ShortGroup = cue((jh*)((nint)self + 264));
+        groupTop = a(self, form2ShortGroup.LblFuncBtn2Short_Group, groupTop);
+        form2ShortGroupTop = cue((jh*)((nint)self + 264));
+        FormSystemSet form2ShortGroupLabel = cue((jh*)((nint)self + 264));
+        form2ShortGroupCheck = cue((jh*)((nint)self + 264));
+        chk2ShortTop = (form2ShortGroupLabel.LblFuncBtn2Short_Group.Height - form2ShortGroupCheck.ChkFuncBtn2Short_Group1.Height) / 2 + form2ShortGroupTop.LblFuncBtn2Short_Group.Top + 1;
+        ctw((jm*)self).ChkFuncBtn2Short_Group1.Top = chk2ShortTop;
+        ctw((jm*)self).ChkFuncBtn2Short_Group2.Top = chk2ShortTop;
+        ctw((jm*)self).ChkFuncBtn2Short_Group3.Top = chk2ShortTop;
+        ctw((jm*)self).ChkFuncBtn2Short_Group4.Top = chk2ShortTop;
+        groupTop = a(self, ctw((jm*)self).LblFuncBtn2Long_Group, groupTop);
+        chk2LongTop = (ctw((jm*)self).LblFuncBtn2Long_Group.Height - ctw((jm*)self).ChkFuncBtn2Long_Group1.Height) / 2 + ctw((jm*)self).LblFuncBtn2Long_Group.Top + 1;
+        ctw((jm*)self).ChkFuncBtn2Long_Group1.Top = chk2LongTop;
+        ctw((jm*)self).ChkFuncBtn2Long_Group2.Top = chk2LongTop;
+        ctw((jm*)self).ChkFuncBtn2Long_Group3.Top = chk2LongTop;
+        ctw((jm*)self).ChkFuncBtn2Long_Group4.Top = chk2LongTop;
+        groupTop = a(self, ctw((jm*)self).LblFuncBtn3Short_Group, groupTop);
+        chk3ShortTop = (ctw((jm*)self).LblFuncBtn3Short_Group.Height - ctw((jm*)self).ChkFuncBtn3Short_Group1.Height) / 2 + ctw((jm*)self).LblFuncBtn3Short_Group.Top + 1;
+        ctw((jm*)self).ChkFuncBtn3Short_Group1.Top = chk3ShortTop;
+        ctw((jm*)self).ChkFuncBtn3Short_Group2.Top = chk3ShortTop;
+        ctw((jm*)self).ChkFuncBtn3Short_Group3.Top = chk3ShortTop;
+        ctw((jm*)self).ChkFuncBtn3Short_Group4.Top = chk3ShortTop;
+        a(self, ctw((jm*)self).LblFuncBtn3Long_Group, groupTop);
+        chk3LongTop = (ctw((jm*)self).LblFuncBtn3Long_Group.Height - ctw((jm*)self).ChkFuncBtn3Long_Group1.Height) / 2 + ctw((jm*)self).LblFuncBtn3Long_Group.Top + 1;
+        ctw((jm*)self).ChkFuncBtn3Long_Group1.Top = chk3LongTop;
+        ctw((jm*)self).ChkFuncBtn3Long_Group2.Top = chk3LongTop;
+        ctw((jm*)self).ChkFuncBtn3Long_Group3.Top = chk3LongTop;
+        ctw((jm*)self).ChkFuncBtn3Long_Group4.Top = chk3LongTop;
+        ctrlPointTop = ctw((jm*)self).LblFuncBtn1Short_CtrlPoint.Top;
+        ctrlPointTop = a(self, ctw((jm*)self).LblFuncBtn1Short_CtrlPoint, ctrlPointTop);
+        ctrlPointTop = a(self, ctw((jm*)self).LblFuncBtn1Long_CtrlPoint, ctrlPointTop);
+        ctrlPointTop = a(self, ctw((jm*)self).LblFuncBtn2Short_CtrlPoint, ctrlPointTop);
+        ctrlPointTop = a(self, ctw((jm*)self).LblFuncBtn2Long_CtrlPoint, ctrlPointTop);
+        ctrlPointTop = a(self, ctw((jm*)self).LblFuncBtn3Short_CtrlPoint, ctrlPointTop);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_CtrlPoint, ctrlPointTop);
+        extRadioTop = ctw((jm*)self).LblFuncBtn1Short_ExtRadio.Top;
+        extRadioTop = a(self, ctw((jm*)self).LblFuncBtn1Short_ExtRadio, extRadioTop);
+        extRadioTop = a(self, ctw((jm*)self).LblFuncBtn1Long_ExtRadio, extRadioTop);
+        extRadioTop = a(self, ctw((jm*)self).LblFuncBtn2Short_ExtRadio, extRadioTop);
+        extRadioTop = a(self, ctw((jm*)self).LblFuncBtn2Long_ExtRadio, extRadioTop);
+        extRadioTop = a(self, ctw((jm*)self).LblFuncBtn3Short_ExtRadio, extRadioTop);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_ExtRadio, extRadioTop);
+        broadTop = ctw((jm*)self).LblFuncBtn1Short_Broad.Top;
+        broadTop = a(self, ctw((jm*)self).LblFuncBtn1Short_Broad, broadTop);
+        broadTop = a(self, ctw((jm*)self).LblFuncBtn1Long_Broad, broadTop);
+        broadTop = a(self, ctw((jm*)self).LblFuncBtn2Short_Broad, broadTop);
+        broadTop = a(self, ctw((jm*)self).LblFuncBtn2Long_Broad, broadTop);
+        broadTop = a(self, ctw((jm*)self).LblFuncBtn3Short_Broad, broadTop);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_Broad, broadTop);
+        broadRecvTop = ctw((jm*)self).LblFuncBtn1Short_BroadRecv.Top;
+        broadRecvTop = a(self, ctw((jm*)self).LblFuncBtn1Short_BroadRecv, broadRecvTop);
+        broadRecvTop = a(self, ctw((jm*)self).LblFuncBtn1Long_BroadRecv, broadRecvTop);
+        broadRecvTop = a(self, ctw((jm*)self).LblFuncBtn2Short_BroadRecv, broadRecvTop);
+        broadRecvTop = a(self, ctw((jm*)self).LblFuncBtn2Long_BroadRecv, broadRecvTop);
+        broadRecvTop = a(self, ctw((jm*)self).LblFuncBtn3Short_BroadRecv, broadRecvTop);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_BroadRecv, broadRecvTop);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_Func, ctw((jm*)self).TxtFuncBtn1Short_Func);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_Ptt, ctw((jm*)self).TxtFuncBtn1Short_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_CtrlPoint, ctw((jm*)self).TxtFuncBtn1Short_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_ExtRadio, ctw((jm*)self).TxtFuncBtn1Short_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_Broad, ctw((jm*)self).TxtFuncBtn1Short_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn1Short_BroadRecv, ctw((jm*)self).TxtFuncBtn1Short_BroadRecv);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_Func, ctw((jm*)self).TxtFuncBtn1Long_Func);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_Ptt, ctw((jm*)self).TxtFuncBtn1Long_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_CtrlPoint, ctw((jm*)self).TxtFuncBtn1Long_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_ExtRadio, ctw((jm*)self).TxtFuncBtn1Long_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_Broad, ctw((jm*)self).TxtFuncBtn1Long_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn1Long_BroadRecv, ctw((jm*)self).TxtFuncBtn1Long_BroadRecv);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_Func, ctw((jm*)self).TxtFuncBtn2Short_Func);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_Ptt, ctw((jm*)self).TxtFuncBtn2Short_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_CtrlPoint, ctw((jm*)self).TxtFuncBtn2Short_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_ExtRadio, ctw((jm*)self).TxtFuncBtn2Short_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_Broad, ctw((jm*)self).TxtFuncBtn2Short_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn2Short_BroadRecv, ctw((jm*)self).TxtFuncBtn2Short_BroadRecv);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_Func, ctw((jm*)self).TxtFuncBtn2Long_Func);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_Ptt, ctw((jm*)self).TxtFuncBtn2Long_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_CtrlPoint, ctw((jm*)self).TxtFuncBtn2Long_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_ExtRadio, ctw((jm*)self).TxtFuncBtn2Long_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_Broad, ctw((jm*)self).TxtFuncBtn2Long_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn2Long_BroadRecv, ctw((jm*)self).TxtFuncBtn2Long_BroadRecv);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_Func, ctw((jm*)self).TxtFuncBtn3Short_Func);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_Ptt, ctw((jm*)self).TxtFuncBtn3Short_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_CtrlPoint, ctw((jm*)self).TxtFuncBtn3Short_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_ExtRadio, ctw((jm*)self).TxtFuncBtn3Short_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_Broad, ctw((jm*)self).TxtFuncBtn3Short_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn3Short_BroadRecv, ctw((jm*)self).TxtFuncBtn3Short_BroadRecv);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_Func, ctw((jm*)self).TxtFuncBtn3Long_Func);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_Ptt, ctw((jm*)self).TxtFuncBtn3Long_Ptt);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_CtrlPoint, ctw((jm*)self).TxtFuncBtn3Long_CtrlPoint);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_ExtRadio, ctw((jm*)self).TxtFuncBtn3Long_ExtRadio);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_Broad, ctw((jm*)self).TxtFuncBtn3Long_Broad);
+        a(self, ctw((jm*)self).LblFuncBtn3Long_BroadRecv, ctw((jm*)self).TxtFuncBtn3Long_BroadRecv);
+    }
+    internal static unsafe void kp(ja* self) {
+        km(self);
+        kg(self);
+        jz(self);
+        jx(self);
+        jv(self);
+        jt(self);
+        h8(self);
+        hu(self);
+        hg(self);
+        g2(self);
+        kl(self);
+        ke(self);
+        jo(self);
+        jm(self);
+        jk(self);
+        ji(self);
+        h6(self);
+        hs(self);
+        he(self);
+        g0(self);
+        kk(self);
+        kc(self);
+        jd(self);
+        jb(self);
+        i9(self);
+        i7(self);
+        h4(self);
+        hq(self);
+        hc(self);
+        gy(self);
+        kj(self);
+        ka(self);
+        i2(self);
+        i0(self);
+        iy(self);
+        iw(self);
+        h2(self);
+        ho(self);
+        ha(self);
+        gw(self);
+        ki(self);
+        j8(self);
+        ir(self);
+        ip(self);
+        @in(self);
+        il(self);
+        h0(self);
+        hm(self);
+        g8(self);
+        gt(self);
+        kh(self);
+        j5(self);
+        ig(self);
+        ie(self);
+        ic(self);
+        ia(self);
+        hx(self);
+        hj(self);
+        g5(self);
+        gq(self);
+    }
+    internal static unsafe void h0(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        jd* handlerSlot;
+        ja.a handler;
+        FormSystemSet form = cue((jh*)formPtr);
+        cty((kv*)((nint)self + 268)).Text = form.CbFuncCommon.Text;
+        handlerSlot = (jd*)((nint)self + 358 + 4);
+        if (cub((je*)handlerSlot) == null) {
+            a((je*)handlerSlot, new ja.a(self));
+        }
+        handler = cub((je*)handlerSlot);
+        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged -= new EventHandler(handler.d3);
+        cue((jh*)formPtr).CbFuncCommon.Visible = false;
+        cua((kw*)((nint)self + 272)).Visible = true;
+        cue((jh*)formPtr).CbFuncCommon.TabIndex = *(int*)((nint)self + 285);
+    }
+    internal static unsafe void kn(ja* self) {
+        ja* formPtr, labelPtr;
+        jd* handlerSlot = (jd*)((nint)self + 358 + 4);
+        if (cub((je*)handlerSlot) == null) {
+            a((je*)handlerSlot, new ja.a(self));
+        }
+        ja* textPtr;
+        FormSystemSet formForSavedTab;
+        ja.a handler = cub((je*)handlerSlot);
+        formPtr = (ja*)((nint)self + 264);
+        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged += new EventHandler(handler.d3);
+        FormSystemSet formForTop = cue((jh*)formPtr);
+        labelPtr = (ja*)((nint)self + 268);
+        formForTop.CbFuncCommon.Top = cty((kv*)labelPtr).Top;
+        cue((jh*)formPtr).CbFuncCommon.Left = cty((kv*)labelPtr).Left;
+        cue((jh*)formPtr).CbFuncCommon.Width = cty((kv*)labelPtr).Width;
+        cue((jh*)formPtr).CbFuncCommon.Height = cty((kv*)labelPtr).Height;
+        cue((jh*)formPtr).CbFuncCommon.Visible = true;
+        formForSavedTab = cue((jh*)formPtr);
+        *(int*)((nint)self + 285) = formForSavedTab.CbFuncCommon.TabIndex;
+        FormSystemSet formForTabIndex = cue((jh*)formPtr);
+        textPtr = (ja*)((nint)self + 272);
+        formForTabIndex.CbFuncCommon.TabIndex = cua((kw*)textPtr).TabIndex;
+        cue((jh*)formPtr).CbFuncCommon.Focus();
+        cua((kw*)textPtr).Visible = false;
+    }
+    internal static unsafe void a(ja* self, int state, Label label, TextBox textBox) {
+        bool textEnabled;
+        Color disabledColor, enabledColor;
+        bool labelEnabled = state == 1;
+        label.Enabled = labelEnabled;
+        if (1 == state) {
+            enabledColor = SystemColors.Window;
+            label.BackColor = enabledColor;
+            textEnabled = true;
+        } else {
+            disabledColor = SystemColors.ButtonFace;
+            label.BackColor = disabledColor;
+            textEnabled = false;
+        }
+        textBox.Enabled = textEnabled;
+    }
+    internal static unsafe void a(ja* self, int state, CheckBox checkBox, Label label) {
+        Color labelDisabledColor, checkDisabledColor, labelEnabledColor, checkEnabledColor;
+        bool checkEnabled = state == 1;
+        checkBox.Enabled = checkEnabled;
+        if (1 == state) {
+            checkEnabledColor = SystemColors.Window;
+            checkBox.BackColor = checkEnabledColor;
+            if (null != label) {
+                labelEnabledColor = SystemColors.Window;
+                label.BackColor = labelEnabledColor;
+            }
+        } else {
+            checkDisabledColor = SystemColors.ButtonFace;
+            checkBox.BackColor = checkDisabledColor;
+            if (null != label) {
+                labelDisabledColor = SystemColors.ButtonFace;
+                label.BackColor = labelDisabledColor;
+            }
+        }
+    }
+    internal static unsafe void hz(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn1Short_Func.Focus();
+    }
+    internal static unsafe void hy(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
+        l(self, (byte)0);
+    }
+    internal static unsafe void hx(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn1Long_Func.Focus();
+    }
+    internal static unsafe void hw(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
+        l(self, (byte)1);
+    }
+    internal static unsafe void hv(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn2Short_Func.Focus();
+    }
+    internal static unsafe void hu(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
+        l(self, (byte)2);
+    }
+    internal static unsafe void ht(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn2Long_Func.Focus();
+    }
+    internal static unsafe void hs(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
+        l(self, (byte)3);
+    }
+    internal static unsafe void hr(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn3Short_Func.Focus();
+    }
+    internal static unsafe void hq(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
+        l(self, (byte)4);
+    }
+    internal static unsafe void hp(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn3Long_Func.Focus();
+    }
+    internal static unsafe void ho(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
+        l(self, (byte)5);
+    }
+    internal static unsafe void hn(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn1Short_Ptt.Focus();
+    }
+    internal static unsafe void hm(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
+        j(self, (byte)0);
+    }
+    internal static unsafe void hl(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn1Long_Ptt.Focus();
+    }
+    internal static unsafe void hk(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
+        j(self, (byte)1);
+    }
+    internal static unsafe void hj(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn2Short_Ptt.Focus();
+    }
+    internal static unsafe void hi(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
+        j(self, (byte)2);
+    }
+    internal static unsafe void hh(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn2Long_Ptt.Focus();
+    }
+    internal static unsafe void hg(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
+        j(self, (byte)3);
+    }
+    internal static unsafe void hf(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn3Short_Ptt.Focus();
+    }
+    internal static unsafe void he(ja* self, object sender, EventArgs e) {
+        ja* formPtr = (ja*)((nint)self + 264);
+        FormSystemSet textForm;
+        FormSystemSet labelForm = cue((jh*)formPtr);
+        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
+        textForm = cue((jh*)formPtr);
+        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
+        j(self, (byte)4);
+    }
+    internal static unsafe void hd(ja* self, object sender, EventArgs e) {
+        cue((jh*)((nint)self + 264)).TxtFuncBtn3Long_Ptt.Focus();
+    }
+}

@@ -1,0 +1,1004 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// A slot is a 4-byte field holding a GCHandle converted to a 32-bit int, so this code assumes
+	/// a 32-bit process; on 64-bit the handle value would be truncated.
+	/// </summary>
+	private static unsafe GCHandle HandleAt(void* slot)
+	{
+		// Reads the stored int back into a handle; a slot that was freed or never allocated holds
+		// 0, and GCHandle.FromIntPtr rejects zero with an exception.
+		return GCHandle.FromIntPtr(new IntPtr(*(int*)slot));
+	}
+
+	/// <summary>
+	/// Allocates a normal (non-pinned) handle with no target and writes it into the slot; the
+	/// target is set later by SetHandleTarget, so a Get before that returns null.
+	/// </summary>
+	private static unsafe void AllocHandleAt(void* slot)
+	{
+		*(int*)slot = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt32();
+	}
+
+	/// <summary>
+	/// Frees the handle and zeroes the slot so a second free or a later read fails on the zero
+	/// value instead of using a released handle.
+	/// </summary>
+	private static unsafe void FreeHandleAt(void* slot)
+	{
+		HandleAt(slot).Free();
+		*(int*)slot = 0;
+	}
+
+	/// <summary>
+	/// The handle is read by value, but setting Target changes the handle's shared table entry, so
+	/// the slot keeps pointing at the new object.
+	/// </summary>
+	private static unsafe void SetHandleTarget(void* slot, object value)
+	{
+		GCHandle handle = HandleAt(slot);
+		handle.Target = value;
+	}
+
+	// Terminal registration menu
+
+	internal static unsafe x* GetTermRegistMenuMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void DestroyTermRegistMenuWindow(aa* window)
+	{
+		coh((y*)window);
+	}
+
+	internal static unsafe void TermRegistMenu_DoDataExchange(u* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe int TermRegistMenu_PreTranslateMessage(u* dialog, ad* message)
+	{
+		// SelectNextControl's forward flag stays false when Shift is held, so Shift+Enter moves
+		// focus backwards.
+		bool forward = false;
+		// WM_KEYDOWN with VK_RETURN
+		if (256 == *(int*)((byte*)message + 4) && *(int*)((byte*)message + 8) == 13)
+		{
+			// The form handle slot sits 264 bytes into the dialog; every TermRegistMenu form
+			// lookup uses this offset and it must match where the slot was allocated.
+			FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+			// Enter on a focused button acts as that button's click, which keeps it the same as
+			// clicking with the mouse.
+			if (form.BtnRegistRadio.Focused)
+			{
+				cob(dialog);
+			}
+			else if (form.BtnRegistLine.Focused)
+			{
+				coc(dialog);
+			}
+			else
+			{
+				// Shift not pressed: move forward
+				if (c(16) >= 0)
+				{
+					forward = true;
+				}
+				form.SelectNextControl(form.ActiveControl, forward, true, true, true);
+			}
+			// Returning 1 marks the Enter key as handled so the dialog's default button is not
+			// triggered as well.
+			return 1;
+		}
+		// Every other message goes to the base dialog's translation.
+		return a((cg*)dialog, message);
+	}
+
+	internal static unsafe void TermRegistMenu_FocusRadioButton(u* dialog, object sender, EventArgs e)
+	{
+		FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+		form.ActiveControl = form.BtnRegistRadio;
+	}
+
+	internal static unsafe void TermRegistMenu_RadioButtonClick(u* dialog, object sender, EventArgs e)
+	{
+		cob(dialog);
+	}
+
+	internal static unsafe void TermRegistMenu_FocusLineButton(u* dialog, object sender, EventArgs e)
+	{
+		FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+		form.ActiveControl = form.BtnRegistLine;
+	}
+
+	internal static unsafe void TermRegistMenu_LineButtonClick(u* dialog, object sender, EventArgs e)
+	{
+		coc(dialog);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeTermRegistMenuForm(ah* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe an* AllocTermRegistMenuHandler(an* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeTermRegistMenuHandler(an* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe an* SetTermRegistMenuHandler(an* slot, u.a handler)
+	{
+		SetHandleTarget(slot, handler);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe u.a GetTermRegistMenuHandler(an* slot)
+	{
+		return (u.a)HandleAt(slot).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe u.a GetTermRegistMenuHandlerTarget(an* slot)
+	{
+		return (u.a)HandleAt(slot).Target;
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ah* AllocTermRegistMenuForm(ah* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ah* SetTermRegistMenuForm(ah* slot, FormTermRegistMenu form)
+	{
+		SetHandleTarget(slot, form);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe FormTermRegistMenu GetTermRegistMenuForm(ah* slot)
+	{
+		return (FormTermRegistMenu)HandleAt(slot).Target;
+	}
+
+	// Window helpers
+
+	internal static unsafe int SubclassDialogItem(cg* dialog, uint itemId, y* window)
+	{
+		return a(dialog, (ushort)itemId, window);
+	}
+
+	internal static unsafe void EnableControl(y* window)
+	{
+		// Offset 32 holds the native window handle; the second argument 1 enables and 0 disables
+		// the window.
+		b(*(int*)((byte*)window + 32), 1);
+	}
+
+	internal static unsafe void DisableControl(y* window)
+	{
+		b(*(int*)((byte*)window + 32), 0);
+	}
+
+	internal static unsafe void InitializeCsFromCr(cs* target, cr* source)
+	{
+	}
+
+	internal static unsafe void InitializeCs(cs* target)
+	{
+	}
+
+	internal static unsafe void InitializeCsFromCt(cs* target, ct* source)
+	{
+	}
+
+	internal static unsafe void FreeCzHandle(cz* holder)
+	{
+		FreeHandleAt((byte*)holder + 4);
+	}
+
+	/// <summary>
+	/// Returns a null handle for a null window instead of reading through it.
+	/// </summary>
+	internal static unsafe m* GetSafeWindowHandle(y* window)
+	{
+		int handle;
+		if (window == null)
+		{
+			handle = 0;
+		}
+		else
+		{
+			handle = *(int*)((byte*)window + 32);
+		}
+		return (m*)handle;
+	}
+
+	internal static unsafe void Window_DoDataExchange(y* window, ab* exchange)
+	{
+	}
+
+	internal static unsafe void ReleaseMemory(void* memory)
+	{
+		g(memory);
+	}
+
+	// Retry wait dialog
+
+	internal static unsafe x* GetRetryWaitDialogMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void RetryWaitDialog_DoDataExchange(dc* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe int RetryWaitDialog_OnInitDialog(dc* dialog)
+	{
+		c((cg*)dialog);
+		d(dialog);
+		// Starts timer id 1 with a 50 ms period right after dialog setup; the timer handler does
+		// the dialog's work.
+		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		return 1;
+	}
+
+	internal static unsafe int RetryWaitDialog_PreTranslateMessage(dc* dialog, ad* message)
+	{
+		// 256 is WM_KEYDOWN and offset 8 is the key code; Enter (13) and Escape (27) are swallowed
+		// so the keyboard cannot close this dialog. The wait, comm update and progress wait
+		// dialogs below follow the same rule.
+		if (256 == *(int*)((byte*)message + 4))
+		{
+			uint key = (uint)(*(int*)((byte*)message + 8));
+			if (key == 13u || key == 27u)
+			{
+				return 1;
+			}
+		}
+		return a((cg*)dialog, message);
+	}
+
+	internal static unsafe void RetryWaitDialog_SetMode(dc* dialog, byte mode)
+	{
+		*((byte*)dialog + 152) = mode;
+	}
+
+	/// <summary>
+	/// The retry count at offset 148 rises on each call, and once it passes 10 no timer is set. For
+	/// example, the 10th call starts timer 5 for 1000 ms and returns 1, and the 11th call returns
+	/// 0.
+	/// </summary>
+	internal static unsafe int RetryWaitDialog_Retry(dc* dialog)
+	{
+		int retried = 0;
+		*(int*)((byte*)dialog + 148) = *(int*)((byte*)dialog + 148) + 1;
+		int count = *(int*)((byte*)dialog + 148);
+		if (10 >= count)
+		{
+			retried = 1;
+			a(*(int*)((byte*)dialog + 32), 5u, 1000u, 0);
+		}
+		return retried;
+	}
+
+	internal static unsafe int KillWindowTimer(y* window, uint timerId)
+	{
+		return a(*(int*)((byte*)window + 32), timerId);
+	}
+
+	// Wait dialog
+
+	internal static unsafe x* GetWaitDialogMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void WaitDialog_DoDataExchange(dd* dialog, ab* exchange)
+	{
+		// Binds control id 1322 to the control object that starts 165 bytes into the dialog.
+		a(exchange, 1322, (y*)((byte*)dialog + 165));
+	}
+
+	internal static unsafe int WaitDialog_OnInitDialog(dd* dialog)
+	{
+		c((cg*)dialog);
+		e(dialog);
+		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		return 1;
+	}
+
+	internal static unsafe int WaitDialog_PreTranslateMessage(dd* dialog, ad* message)
+	{
+		if (256 == *(int*)((byte*)message + 4))
+		{
+			uint key = (uint)(*(int*)((byte*)message + 8));
+			if (key == 13u || key == 27u)
+			{
+				return 1;
+			}
+		}
+		return a((cg*)dialog, message);
+	}
+
+	internal static unsafe void WaitDialog_SetMode(dd* dialog, byte mode)
+	{
+		*((byte*)dialog + 164) = mode;
+	}
+
+	// Progress bar control
+
+	internal static unsafe int ProgressSetPosition(df* progress, int position)
+	{
+		// 1026 is PBM_SETPOS; the previous position is returned.
+		return b(*(int*)((byte*)progress + 32), 1026u, (uint)position, 0);
+	}
+
+	internal static unsafe void ProgressSetRange(df* progress, short lower, short upper)
+	{
+		// 1025 is PBM_SETRANGE, which packs both limits into lParam: the upper limit in the high
+		// word and the lower limit in the low word. For example, lower 0 and upper 100 give
+		// 0x00640000. Both limits are treated as 16-bit values.
+		b(*(int*)((byte*)progress + 32), 1025u, 0u, (ushort)upper << 16 | (ushort)lower);
+	}
+
+	internal static unsafe int ShowMessageBox(y* window, char* text, char* caption, uint type)
+	{
+		return a(window, text, caption, type);
+	}
+
+	// Communication update dialog
+
+	internal static unsafe x* GetCommUpdateMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void DestroyCommUpdateWindow(dj* window)
+	{
+		coh((y*)window);
+	}
+
+	internal static unsafe void CommUpdate_DoDataExchange(dh* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe int CommUpdate_PreTranslateMessage(dh* dialog, ad* message)
+	{
+		if (256 == *(int*)((byte*)message + 4))
+		{
+			uint key = (uint)(*(int*)((byte*)message + 8));
+			if (key == 13u || key == 27u)
+			{
+				return 1;
+			}
+		}
+		return a((cg*)dialog, message);
+	}
+
+	internal static unsafe void CommUpdate_ProcCodeChanged(dh* dialog, object sender, EventArgs e)
+	{
+		int procCode;
+		FormCommUpdate form = GetCommUpdateForm((dl*)((byte*)dialog + 264));
+		if (int.TryParse(form.TxtProcCode.Text, out procCode))
+		{
+			byte mode;
+			// The flag at offset 2357 restricts codes 0–4 unless the mode byte at offset 276 is 2;
+			// mode 4 always takes the coq path first.
+			bool restricted = 0 != *((byte*)dialog + 2357);
+			switch (procCode)
+			{
+			// Only codes 0–4 are handled; any other parsed value, or text that does not parse,
+			// changes nothing.
+			case 0:
+				mode = *((byte*)dialog + 276);
+				if (4 == mode)
+				{
+					coq(dialog, 10000000u);
+				}
+				else if (!restricted || 2 == mode)
+				{
+					con(dialog, 20020019u);
+				}
+				break;
+			case 1:
+				mode = *((byte*)dialog + 276);
+				if (4 == mode)
+				{
+					coq(dialog, 20020072u);
+				}
+				else if (restricted && 2 != mode)
+				{
+					a(dialog, 20010127u, 20020011u, 20020004u);
+				}
+				else
+				{
+					con(dialog, 20020015u);
+				}
+				break;
+			case 2:
+				mode = *((byte*)dialog + 276);
+				if (4 == mode)
+				{
+					coq(dialog, 20020073u);
+				}
+				else if (restricted && 2 != mode)
+				{
+					a(dialog, 20010127u, 20020003u, 20020004u);
+				}
+				else
+				{
+					con(dialog, 20020016u);
+				}
+				break;
+			case 3:
+				mode = *((byte*)dialog + 276);
+				if (4 == mode)
+				{
+					coq(dialog, 20020074u);
+				}
+				else if (restricted && 2 != mode)
+				{
+					a(dialog, 20010127u, 20020013u, 20020004u);
+				}
+				else
+				{
+					con(dialog, 20020017u);
+				}
+				break;
+			case 4:
+				mode = *((byte*)dialog + 276);
+				if (4 == mode)
+				{
+					coq(dialog, 20020075u);
+				}
+				else if (restricted && 2 != mode)
+				{
+					a(dialog, 20010127u, 20020005u, 20020004u);
+				}
+				// Code 4 has no branch for the unrestricted case, so it does nothing outside mode
+				// 4 and the restricted path.
+				break;
+			}
+		}
+	}
+
+	internal static unsafe void CommUpdate_ExitCodeChanged(dh* dialog, object sender, EventArgs e)
+	{
+		int exitCode;
+		dl* formSlot = (dl*)((byte*)dialog + 264);
+		FormCommUpdate form = GetCommUpdateForm(formSlot);
+		// -1 is ignored, so the exit code field can be reset without recording a result.
+		if (int.TryParse(form.TxtExitCode.Text, out exitCode) && exitCode != -1)
+		{
+			switch (exitCode)
+			{
+			case 0:
+				// Exit code 0 records result 3 for the current unit, whose index is the low byte
+				// of the counter at offset 2383, and adds one to the counter at offset 2385.
+				a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
+				*(short*)((byte*)dialog + 2385) = (short)(*(ushort*)((byte*)dialog + 2385) + 1);
+				break;
+			// Code 500 zeroes the field at offset 2372 and shows the ID info label instead of
+			// recording a result.
+			case 500:
+				*(int*)((byte*)dialog + 2372) = 0;
+				cop(dialog);
+				GetCommUpdateForm(formSlot).LblIdInfo.Visible = true;
+				break;
+			// Any other code records result 4 for the current unit.
+			default:
+				a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
+				break;
+			}
+		}
+	}
+
+	internal static unsafe void CommUpdate_DoneChanged(dh* dialog, object sender, EventArgs e)
+	{
+		dl* formSlot = (dl*)((byte*)dialog + 264);
+		int exitCode;
+		FormCommUpdate form = GetCommUpdateForm(formSlot);
+		if (form.ChkDone.Checked)
+		{
+			// If the exit code text does not parse, no result is recorded, but the dialog still
+			// moves on to the next unit.
+			if (int.TryParse(GetCommUpdateForm(formSlot).TxtExitCode.Text, out exitCode))
+			{
+				if (exitCode != 0)
+				{
+					a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
+				}
+				else
+				{
+					a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
+				}
+			}
+			// Unchecking first lets the next unit set Done again; a handler on the CheckedChanged
+			// event re-enters this method, but the Checked test stops it there.
+			GetCommUpdateForm(formSlot).ChkDone.Checked = false;
+			a(100u);
+			*(short*)((byte*)dialog + 2383) = (short)(*(ushort*)((byte*)dialog + 2383) + 1);
+			com(dialog);
+		}
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeCommUpdateForm(dl* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe dn* AllocCommUpdateEventSlot(dn* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeCommUpdateEventSlot(dn* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe @do* AllocCommUpdateHandler(@do* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeCommUpdateHandler(@do* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe @do* SetCommUpdateHandler(@do* slot, dh.a handler)
+	{
+		SetHandleTarget(slot, handler);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe dh.a GetCommUpdateHandler(@do* slot)
+	{
+		return (dh.a)HandleAt(slot).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe dh.a GetCommUpdateHandlerTarget(@do* slot)
+	{
+		return (dh.a)HandleAt(slot).Target;
+	}
+
+	internal static unsafe FormCommUpdate GetCommUpdateFormOf(di* dialog)
+	{
+		return GetCommUpdateForm((dl*)((byte*)dialog + 264));
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe dl* AllocCommUpdateForm(dl* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe dl* SetCommUpdateForm(dl* slot, FormCommUpdate form)
+	{
+		SetHandleTarget(slot, form);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe FormCommUpdate GetCommUpdateForm(dl* slot)
+	{
+		return (FormCommUpdate)HandleAt(slot).Target;
+	}
+
+	internal static unsafe y* GetParentWindow(y* window)
+	{
+		return d(c(*(int*)((byte*)window + 32)));
+	}
+
+	// Progress wait dialog
+
+	internal static unsafe x* GetProgressWaitDialogMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void ProgressWaitDialog_DoDataExchange(c1* dialog, ab* exchange)
+	{
+		// Binds control id 1322 to the control object at offset 153 of this dialog.
+		a(exchange, 1322, (y*)((byte*)dialog + 153));
+	}
+
+	internal static unsafe int ProgressWaitDialog_OnInitDialog(c1* dialog)
+	{
+		c((cg*)dialog);
+		i(dialog);
+		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		return 1;
+	}
+
+	internal static unsafe int ProgressWaitDialog_PreTranslateMessage(c1* dialog, ad* message)
+	{
+		if (256 == *(int*)((byte*)message + 4))
+		{
+			uint key = (uint)(*(int*)((byte*)message + 8));
+			if (key == 13u || key == 27u)
+			{
+				return 1;
+			}
+		}
+		return a((cg*)dialog, message);
+	}
+
+	internal static unsafe void ProgressWaitDialog_SetMode(c1* dialog, byte mode)
+	{
+		*((byte*)dialog + 148) = mode;
+	}
+
+	// Connection status dialog (BLFP)
+
+	internal static unsafe x* GetConnectStatusBlfpMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void DestroyConnectStatusBlfpWindow(d4* window)
+	{
+		coh((y*)window);
+	}
+
+	internal static unsafe void ConnectStatusBlfp_DoDataExchange(d2* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe void ConnectStatusBlfp_OnTimer(d2* dialog, uint timerId)
+	{
+		if (1u == timerId)
+		{
+			// Timer 1 is killed before the poll and started again only when the poll returns 1, so
+			// polls never overlap and any other result stops the polling.
+			a(*(int*)((byte*)dialog + 32), 1u);
+			if (1 == coy(dialog))
+			{
+				// When the byte at offset 269 is 255, polling runs every 200 ms; otherwise it runs
+				// every 1000 ms.
+				if (255 == *((byte*)dialog + 269))
+				{
+					a(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
+				}
+				else
+				{
+					a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+				}
+			}
+		}
+		// Called for every timer id, including ones other than 1.
+		c((y*)dialog);
+	}
+
+	/// <summary>
+	/// Units 1–3 pick slave grids; 0 and any value above 3 fall back to the master grid.
+	/// </summary>
+	internal static unsafe DataGridView GetStatusGrid(d2* dialog, byte unit)
+	{
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		switch (unit)
+		{
+		case 1:
+			return form.DgvStatusSlave1;
+		case 2:
+			return form.DgvStatusSlave2;
+		case 3:
+			return form.DgvStatusSlave3;
+		default:
+			return form.DgvStatusMaster;
+		}
+	}
+
+	/// <summary>
+	/// Uses the same unit numbering as GetStatusGrid, with unknown units falling back to the
+	/// master.
+	/// </summary>
+	internal static unsafe Label GetSoftVersionLabel(d2* dialog, byte unit)
+	{
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		switch (unit)
+		{
+		case 1:
+			return form.LblSoftVerSlave1Disp;
+		case 2:
+			return form.LblSoftVerSlave2Disp;
+		case 3:
+			return form.LblSoftVerSlave3Disp;
+		default:
+			return form.LblSoftVerMasterDisp;
+		}
+	}
+
+	/// <summary>
+	/// Uses the same unit numbering as GetStatusGrid, with unknown units falling back to the
+	/// master.
+	/// </summary>
+	internal static unsafe Label GetTecVersionLabel(d2* dialog, byte unit)
+	{
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		switch (unit)
+		{
+		case 1:
+			return form.LblTecVerSlave1Disp;
+		case 2:
+			return form.LblTecVerSlave2Disp;
+		case 3:
+			return form.LblTecVerSlave3Disp;
+		default:
+			return form.LblTecVerMasterDisp;
+		}
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeConnectStatusBlfpForm(d5* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe d7* AllocConnectStatusBlfpHandler(d7* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeConnectStatusBlfpHandler(d7* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe d7* SetConnectStatusBlfpHandler(d7* slot, d2.a handler)
+	{
+		SetHandleTarget(slot, handler);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe d2.a GetConnectStatusBlfpHandler(d7* slot)
+	{
+		return (d2.a)HandleAt(slot).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe d2.a GetConnectStatusBlfpHandlerTarget(d7* slot)
+	{
+		return (d2.a)HandleAt(slot).Target;
+	}
+
+	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpFormOf(d3* dialog)
+	{
+		return GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe d5* AllocConnectStatusBlfpForm(d5* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe d5* SetConnectStatusBlfpForm(d5* slot, FormConnectStatusBlfp form)
+	{
+		SetHandleTarget(slot, form);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpForm(d5* slot)
+	{
+		return (FormConnectStatusBlfp)HandleAt(slot).Target;
+	}
+
+	// Connection status dialog (PFP)
+
+	internal static unsafe x* GetConnectStatusPfpMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void DestroyConnectStatusPfpWindow(ee* window)
+	{
+		coh((y*)window);
+	}
+
+	internal static unsafe void ConnectStatusPfp_DoDataExchange(ec* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe void ConnectStatusPfp_OnTimer(ec* dialog, uint timerId)
+	{
+		if (1u == timerId)
+		{
+			// Uses the same poll-then-restart rule as the BLFP timer, but always with a 1000 ms
+			// period.
+			a(*(int*)((byte*)dialog + 32), 1u);
+			if (1 == cpf(dialog))
+			{
+				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+			}
+		}
+		c((y*)dialog);
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeConnectStatusPfpForm(ef* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe eh* AllocConnectStatusPfpHandler(eh* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe void FreeConnectStatusPfpHandler(eh* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe eh* SetConnectStatusPfpHandler(eh* slot, ec.a handler)
+	{
+		SetHandleTarget(slot, handler);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ec.a GetConnectStatusPfpHandler(eh* slot)
+	{
+		return (ec.a)HandleAt(slot).Target;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe ec.a GetConnectStatusPfpHandlerTarget(eh* slot)
+	{
+		return (ec.a)HandleAt(slot).Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal static unsafe ef* AllocConnectStatusPfpForm(ef* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe ef* SetConnectStatusPfpForm(ef* slot, FormConnectStatusPfp form)
+	{
+		SetHandleTarget(slot, form);
+		return slot;
+	}
+
+	[SecuritySafeCritical]
+	internal static unsafe FormConnectStatusPfp GetConnectStatusPfpForm(ef* slot)
+	{
+		return (FormConnectStatusPfp)HandleAt(slot).Target;
+	}
+
+	// Status monitor dialog
+
+	internal static unsafe x* GetStatusMonitorMessageMap()
+	{
+		return i();
+	}
+
+	internal static unsafe void DestroyStatusMonitorWindow(em* window)
+	{
+		coh((y*)window);
+	}
+
+	internal static unsafe void StatusMonitor_DoDataExchange(ek* dialog, ab* exchange)
+	{
+	}
+
+	internal static unsafe void StatusMonitor_OnTimer(ek* dialog, uint timerId)
+	{
+		if (1u == timerId)
+		{
+			// Uses the same poll-then-restart rule, with a 1000 ms period.
+			a(*(int*)((byte*)dialog + 32), 1u);
+			if (1 == c(dialog))
+			{
+				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+			}
+		}
+		c((y*)dialog);
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeStatusMonitorForm(en* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecuritySafeCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ep* AllocStatusMonitorHandler(ep* slot)
+	{
+		AllocHandleAt(slot);
+		return slot;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal static unsafe void FreeStatusMonitorHandler(ep* slot)
+	{
+		FreeHandleAt(slot);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal static unsafe ep* SetStatusMonitorHandler(ep* slot, ek.a handler)
+	{
+		SetHandleTarget(slot, handler);
+		return slot;
+	}
+}
