@@ -6,8 +6,6 @@ using System.Security;
 using System.Drawing.Text;
 using System.Windows.Forms;
 
-namespace WD_ZS10
-{
     internal partial class Module1
     {
         /// <summary>
@@ -1340,4 +1338,3 @@ namespace WD_ZS10
 
 #endregion Event_handler_00
     }
-}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal sealed class SystemSetWindow
+{
+}
+
+internal sealed class TestMode
+{
+}
+
+internal sealed class TestModeDialog
+{
+}
+
+internal sealed class TestApplication
+{
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace WD_ZS10_FORM
+{
+    public partial class FormTermRegistMenu : Form
+    {
+    }
+}
