@@ -19,37 +19,37 @@ global using y = DialogBase;
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct AuxDialog
+internal unsafe partial struct AuxDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct AuxFormsDialog
+internal unsafe partial struct AuxFormsDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ClosureHandle
+internal unsafe partial struct ClosureHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ClosureHolder
+internal unsafe partial struct ClosureHolder
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct CommDialog
+internal unsafe partial struct CommDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct CommandInvoker
+internal unsafe partial struct CommandInvoker
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ConnectStatusDialog
+internal unsafe partial struct ConnectStatusDialog
 {
     internal class a
     {
@@ -72,27 +72,27 @@ internal unsafe struct ConnectStatusDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct ConnectStatusFormHost
+internal unsafe partial struct ConnectStatusFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ConnectStatusFormRoot
+internal unsafe partial struct ConnectStatusFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ConnectStatusProxyRoot
+internal unsafe partial struct ConnectStatusProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ControlHandle
+internal unsafe partial struct ControlHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct CountryDialog
+internal unsafe partial struct CountryDialog
 {
     internal sealed class DelegateProxy
     {
@@ -106,47 +106,47 @@ internal unsafe struct CountryDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct CountryFormRoot
+internal unsafe partial struct CountryFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct CountryFrame
+internal unsafe partial struct CountryFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct CountryProxyRoot
+internal unsafe partial struct CountryProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct DISP_CH_TYPE
+internal unsafe partial struct DISP_CH_TYPE
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct DISP_RES_TYPE
+internal unsafe partial struct DISP_RES_TYPE
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct DataExchange
+internal unsafe partial struct DataExchange
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct DialogBase
+internal unsafe partial struct DialogBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FLASH_DAT_TYPE
+internal unsafe partial struct FLASH_DAT_TYPE
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct FirmUpdateMenuDialog
+internal unsafe partial struct FirmUpdateMenuDialog
 {
     internal sealed class DelegateProxy
     {
@@ -160,22 +160,22 @@ internal unsafe struct FirmUpdateMenuDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmUpdateMenuFormRoot
+internal unsafe partial struct FirmUpdateMenuFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmUpdateMenuFrame
+internal unsafe partial struct FirmUpdateMenuFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmUpdateMenuProxyRoot
+internal unsafe partial struct FirmUpdateMenuProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmwareUpdateLineDialog
+internal unsafe partial struct FirmwareUpdateLineDialog
 {
     internal sealed class DelegateProxy
     {
@@ -189,37 +189,37 @@ internal unsafe struct FirmwareUpdateLineDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmwareUpdateLineFormRoot
+internal unsafe partial struct FirmwareUpdateLineFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmwareUpdateLineFrame
+internal unsafe partial struct FirmwareUpdateLineFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FirmwareUpdateLineProxyRoot
+internal unsafe partial struct FirmwareUpdateLineProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct FontHandle
+internal unsafe partial struct FontHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct MainFormHandle
+internal unsafe partial struct MainFormHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct MainLaunchHost
+internal unsafe partial struct MainLaunchHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 336)]
-internal unsafe struct MainLaunchView
+internal unsafe partial struct MainLaunchView
 {
     internal sealed class EventClosure
     {
@@ -233,27 +233,27 @@ internal unsafe struct MainLaunchView
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ManagedDialogBase
+internal unsafe partial struct ManagedDialogBase
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct MessageMap
+internal unsafe partial struct MessageMap
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct NativeState
+internal unsafe partial struct NativeState
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct OtapSuotaFormHandle
+internal unsafe partial struct OtapSuotaFormHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe struct PasswordDialog
+internal unsafe partial struct PasswordDialog
 {
     internal sealed class EventSink
     {
@@ -267,32 +267,32 @@ internal unsafe struct PasswordDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct PasswordFormHandle
+internal unsafe partial struct PasswordFormHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct PasswordFormsDialog
+internal unsafe partial struct PasswordFormsDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct PasswordSinkHandle
+internal unsafe partial struct PasswordSinkHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct PreviewDialogHandle
+internal unsafe partial struct PreviewDialogHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct PrinterSettingsHandle
+internal unsafe partial struct PrinterSettingsHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ProductInfoDialog
+internal unsafe partial struct ProductInfoDialog
 {
     internal sealed class EventSink
     {
@@ -306,67 +306,67 @@ internal unsafe struct ProductInfoDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ProductInfoFormHandle
+internal unsafe partial struct ProductInfoFormHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ProductInfoFormsDialog
+internal unsafe partial struct ProductInfoFormsDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ProductInfoSinkHandle
+internal unsafe partial struct ProductInfoSinkHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ResourceItem
+internal unsafe partial struct ResourceItem
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ResourceTable
+internal unsafe partial struct ResourceTable
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct RuntimeClassInfo
+internal unsafe partial struct RuntimeClassInfo
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashEngHandle
+internal unsafe partial struct SplashEngHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashEngResourceScope
+internal unsafe partial struct SplashEngResourceScope
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashEngView
+internal unsafe partial struct SplashEngView
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashHandle
+internal unsafe partial struct SplashHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashResourceScope
+internal unsafe partial struct SplashResourceScope
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct SplashView
+internal unsafe partial struct SplashView
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe struct TermRegistLineDialog
+internal unsafe partial struct TermRegistLineDialog
 {
     internal sealed class DelegateProxy
     {
@@ -380,32 +380,32 @@ internal unsafe struct TermRegistLineDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct TermRegistLineFormHost
+internal unsafe partial struct TermRegistLineFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistLineFormRoot
+internal unsafe partial struct TermRegistLineFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistLineFrame
+internal unsafe partial struct TermRegistLineFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistLineProxyFactory
+internal unsafe partial struct TermRegistLineProxyFactory
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistLineProxyRoot
+internal unsafe partial struct TermRegistLineProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistRadioDialog
+internal unsafe partial struct TermRegistRadioDialog
 {
     internal sealed class DelegateProxy
     {
@@ -419,127 +419,127 @@ internal unsafe struct TermRegistRadioDialog
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct TermRegistRadioFormHost
+internal unsafe partial struct TermRegistRadioFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistRadioFormRoot
+internal unsafe partial struct TermRegistRadioFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistRadioFrame
+internal unsafe partial struct TermRegistRadioFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistRadioProxyFactory
+internal unsafe partial struct TermRegistRadioProxyFactory
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct TermRegistRadioProxyRoot
+internal unsafe partial struct TermRegistRadioProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct WinApp
+internal unsafe partial struct WinApp
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct WindowMessage
+internal unsafe partial struct WindowMessage
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct aa
+internal unsafe partial struct aa
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ac
+internal unsafe partial struct ac
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ah
+internal unsafe partial struct ah
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct am
+internal unsafe partial struct am
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct an
+internal unsafe partial struct an
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct av
+internal unsafe partial struct av
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct aw
+internal unsafe partial struct aw
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 160)]
-internal unsafe struct c1
+internal unsafe partial struct c1
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct c2
+internal unsafe partial struct c2
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct cg
+internal unsafe partial struct cg
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ck
+internal unsafe partial struct ck
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 2624)]
-internal unsafe struct clsUIProperty_Def_Upd_Mode
+internal unsafe partial struct clsUIProperty_Def_Upd_Mode
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct cr
+internal unsafe partial struct cr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct cs
+internal unsafe partial struct cs
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ct
+internal unsafe partial struct ct
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct cz
+internal unsafe partial struct cz
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct d0
+internal unsafe partial struct d0
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe struct d2
+internal unsafe partial struct d2
 {
     internal sealed class a
     {
@@ -553,42 +553,42 @@ internal unsafe struct d2
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct d3
+internal unsafe partial struct d3
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct d4
+internal unsafe partial struct d4
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct d5
+internal unsafe partial struct d5
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct d7
+internal unsafe partial struct d7
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 160)]
-internal unsafe struct dc
+internal unsafe partial struct dc
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 176)]
-internal unsafe struct dd
+internal unsafe partial struct dd
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 48)]
-internal unsafe struct df
+internal unsafe partial struct df
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 2400)]
-internal unsafe struct dh
+internal unsafe partial struct dh
 {
     internal sealed class a
     {
@@ -602,37 +602,37 @@ internal unsafe struct dh
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct di
+internal unsafe partial struct di
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct dj
+internal unsafe partial struct dj
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct dl
+internal unsafe partial struct dl
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct dn
+internal unsafe partial struct dn
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct @do
+internal unsafe partial struct @do
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
-internal unsafe struct e0
+internal unsafe partial struct e0
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 48)]
-internal unsafe struct ec
+internal unsafe partial struct ec
 {
     internal sealed class a
     {
@@ -646,52 +646,52 @@ internal unsafe struct ec
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ee
+internal unsafe partial struct ee
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ef
+internal unsafe partial struct ef
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct eh
+internal unsafe partial struct eh
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct em
+internal unsafe partial struct em
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 368)]
-internal unsafe struct g1
+internal unsafe partial struct g1
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 256)]
-internal unsafe struct g2
+internal unsafe partial struct g2
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct g3
+internal unsafe partial struct g3
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct g9
+internal unsafe partial struct g9
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 32)]
-internal unsafe struct gs
+internal unsafe partial struct gs
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct h1
+internal unsafe partial struct h1
 {
     internal sealed class a
     {
@@ -705,22 +705,22 @@ internal unsafe struct h1
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct h3
+internal unsafe partial struct h3
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct h4
+internal unsafe partial struct h4
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct h6
+internal unsafe partial struct h6
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct hm
+internal unsafe partial struct hm
 {
     internal sealed class a
     {
@@ -734,22 +734,22 @@ internal unsafe struct hm
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct ho
+internal unsafe partial struct ho
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct hp
+internal unsafe partial struct hp
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct hr
+internal unsafe partial struct hr
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct hu
+internal unsafe partial struct hu
 {
     internal sealed class a
     {
@@ -763,22 +763,22 @@ internal unsafe struct hu
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct hw
+internal unsafe partial struct hw
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct hx
+internal unsafe partial struct hx
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct hz
+internal unsafe partial struct hz
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 368)]
-internal unsafe struct ja
+internal unsafe partial struct ja
 {
     internal sealed class a
     {
@@ -792,52 +792,52 @@ internal unsafe struct ja
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct jc
+internal unsafe partial struct jc
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct jd
+internal unsafe partial struct jd
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct je
+internal unsafe partial struct je
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct jh
+internal unsafe partial struct jh
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct jm
+internal unsafe partial struct jm
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct jn
+internal unsafe partial struct jn
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct kv
+internal unsafe partial struct kv
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct kw
+internal unsafe partial struct kw
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct m
+internal unsafe partial struct m
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 992)]
-internal unsafe struct t
+internal unsafe partial struct t
 {
     internal sealed class a
     {
@@ -851,22 +851,22 @@ internal unsafe struct t
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct tagCMM_MODE
+internal unsafe partial struct tagCMM_MODE
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct tagCOMMON_CONFIG
+internal unsafe partial struct tagCOMMON_CONFIG
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe struct tagDISP_MODE
+internal unsafe partial struct tagDISP_MODE
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe struct u
+internal unsafe partial struct u
 {
     internal sealed class a
     {
@@ -879,12 +879,12 @@ internal unsafe struct u
     }
 }
 [StructLayout(LayoutKind.Sequential, Size = 192)]
-internal unsafe struct CommPort
+internal unsafe partial struct CommPort
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 192)]
-internal unsafe struct OtapCommPort
+internal unsafe partial struct OtapCommPort
 {
 }
 

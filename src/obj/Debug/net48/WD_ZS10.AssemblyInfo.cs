@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+1b4f4de64a0fe857c9abb36236c4ac2d91b52682")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+ce06df6aee25b4d41671f2fc91144e7ca482dee5")]
 [assembly: System.Reflection.AssemblyProductAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyTitleAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

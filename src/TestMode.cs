@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 
-internal sealed class SystemSetWindow
-{
-}
-
 internal sealed class TestMode
 {
 }
