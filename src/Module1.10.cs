@@ -547,4 +547,154 @@ partial class Module1
 		m_control = m_form.CbOtherDataTermAction;
 		m_form.ActiveControl = m_control;
 	}
+	
+	// PTT column: the pointer-style helper j reads the same +268/+272 slots as m_label and m_textBox.
+	internal unsafe void LabelFunctionNamePtt_TxtDoubleClick(int index)
+	{
+		j(SystemSetDialog, (byte)index);
+	}
+	
+	// CtrlPoint column: offers the row's choices for m_label/m_textBox.
+	internal void LabelFunctionName_TxtDoubleClick(int index)
+	{
+		// TODO J7
+	}
+	
+	// ExtRadio column: offers the row's choices for m_label/m_textBox.
+	internal void LabelFunctionNameTransfer_TxtDoubleClick(int index)
+	{
+		// TODO J7
+	}
+	
+	// Broad column: offers the row's choices for m_label/m_textBox.
+	internal void LabelFunctionNameBroad_TxtDoubleClick(int index)
+	{
+		// TODO J7
+	}
+	
+	// BroadRecv column: offers the row's choices for m_label/m_textBox.
+	internal void LabelFunctionNameBroadRecv_TxtDoubleClick(int index)
+	{
+		// TODO J7
+	}
+	
+	internal void SetMeltAnduavCkbCtrl()
+	{
+		// TODO J7
+	}
+	
+	internal void SetMeltAnduavSettingText()
+	{
+		// TODO J7
+	}
+	
+	internal void SetCbDataSource()
+	{
+		// TODO J7
+	}
+	
+	internal void SetTextBoxFormat()
+	{
+		// TODO J7
+	}
+	
+	internal void SetBtnFuncCtrlEnabled()
+	{
+		// TODO J7
+	}
+	
+	internal void SetStationFrvCtrlEnabled()
+	{
+		// TODO J7
+	}
+	
+	internal void SetStationBroadCtrlEnabled()
+	{
+		// TODO J7
+	}
+	
+	internal void SetStationBroadRecvCtrlEnabled()
+	{
+		// TODO J7
+	}
+	
+	internal void SetFreqCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetMicProCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetLockMicCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetMicRemoteSelCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetActvirtualTxCharDisAble()
+	{
+		// TODO J6
+	}
+	
+	internal void SetAutolockCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetSupermonCharDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetMicRemoteSelDisable()
+	{
+		// TODO J6
+	}
+	
+	internal void SetPocsqsealeChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetScanningChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetOperateIntAndVolumeMdyChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetStationRemoteChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetBatteryChargechar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetKeyLockChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetLightChar()
+	{
+		// TODO J6
+	}
+	
+	internal void SetDuplTxBoardEnableSel()
+	{
+		// TODO J6
+	}
 }

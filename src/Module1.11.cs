@@ -495,4 +495,88 @@ internal partial class Module1
       m_ActiveCtrl = form.NudToneVolume;
       ((ContainerControl)m_FormObj).ActiveControl = m_ActiveCtrl;
    }
+
+
+   internal void m_RefreshUiRfc1100Tab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiRfComnTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiRfMainTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiRfSubTab1()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiRfSubTab2()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiRfSubTab3()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiTnTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiOtherTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiVgTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiExtTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiDataCopyTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiSystemTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiSystemGroupTab()
+   {
+      // TODO J6
+   }
+
+
+   internal void m_RefreshUiBaseTab()
+   {
+      // TODO J6
+   }
 }

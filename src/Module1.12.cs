@@ -499,10 +499,10 @@ internal partial class Module1
 
             if (key == 9u)
             {
-                // The sign of the value from c(16) decides the direction. A non-negative result
+                // The sign of the value from GetKeyState(16) decides the direction. A non-negative result
                 // moves focus forward through the tab order, and a negative result moves it
                 // backward.
-                if (c(16) >= 0)
+                if (GetKeyState(16) >= 0)
                 {
                     forward = true;
                 }
@@ -524,7 +524,7 @@ internal partial class Module1
                 // match.
                 if (cul(formRoot).BtnClose.Focused)
                 {
-                    a(*(int*)((nint)dialog + 32), 16u, 0u, 0);
+                    PostMessage(*(int*)((nint)dialog + 32), 16u, 0u, 0);
                 }
                 else if (cul(formRoot).BtnModelRead.Focused)
                 {
@@ -570,7 +570,7 @@ internal partial class Module1
                 {
                     // When the focused control is not one of the listed buttons, Enter behaves
                     // like Tab, using the same direction test.
-                    if (c(16) >= 0)
+                    if (GetKeyState(16) >= 0)
                     {
                         forward = true;
                     }
@@ -592,7 +592,7 @@ internal partial class Module1
     {
         // Closing happens by posting a message through the handle at offset 32, not by a direct
         // call, so it takes effect when the message loop processes it.
-        a(*(int*)((nint)dialog + 32), 16u, 0u, 0);
+        PostMessage(*(int*)((nint)dialog + 32), 16u, 0u, 0);
     }
 
     internal static unsafe void ReadModel(g1* dialog, object sender, System.EventArgs e)
@@ -605,5 +605,168 @@ internal partial class Module1
     internal static unsafe void WriteModel(g1* dialog, object sender, System.EventArgs e)
     {
         ax(dialog);
+    }
+
+    internal static unsafe ac* a8()
+    {
+        // TODO J13
+        return null;
+    }
+
+    /// <summary>
+    /// Base-class initialisation of the test mode dialog, run first by InitTestModeDialog.
+    /// </summary>
+    internal static unsafe int a(g8* dialog)
+    {
+        return c((cg*)dialog);
+    }
+
+    /// <summary>
+    /// Allocates an empty GCHandle in the form slot; the form is set later with a(g7*, form).
+    /// </summary>
+    internal static unsafe g7* a(g7* handle)
+    {
+        System.IntPtr value = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
+        *(int*)handle = value.ToInt32();
+        return handle;
+    }
+
+    internal static unsafe g7* a(g7* handle, WD_ZS10_FORM.FormTestMode form)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+        gCHandle.Target = form;
+        return handle;
+    }
+
+    /// <summary>
+    /// Frees the handle in the slot and zeroes it, so the slot must not be freed twice.
+    /// </summary>
+    internal static unsafe void b(g7* handle)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+        gCHandle.Free();
+        *(int*)handle = 0;
+    }
+
+    internal static unsafe WD_ZS10_FORM.FormTestMode cul(g7* handle)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+        return (WD_ZS10_FORM.FormTestMode)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Reads the model; 0 while the dialog opens, 1 when the user asks for it.
+    /// </summary>
+    internal static unsafe void d(g1* dialog, int userRequest)
+    {
+        ReadModel(TestMode.FromDialog(dialog), userRequest);
+    }
+
+    internal static unsafe void ai(g1* dialog)
+    {
+        InitializeSettings(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void ah(g1* dialog)
+    {
+        InitializeControls(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void ae(g1* dialog)
+    {
+        SelectComboValues(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void r(g1* dialog)
+    {
+        UpdateModeGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void q(g1* dialog)
+    {
+        UpdateSlotGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void o(g1* dialog)
+    {
+        UpdateRfTestGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void l(g1* dialog)
+    {
+        UpdateMmTestGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void j(g1* dialog)
+    {
+        UpdateModelGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void h(g1* dialog)
+    {
+        UpdateMemTestGroup(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void e(g1* dialog)
+    {
+        UpdateMemTestAddress(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void c(g1* dialog)
+    {
+        UpdateMemTestData(TestMode.FromDialog(dialog));
+    }
+
+    /// <summary>
+    /// Last step of InitTestModeDialog; what it does is not known yet.
+    /// </summary>
+    internal static unsafe void al(g1* dialog)
+    {
+        // TODO J13
+    }
+
+    internal static unsafe void ax(g1* dialog)
+    {
+        WriteModel(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void aw(g1* dialog)
+    {
+        StartRfTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void @as(g1* dialog)
+    {
+        StopRfTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void ar(g1* dialog)
+    {
+        ApplyRfTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void aq(g1* dialog)
+    {
+        StartMmTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void ap(g1* dialog)
+    {
+        StopMmTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void ao(g1* dialog)
+    {
+        ReadMemTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void an(g1* dialog)
+    {
+        WriteMemTest(TestMode.FromDialog(dialog));
+    }
+
+    internal static unsafe void am(g1* dialog)
+    {
+        ExecuteInitReset(TestMode.FromDialog(dialog));
     }
 }

@@ -613,4 +613,349 @@ internal partial class Module1
     {
         storedValue = value;
     }
+
+    // Item values of the test mode combos; each item shows its value's number.
+    private static readonly byte[] DectModeValues = { 1, 2, 3 };
+    private static readonly byte[] SlotChNumValues = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+    private static readonly byte[] SlotLenValues = { 0, 1, 2, 3 };
+    private static readonly byte[] SlotOutputControlValues = { 0, 1, 2 };
+    private static readonly byte[] SlotAntennaValues = { 0, 1 };
+    private static readonly byte[] SlotTransmitDataValues = { 0, 1, 2, 3 };
+    private static readonly byte[] RfTestFunctionValues = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17 };
+    private static readonly byte[] MmTestFunctionValues = { 0, 1, 2 };
+    private static readonly byte[] MemTestDeviceValues = { 0, 1 };
+    private static readonly byte[] InitResetFunctionValues = { 1, 2 };
+
+    /// <summary>
+    /// Replaces the combo's items with one CbDataValue per value, shown as its number.
+    /// </summary>
+    internal static void FillComboItems(ComboBox comboBox, byte[] values)
+    {
+        comboBox.Items.Clear();
+        foreach (byte value in values)
+        {
+            comboBox.Items.Add(new CbDataValue(value.ToString(), value));
+        }
+    }
+
+    internal static void InitForm(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static unsafe void BtnClose_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        CloseTestMode(testMode.Dialog, sender, e);
+    }
+
+    internal static void BtnMemTestWrite_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        WriteMemTest(testMode);
+    }
+
+    internal static void BtnInitResetExecute_Click(TestMode testMode, object sender, EventArgs e)
+    {
+        ExecuteInitReset(testMode);
+    }
+
+    internal static void InitButtons(TestMode testMode)
+    {
+        FormTestMode form = testMode.Form;
+        form.BtnRfTestStart.Click += (sender, e) => BtnRfTestStart_Click(testMode, sender, e);
+        form.BtnRfTestStop.Click += (sender, e) => BtnRfTestStop_Click(testMode, sender, e);
+        form.BtnRfTestApply.Click += (sender, e) => BtnRfTestApply_Click(testMode, sender, e);
+        form.BtnModelRead.Click += (sender, e) => BtnModelRead_Click(testMode, sender, e);
+        form.BtnModelWrite.Click += (sender, e) => BtnModelWrite_Click(testMode, sender, e);
+        form.BtnMmTestStart.Click += (sender, e) => BtnMmTestStart_Click(testMode, sender, e);
+        form.BtnMmTestStop.Click += (sender, e) => BtnMmTestStop_Click(testMode, sender, e);
+        form.BtnMemTestRead.Click += (sender, e) => BtnMemTestRead_Click(testMode, sender, e);
+        form.BtnMemTestWrite.Click += (sender, e) => BtnMemTestWrite_Click(testMode, sender, e);
+        form.BtnInitResetExecute.Click += (sender, e) => BtnInitResetExecute_Click(testMode, sender, e);
+        form.BtnClose.Click += (sender, e) => BtnClose_Click(testMode, sender, e);
+    }
+
+    internal static void InitDectMode(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbModeDectMode;
+        FillComboItems(comboBox, DectModeValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbModeDectMode_SelectedValueChanged(testMode, sender, e);
+    }
+
+    /// <summary>
+    /// Rebuilds the channel items for the current DectMode and selects SlotChNum again; with no
+    /// such channel the first one is selected.
+    /// </summary>
+    internal static void UpdateSlotChNumItems(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbSlotChNum;
+        FillComboItems(comboBox, SlotChNumValues);
+        int index = Array.IndexOf(SlotChNumValues, testMode.SlotChNum);
+        comboBox.SelectedIndex = (index < 0) ? 0 : index;
+    }
+
+    internal static void InitSlotLen(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbSlotSlotLen;
+        FillComboItems(comboBox, SlotLenValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbSlotSlotLen_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitSlotOutputControl(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbSlotOutputControl;
+        FillComboItems(comboBox, SlotOutputControlValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbSlotOutputControl_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitSlotAntenna(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbSlotAnntena;
+        FillComboItems(comboBox, SlotAntennaValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbSlotAnntena_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitSlotTransmitData(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbSlotTransmitData;
+        FillComboItems(comboBox, SlotTransmitDataValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbSlotTransmitData_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitRfTestFunction(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbRfTestFunction;
+        FillComboItems(comboBox, RfTestFunctionValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbRfTestFunction_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitMmTestFunction(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbMmTestFunction;
+        FillComboItems(comboBox, MmTestFunctionValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbMmTestFunction_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitMemTestDevice(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbMemTestDevice;
+        FillComboItems(comboBox, MemTestDeviceValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbMemTestDevice_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitInitResetFunction(TestMode testMode)
+    {
+        ComboBox comboBox = testMode.Form.CbInitResetFunction;
+        FillComboItems(comboBox, InitResetFunctionValues);
+        comboBox.SelectedValueChanged += (sender, e) => CbInitResetFunction_SelectedValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitRfTestTuningValue(TestMode testMode)
+    {
+        NudCustom nud = testMode.Form.NudRfTestTuningValueDisp;
+        nud.Minimum = sbyte.MinValue;
+        nud.Maximum = sbyte.MaxValue;
+        nud.AddSign = true;
+        nud.ValueChanged += (sender, e) => NudRfTestTuningValueDisp_ValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitMemTestAddress(TestMode testMode)
+    {
+        NudCustom nud = testMode.Form.NudMemTestAddress;
+        nud.Minimum = 0;
+        nud.Maximum = int.MaxValue;
+        nud.Hexadecimal = true;
+        nud.ValueChanged += (sender, e) => NudMemTestAddress_ValueChanged(testMode, sender, e);
+    }
+
+    internal static void InitMemTestData(TestMode testMode)
+    {
+        NudCustom nud = testMode.Form.NudMemTestData;
+        nud.Minimum = 0;
+        nud.Maximum = byte.MaxValue;
+        nud.Hexadecimal = true;
+        nud.ValueChanged += (sender, e) => NudMemTestData_ValueChanged(testMode, sender, e);
+    }
+
+    /// <summary>
+    /// State 0 enables the controls of GetControl (indices 0-26); any other state disables them.
+    /// </summary>
+    internal static void SetControlState(TestMode testMode, int state)
+    {
+        for (int index = 0; index <= 26; index++)
+        {
+            Control control = GetControl(testMode, index);
+            if (control != null)
+            {
+                control.Enabled = 0 == state;
+            }
+        }
+    }
+
+    internal static void UpdateModeGroup(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void UpdateSlotGroup(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void UpdateRfTestGroup(TestMode testMode)
+    {
+        FormTestMode form = testMode.Form;
+        form.LblRfTestCurrentValueDisp.Text = testMode.RfTestCurrentValue.ToString();
+        form.LblRfTestTuningValueDisp.Text = testMode.RfTestTuningValue.ToString();
+    }
+
+    internal static void UpdateMmTestGroup(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void UpdateModelGroup(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void UpdateMemTestGroup(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void UpdateMemTestAddress(TestMode testMode)
+    {
+        testMode.Form.NudMemTestAddress.Value = testMode.MemTestAddress;
+    }
+
+    /// <summary>
+    /// Shows the stored data as its byte, e.g. -56 as 200.
+    /// </summary>
+    internal static void UpdateMemTestData(TestMode testMode)
+    {
+        testMode.Form.NudMemTestData.Value = unchecked((byte)testMode.MemTestData);
+    }
+
+    internal static void ExecuteRfTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ExecuteSpecialRfTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void StopRfTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ApplyRfTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ApplyTuningValue(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    /// <summary>
+    /// Model read asked for by the user (BtnModelRead); same as d(dialog, 1).
+    /// </summary>
+    internal static void ReadModel(TestMode testMode)
+    {
+        ReadModel(testMode, 1);
+    }
+
+    /// <summary>
+    /// Reads the model from the device; userRequest is 0 while the dialog opens (the combos are
+    /// not filled yet) and 1 when the user asks for it.
+    /// </summary>
+    internal static void ReadModel(TestMode testMode, int userRequest)
+    {
+        // TODO J13
+    }
+
+    internal static void WriteModel(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void StartMmTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void StopMmTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ReadMemTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void WriteMemTest(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ExecuteInitReset(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ApplyRfpi(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static void ApplyIpei(TestMode testMode)
+    {
+        // TODO J13
+    }
+
+    internal static TestApplication GetTestApplication()
+    {
+        return TestApplication.Current;
+    }
+
+    /// <summary>
+    /// Nonzero when the byte starts a double-byte character in the ANSI code page of the current
+    /// culture (932, 936, 949, 950); always 0 for single-byte and other code pages.
+    /// </summary>
+    internal static int IsLeadByte(byte value)
+    {
+        switch (System.Globalization.CultureInfo.CurrentCulture.TextInfo.ANSICodePage)
+        {
+            case 932:
+                return ((0x81 <= value && value <= 0x9F) || (0xE0 <= value && value <= 0xFC)) ? 1 : 0;
+            case 936:
+            case 949:
+            case 950:
+                return (0x81 <= value && value <= 0xFE) ? 1 : 0;
+            default:
+                return 0;
+        }
+    }
+
+    /// <summary>
+    /// Steps over one character (a surrogate pair counts as one); at the terminator the pointer
+    /// stays where it is.
+    /// </summary>
+    internal static unsafe char* NextChar(char* text)
+    {
+        if (*text == '\0')
+        {
+            return text;
+        }
+        if (char.IsHighSurrogate(*text) && char.IsLowSurrogate(text[1]))
+        {
+            return text + 2;
+        }
+        return text + 1;
+    }
 }

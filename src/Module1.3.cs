@@ -25,7 +25,7 @@ internal partial class Module1
         if (*(int*)((byte*)self + 28) != 0)
         {
             *(int*)((byte*)self + 28) = 0;
-            b(*(int*)((byte*)self + 24));
+            ReleaseOwnedHandle(*(int*)((byte*)self + 24));
             *(int*)((byte*)self + 24) = 0;
         }
         a(*(int*)((byte*)self + 20));
@@ -540,42 +540,42 @@ internal partial class Module1
             switch (*(int*)((byte*)message + 8) - 9)
             {
             case 0:
-                // The sign of c(16) sets the tab direction: a value of zero or more moves focus
+                // The sign of GetKeyState(16) sets the tab direction: a value of zero or more moves focus
                 // forward, a negative value moves it back.
-                if (0 <= c(16))
+                if (0 <= GetKeyState(16))
                 {
                     flag = true;
                 }
-                ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
                 return 1;
             case 1:
                 return a((cg*)self, message);
             case 4:
                 // The default button action is routed to whichever of the four buttons has focus;
                 // with none focused, focus moves on just as for case 0.
-                if (csc((@as*)((byte*)self + 264)).BtnListReload.Focused)
+                if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnListReload.Focused)
                 {
                     d(self);
                 }
-                else if (csc((@as*)((byte*)self + 264)).BtnFileOpen.Focused)
+                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnFileOpen.Focused)
                 {
                     e(self);
                 }
-                else if (csc((@as*)((byte*)self + 264)).BtnOtapWrite.Focused)
+                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnOtapWrite.Focused)
                 {
                     c(self);
                 }
-                else if (csc((@as*)((byte*)self + 264)).BtnClose.Focused)
+                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnClose.Focused)
                 {
-                    a(*(int*)((byte*)self + 32), 16u, 0u, 0);
+                    PostMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
                 }
                 else
                 {
-                    if (0 <= c(16))
+                    if (0 <= GetKeyState(16))
                     {
                         flag = true;
                     }
-                    ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                    ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
                 }
                 return 1;
             case 26:
@@ -583,18 +583,18 @@ internal partial class Module1
                     // Cases 26 and 27 jump to the last and first cell of the grid only while the
                     // grid holds focus. Case 26 indexes RowCount - 1, so it assumes the grid has
                     // at least one row.
-                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl == csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        csc((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = csc((@as*)((byte*)self + 264)).DgvTerminalList.Rows[csc((@as*)((byte*)self + 264)).DgvTerminalList.RowCount - 1].Cells[csc((@as*)((byte*)self + 264)).DgvTerminalList.ColumnCount - 1];
+                        GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.Rows[GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.RowCount - 1].Cells[GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.ColumnCount - 1];
                         return 1;
                     }
                     break;
                 }
             case 27:
                 {
-                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl == csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        csc((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = csc((@as*)((byte*)self + 264)).DgvTerminalList.Rows[0].Cells[0];
+                        GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.Rows[0].Cells[0];
                         return 1;
                     }
                     break;
@@ -603,18 +603,18 @@ internal partial class Module1
                 {
                     // Cases 29 and 31 move focus back or forward between controls, except inside
                     // the grid, where the key is passed on so it can move between cells.
-                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl != csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, false, true, true, true);
+                        ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, false, true, true, true);
                         return 1;
                     }
                     break;
                 }
             case 31:
                 {
-                    if (((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl != csc((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        ((Control)csc((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)csc((@as*)((byte*)self + 264))).ActiveControl, true, true, true, true);
+                        ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, true, true, true, true);
                         return 1;
                     }
                     break;
@@ -673,7 +673,7 @@ internal partial class Module1
         @as* form = (@as*)((byte*)self + 264);
         // The same filter runs in both branches; only the value written to column 4 differs,
         // following the state of the "write all" box.
-        if (flag == csc(form).ChkWriteAll.Checked)
+        if (flag == GetOtapSuotaForm(form).ChkWriteAll.Checked)
         {
             for (ushort num = 0; num < 12; num++)
             {
@@ -682,7 +682,7 @@ internal partial class Module1
                 // unticked, so rows in any other state keep their checkbox as it is.
                 if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
                 {
-                    csc(form).DgvTerminalList.Rows[num].Cells[4].Value = true;
+                    GetOtapSuotaForm(form).DgvTerminalList.Rows[num].Cells[4].Value = true;
                 }
             }
         }
@@ -693,7 +693,7 @@ internal partial class Module1
                 byte* entry = (byte*)self + num * 29;
                 if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
                 {
-                    csc(form).DgvTerminalList.Rows[num].Cells[4].Value = false;
+                    GetOtapSuotaForm(form).DgvTerminalList.Rows[num].Cells[4].Value = false;
                 }
             }
         }
@@ -712,10 +712,10 @@ internal partial class Module1
     internal static unsafe void d(t* self)
     {
         @as* form = (@as*)((byte*)self + 264);
-        csc(form).BtnListReload.Enabled = false;
+        GetOtapSuotaForm(form).BtnListReload.Enabled = false;
         // The count is cleared before reloading because the rows are rebuilt; unticking "write
         // all" first keeps a stale check from carrying into the new list.
-        csc(form).ChkWriteAll.Checked = false;
+        GetOtapSuotaForm(form).ChkWriteAll.Checked = false;
         *(short*)((byte*)self + 297) = 0;
         // When the reload call returns 1, the +979 flag is cleared and the reload button is
         // enabled again; otherwise the button stays disabled. The write button is re-evaluated in
@@ -723,7 +723,7 @@ internal partial class Module1
         if (1 == a(self, 0))
         {
             *(int*)((byte*)self + 979) = 0;
-            csc(form).BtnListReload.Enabled = true;
+            GetOtapSuotaForm(form).BtnListReload.Enabled = true;
         }
         crw(self);
     }
@@ -737,7 +737,7 @@ internal partial class Module1
     {
         int num = 1;
         @as* form = (@as*)((byte*)self + 264);
-        if (0 == csc(form).LblFileName.Text.Length)
+        if (0 == GetOtapSuotaForm(form).LblFileName.Text.Length)
         {
             num = 0;
         }
@@ -756,12 +756,12 @@ internal partial class Module1
         {
             enabled = false;
         }
-        csc(form).BtnOtapWrite.Enabled = enabled;
+        GetOtapSuotaForm(form).BtnOtapWrite.Enabled = enabled;
     }
 
     internal static unsafe void e(t* self, object sender, EventArgs args)
     {
-        a(*(int*)((byte*)self + 32), 16u, 0u, 0);
+        PostMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
     }
 
     internal static unsafe void d(t* self, object sender, EventArgs args)
@@ -771,13 +771,13 @@ internal partial class Module1
     internal static unsafe void c(t* self, object sender, EventArgs args)
     {
         @as* form = (@as*)((byte*)self + 264);
-        Point currentCellAddress = csc(form).DgvTerminalList.CurrentCellAddress;
+        Point currentCellAddress = GetOtapSuotaForm(form).DgvTerminalList.CurrentCellAddress;
         // Checkbox edits in column 4 stay pending until committed, so committing here while the
         // cell is dirty makes the value-changed handler run at once rather than when the cell
         // loses focus.
-        if (4 == currentCellAddress.X && csc(form).DgvTerminalList.IsCurrentCellDirty)
+        if (4 == currentCellAddress.X && GetOtapSuotaForm(form).DgvTerminalList.IsCurrentCellDirty)
         {
-            csc(form).DgvTerminalList.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            GetOtapSuotaForm(form).DgvTerminalList.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
     }
 
@@ -790,7 +790,7 @@ internal partial class Module1
             // A tick in column 4 marks the row's entry as selected (slot +468 = 1) and increments
             // the 16-bit selected count at +297; clearing it reverts both. The count is kept in
             // step with the flags only as long as each tick and untick reaches this handler once.
-            if (flag == (bool)csc(form).DgvTerminalList[args.ColumnIndex, args.RowIndex].Value)
+            if (flag == (bool)GetOtapSuotaForm(form).DgvTerminalList[args.ColumnIndex, args.RowIndex].Value)
             {
                 *(int*)((byte*)self + args.RowIndex * 29 + 468) = 1;
                 *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) + 1);
@@ -808,20 +808,20 @@ internal partial class Module1
     {
         Color highlight = SystemColors.Highlight;
         @as* form = (@as*)((byte*)self + 264);
-        csc(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = highlight;
+        GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = highlight;
         Color highlightText = SystemColors.HighlightText;
-        csc(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = highlightText;
-        csc(form).DgvTerminalList.Refresh();
+        GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = highlightText;
+        GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
     internal static unsafe void a(t* self, object sender, EventArgs args)
     {
         Color window = SystemColors.Window;
         @as* form = (@as*)((byte*)self + 264);
-        csc(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = window;
+        GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = window;
         Color controlText = SystemColors.ControlText;
-        csc(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = controlText;
-        csc(form).DgvTerminalList.Refresh();
+        GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = controlText;
+        GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
     internal static unsafe ushort cry(t* self)
@@ -915,7 +915,7 @@ internal partial class Module1
 
     internal static unsafe FormOtapSuota crx(av* self)
     {
-        return csc((@as*)((byte*)self + 264));
+        return GetOtapSuotaForm((@as*)((byte*)self + 264));
     }
 
     [DebuggerStepThrough]

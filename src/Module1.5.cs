@@ -806,4 +806,24 @@ internal partial class Module1
     {
         return *(byte*)((nint)property + 37);
     }
+
+    internal static unsafe int g7(clsUIProperty_Def_Upd_Mode* property)
+    {
+        return GetSlotCount(property);
+    }
+
+    internal static unsafe void g8(clsUIProperty_Def_Upd_Mode* property)
+    {
+        NormalizeSettings(property);
+    }
+
+    internal static unsafe int g9(clsUIProperty_Def_Upd_Mode* property)
+    {
+        return HasNoPendingEntry(property);
+    }
+
+    internal static unsafe void hb(clsUIProperty_Def_Upd_Mode* property)
+    {
+        // TODO J15
+    }
 }

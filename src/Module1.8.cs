@@ -432,4 +432,264 @@ internal partial class Module1
         // pixel than the one before.
         return top + self.Form.CbFuncCommon.Height - 1;
     }
+
+    internal static void SetupControlsPart1(SystemSetWindow self)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupControlsPart2(SystemSetWindow self)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupControlsPart3(SystemSetWindow self)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupControlsPart4(SystemSetWindow self)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA01(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA02(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA03(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA04(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA05(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA06(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA07(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA08(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA09(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA10(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA11(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockA12(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB01(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB02(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB03(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB04(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB05(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB06(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB07(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB08(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB09(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB10(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB11(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB12(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB13(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB14(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB15(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockB16(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC01(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC02(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC03(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC04(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC05(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC06(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC07(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC08(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC09(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC10(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC11(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC12(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC13(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC14(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC15(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC16(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC17(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC18(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC19(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
+
+    internal static void SetupChannelBlockC20(SystemSetWindow self, byte channel)
+    {
+        // TODO J6
+    }
 }

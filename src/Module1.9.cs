@@ -436,4 +436,201 @@ internal partial class Module1 {
     internal static unsafe void hd(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn3Long_Ptt.Focus();
     }
+    // Same as PlaceLabel on the named view of this dialog: places the label at top and returns the next top.
+    internal static unsafe int a(ja* self, Label label, int top) {
+        return PlaceLabel(new SystemSetWindow(self), label, top);
+    }
+    // Same as HideTextBoxAtLabel on the named view of this dialog.
+    internal static unsafe void a(ja* self, Label label, TextBox textBox) {
+        HideTextBoxAtLabel(new SystemSetWindow(self), label, textBox);
+    }
+    // Func-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
+    internal static unsafe void l(ja* self, byte index) {
+        // TODO J7
+    }
+    // PTT-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
+    internal static unsafe void j(ja* self, byte index) {
+        // TODO J7
+    }
+    // Cell updates of the function-button grid, called by kp in its order.
+    internal static unsafe void km(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kg(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jz(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jx(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jv(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jt(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void h8(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hu(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hg(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void g2(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kl(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ke(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jo(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jm(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jk(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ji(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void h6(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hs(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void he(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void g0(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kk(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kc(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jd(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void jb(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void i9(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void i7(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void h4(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hq(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hc(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void gy(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kj(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ka(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void i2(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void i0(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void iy(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void iw(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void h2(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ho(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ha(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void gw(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ki(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void j8(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ir(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ip(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void @in(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void il(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void h0(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hm(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void g8(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void gt(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void kh(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void j5(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ig(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ie(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ic(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void ia(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hx(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void hj(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void g5(ja* self) {
+        // TODO J7
+    }
+    internal static unsafe void gq(ja* self) {
+        // TODO J7
+    }
 }

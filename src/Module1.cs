@@ -87,7 +87,7 @@ internal partial class Module1
 			else
 			{
 				// Shift not pressed: move forward
-				if (c(16) >= 0)
+				if (GetKeyState(16) >= 0)
 				{
 					forward = true;
 				}

@@ -48,10 +48,10 @@ internal unsafe partial struct CommandInvoker
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct ConnectStatusDialog
 {
-    internal class a
+    internal partial class a
     {
         internal readonly ConnectStatusDialog* Dialog;
 
@@ -62,7 +62,7 @@ internal unsafe partial struct ConnectStatusDialog
     }
 
     // ek.a and DelegateProxy are one handler under two names; the derived one is always created.
-    internal sealed class DelegateProxy : a
+    internal sealed partial class DelegateProxy : a
     {
 
         internal DelegateProxy(ConnectStatusDialog* dialog) : base(dialog)
@@ -91,10 +91,10 @@ internal unsafe partial struct ControlHandle
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 272)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct CountryDialog
 {
-    internal sealed class DelegateProxy
+    internal sealed partial class DelegateProxy
     {
         internal readonly CountryDialog* Dialog;
 
@@ -145,10 +145,10 @@ internal unsafe partial struct FLASH_DAT_TYPE
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 272)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct FirmUpdateMenuDialog
 {
-    internal sealed class DelegateProxy
+    internal sealed partial class DelegateProxy
     {
         internal readonly FirmUpdateMenuDialog* Dialog;
 
@@ -174,10 +174,10 @@ internal unsafe partial struct FirmUpdateMenuProxyRoot
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct FirmwareUpdateLineDialog
 {
-    internal sealed class DelegateProxy
+    internal sealed partial class DelegateProxy
     {
         internal readonly FirmwareUpdateLineDialog* Dialog;
 
@@ -221,7 +221,7 @@ internal unsafe partial struct MainLaunchHost
 [StructLayout(LayoutKind.Sequential, Size = 336)]
 internal unsafe partial struct MainLaunchView
 {
-    internal sealed class EventClosure
+    internal sealed partial class EventClosure
     {
         internal readonly MainLaunchView* Dialog;
 
@@ -255,7 +255,7 @@ internal unsafe partial struct OtapSuotaFormHandle
 [StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct PasswordDialog
 {
-    internal sealed class EventSink
+    internal sealed partial class EventSink
     {
         internal readonly PasswordDialog* Dialog;
 
@@ -291,10 +291,10 @@ internal unsafe partial struct PrinterSettingsHandle
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct ProductInfoDialog
 {
-    internal sealed class EventSink
+    internal sealed partial class EventSink
     {
         internal readonly ProductInfoDialog* Dialog;
 
@@ -345,7 +345,7 @@ internal unsafe partial struct SplashEngResourceScope
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct SplashEngView
 {
 }
@@ -360,7 +360,7 @@ internal unsafe partial struct SplashResourceScope
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct SplashView
 {
 }
@@ -368,7 +368,7 @@ internal unsafe partial struct SplashView
 [StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct TermRegistLineDialog
 {
-    internal sealed class DelegateProxy
+    internal sealed partial class DelegateProxy
     {
         internal readonly TermRegistLineDialog* Dialog;
 
@@ -404,10 +404,10 @@ internal unsafe partial struct TermRegistLineProxyRoot
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct TermRegistRadioDialog
 {
-    internal sealed class DelegateProxy
+    internal sealed partial class DelegateProxy
     {
         internal readonly TermRegistRadioDialog* Dialog;
 
@@ -541,7 +541,7 @@ internal unsafe partial struct d0
 [StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct d2
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly d2* Dialog;
 
@@ -590,7 +590,7 @@ internal unsafe partial struct df
 [StructLayout(LayoutKind.Sequential, Size = 2400)]
 internal unsafe partial struct dh
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly dh* Dialog;
 
@@ -631,10 +631,10 @@ internal unsafe partial struct e0
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 48)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct ec
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly ec* Dialog;
 
@@ -690,10 +690,10 @@ internal unsafe partial struct gs
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)]
+[StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct h1
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly h1* Dialog;
 
@@ -719,10 +719,10 @@ internal unsafe partial struct h6
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 272)]
+[StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct hm
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly hm* Dialog;
 
@@ -751,7 +751,7 @@ internal unsafe partial struct hr
 [StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct hu
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly hu* Dialog;
 
@@ -780,7 +780,7 @@ internal unsafe partial struct hz
 [StructLayout(LayoutKind.Sequential, Size = 368)]
 internal unsafe partial struct ja
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly ja* Dialog;
 
@@ -839,7 +839,7 @@ internal unsafe partial struct m
 [StructLayout(LayoutKind.Sequential, Size = 992)]
 internal unsafe partial struct t
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly t* Dialog;
 
@@ -868,7 +868,7 @@ internal unsafe partial struct tagDISP_MODE
 [StructLayout(LayoutKind.Sequential, Size = 272)]
 internal unsafe partial struct u
 {
-    internal sealed class a
+    internal sealed partial class a
     {
         internal readonly u* Dialog;
 

@@ -1,14 +1,103 @@
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 
-internal sealed class TestMode
+/// <summary>
+/// Named view of the test mode dialog object (`g1*`): the form and window handle come from the
+/// native object, the test settings are kept here.
+/// </summary>
+internal sealed unsafe class TestMode
 {
+    private static readonly System.Collections.Generic.Dictionary<System.IntPtr, TestMode> testModesByDialog = new System.Collections.Generic.Dictionary<System.IntPtr, TestMode>();
+
+    internal readonly g1* Dialog;
+
+    private TestMode(g1* dialog)
+    {
+        Dialog = dialog;
+    }
+
+    /// <summary>
+    /// Returns the TestMode of the dialog, creating it on first use.
+    /// </summary>
+    internal static TestMode FromDialog(g1* dialog)
+    {
+        System.IntPtr key = (System.IntPtr)dialog;
+        TestMode testMode;
+        if (!testModesByDialog.TryGetValue(key, out testMode))
+        {
+            testMode = new TestMode(dialog);
+            testModesByDialog.Add(key, testMode);
+        }
+        return testMode;
+    }
+
+    /// <summary>
+    /// Forgets the dialog's TestMode; called when the dialog object is freed.
+    /// </summary>
+    internal static void Detach(g1* dialog)
+    {
+        testModesByDialog.Remove((System.IntPtr)dialog);
+    }
+
+    /// <summary>The form held by the GCHandle slot at +264.</summary>
+    internal FormTestMode Form => Module1.cul((g7*)((nint)Dialog + 264));
+
+    /// <summary>The window handle at +32.</summary>
+    internal System.IntPtr WindowHandle => new System.IntPtr(*(int*)((nint)Dialog + 32));
+
+    internal int ModelType { get; set; }
+
+    internal int DeviceType { get; set; }
+
+    internal byte DectMode { get; set; }
+
+    internal byte SlotChNum { get; set; }
+
+    internal byte SlotLen { get; set; }
+
+    internal byte SlotOutputControl { get; set; }
+
+    internal byte SlotAntenna { get; set; }
+
+    internal byte SlotTransmitData { get; set; }
+
+    internal byte SlotOption { get; set; }
+
+    internal byte RfTestFunction { get; set; }
+
+    internal int RfTestCurrentValue { get; set; }
+
+    internal int RfTestTuningValue { get; set; }
+
+    internal int RfTestStatus { get; set; }
+
+    internal byte MmTestFunction { get; set; }
+
+    internal int MmTestStatus { get; set; }
+
+    internal int MemTestAddress { get; set; }
+
+    internal sbyte MemTestData { get; set; }
+
+    internal byte MemTestDevice { get; set; }
+
+    internal byte InitResetFunction { get; set; }
 }
 
 internal sealed class TestModeDialog
 {
+    internal readonly TestMode TestMode;
+
+    internal TestModeDialog(TestMode testMode)
+    {
+        TestMode = testMode;
+    }
+
+    internal FormTestMode Form => TestMode.Form;
 }
 
 internal sealed class TestApplication
 {
+    /// <summary>The one application object, returned by GetTestApplication.</summary>
+    internal static readonly TestApplication Current = new TestApplication();
 }

@@ -803,6 +803,187 @@ using System.Windows.Forms;
             return;
         }
 
+#region Setup_and_refresh
+
+        // Setup steps called by n2 (initialise the dialog), in n2's order.
+        internal static unsafe void n0(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nz(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void ny(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nw(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nx(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void n1(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void ch(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void li(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nk(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void kr(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void al(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void er(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void d1(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void go(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        // Display updates called by b(ja*, int) after a setting changes; ny, nw and nx are above.
+        internal static unsafe void cg(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void lh(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nj(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void ak(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void eq(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void d0(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void gn(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nv(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nu(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void cf(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void lc(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void nh(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void aj(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void ep(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void dz(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        internal static unsafe void gm(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        // Action behind BtnInit: reads or initialises the settings (see nt, lr, k6).
+        internal static unsafe void nm(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        // Action behind BtnWrite: writes the settings to the device (see ns, lp, k7).
+        internal static unsafe void nn(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        // Action of the button handled by ll.
+        internal static unsafe void nq(ja* dialog)
+        {
+            // TODO J6
+        }
+
+        // Message map of the System Set dialog, returned by a(ja*).
+        internal static unsafe ac* bc()
+        {
+            // TODO J6
+            return null;
+        }
+
+#endregion Setup_and_refresh
+
 #region OnSelChangeCbDevicePortSpeed 機器他ポート速度
 
         /// <summary>
@@ -1188,6 +1369,70 @@ using System.Windows.Forms;
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (WD_ZS10_FORM.FormSystemSet)gCHandle.Target;
+        }
+
+        // Returns the label of the function-button cell being edited (slot +268).
+        [SecuritySafeCritical]
+        internal static unsafe Label cty(kv* handle)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            return (Label)gCHandle.Target;
+        }
+
+        [SecurityCritical]
+        [DebuggerStepThrough]
+        internal static unsafe kv* a(kv* handle, Label label)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            gCHandle.Target = label;
+            return handle;
+        }
+
+        // Returns the text box of the function-button cell being edited (slot +272).
+        [SecuritySafeCritical]
+        internal static unsafe TextBox cua(kw* handle)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            return (TextBox)gCHandle.Target;
+        }
+
+        [SecurityCritical]
+        [DebuggerStepThrough]
+        internal static unsafe kw* a(kw* handle, TextBox textBox)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            gCHandle.Target = textBox;
+            return handle;
+        }
+
+        // Focus-control slot at +276: allocated empty, set by every focus handler, read back by
+        // ctg/cth and by the activation handler.
+        [DebuggerStepThrough]
+        [SecuritySafeCritical]
+        internal static unsafe jc* b(jc* handle)
+        {
+            System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
+            *(int*)handle = value.ToInt32();
+            return handle;
+        }
+
+        [SecurityCritical]
+        [DebuggerStepThrough]
+        internal static unsafe void a(jc* handle)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            gCHandle.Free();
+            *(int*)handle = 0;
+            return;
+        }
+
+        [SecurityCritical]
+        [DebuggerStepThrough]
+        internal static unsafe jc* a(jc* handle, Control control)
+        {
+            GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
+            gCHandle.Target = control;
+            return handle;
         }
 
 #endregion Data_binding

@@ -1,0 +1,211 @@
+using System;
+using System.Configuration;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+// Main window: the handlers WireMainLaunchEvents subscribes that have no Handle* in the files,
+// and the actions the handlers call.
+internal partial class Module1
+{
+    internal static unsafe void HandleOptionCountryClick(MainLaunchView* view, object sender, EventArgs args)
+    {
+        e(view);
+    }
+
+    internal static unsafe void HandleHelpHelpClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        f(view);
+    }
+
+    internal static unsafe void HandleHelpVersionClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        g(view);
+    }
+
+    internal static unsafe void HandleTerminalSetClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        i(view);
+    }
+
+    internal static unsafe void HandleRadioOtapClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        l(view);
+    }
+
+    internal static unsafe void HandleFirmUpdateClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        m(view);
+    }
+
+    internal static unsafe void HandleExitClick(MainLaunchView* view, object sender, EventArgs e)
+    {
+        ctd(view);
+    }
+
+    internal static unsafe void c(MainLaunchView* view)
+    {
+        // TODO J1 open Language (hm, FormLanguage)
+    }
+
+    internal static unsafe void d(MainLaunchView* view)
+    {
+        // TODO J1 open Service (PasswordDialog, FormPassword)
+    }
+
+    internal static unsafe void e(MainLaunchView* view)
+    {
+        // TODO J1 open Country (CountryDialog, FormCountry)
+    }
+
+    internal static unsafe void f(MainLaunchView* view)
+    {
+        // TODO J1 open the help document
+    }
+
+    internal static unsafe void g(MainLaunchView* view)
+    {
+        // TODO J1 open Version (ProductInfoDialog, FormProductInfo)
+    }
+
+    internal static unsafe void h(MainLaunchView* view)
+    {
+        // TODO J1 open System Set (ja, FormSystemSet)
+    }
+
+    internal static unsafe void i(MainLaunchView* view)
+    {
+        // TODO J1 open the terminal registration menu (u, FormTermRegistMenu)
+    }
+
+    internal static unsafe void j(MainLaunchView* view)
+    {
+        // TODO J1 open Log display (hu, FormLogDisplay)
+    }
+
+    internal static unsafe void k(MainLaunchView* view)
+    {
+        // TODO J1 open the connection status window (d2, ec or ConnectStatusDialog)
+    }
+
+    internal static unsafe void l(MainLaunchView* view)
+    {
+        // TODO J1 open Radio OTAP (t, FormOtapSuota)
+    }
+
+    internal static unsafe void m(MainLaunchView* view)
+    {
+        // TODO J1 open the firmware update menu (FirmUpdateMenuDialog, FormFirmUpdateMenu)
+    }
+
+    internal static unsafe void n(MainLaunchView* view)
+    {
+        // TODO J1 open Test mode (g1, FormTestMode)
+    }
+
+    internal static unsafe void ctd(MainLaunchView* view)
+    {
+        PostMessage(*(int*)((nint)view + 32), 16u, 0u, 0);
+    }
+
+    /// <summary>
+    /// A native object as the dialog code expects it: zeroed unmanaged memory of the struct's
+    /// size. FreeNativeObject (operator delete) gives it back.
+    /// </summary>
+    internal static unsafe T* AllocNativeObject<T>() where T : unmanaged
+    {
+        T* native = (T*)Marshal.AllocHGlobal(sizeof(T));
+        for (int offset = 0; offset < sizeof(T); offset++)
+        {
+            ((byte*)native)[offset] = 0;
+        }
+        return native;
+    }
+
+    internal static unsafe void FreeNativeObject(void* native)
+    {
+        g(native);
+    }
+
+    /// <summary>The language the program shows (appSettings "Language"; 1 is English).</summary>
+    internal static int GetLanguageSetting()
+    {
+        int.TryParse(ConfigurationManager.AppSettings["Language"], out int language);
+        return language;
+    }
+
+    /// <summary>
+    /// Shows the splash of the current language for the given time, then the main launch view
+    /// with its FormMainLaunch in the slot at +264, its events wired, until the form closes.
+    /// </summary>
+    internal static unsafe void RunMainLaunch(int splashMilliseconds)
+    {
+        ShowSplash(splashMilliseconds);
+        MainLaunchView* view = OpenMainLaunchView();
+        Application.Run(GetMainForm((MainFormHandle*)((nint)view + 264)));
+        CloseMainLaunchView(view);
+    }
+
+    internal static unsafe void ShowSplash(int milliseconds)
+    {
+        Form splash;
+        if (GetLanguageSetting() == 1)
+        {
+            SplashEngView* view = AllocNativeObject<SplashEngView>();
+            SplashEngHandle* handle = (SplashEngHandle*)((nint)view + 264);
+            AllocSplashEngHandle(handle);
+            SetSplashEngHandle(handle, new FormSplashEng());
+            splash = GetSplashEng(handle);
+            ShowSplashFor(splash, milliseconds);
+            FreeSplashEngHandle(handle);
+            FreeNativeObject(view);
+        }
+        else
+        {
+            SplashView* view = AllocNativeObject<SplashView>();
+            SplashHandle* handle = (SplashHandle*)((nint)view + 264);
+            AllocSplashHandle(handle);
+            SetSplashHandle(handle, new FormSplash());
+            splash = GetSplash(handle);
+            ShowSplashFor(splash, milliseconds);
+            FreeSplashHandle(handle);
+            FreeNativeObject(view);
+        }
+    }
+
+    private static void ShowSplashFor(Form splash, int milliseconds)
+    {
+        splash.StartPosition = FormStartPosition.CenterScreen;
+        splash.Show();
+        splash.Refresh();
+        DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+        while (DateTime.Now < end)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        splash.Close();
+        splash.Dispose();
+    }
+
+    internal static unsafe MainLaunchView* OpenMainLaunchView()
+    {
+        MainLaunchView* view = AllocNativeObject<MainLaunchView>();
+        MainFormHandle* formHandle = (MainFormHandle*)((nint)view + 264);
+        AllocMainFormHandle(formHandle);
+        AllocClosureHandle((ClosureHandle*)((nint)view + 332));
+        FormMainLaunch form = new FormMainLaunch();
+        SetMainFormHandle(formHandle, form);
+        RegisterWindow(view, form, null, null);
+        WireMainLaunchEvents(view);
+        return view;
+    }
+
+    internal static unsafe void CloseMainLaunchView(MainLaunchView* view)
+    {
+        GetMainForm((MainFormHandle*)((nint)view + 264)).Dispose();
+        FreeClosureHandle((ClosureHandle*)((nint)view + 332));
+        FreeMainFormHandle((MainFormHandle*)((nint)view + 264));
+        FreeNativeObject(view);
+    }
+}

@@ -1,0 +1,11 @@
+// Native types of the test mode dialog that NativeTypes.cs does not declare yet.
+
+/// <summary>GCHandle slot at +264 of the test mode dialog (`g1`), holding its FormTestMode.</summary>
+internal unsafe partial struct g7
+{
+}
+
+/// <summary>Base-class view of the test mode dialog, used for its base initialisation.</summary>
+internal unsafe partial struct g8
+{
+}

@@ -1,0 +1,173 @@
+// Stands in for the MFC base classes of the native half (CWnd, CDialog, CCommonDialog,
+// CWinApp): base message maps and runtime classes, destroy, Default, PreTranslateMessage,
+// OnInitDialog with its DoDataExchange, DDX_Control and SubclassDlgItem, AfxGetApp.
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    private static readonly IntPtr BaseMessageMapBlock = AllocateZeroedBlock(64);
+
+    private static readonly IntPtr WinAppBlock = AllocateZeroedBlock(64);
+
+    private static readonly IntPtr BaseRuntimeClassBlock = AllocateZeroedBlock(64);
+
+    private static readonly IntPtr ClassMessageMapBlock = AllocateZeroedBlock(64);
+
+    private static readonly IntPtr ClassResourceTableBlock = AllocateZeroedBlock(64);
+
+    private static IntPtr AllocateZeroedBlock(int size)
+    {
+        IntPtr block = Marshal.AllocHGlobal(size);
+        for (int offset = 0; offset < size; offset++)
+        {
+            Marshal.WriteByte(block, offset, 0);
+        }
+        return block;
+    }
+
+    /// <summary>CDialog's message map: the dialogs' messages are wired to WinForms events, so
+    /// the map itself is empty.</summary>
+    internal static unsafe x* i()
+    {
+        return (x*)BaseMessageMapBlock;
+    }
+
+    internal static unsafe MessageMap* GetDialogMessageMap()
+    {
+        return i();
+    }
+
+    /// <summary>AfxGetApp.</summary>
+    internal static unsafe WinApp* GetWinApp()
+    {
+        return (WinApp*)WinAppBlock;
+    }
+
+    internal static unsafe RuntimeClassInfo* GetBaseRuntimeClass()
+    {
+        return (RuntimeClassInfo*)BaseRuntimeClassBlock;
+    }
+
+    // The own message maps of g2 and the OTAP dialog t; one empty table serves both.
+
+    internal static unsafe ac* dm()
+    {
+        return (ac*)ClassMessageMapBlock;
+    }
+
+    internal static unsafe ac* db()
+    {
+        return (ac*)ClassMessageMapBlock;
+    }
+
+    // The message maps of the main view, the splash and the English splash.
+
+    internal static unsafe ResourceTable* ci()
+    {
+        return (ResourceTable*)ClassResourceTableBlock;
+    }
+
+    internal static unsafe ResourceTable* cg()
+    {
+        return (ResourceTable*)ClassResourceTableBlock;
+    }
+
+    internal static unsafe ResourceTable* cd()
+    {
+        return (ResourceTable*)ClassResourceTableBlock;
+    }
+
+    /// <summary>CWnd/CDialog destructor: drops the window's entry from the handle table and
+    /// clears the handle at +32. The memory itself belongs to whoever allocated the dialog.</summary>
+    internal static unsafe void coh(y* window)
+    {
+        if (window == null)
+        {
+            return;
+        }
+        int handle = *(int*)((byte*)window + 32);
+        WindowEntry entry = FindWindowEntry(handle);
+        if (entry != null && entry.Dialog == (IntPtr)window)
+        {
+            UnregisterWindow(handle);
+        }
+        *(int*)((byte*)window + 32) = 0;
+    }
+
+    internal static unsafe void DestroyDialog(DialogBase* dialog)
+    {
+        coh(dialog);
+    }
+
+    internal static unsafe void DestroyDialogBase(DialogBase* dialog)
+    {
+        coh(dialog);
+    }
+
+    /// <summary>CCommonDialog destructor: a common dialog has no entry in the handle table.</summary>
+    internal static unsafe void DestroyCommDialogBase(CommDialogBase* dialog)
+    {
+    }
+
+    /// <summary>CWnd::Default: WinForms does the default processing of the current message
+    /// itself, so there is nothing left to pass on.</summary>
+    internal static unsafe void c(y* window)
+    {
+    }
+
+    internal static unsafe void CallDefault(DialogBase* dialog)
+    {
+        c(dialog);
+    }
+
+    /// <summary>CDialog::PreTranslateMessage: 0 leaves the key to WinForms, whose own dialog
+    /// handling (Tab between controls) stands in for IsDialogMessage.</summary>
+    internal static unsafe int a(cg* dialog, ad* message)
+    {
+        return 0;
+    }
+
+    internal static unsafe int BasePreTranslateMessage(ManagedDialogBase* dialog, WindowMessage* message)
+    {
+        return a((cg*)dialog, message);
+    }
+
+    /// <summary>CDialog::OnInitDialog: runs the dialog's DoDataExchange (registered with
+    /// RegisterWindow) with a CDataExchange that carries the dialog's handle at +4.</summary>
+    internal static unsafe int c(cg* dialog)
+    {
+        int handle = *(int*)((byte*)dialog + 32);
+        WindowEntry entry = FindWindowEntry(handle);
+        if (entry?.DataExchange != null)
+        {
+            DataExchange exchange = default;
+            *(int*)((byte*)&exchange + 4) = handle;
+            entry.DataExchange(&exchange);
+        }
+        return 1;
+    }
+
+    /// <summary>DDX_Control: binds dialog item id to the native control object.</summary>
+    internal static unsafe void a(ab* exchange, int itemId, y* window)
+    {
+        AttachDialogItem(*(int*)((byte*)exchange + 4), itemId, window);
+    }
+
+    /// <summary>SubclassDlgItem: binds item id of the dialog to the native control object.</summary>
+    internal static unsafe int a(cg* dialog, ushort itemId, y* window)
+    {
+        return AttachDialogItem(*(int*)((byte*)dialog + 32), itemId, window);
+    }
+
+    /// <summary>The base-class cleanup of e0 (a CObject-derived helper): it owns nothing here.</summary>
+    internal static unsafe void d(ae* self)
+    {
+    }
+
+    /// <summary>The module's exit callback that RegisterModuleCallback hands to atexit: the
+    /// native module state it tore down does not exist here.</summary>
+    internal static void be()
+    {
+    }
+}
