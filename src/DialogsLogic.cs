@@ -9,16 +9,6 @@ internal partial class Module1
 {
     // Terminal registration menu
 
-    internal static unsafe void cob(u* dialog)
-    {
-        // TODO J1 open radio registration (TermRegistRadioDialog, FormTermRegistRadio)
-    }
-
-    internal static unsafe void coc(u* dialog)
-    {
-        // TODO J1 open line registration (TermRegistLineDialog, FormTermRegistLine)
-    }
-
     // Retry wait, wait and progress wait dialogs: init steps run by OnInitDialog before timer 1
 
     internal static unsafe void d(dc* dialog)
@@ -178,16 +168,6 @@ internal partial class Module1
     }
 
     // Firmware update menu
-
-    internal static unsafe void OpenRadioUpdate(FirmUpdateMenuDialog* dialog)
-    {
-        // TODO J1 open the radio update
-    }
-
-    internal static unsafe void OpenLineUpdate(FirmUpdateMenuDialog* dialog)
-    {
-        // TODO J1 open the line update (FirmwareUpdateLineDialog, FormFirmwareUpdateLine)
-    }
 
     internal static unsafe void OnUpdateLineClick(FirmUpdateMenuDialog* dialog, object sender, EventArgs e)
     {

@@ -43,64 +43,9 @@ internal partial class Module1
         ctd(view);
     }
 
-    internal static unsafe void c(MainLaunchView* view)
-    {
-        // TODO J1 open Language (hm, FormLanguage)
-    }
-
-    internal static unsafe void d(MainLaunchView* view)
-    {
-        // TODO J1 open Service (PasswordDialog, FormPassword)
-    }
-
-    internal static unsafe void e(MainLaunchView* view)
-    {
-        // TODO J1 open Country (CountryDialog, FormCountry)
-    }
-
     internal static unsafe void f(MainLaunchView* view)
     {
         // TODO J1 open the help document
-    }
-
-    internal static unsafe void g(MainLaunchView* view)
-    {
-        // TODO J1 open Version (ProductInfoDialog, FormProductInfo)
-    }
-
-    internal static unsafe void h(MainLaunchView* view)
-    {
-        // TODO J1 open System Set (ja, FormSystemSet)
-    }
-
-    internal static unsafe void i(MainLaunchView* view)
-    {
-        // TODO J1 open the terminal registration menu (u, FormTermRegistMenu)
-    }
-
-    internal static unsafe void j(MainLaunchView* view)
-    {
-        // TODO J1 open Log display (hu, FormLogDisplay)
-    }
-
-    internal static unsafe void k(MainLaunchView* view)
-    {
-        // TODO J1 open the connection status window (d2, ec or ConnectStatusDialog)
-    }
-
-    internal static unsafe void l(MainLaunchView* view)
-    {
-        // TODO J1 open Radio OTAP (t, FormOtapSuota)
-    }
-
-    internal static unsafe void m(MainLaunchView* view)
-    {
-        // TODO J1 open the firmware update menu (FirmUpdateMenuDialog, FormFirmUpdateMenu)
-    }
-
-    internal static unsafe void n(MainLaunchView* view)
-    {
-        // TODO J1 open Test mode (g1, FormTestMode)
     }
 
     internal static unsafe void ctd(MainLaunchView* view)
