@@ -45,7 +45,22 @@ internal partial class Module1
 
     internal static unsafe void f(MainLaunchView* view)
     {
-        // TODO J1 open the help document
+        string path = GetHelpDocumentPath();
+        try
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path) { UseShellExecute = true });
+        }
+        catch (System.ComponentModel.Win32Exception)
+        {
+            // No viewer is registered for the document: say where it is.
+            MessageBox.Show(path);
+        }
+    }
+
+    /// <summary>The help document that ships beside the program.</summary>
+    internal static string GetHelpDocumentPath()
+    {
+        return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "WD_ZS10_Help.html");
     }
 
     internal static unsafe void ctd(MainLaunchView* view)

@@ -4,33 +4,185 @@ using WD_ZS10_FORM;
 
 internal partial class Module1
 {
+    /// <summary>Log display (hu): form at +264, handler at +268.</summary>
     internal static unsafe void j(MainLaunchView* view)
     {
-        // TODO J1 open Log display (hu, FormLogDisplay)
+        hu* dialog = AllocNativeObject<hu>();
+        hx* formSlot = (hx*)((byte*)dialog + 264);
+        hz* handlerSlot = (hz*)((byte*)dialog + 268);
+        a(formSlot);
+        a(formSlot, new FormLogDisplay());
+        b(handlerSlot);
+        a(handlerSlot, new hu.a(dialog));
+        FormLogDisplay form = crp(formSlot);
+        hu.a handler = crm(handlerSlot);
+        // Which log button each handler belongs to is not in the code; BtnLogSave takes the first.
+        form.BtnLogSave.Click += handler.f;
+        form.BtnLogE.Click += handler.e;
+        form.BtnLogD.Click += handler.d;
+        form.BtnLogC.Click += handler.c;
+        form.BtnLogB.Click += handler.b;
+        RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
+        c((cg*)dialog);
+        j(dialog);
+        f(dialog);
+        ShowModal(form);
+        form.Dispose();
+        a(handlerSlot);
+        b(formSlot);
+        a((hw*)dialog);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>Connection status: the BLFP window (d2), form at +264, handler at +272, polled on
+    /// timer 1.</summary>
     internal static unsafe void k(MainLaunchView* view)
     {
-        // TODO J1 open the connection status window (d2, ec or ConnectStatusDialog)
+        // TODO J10 open the PFP (ec) or PP (ConnectStatusDialog) window instead where the connected
+        // system calls for it
+        d2* dialog = AllocNativeObject<d2>();
+        d5* formSlot = (d5*)((byte*)dialog + 264);
+        d7* handlerSlot = (d7*)((byte*)dialog + 272);
+        AllocConnectStatusBlfpForm(formSlot);
+        SetConnectStatusBlfpForm(formSlot, new FormConnectStatusBlfp());
+        AllocConnectStatusBlfpHandler(handlerSlot);
+        SetConnectStatusBlfpHandler(handlerSlot, new d2.a(dialog));
+        FormConnectStatusBlfp form = GetConnectStatusBlfpForm(formSlot);
+        RegisterWindow(dialog, form, timerId => ConnectStatusBlfp_OnTimer(dialog, timerId), null, null, exchange => ConnectStatusBlfp_DoDataExchange(dialog, exchange));
+        c((cg*)dialog);
+        // Timer 1 starts with the period the OnTimer restarts it with.
+        if (255 == *((byte*)dialog + 269))
+        {
+            a(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
+        }
+        else
+        {
+            a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+        }
+        ShowModal(form);
+        a(*(int*)((byte*)dialog + 32), 1u);
+        form.Dispose();
+        FreeConnectStatusBlfpHandler(handlerSlot);
+        FreeConnectStatusBlfpForm(formSlot);
+        DestroyConnectStatusBlfpWindow((d4*)dialog);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>Radio OTAP (t): form at +264, handler at +984, mode at +275.</summary>
     internal static unsafe void l(MainLaunchView* view)
     {
-        // TODO J1 open Radio OTAP (t, FormOtapSuota)
+        t* dialog = AllocNativeObject<t>();
+        @as* formSlot = (@as*)((byte*)dialog + 264);
+        am* handlerSlot = (am*)((byte*)dialog + 984);
+        a(formSlot);
+        SetOtapSuotaForm(formSlot, new FormOtapSuota());
+        b(handlerSlot);
+        a(handlerSlot, new t.a(dialog));
+        FormOtapSuota form = GetOtapSuotaForm(formSlot);
+        t.a handler = crz(handlerSlot);
+        form.ChkWriteAll.CheckedChanged += handler.OnWriteAllCheckedChanged;
+        form.BtnFileOpen.Click += handler.OnFileOpenClick;
+        form.BtnListReload.Click += handler.OnListReloadClick;
+        form.BtnOtapWrite.Click += handler.OnOtapWriteClick;
+        form.BtnClose.Click += handler.OnCloseClick;
+        form.DgvTerminalList.CurrentCellDirtyStateChanged += handler.OnTerminalListCurrentCellDirtyStateChanged;
+        form.DgvTerminalList.CellValueChanged += handler.OnTerminalListCellValueChanged;
+        form.DgvTerminalList.Enter += handler.OnTerminalListEnter;
+        form.DgvTerminalList.Leave += handler.OnTerminalListLeave;
+        RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));
+        c((cg*)dialog);
+        m(dialog);
+        // Nothing reads the mode at +275; the plain OTAP button keeps the zeroed object's 0.
+        b(dialog, (byte)0);
+        crw(dialog);
+        ShowModal(form);
+        form.Dispose();
+        a(handlerSlot);
+        b(formSlot);
+        a((aw*)dialog);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>Firmware update menu: form root at +264, proxy root at +268.</summary>
     internal static unsafe void m(MainLaunchView* view)
     {
-        // TODO J1 open the firmware update menu (FirmUpdateMenuDialog, FormFirmUpdateMenu)
+        FirmUpdateMenuDialog* dialog = AllocNativeObject<FirmUpdateMenuDialog>();
+        FirmUpdateMenuFormRoot* formRoot = (FirmUpdateMenuFormRoot*)((byte*)dialog + 264);
+        FirmUpdateMenuProxyRoot* proxyRoot = (FirmUpdateMenuProxyRoot*)((byte*)dialog + 268);
+        CreateRoot(formRoot);
+        SetRoot(formRoot, new FormFirmUpdateMenu());
+        CreateRoot(proxyRoot);
+        SetRoot(proxyRoot, new FirmUpdateMenuDialog.DelegateProxy(dialog));
+        FormFirmUpdateMenu form = crb(formRoot);
+        FirmUpdateMenuDialog.DelegateProxy proxy = GetProxy(proxyRoot);
+        form.BtnUpdateLine.MouseEnter += proxy.OnUpdateLineHover;
+        form.BtnUpdateLine.Click += proxy.OnUpdateLineClick;
+        form.BtnUpdateRadio.MouseEnter += proxy.OnUpdateRadioHover;
+        form.BtnUpdateRadio.Click += proxy.OnUpdateRadioClick;
+        RegisterWindow(dialog, form, null, message => PreTranslateMessage(dialog, message), null, exchange => DoDataExchange(dialog, exchange));
+        c((cg*)dialog);
+        ShowModal(form);
+        form.Dispose();
+        FreeRoot(proxyRoot);
+        FreeRoot(formRoot);
+        Destroy((FirmUpdateMenuFrame*)dialog);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>Radio update (dh, FormCommUpdate): form at +264, handler at +2388, event slot at
+    /// +2392.</summary>
     internal static unsafe void OpenRadioUpdate(FirmUpdateMenuDialog* dialog)
     {
-        // TODO J1 open the radio update
+        dh* update = AllocNativeObject<dh>();
+        dl* formSlot = (dl*)((byte*)update + 264);
+        @do* handlerSlot = (@do*)((byte*)update + 2388);
+        dn* eventSlot = (dn*)((byte*)update + 2392);
+        AllocCommUpdateForm(formSlot);
+        SetCommUpdateForm(formSlot, new FormCommUpdate());
+        AllocCommUpdateHandler(handlerSlot);
+        SetCommUpdateHandler(handlerSlot, new dh.a(update));
+        AllocCommUpdateEventSlot(eventSlot);
+        FormCommUpdate form = GetCommUpdateForm(formSlot);
+        dh.a handler = GetCommUpdateHandler(handlerSlot);
+        form.TxtProcCode.TextChanged += handler.ProcCodeChanged;
+        form.TxtExitCode.TextChanged += handler.ExitCodeChanged;
+        form.ChkDone.CheckedChanged += handler.DoneChanged;
+        RegisterWindow(update, form, null, message => CommUpdate_PreTranslateMessage(update, message), null, exchange => CommUpdate_DoDataExchange(update, exchange));
+        c((cg*)update);
+        // TODO J12 the result store (+268), mode (+276), restricted flag (+2357) and the driver
+        // that runs the transfer
+        ShowModal(form);
+        form.Dispose();
+        FreeCommUpdateEventSlot(eventSlot);
+        FreeCommUpdateHandler(handlerSlot);
+        FreeCommUpdateForm(formSlot);
+        DestroyCommUpdateWindow((dj*)update);
+        FreeNativeObject(update);
     }
 
+    /// <summary>Line update: form root at +264, proxy root at +268.</summary>
     internal static unsafe void OpenLineUpdate(FirmUpdateMenuDialog* dialog)
     {
-        // TODO J1 open the line update (FirmwareUpdateLineDialog, FormFirmwareUpdateLine)
+        FirmwareUpdateLineDialog* update = AllocNativeObject<FirmwareUpdateLineDialog>();
+        FirmwareUpdateLineFormRoot* formRoot = (FirmwareUpdateLineFormRoot*)((byte*)update + 264);
+        FirmwareUpdateLineProxyRoot* proxyRoot = (FirmwareUpdateLineProxyRoot*)((byte*)update + 268);
+        CreateRoot(formRoot);
+        SetRoot(formRoot, new FormFirmwareUpdateLine());
+        CreateRoot(proxyRoot);
+        SetRoot(proxyRoot, new FirmwareUpdateLineDialog.DelegateProxy(update));
+        FormFirmwareUpdateLine form = GetFirmwareUpdateLineForm(formRoot);
+        FirmwareUpdateLineDialog.DelegateProxy proxy = GetProxy(proxyRoot);
+        form.BtnLineUpdate.Click += proxy.OnLineUpdateClick;
+        form.BtnLineClose.Click += proxy.OnLineCloseClick;
+        form.BtnLineBrowse.Click += proxy.OnLineBrowseClick;
+        form.BtnLineRefresh.Click += proxy.OnLineRefreshClick;
+        RegisterWindow(update, form, null, null, null, exchange => DoDataExchange(update, exchange));
+        c((cg*)update);
+        ShowModal(form);
+        form.Dispose();
+        FreeRoot(proxyRoot);
+        FreeRoot(formRoot);
+        Destroy((FirmwareUpdateLineFrame*)update);
+        FreeNativeObject(update);
     }
 }

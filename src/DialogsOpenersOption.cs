@@ -4,38 +4,253 @@ using WD_ZS10_FORM;
 
 internal partial class Module1
 {
+    /// <summary>
+    /// Opens the language dialog (hm, FormLanguage) modally and frees it when it closes.
+    /// </summary>
     internal static unsafe void c(MainLaunchView* view)
     {
-        // TODO J1 open Language (hm, FormLanguage)
+        hm* dialog = AllocNativeObject<hm>();
+        hp* formSlot = (hp*)((byte*)dialog + 264);
+        hr* handlerSlot = (hr*)((byte*)dialog + 272);
+        a(formSlot);
+        a(formSlot, new FormLanguage());
+        b(handlerSlot);
+        a(handlerSlot, new hm.a(dialog));
+        FormLanguage form = crj(formSlot);
+        RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
+        form.Load += (sender, e) => InitLanguageDialog(dialog);
+        ShowModal(form);
+        // TODO J2 store the chosen language (hm has no confirm handler yet)
+        a((ho*)dialog);
+        form.Dispose();
+        a(handlerSlot);
+        b(formSlot);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>
+    /// OnInitDialog of the language dialog: +268 = the current language, CbLanguage lists the
+    /// languages (shown by number) and crf selects the current one.
+    /// </summary>
+    internal static unsafe void InitLanguageDialog(hm* dialog)
+    {
+        c((cg*)dialog);
+        *(int*)((byte*)dialog + 268) = GetLanguageSetting();
+        FormLanguage form = crj((hp*)((byte*)dialog + 264));
+        form.CbLanguage.Items.Clear();
+        form.CbLanguage.Items.Add(new CbDataValue("0", 0u));
+        form.CbLanguage.Items.Add(new CbDataValue("1", 1u));
+        crf(dialog);
+    }
+
+    /// <summary>
+    /// Opens the service password dialog (PasswordDialog, FormPassword) modally.
+    /// </summary>
     internal static unsafe void d(MainLaunchView* view)
     {
-        // TODO J1 open Service (PasswordDialog, FormPassword)
+        PasswordDialog* dialog = AllocNativeObject<PasswordDialog>();
+        PasswordFormHandle* formHandle = (PasswordFormHandle*)((byte*)dialog + 264);
+        PasswordSinkHandle* sinkHandle = (PasswordSinkHandle*)((byte*)dialog + 276);
+        AllocPasswordFormHandle(formHandle);
+        SetPasswordForm(formHandle, new FormPassword());
+        AllocPasswordSinkHandle(sinkHandle);
+        SetPasswordSink(sinkHandle, new PasswordDialog.EventSink(dialog));
+        FormPassword form = GetPasswordForm(formHandle);
+        PasswordDialog.EventSink sink = GetPasswordSink(sinkHandle);
+        form.TxtPassword.MouseEnter += sink.FocusPasswordText;
+        form.BtnPassOk.Click += sink.OnPasswordDialogCommand;
+        form.BtnPassOk.MouseEnter += sink.FocusPasswordOkButton;
+        form.BtnPassCancel.MouseEnter += sink.FocusPasswordCancelButton;
+        RegisterWindow(dialog, form, null, null, null, exchange => PasswordDialogDataExchange(dialog, exchange));
+        form.Load += (sender, e) => c((cg*)dialog);
+        ShowModal(form);
+        DestroyPasswordFormsDialog((PasswordFormsDialog*)dialog);
+        form.Dispose();
+        FreePasswordSinkHandle(sinkHandle);
+        FreePasswordFormHandle(formHandle);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>
+    /// Opens the country dialog (CountryDialog, FormCountry) modally.
+    /// </summary>
     internal static unsafe void e(MainLaunchView* view)
     {
-        // TODO J1 open Country (CountryDialog, FormCountry)
+        CountryDialog* dialog = AllocNativeObject<CountryDialog>();
+        CountryFormRoot* formRoot = (CountryFormRoot*)((byte*)dialog + 264);
+        CountryProxyRoot* proxyRoot = (CountryProxyRoot*)((byte*)dialog + 272);
+        CreateRoot(formRoot);
+        SetRoot(formRoot, new FormCountry());
+        CreateRoot(proxyRoot);
+        SetRoot(proxyRoot, new CountryDialog.DelegateProxy(dialog));
+        FormCountry form = GetCountryForm(formRoot);
+        form.BtnCountryConfirm.Click += GetProxy(proxyRoot).OnCountryConfirmClick;
+        RegisterWindow(dialog, form, null, null, null, exchange => DoDataExchange(dialog, exchange));
+        form.Load += (sender, e) => InitCountryDialog(dialog);
+        ShowModal(form);
+        Destroy((CountryFrame*)dialog);
+        form.Dispose();
+        FreeRoot(proxyRoot);
+        FreeRoot(formRoot);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>
+    /// OnInitDialog of the country dialog: CbCountry lists the country codes the code knows
+    /// (16, 17, 18 of ResolveCountryFlag) and SelectCurrentCountry selects the one at +268.
+    /// </summary>
+    internal static unsafe void InitCountryDialog(CountryDialog* dialog)
+    {
+        c((cg*)dialog);
+        // TODO J3 read the stored country into +268
+        *(int*)((byte*)dialog + 268) = 0;
+        FormCountry form = GetCountryForm((CountryFormRoot*)((byte*)dialog + 264));
+        form.CbCountry.Items.Clear();
+        form.CbCountry.Items.Add(new CbDataValue("16", 16u));
+        form.CbCountry.Items.Add(new CbDataValue("17", 17u));
+        form.CbCountry.Items.Add(new CbDataValue("18", 18u));
+        SelectCurrentCountry(dialog);
+    }
+
+    /// <summary>
+    /// Opens the product information dialog (ProductInfoDialog, FormProductInfo) modally; it
+    /// shows the program's version.
+    /// </summary>
     internal static unsafe void g(MainLaunchView* view)
     {
-        // TODO J1 open Version (ProductInfoDialog, FormProductInfo)
+        ProductInfoDialog* dialog = AllocNativeObject<ProductInfoDialog>();
+        ProductInfoFormHandle* formHandle = (ProductInfoFormHandle*)((byte*)dialog + 264);
+        ProductInfoSinkHandle* sinkHandle = (ProductInfoSinkHandle*)((byte*)dialog + 268);
+        AllocProductInfoFormHandle(formHandle);
+        SetProductInfoForm(formHandle, new FormProductInfo());
+        AllocProductInfoSinkHandle(sinkHandle);
+        SetProductInfoSink(sinkHandle, new ProductInfoDialog.EventSink(dialog));
+        FormProductInfo form = GetProductInfoForm(formHandle);
+        RegisterWindow(dialog, form, null, null, null, exchange => ProductInfoDialogDataExchange(dialog, exchange));
+        form.Load += (sender, e) =>
+        {
+            c((cg*)dialog);
+            GetProductInfoForm(formHandle).LblProductVersion.Text = Application.ProductVersion;
+        };
+        ShowModal(form);
+        DestroyProductInfoFormsDialog((ProductInfoFormsDialog*)dialog);
+        form.Dispose();
+        FreeProductInfoSinkHandle(sinkHandle);
+        FreeProductInfoFormHandle(formHandle);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>
+    /// Opens the terminal registration menu (u, FormTermRegistMenu) modally; its buttons open
+    /// cob and coc.
+    /// </summary>
     internal static unsafe void i(MainLaunchView* view)
     {
-        // TODO J1 open the terminal registration menu (u, FormTermRegistMenu)
+        u* dialog = AllocNativeObject<u>();
+        ah* formSlot = (ah*)((byte*)dialog + 264);
+        an* handlerSlot = (an*)((byte*)dialog + 268);
+        AllocTermRegistMenuForm(formSlot);
+        SetTermRegistMenuForm(formSlot, new FormTermRegistMenu());
+        AllocTermRegistMenuHandler(handlerSlot);
+        SetTermRegistMenuHandler(handlerSlot, new u.a(dialog));
+        FormTermRegistMenu form = GetTermRegistMenuForm(formSlot);
+        u.a handler = GetTermRegistMenuHandler(handlerSlot);
+        form.BtnRegistRadio.MouseEnter += handler.FocusRadioButton;
+        form.BtnRegistRadio.Click += handler.RadioButtonClick;
+        form.BtnRegistLine.MouseEnter += handler.FocusLineButton;
+        form.BtnRegistLine.Click += handler.LineButtonClick;
+        RegisterWindow(dialog, form, null, message => TermRegistMenu_PreTranslateMessage(dialog, message), null, exchange => TermRegistMenu_DoDataExchange(dialog, exchange));
+        form.Load += (sender, e) => c((cg*)dialog);
+        ShowModal(form);
+        DestroyTermRegistMenuWindow((aa*)dialog);
+        form.Dispose();
+        FreeTermRegistMenuHandler(handlerSlot);
+        FreeTermRegistMenuForm(formSlot);
+        FreeNativeObject(dialog);
     }
 
+    /// <summary>
+    /// Opens the radio terminal registration (TermRegistRadioDialog, FormTermRegistRadio) from
+    /// the registration menu.
+    /// </summary>
     internal static unsafe void cob(u* dialog)
     {
-        // TODO J1 open radio registration (TermRegistRadioDialog, FormTermRegistRadio)
+        TermRegistRadioDialog* radio = AllocNativeObject<TermRegistRadioDialog>();
+        TermRegistRadioFormRoot* formRoot = (TermRegistRadioFormRoot*)((byte*)radio + 264);
+        TermRegistRadioProxyFactory* factory = (TermRegistRadioProxyFactory*)((byte*)radio + 268);
+        TermRegistRadioProxyRoot* proxyRoot = (TermRegistRadioProxyRoot*)((byte*)factory + 4);
+        CreateRoot(formRoot);
+        SetRoot(formRoot, new FormTermRegistRadio());
+        CreateRoot(proxyRoot);
+        FormTermRegistRadio form = GetTermRegistRadioForm(formRoot);
+        TermRegistRadioDialog.DelegateProxy proxy = GetDelegateProxy(factory, radio);
+        form.DgvRadioList.SelectionChanged += proxy.OnRadioListSelectionChanged;
+        form.DgvRadioList.Enter += proxy.OnRadioListEnter;
+        form.DgvRadioList.Leave += proxy.OnRadioListLeave;
+        form.DgvRadioSet.Enter += proxy.OnRadioSetEnter;
+        form.DgvRadioSet.Leave += proxy.OnRadioSetLeave;
+        form.BtnRadioRegister.Click += proxy.OnRadioRegisterClick;
+        form.BtnRadioRemove.Click += proxy.OnRadioRemoveClick;
+        form.BtnRadioClear.Click += proxy.OnRadioClearClick;
+        form.BtnRadioClose.Click += proxy.OnRadioCloseClick;
+        form.Shown += proxy.OnRadioFormShown;
+        RegisterWindow(radio, form, null, null, null, exchange => DoDataExchange(radio, exchange));
+        form.Load += (sender, e) => c((cg*)radio);
+        ShowModal(form);
+        Destroy((TermRegistRadioFrame*)radio);
+        form.Dispose();
+        FreeRoot(proxyRoot);
+        FreeRoot(formRoot);
+        FreeNativeObject(radio);
     }
 
+    /// <summary>
+    /// Opens the line terminal registration (TermRegistLineDialog, FormTermRegistLine) from the
+    /// registration menu. Showing it posts 1025, which reaches OnAfterShow.
+    /// </summary>
     internal static unsafe void coc(u* dialog)
     {
-        // TODO J1 open line registration (TermRegistLineDialog, FormTermRegistLine)
+        TermRegistLineDialog* line = AllocNativeObject<TermRegistLineDialog>();
+        TermRegistLineFormRoot* formRoot = (TermRegistLineFormRoot*)((byte*)line + 264);
+        TermRegistLineProxyFactory* factory = (TermRegistLineProxyFactory*)((byte*)line + 276);
+        TermRegistLineProxyRoot* proxyRoot = (TermRegistLineProxyRoot*)((byte*)factory + 4);
+        // No drag source row yet, sort state 0.
+        *(int*)((byte*)line + 271) = -1;
+        *(byte*)((byte*)line + 270) = 0;
+        CreateRoot(formRoot);
+        SetRoot(formRoot, new FormTermRegistLine());
+        CreateRoot(proxyRoot);
+        FormTermRegistLine form = GetTermRegistLineForm(formRoot);
+        TermRegistLineDialog.DelegateProxy proxy = GetDelegateProxy(factory, line);
+        form.BtnRegister.Click += proxy.OnRegisterButtonClick;
+        form.BtnRemove.Click += proxy.OnRemoveButtonClick;
+        form.BtnClear.Click += proxy.OnClearButtonClick;
+        form.BtnAdd.Click += proxy.OnAddButtonClick;
+        form.BtnClose.Click += proxy.OnCloseButtonClick;
+        form.CloseToolStripMenuItem.Click += proxy.OnCloseMenuClick;
+        form.RegisterToolStripMenuItem.Click += proxy.OnRegisterMenuClick;
+        form.AddToolStripMenuItem.Click += proxy.OnAddMenuClick;
+        form.DgvTerminalList.CellMouseClick += proxy.OnTerminalListCellMouseClick;
+        form.DgvTerminalList.MouseDown += proxy.OnTerminalListMouseDown;
+        form.DgvTerminalList.MouseUp += proxy.OnTerminalListMouseUp;
+        form.DgvTerminalList.MouseMove += proxy.OnTerminalListMouseMove;
+        form.DgvTerminalList.SortCompare += proxy.OnTerminalListSortCompare;
+        form.DgvTerminalSet.DragEnter += proxy.OnTerminalSetDragEnter;
+        Action<uint, uint, int> onMessage = (message, wParam, lParam) =>
+        {
+            if (message == 1025u)
+            {
+                OnAfterShow(line, wParam, lParam);
+            }
+        };
+        RegisterWindow(line, form, null, null, onMessage, exchange => DoDataExchange(line, exchange));
+        form.Load += (sender, e) => c((cg*)line);
+        form.Shown += (sender, e) => OnShowWindow(line, 1, 0u);
+        ShowModal(form);
+        Destroy((TermRegistLineFrame*)line);
+        form.Dispose();
+        FreeRoot(proxyRoot);
+        FreeRoot(formRoot);
+        FreeNativeObject(line);
     }
 }

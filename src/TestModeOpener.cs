@@ -4,8 +4,25 @@ using WD_ZS10_FORM;
 
 internal partial class Module1
 {
+    /// <summary>
+    /// Opens the test mode dialog (g1, FormTestMode) modally and frees it when it closes.
+    /// </summary>
     internal static unsafe void n(MainLaunchView* view)
     {
-        // TODO J1 open Test mode (g1, FormTestMode)
+        g1* dialog = AllocNativeObject<g1>();
+        g7* formRoot = (g7*)((nint)dialog + 264);
+        a(formRoot);
+        a(formRoot, new FormTestMode());
+        FormTestMode form = cul(formRoot);
+        TestMode.FromDialog(dialog);
+        RegisterWindow(dialog, form, null, message => PreTranslateTestModeMessage(dialog, message), null, exchange => ExchangeData(dialog, exchange));
+        // OnInitDialog: the form has its handle when Load runs inside ShowDialog.
+        form.Load += (sender, e) => InitTestModeDialog(dialog);
+        ShowModal(form);
+        b(formRoot);
+        TestMode.Detach(dialog);
+        ReleaseDialog((g9*)dialog);
+        form.Dispose();
+        FreeNativeObject(dialog);
     }
 }

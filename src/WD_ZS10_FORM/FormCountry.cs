@@ -6,6 +6,7 @@ namespace WD_ZS10_FORM
     public partial class FormCountry : Form
     {
         public ComboBox CbCountry;
+        public Button BtnCountryConfirm;
 
         public FormCountry()
         {
@@ -15,8 +16,9 @@ namespace WD_ZS10_FORM
         private void InitializeComponent()
         {
             CbCountry = FormControls.Create<ComboBox>(nameof(CbCountry));
+            BtnCountryConfirm = FormControls.Create<Button>(nameof(BtnCountryConfirm));
             Controls.Add(FormControls.Flow(
-                CbCountry));
+                CbCountry, BtnCountryConfirm));
             Name = nameof(FormCountry);
             Text = nameof(FormCountry);
             ClientSize = new Size(300, 120);

@@ -71,7 +71,7 @@ namespace WD_ZS10_FORM
             MainMenuStrip = MenuStripMain;
             Name = nameof(FormMainLaunch);
             Text = nameof(FormMainLaunch);
-            ClientSize = new Size(560, 200);
+            ClientSize = new Size(820, 200);
         }
     }
 }

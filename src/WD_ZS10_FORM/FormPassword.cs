@@ -20,6 +20,8 @@ namespace WD_ZS10_FORM
             BtnPassOk = FormControls.Create<Button>(nameof(BtnPassOk));
             BtnPassCancel = FormControls.Create<Button>(nameof(BtnPassCancel));
             TxtPassword.PasswordChar = '*';
+            BtnPassCancel.DialogResult = DialogResult.Cancel;
+            CancelButton = BtnPassCancel;
             Controls.Add(FormControls.Flow(
                 TxtPassword, BtnPassOk, BtnPassCancel));
             Name = nameof(FormPassword);

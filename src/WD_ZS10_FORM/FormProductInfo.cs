@@ -5,6 +5,8 @@ namespace WD_ZS10_FORM
 {
     public partial class FormProductInfo : Form
     {
+        public Label LblProductVersion;
+
         public FormProductInfo()
         {
             InitializeComponent();
@@ -12,6 +14,9 @@ namespace WD_ZS10_FORM
 
         private void InitializeComponent()
         {
+            LblProductVersion = FormControls.Create<Label>(nameof(LblProductVersion));
+            Controls.Add(FormControls.Flow(
+                LblProductVersion));
             Name = nameof(FormProductInfo);
             Text = nameof(FormProductInfo);
             ClientSize = new Size(600, 400);

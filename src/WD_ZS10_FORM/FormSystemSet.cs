@@ -282,6 +282,7 @@ namespace WD_ZS10_FORM
         public Button BtnSave;
         public Button BtnExecute;
         public Button BtnClose;
+        public Button BtnConfirm;
         public TabControl tabControl1;
 
         public FormSystemSet()
@@ -564,6 +565,7 @@ namespace WD_ZS10_FORM
             BtnSave = FormControls.Create<Button>(nameof(BtnSave));
             BtnExecute = FormControls.Create<Button>(nameof(BtnExecute));
             BtnClose = FormControls.Create<Button>(nameof(BtnClose));
+            BtnConfirm = FormControls.Create<Button>(nameof(BtnConfirm));
             CbFuncCommon.Visible = false;
 
             tabControl1 = new TabControl();
@@ -627,7 +629,7 @@ namespace WD_ZS10_FORM
             tabControl1.TabPages.Add(FormControls.Page("TabPageRfSub3", FormControls.Flow(
                 CbRfSub3TransmitPower, NudRfSub3DiscJudgeTime, NudRfSub3DiscZoneLevel)));
 
-            FlowLayoutPanel buttonPanel = FormControls.Flow(BtnRead, BtnWrite, BtnInit, BtnSave, BtnExecute, BtnClose);
+            FlowLayoutPanel buttonPanel = FormControls.Flow(BtnRead, BtnWrite, BtnInit, BtnSave, BtnExecute, BtnClose, BtnConfirm);
             buttonPanel.Dock = DockStyle.Bottom;
             buttonPanel.Height = 40;
             // The tab control is added first so it fills what the button row leaves.

@@ -7,10 +7,26 @@ namespace WD_ZS10_FORM
     {
         public DataGridView DgvTerminalList;
         public DataGridView DgvTerminalSet;
+        public Button BtnRegister;
+        public Button BtnRemove;
+        public Button BtnClear;
+        public Button BtnAdd;
+        public Button BtnClose;
+        public ContextMenuStrip TerminalListContextMenuStrip;
+        public ToolStripMenuItem CloseToolStripMenuItem;
+        public ToolStripMenuItem RegisterToolStripMenuItem;
+        public ToolStripMenuItem AddToolStripMenuItem;
 
         public FormTermRegistLine()
         {
             InitializeComponent();
+        }
+
+        private static ToolStripMenuItem MenuItem(string name)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(name);
+            item.Name = name;
+            return item;
         }
 
         private void InitializeComponent()
@@ -21,8 +37,21 @@ namespace WD_ZS10_FORM
             FormControls.AddColumns(DgvTerminalList, 2);
             FormControls.AddColumns(DgvTerminalSet, 2);
             DgvTerminalSet.AllowDrop = true;
+            // The buttons and menu items of the handlers; the code names none of them.
+            BtnRegister = FormControls.Create<Button>(nameof(BtnRegister));
+            BtnRemove = FormControls.Create<Button>(nameof(BtnRemove));
+            BtnClear = FormControls.Create<Button>(nameof(BtnClear));
+            BtnAdd = FormControls.Create<Button>(nameof(BtnAdd));
+            BtnClose = FormControls.Create<Button>(nameof(BtnClose));
+            CloseToolStripMenuItem = MenuItem(nameof(CloseToolStripMenuItem));
+            RegisterToolStripMenuItem = MenuItem(nameof(RegisterToolStripMenuItem));
+            AddToolStripMenuItem = MenuItem(nameof(AddToolStripMenuItem));
+            TerminalListContextMenuStrip = new ContextMenuStrip();
+            TerminalListContextMenuStrip.Name = nameof(TerminalListContextMenuStrip);
+            TerminalListContextMenuStrip.Items.AddRange(new ToolStripItem[] { RegisterToolStripMenuItem, AddToolStripMenuItem, CloseToolStripMenuItem });
+            DgvTerminalList.ContextMenuStrip = TerminalListContextMenuStrip;
             Controls.Add(FormControls.Flow(
-                DgvTerminalList, DgvTerminalSet));
+                DgvTerminalList, DgvTerminalSet, BtnRegister, BtnRemove, BtnClear, BtnAdd, BtnClose));
             Name = nameof(FormTermRegistLine);
             Text = nameof(FormTermRegistLine);
             ClientSize = new Size(600, 400);
