@@ -28,20 +28,4 @@ internal partial class Module1
         // TODO J14
         return 0;
     }
-
-    internal static unsafe void DestroyCommPort(CommPort* port)
-    {
-        // TODO J14
-    }
-
-    internal static unsafe int CloseCommPort(CommPort* port)
-    {
-        // TODO J14
-        return 0;
-    }
-
-    internal static unsafe void FlushOtapCommPort(OtapCommPort* port)
-    {
-        // TODO J14
-    }
 }

@@ -135,9 +135,19 @@ internal partial class Module1
 
     // Country
 
+    /// <summary>
+    /// Confirm of the country dialog: the selected country goes to +268 and into the settings,
+    /// where the country rules read it (GetCountrySetting); then the dialog closes.
+    /// </summary>
     internal static unsafe void ConfirmCountry(CountryDialog* dialog)
     {
-        // TODO J3
+        WD_ZS10_FORM.FormCountry form = GetCountryForm((CountryFormRoot*)((IntPtr)dialog + 264));
+        if (form.CbCountry.SelectedItem is WD_ZS10_FORM.CbDataValue selected)
+        {
+            *(int*)((IntPtr)dialog + 268) = (int)selected.GetValue;
+            ProgramSettings.Write(ProgramSettings.CountryKey, selected.GetValue.ToString());
+        }
+        PostMessage(*(int*)((IntPtr)dialog + 32), 16u, 0u, 0);
     }
 
     internal static void InvokeCommand()
@@ -257,9 +267,24 @@ internal partial class Module1
 
     // Service password
 
+    /// <summary>
+    /// OK of the service password dialog: a password equal to the one the settings hold
+    /// (ServicePassword, not empty) sets the flag at +272 to 1 and closes the dialog. A wrong or
+    /// empty one is refused: the flag stays 0, the box is cleared and the dialog stays open.
+    /// </summary>
     internal static unsafe void RunPasswordDialogCommand(PasswordDialog* dialog)
     {
-        // TODO J4
+        WD_ZS10_FORM.FormPassword form = GetPasswordForm((PasswordFormHandle*)((IntPtr)dialog + 264));
+        string servicePassword = ProgramSettings.Read(ProgramSettings.ServicePasswordKey);
+        if (!string.IsNullOrEmpty(servicePassword) && form.TxtPassword.Text == servicePassword)
+        {
+            *(sbyte*)((IntPtr)dialog + 272) = 1;
+            PostMessage(*(int*)((IntPtr)dialog + 32), 16u, 0u, 0);
+            return;
+        }
+        *(sbyte*)((IntPtr)dialog + 272) = 0;
+        form.TxtPassword.Clear();
+        form.ActiveControl = form.TxtPassword;
     }
 
     // Printing

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
@@ -90,8 +89,7 @@ internal partial class Module1
     /// <summary>The language the program shows (appSettings "Language"; 1 is English).</summary>
     internal static int GetLanguageSetting()
     {
-        int.TryParse(ConfigurationManager.AppSettings["Language"], out int language);
-        return language;
+        return ProgramSettings.ReadNumber(ProgramSettings.LanguageKey);
     }
 
     /// <summary>

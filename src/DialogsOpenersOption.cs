@@ -1,11 +1,13 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 
 internal partial class Module1
 {
     /// <summary>
-    /// Opens the language dialog (hm, FormLanguage) modally and frees it when it closes.
+    /// Opens the language dialog (hm, FormLanguage) modally and frees it when it closes;
+    /// BtnLanguageConfirm stores the chosen language.
     /// </summary>
     internal static unsafe void c(MainLaunchView* view)
     {
@@ -19,8 +21,8 @@ internal partial class Module1
         FormLanguage form = crj(formSlot);
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
         form.Load += (sender, e) => InitLanguageDialog(dialog);
+        form.BtnLanguageConfirm.Click += (sender, e) => ConfirmLanguage(dialog);
         ShowModal(form);
-        // TODO J2 store the chosen language (hm has no confirm handler yet)
         a((ho*)dialog);
         form.Dispose();
         a(handlerSlot);
@@ -44,7 +46,24 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Opens the service password dialog (PasswordDialog, FormPassword) modally.
+    /// Confirm of the language dialog: the selected language goes to +268 and into the settings,
+    /// so the next start shows its splash; then the dialog closes.
+    /// </summary>
+    internal static unsafe void ConfirmLanguage(hm* dialog)
+    {
+        FormLanguage form = crj((hp*)((byte*)dialog + 264));
+        if (form.CbLanguage.SelectedItem is CbDataValue selected)
+        {
+            *(int*)((byte*)dialog + 268) = (int)selected.GetValue;
+            ProgramSettings.Write(ProgramSettings.LanguageKey, selected.GetValue.ToString());
+        }
+        PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
+    }
+
+    /// <summary>
+    /// Opens the service password dialog (PasswordDialog, FormPassword) modally. When the right
+    /// password set its flag (+272, GetPasswordDialogFlag) the test mode opens: the service
+    /// function of the program.
     /// </summary>
     internal static unsafe void d(MainLaunchView* view)
     {
@@ -64,11 +83,16 @@ internal partial class Module1
         RegisterWindow(dialog, form, null, null, null, exchange => PasswordDialogDataExchange(dialog, exchange));
         form.Load += (sender, e) => c((cg*)dialog);
         ShowModal(form);
+        sbyte accepted = GetPasswordDialogFlag(dialog);
         DestroyPasswordFormsDialog((PasswordFormsDialog*)dialog);
         form.Dispose();
         FreePasswordSinkHandle(sinkHandle);
         FreePasswordFormHandle(formHandle);
         FreeNativeObject(dialog);
+        if (accepted == 1)
+        {
+            n(view);
+        }
     }
 
     /// <summary>
@@ -96,20 +120,30 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// OnInitDialog of the country dialog: CbCountry lists the country codes the code knows
-    /// (16, 17, 18 of ResolveCountryFlag) and SelectCurrentCountry selects the one at +268.
+    /// OnInitDialog of the country dialog: +268 = the stored country, CbCountry lists the
+    /// country codes the code knows (16, 17, 18 of ResolveCountryFlag) and SelectCurrentCountry
+    /// selects the one at +268.
     /// </summary>
     internal static unsafe void InitCountryDialog(CountryDialog* dialog)
     {
         c((cg*)dialog);
-        // TODO J3 read the stored country into +268
-        *(int*)((byte*)dialog + 268) = 0;
+        *(int*)((byte*)dialog + 268) = GetCountrySetting();
         FormCountry form = GetCountryForm((CountryFormRoot*)((byte*)dialog + 264));
         form.CbCountry.Items.Clear();
         form.CbCountry.Items.Add(new CbDataValue("16", 16u));
         form.CbCountry.Items.Add(new CbDataValue("17", 17u));
         form.CbCountry.Items.Add(new CbDataValue("18", 18u));
         SelectCurrentCountry(dialog);
+    }
+
+    /// <summary>
+    /// The stored country (appSettings "Country", set by ConfirmCountry). It is the country
+    /// ResolveCountryFlag takes; no code passes one to it yet, the line registration (J8) is to
+    /// pass this one.
+    /// </summary>
+    internal static int GetCountrySetting()
+    {
+        return ProgramSettings.ReadNumber(ProgramSettings.CountryKey);
     }
 
     /// <summary>
@@ -130,7 +164,7 @@ internal partial class Module1
         form.Load += (sender, e) =>
         {
             c((cg*)dialog);
-            GetProductInfoForm(formHandle).LblProductVersion.Text = Application.ProductVersion;
+            GetProductInfoForm(formHandle).LblProductVersion.Text = GetProgramVersion();
         };
         ShowModal(form);
         DestroyProductInfoFormsDialog((ProductInfoFormsDialog*)dialog);
@@ -138,6 +172,12 @@ internal partial class Module1
         FreeProductInfoSinkHandle(sinkHandle);
         FreeProductInfoFormHandle(formHandle);
         FreeNativeObject(dialog);
+    }
+
+    /// <summary>The program's version: the product version of its assembly (the project's Version).</summary>
+    internal static string GetProgramVersion()
+    {
+        return typeof(Module1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace WD_ZS10_FORM
     public partial class FormLanguage : Form
     {
         public ComboBox CbLanguage;
+        public Button BtnLanguageConfirm;
 
         public FormLanguage()
         {
@@ -15,8 +16,9 @@ namespace WD_ZS10_FORM
         private void InitializeComponent()
         {
             CbLanguage = FormControls.Create<ComboBox>(nameof(CbLanguage));
+            BtnLanguageConfirm = FormControls.Create<Button>(nameof(BtnLanguageConfirm));
             Controls.Add(FormControls.Flow(
-                CbLanguage));
+                CbLanguage, BtnLanguageConfirm));
             Name = nameof(FormLanguage);
             Text = nameof(FormLanguage);
             ClientSize = new Size(300, 120);

@@ -22,6 +22,7 @@ namespace WD_ZS10_FORM
             TxtPassword.PasswordChar = '*';
             BtnPassCancel.DialogResult = DialogResult.Cancel;
             CancelButton = BtnPassCancel;
+            AcceptButton = BtnPassOk;
             Controls.Add(FormControls.Flow(
                 TxtPassword, BtnPassOk, BtnPassCancel));
             Name = nameof(FormPassword);

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+29a4965fa1addf7f1a78c5175316e920d952cfe0")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+ac8a7857dcd93456243c4f8f992ace1cee19d4e4")]
 [assembly: System.Reflection.AssemblyProductAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyTitleAttribute("WD_ZS10")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]

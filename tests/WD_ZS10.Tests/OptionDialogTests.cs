@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+using Xunit;
+
+/// <summary>
+/// Option > Language, Country, Service and Help > Help, Version (J2 to J5), opened by the main
+/// window's openers. Each test works on its own settings file in a temporary folder.
+/// </summary>
+public unsafe class OptionDialogTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
+    private readonly string programSettingsPath = ProgramSettings.ConfigurationFilePath;
+    private readonly string servicePassword = Guid.NewGuid().ToString("N");
+    private readonly MainLaunchView* view;
+
+    public OptionDialogTests()
+    {
+        Directory.CreateDirectory(folder);
+        ProgramSettings.ConfigurationFilePath = Path.Combine(folder, "WD_ZS10.exe.config");
+        File.WriteAllText(ProgramSettings.ConfigurationFilePath,
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n" +
+            "    <add key=\"Language\" value=\"0\" />\n    <add key=\"Country\" value=\"17\" />\n" +
+            "    <add key=\"ServicePassword\" value=\"" + servicePassword + "\" />\n" +
+            "  </appSettings>\n</configuration>\n");
+        view = Module1.OpenMainLaunchView();
+    }
+
+    public void Dispose()
+    {
+        Module1.CloseMainLaunchView(view);
+        ProgramSettings.ConfigurationFilePath = programSettingsPath;
+        Directory.Delete(folder, true);
+    }
+
+    /// <summary>
+    /// Runs an opener while a timer takes the steps in the modal loop; after 10 s it closes what
+    /// is left open, so a failing step ends the test instead of hanging it.
+    /// </summary>
+    private static List<string> OpenWith(Action open, params Func<FormCollection, bool>[] steps)
+    {
+        List<string> seen = new List<string>();
+        int next = 0;
+        int ticks = 0;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            seen.AddRange(Application.OpenForms.Cast<Form>().Select(form => form.Name).Where(name => !seen.Contains(name)));
+            if (++ticks > 100)
+            {
+                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
+            }
+            else if (next < steps.Length && steps[next](Application.OpenForms))
+            {
+                next++;
+            }
+        };
+        timer.Start();
+        open();
+        timer.Dispose();
+        Assert.Equal(steps.Length, next);
+        return seen;
+    }
+
+    private static uint SelectedValue(ComboBox box)
+    {
+        return ((CbDataValue)box.SelectedItem).GetValue;
+    }
+
+    private static void Select(ComboBox box, uint value)
+    {
+        box.SelectedItem = box.Items.Cast<CbDataValue>().Single(item => item.GetValue == value);
+    }
+
+    [Fact]
+    public void LanguageShowsTheCurrentOneAndTheChosenOneLeadsTheNextStart()
+    {
+        uint preselected = 99;
+        OpenWith(() => Module1.c(view), forms =>
+        {
+            FormLanguage form = forms.OfType<FormLanguage>().FirstOrDefault();
+            if (form == null)
+            {
+                return false;
+            }
+            preselected = SelectedValue(form.CbLanguage);
+            Select(form.CbLanguage, 1u);
+            form.BtnLanguageConfirm.PerformClick();
+            return true;
+        });
+        Assert.Equal(0u, preselected);
+        Assert.Equal("1", ProgramSettings.Read(ProgramSettings.LanguageKey));
+        List<string> seen = MainLaunchTests.RunProgramWith(forms =>
+        {
+            FormMainLaunch main = forms.OfType<FormMainLaunch>().FirstOrDefault();
+            main?.Close();
+            return main != null;
+        });
+        Assert.Equal(new[] { "FormSplashEng", "FormMainLaunch" }, seen);
+    }
+
+    [Fact]
+    public void CountryShowsTheStoredOneAndConfirmStoresTheChoice()
+    {
+        uint preselected = 0;
+        OpenWith(() => Module1.e(view), forms =>
+        {
+            FormCountry form = forms.OfType<FormCountry>().FirstOrDefault();
+            if (form == null)
+            {
+                return false;
+            }
+            preselected = SelectedValue(form.CbCountry);
+            Select(form.CbCountry, 18u);
+            form.BtnCountryConfirm.PerformClick();
+            return true;
+        });
+        Assert.Equal(17u, preselected);
+        Assert.Equal(18, Module1.GetCountrySetting());
+        OpenWith(() => Module1.e(view), forms =>
+        {
+            FormCountry form = forms.OfType<FormCountry>().FirstOrDefault();
+            preselected = form == null ? 0u : SelectedValue(form.CbCountry);
+            form?.Close();
+            return form != null;
+        });
+        Assert.Equal(18u, preselected);
+    }
+
+    [Fact]
+    public void ServiceRefusesAWrongOrEmptyPasswordAndTheRightOneOpensTheTestMode()
+    {
+        List<string> refused = OpenWith(() => Module1.d(view),
+            forms => TypePassword(forms, "wrong" + servicePassword),
+            forms => TypePassword(forms, ""),
+            forms =>
+            {
+                FormPassword form = forms.OfType<FormPassword>().Single();
+                Assert.Equal("", form.TxtPassword.Text);
+                form.BtnPassCancel.PerformClick();
+                return true;
+            });
+        Assert.DoesNotContain("FormTestMode", refused);
+
+        List<string> accepted = OpenWith(() => Module1.d(view),
+            forms => TypePassword(forms, servicePassword),
+            forms =>
+            {
+                FormTestMode testMode = forms.OfType<FormTestMode>().FirstOrDefault();
+                testMode?.Close();
+                return testMode != null;
+            });
+        Assert.Equal(new[] { "FormPassword", "FormTestMode" }, accepted);
+    }
+
+    private static bool TypePassword(FormCollection forms, string password)
+    {
+        FormPassword form = forms.OfType<FormPassword>().FirstOrDefault();
+        if (form == null)
+        {
+            return false;
+        }
+        form.TxtPassword.Text = password;
+        form.BtnPassOk.PerformClick();
+        return true;
+    }
+
+    [Fact]
+    public void HelpOpensTheShippedDocumentAndVersionShowsTheProgramVersion()
+    {
+        // A stand-in for the desktop's opener notes the document it is given.
+        string opened = Path.Combine(folder, "opened.txt");
+        string opener = Path.Combine(folder, "xdg-open");
+        File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+        string path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+        try
+        {
+            Module1.f(view);
+            for (int wait = 0; wait < 50 && !File.Exists(opened); wait++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        string document = File.ReadAllText(opened).Trim();
+        Assert.Equal(Module1.GetHelpDocumentPath(), document);
+        Assert.Contains("<h1>WD_ZS10</h1>", File.ReadAllText(document));
+
+        string version = null;
+        OpenWith(() => Module1.g(view), forms =>
+        {
+            FormProductInfo form = forms.OfType<FormProductInfo>().FirstOrDefault();
+            version = form?.LblProductVersion.Text;
+            form?.Close();
+            return form != null;
+        });
+        Assert.Equal(typeof(Module1).Assembly.GetName().Version.ToString(3), version);
+    }
+}
