@@ -8,6 +8,7 @@ global using ab = DataExchange;
 global using ad = WindowMessage;
 global using @as = OtapSuotaFormHandle;
 global using c5 = clsUIProperty_Def_Upd_Mode;
+global using cg = ManagedDialogBase;
 global using ek = ConnectStatusDialog;
 global using en = ConnectStatusFormRoot;
 global using ep = ConnectStatusProxyRoot;
@@ -495,11 +496,6 @@ internal unsafe partial struct c1
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal unsafe partial struct c2
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct cg
 {
 }
 
