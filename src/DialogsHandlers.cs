@@ -106,6 +106,11 @@ internal unsafe partial struct TermRegistLineDialog
             Module1.OnTerminalSetDragEnter(Dialog, sender, e);
         }
 
+        internal void OnTerminalSetDragDrop(object sender, DragEventArgs e)
+        {
+            Module1.OnTerminalSetDragDrop(Dialog, sender, e);
+        }
+
         internal void OnTerminalListSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             Module1.OnTerminalListSortCompare(Dialog, sender, e);
@@ -249,31 +254,31 @@ internal unsafe partial struct FirmUpdateMenuDialog
 
 internal unsafe partial struct hu
 {
-    // Named after the Module1 handler each one forwards to; which log button each belongs to is
-    // not in the code.
+    // Save, read, clear, model information and close, in the order of the Module1 handlers
+    // f, e, d, c and b.
     internal sealed partial class a
     {
-        internal void f(object sender, EventArgs e)
+        internal void OnLogSaveClick(object sender, EventArgs e)
         {
             Module1.f(Dialog, sender, e);
         }
 
-        internal void e(object sender, EventArgs args)
+        internal void OnLogReadClick(object sender, EventArgs e)
         {
-            Module1.e(Dialog, sender, args);
+            Module1.e(Dialog, sender, e);
         }
 
-        internal void d(object sender, EventArgs e)
+        internal void OnLogClearClick(object sender, EventArgs e)
         {
             Module1.d(Dialog, sender, e);
         }
 
-        internal void c(object sender, EventArgs e)
+        internal void OnModelInfoClick(object sender, EventArgs e)
         {
             Module1.c(Dialog, sender, e);
         }
 
-        internal void b(object sender, EventArgs e)
+        internal void OnLogCloseClick(object sender, EventArgs e)
         {
             Module1.b(Dialog, sender, e);
         }
@@ -284,7 +289,7 @@ internal unsafe partial struct h1
 {
     internal sealed partial class a
     {
-        internal void OnModelInfoClick(object sender, EventArgs e)
+        internal void OnModelInfoReadClick(object sender, EventArgs e)
         {
             Module1.b(Dialog, sender, e);
         }

@@ -26,79 +26,7 @@ internal partial class Module1
         // TODO J12
     }
 
-    // Communication update dialog
-
-    internal static unsafe void coq(dh* dialog, uint messageId)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void con(dh* dialog, uint messageId)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void a(dh* dialog, uint captionId, uint textId, uint noticeId)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void a(int resultStore, byte unit, byte result)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void cop(dh* dialog)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void com(dh* dialog)
-    {
-        // TODO J12
-    }
-
-    // Connection status polls: 1 keeps timer 1 running, anything else stops it
-
-    internal static unsafe int coy(d2* dialog)
-    {
-        // TODO J10
-        return 0;
-    }
-
-    internal static unsafe int cpf(ec* dialog)
-    {
-        // TODO J10
-        return 0;
-    }
-
-    internal static unsafe int c(ConnectStatusDialog* dialog)
-    {
-        // TODO J10
-        return 0;
-    }
-
     // Line terminal registration
-
-    internal static unsafe void RegisterSelection(TermRegistLineDialog* dialog)
-    {
-        // TODO J8
-    }
-
-    internal static unsafe void RemoveSelection(TermRegistLineDialog* dialog)
-    {
-        // TODO J8
-    }
-
-    internal static unsafe void ClearList(TermRegistLineDialog* dialog)
-    {
-        // TODO J8
-    }
-
-    internal static unsafe void AddSelection(TermRegistLineDialog* dialog)
-    {
-        // TODO J8
-    }
 
     internal static unsafe void CloseDialog(TermRegistLineDialog* dialog)
     {
@@ -106,27 +34,7 @@ internal partial class Module1
         PostMessage(*(int*)((IntPtr)dialog + 32), 16u, 0u, 0);
     }
 
-    internal static unsafe void ApplyColumnSort(TermRegistLineDialog* dialog)
-    {
-        // TODO J8
-    }
-
     // Radio terminal registration
-
-    internal static unsafe void RegisterRadioSelection(TermRegistRadioDialog* dialog)
-    {
-        // TODO J8
-    }
-
-    internal static unsafe void RemoveRadioSelection(TermRegistRadioDialog* dialog)
-    {
-        // TODO J8
-    }
-
-    internal static unsafe void ClearRadioList(TermRegistRadioDialog* dialog)
-    {
-        // TODO J8
-    }
 
     internal static unsafe void CloseRadioDialog(TermRegistRadioDialog* dialog)
     {
@@ -155,28 +63,6 @@ internal partial class Module1
         // TODO J1 purpose not in the code; Invoke(CommandInvoker*) has no caller
     }
 
-    // Line firmware update
-
-    internal static unsafe void ExecuteLineUpdate(FirmwareUpdateLineDialog* dialog)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void CloseLineUpdate(FirmwareUpdateLineDialog* dialog)
-    {
-        PostMessage(*(int*)((IntPtr)dialog + 32), 16u, 0u, 0);
-    }
-
-    internal static unsafe void BrowseLineFirmware(FirmwareUpdateLineDialog* dialog)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void RefreshLineTerminals(FirmwareUpdateLineDialog* dialog)
-    {
-        // TODO J12
-    }
-
     // Firmware update menu
 
     internal static unsafe void OnUpdateLineClick(FirmUpdateMenuDialog* dialog, object sender, EventArgs e)
@@ -200,71 +86,6 @@ internal partial class Module1
         return (char*)text;
     }
 
-    // Log display
-
-    internal static unsafe void i(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void h(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void e(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void d(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void c(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void crk(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    internal static unsafe void crl(hu* dialog)
-    {
-        // TODO J9
-    }
-
-    // Model information
-
-    internal static unsafe void crq(h1* dialog)
-    {
-        // TODO J9
-    }
-
-    // Radio OTAP
-
-    internal static unsafe void e(t* dialog)
-    {
-        // TODO J11 choose the firmware file into LblFileName, then crw
-    }
-
-    internal static unsafe void c(t* dialog)
-    {
-        // TODO J11
-    }
-
-    /// <summary>
-    /// Reloads the terminal list; 1 means it succeeded.
-    /// </summary>
-    internal static unsafe int a(t* dialog, int option)
-    {
-        // TODO J11
-        return 0;
-    }
-
     // Service password
 
     /// <summary>
@@ -285,30 +106,5 @@ internal partial class Module1
         *(sbyte*)((IntPtr)dialog + 272) = 0;
         form.TxtPassword.Clear();
         form.ActiveControl = form.TxtPassword;
-    }
-
-    // Printing
-
-    internal static void ResetPrintState()
-    {
-        // TODO J6
-    }
-
-    internal static float DrawPageHeader(PrintPageEventArgs e, float top)
-    {
-        // TODO J6
-        return 0f;
-    }
-
-    internal static float DrawPageSection(PrintPageEventArgs e, float top, int section)
-    {
-        // TODO J6
-        return 0f;
-    }
-
-    internal static float DrawLines(PrintPageEventArgs e, float top, int firstLine, int lastLine)
-    {
-        // TODO J6
-        return 0f;
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 
@@ -16,12 +18,11 @@ internal partial class Module1
         a(handlerSlot, new hu.a(dialog));
         FormLogDisplay form = crp(formSlot);
         hu.a handler = crm(handlerSlot);
-        // Which log button each handler belongs to is not in the code; BtnLogSave takes the first.
-        form.BtnLogSave.Click += handler.f;
-        form.BtnLogE.Click += handler.e;
-        form.BtnLogD.Click += handler.d;
-        form.BtnLogC.Click += handler.c;
-        form.BtnLogB.Click += handler.b;
+        form.BtnLogSave.Click += handler.OnLogSaveClick;
+        form.BtnLogRead.Click += handler.OnLogReadClick;
+        form.BtnLogClear.Click += handler.OnLogClearClick;
+        form.BtnModelInfo.Click += handler.OnModelInfoClick;
+        form.BtnLogClose.Click += handler.OnLogCloseClick;
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
         c((cg*)dialog);
         j(dialog);
@@ -34,12 +35,21 @@ internal partial class Module1
         FreeNativeObject(dialog);
     }
 
-    /// <summary>Connection status: the BLFP window (d2), form at +264, handler at +272, polled on
-    /// timer 1.</summary>
+    /// <summary>Connection status: the window of the connected system's kind (PFP, PP, or else
+    /// the BLFP window d2: form at +264, handler at +272), polled on timer 1.</summary>
     internal static unsafe void k(MainLaunchView* view)
     {
-        // TODO J10 open the PFP (ec) or PP (ConnectStatusDialog) window instead where the connected
-        // system calls for it
+        byte systemKind = ReadSystemKind();
+        if (SystemKindPfp == systemKind)
+        {
+            OpenConnectStatusPfp(view);
+            return;
+        }
+        if (SystemKindPp == systemKind)
+        {
+            OpenConnectStatusPp(view);
+            return;
+        }
         d2* dialog = AllocNativeObject<d2>();
         d5* formSlot = (d5*)((byte*)dialog + 264);
         d7* handlerSlot = (d7*)((byte*)dialog + 272);
@@ -133,6 +143,17 @@ internal partial class Module1
     /// +2392.</summary>
     internal static unsafe void OpenRadioUpdate(FirmUpdateMenuDialog* dialog)
     {
+        string file = ChooseFirmwareFile(crb((FirmUpdateMenuFormRoot*)((byte*)dialog + 264)));
+        if (file == null)
+        {
+            return;
+        }
+        RequestDevice(DeviceCommand.RadioUnits, new byte[0], out byte[] units);
+        RadioUpdateRun run = new RadioUpdateRun { Firmware = File.ReadAllBytes(file), Units = new byte[(units?.Length ?? 0) / 2] };
+        for (int index = 0; index < run.Units.Length; index++)
+        {
+            run.Units[index] = units[index * 2];
+        }
         dh* update = AllocNativeObject<dh>();
         dl* formSlot = (dl*)((byte*)update + 264);
         @do* handlerSlot = (@do*)((byte*)update + 2388);
@@ -149,10 +170,14 @@ internal partial class Module1
         form.ChkDone.CheckedChanged += handler.DoneChanged;
         RegisterWindow(update, form, null, message => CommUpdate_PreTranslateMessage(update, message), null, exchange => CommUpdate_DoDataExchange(update, exchange));
         c((cg*)update);
-        // TODO J12 the result store (+268), mode (+276), restricted flag (+2357) and the driver
-        // that runs the transfer
+        SetHandleTarget(eventSlot, run);
+        // The per-unit result store (+268); the menu's radio update runs in mode 0, unrestricted
+        // (+276 and +2357 stay 0). The first unit starts once the form shows.
+        *(int*)((byte*)update + 268) = GCHandle.ToIntPtr(GCHandle.Alloc(new byte[256])).ToInt32();
+        form.Shown += (sender, e) => com(update);
         ShowModal(form);
         form.Dispose();
+        GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)update + 268))).Free();
         FreeCommUpdateEventSlot(eventSlot);
         FreeCommUpdateHandler(handlerSlot);
         FreeCommUpdateForm(formSlot);

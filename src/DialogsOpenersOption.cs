@@ -235,7 +235,11 @@ internal partial class Module1
         form.BtnRadioClose.Click += proxy.OnRadioCloseClick;
         form.Shown += proxy.OnRadioFormShown;
         RegisterWindow(radio, form, null, null, null, exchange => DoDataExchange(radio, exchange));
-        form.Load += (sender, e) => c((cg*)radio);
+        form.Load += (sender, e) =>
+        {
+            c((cg*)radio);
+            LoadRadioTerminals(radio);
+        };
         ShowModal(form);
         Destroy((TermRegistRadioFrame*)radio);
         form.Dispose();
@@ -271,11 +275,17 @@ internal partial class Module1
         form.RegisterToolStripMenuItem.Click += proxy.OnRegisterMenuClick;
         form.AddToolStripMenuItem.Click += proxy.OnAddMenuClick;
         form.DgvTerminalList.CellMouseClick += proxy.OnTerminalListCellMouseClick;
+        if (Type.GetType("Mono.Runtime") != null)
+        {
+            // Mono's grid raises no CellMouseClick for a header click, only this event.
+            form.DgvTerminalList.ColumnHeaderMouseClick += proxy.OnTerminalListCellMouseClick;
+        }
         form.DgvTerminalList.MouseDown += proxy.OnTerminalListMouseDown;
         form.DgvTerminalList.MouseUp += proxy.OnTerminalListMouseUp;
         form.DgvTerminalList.MouseMove += proxy.OnTerminalListMouseMove;
         form.DgvTerminalList.SortCompare += proxy.OnTerminalListSortCompare;
         form.DgvTerminalSet.DragEnter += proxy.OnTerminalSetDragEnter;
+        form.DgvTerminalSet.DragDrop += proxy.OnTerminalSetDragDrop;
         Action<uint, uint, int> onMessage = (message, wParam, lParam) =>
         {
             if (message == 1025u)
@@ -284,7 +294,11 @@ internal partial class Module1
             }
         };
         RegisterWindow(line, form, null, null, onMessage, exchange => DoDataExchange(line, exchange));
-        form.Load += (sender, e) => c((cg*)line);
+        form.Load += (sender, e) =>
+        {
+            c((cg*)line);
+            LoadLineTerminals(line);
+        };
         form.Shown += (sender, e) => OnShowWindow(line, 1, 0u);
         ShowModal(form);
         Destroy((TermRegistLineFrame*)line);

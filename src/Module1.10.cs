@@ -555,146 +555,212 @@ partial class Module1
 	}
 	
 	// CtrlPoint column: offers the row's choices for m_label/m_textBox.
-	internal void LabelFunctionName_TxtDoubleClick(int index)
+	internal unsafe void LabelFunctionName_TxtDoubleClick(int index)
 	{
-		// TODO J7
+		OfferFunctionRowChoices(SystemSetDialog, FunctionRowColumn.CtrlPoint, (byte)index);
 	}
 	
 	// ExtRadio column: offers the row's choices for m_label/m_textBox.
-	internal void LabelFunctionNameTransfer_TxtDoubleClick(int index)
+	internal unsafe void LabelFunctionNameTransfer_TxtDoubleClick(int index)
 	{
-		// TODO J7
+		OfferFunctionRowChoices(SystemSetDialog, FunctionRowColumn.ExtRadio, (byte)index);
 	}
 	
 	// Broad column: offers the row's choices for m_label/m_textBox.
-	internal void LabelFunctionNameBroad_TxtDoubleClick(int index)
+	internal unsafe void LabelFunctionNameBroad_TxtDoubleClick(int index)
 	{
-		// TODO J7
+		OfferFunctionRowChoices(SystemSetDialog, FunctionRowColumn.Broad, (byte)index);
 	}
 	
 	// BroadRecv column: offers the row's choices for m_label/m_textBox.
-	internal void LabelFunctionNameBroadRecv_TxtDoubleClick(int index)
+	internal unsafe void LabelFunctionNameBroadRecv_TxtDoubleClick(int index)
 	{
-		// TODO J7
+		OfferFunctionRowChoices(SystemSetDialog, FunctionRowColumn.BroadRecv, (byte)index);
 	}
 	
-	internal void SetMeltAnduavCkbCtrl()
+	// Group check boxes show the block's bits.
+	internal unsafe void SetMeltAnduavCkbCtrl()
 	{
-		// TODO J7
+		for (byte row = 0; row < 6; row++)
+		{
+			for (int group = 0; group < 4; group++)
+			{
+				RefreshFunctionRowGroup(SystemSetDialog, row, group);
+			}
+		}
 	}
 	
-	internal void SetMeltAnduavSettingText()
+	// Each value cell shows its block value.
+	internal unsafe void SetMeltAnduavSettingText()
 	{
-		// TODO J7
+		for (byte row = 0; row < 6; row++)
+		{
+			foreach (FunctionRowColumn column in Enum.GetValues(typeof(FunctionRowColumn)))
+			{
+				RefreshFunctionRowCell(SystemSetDialog, row, column);
+			}
+		}
 	}
 	
+	// CbFuncCommon holds choice items only; the Func list until a row offers its own.
 	internal void SetCbDataSource()
 	{
-		// TODO J7
+		m_form.CbFuncCommon.DropDownStyle = ComboBoxStyle.DropDownList;
+		m_form.CbFuncCommon.Items.Clear();
+		foreach (byte choice in FunctionRowChoices(FunctionRowColumn.Func))
+		{
+			m_form.CbFuncCommon.Items.Add(new WD_ZS10_FORM.CbDataValue(choice.ToString(), choice));
+		}
+		m_form.CbFuncCommon.Visible = false;
 	}
 	
+	// Text boxes are read-only proxies holding their label's text (set by the step before).
 	internal void SetTextBoxFormat()
 	{
-		// TODO J7
+		for (byte row = 0; row < 6; row++)
+		{
+			foreach (FunctionRowColumn column in Enum.GetValues(typeof(FunctionRowColumn)))
+			{
+				string suffix = column.ToString();
+				TextBox textBox = FunctionRowControl<TextBox>(m_form, "TxtFuncBtn", row, suffix);
+				textBox.ReadOnly = true;
+				textBox.Text = FunctionRowControl<Label>(m_form, "LblFuncBtn", row, suffix).Text;
+			}
+		}
 	}
 	
+	// Button functions: Func, Ptt, groups and control point.
 	internal void SetBtnFuncCtrlEnabled()
 	{
-		// TODO J7
+		ApplyFunctionColumnRule(FunctionRowColumn.Func, false);
+		ApplyFunctionColumnRule(FunctionRowColumn.Ptt, false);
+		ApplyFunctionGroupRule(false);
+		ApplyFunctionColumnRule(FunctionRowColumn.CtrlPoint, false);
 	}
 	
 	internal void SetStationFrvCtrlEnabled()
 	{
-		// TODO J7
+		ApplyFunctionColumnRule(FunctionRowColumn.ExtRadio, false);
 	}
 	
 	internal void SetStationBroadCtrlEnabled()
 	{
-		// TODO J7
+		ApplyFunctionColumnRule(FunctionRowColumn.Broad, false);
 	}
 	
 	internal void SetStationBroadRecvCtrlEnabled()
 	{
-		// TODO J7
+		ApplyFunctionColumnRule(FunctionRowColumn.BroadRecv, false);
 	}
 	
+	// The four-step groups take the grid's columns in kq's order (Key, Func, Ptt, Group, then CtrlPoint,
+	// ExtRadio, Broad, BroadRecv): the Disable groups grey a column, the others apply its rule.
 	internal void SetFreqCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionKeyRule(true);
 	}
 	
 	internal void SetMicProCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Func, true);
 	}
 	
 	internal void SetLockMicCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Ptt, true);
 	}
 	
 	internal void SetMicRemoteSelCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionGroupRule(true);
 	}
 	
 	internal void SetActvirtualTxCharDisAble()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.CtrlPoint, true);
 	}
 	
 	internal void SetAutolockCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.ExtRadio, true);
 	}
 	
 	internal void SetSupermonCharDisable()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Broad, true);
 	}
 	
 	internal void SetMicRemoteSelDisable()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.BroadRecv, true);
 	}
 	
 	internal void SetPocsqsealeChar()
 	{
-		// TODO J6
+		ApplyFunctionKeyRule(false);
 	}
 	
 	internal void SetScanningChar()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Func, false);
 	}
 	
 	internal void SetOperateIntAndVolumeMdyChar()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Ptt, false);
 	}
 	
 	internal void SetStationRemoteChar()
 	{
-		// TODO J6
+		ApplyFunctionGroupRule(false);
 	}
 	
 	internal void SetBatteryChargechar()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.CtrlPoint, false);
 	}
 	
 	internal void SetKeyLockChar()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.ExtRadio, false);
 	}
 	
 	internal void SetLightChar()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.Broad, false);
 	}
 	
 	internal void SetDuplTxBoardEnableSel()
 	{
-		// TODO J6
+		ApplyFunctionColumnRule(FunctionRowColumn.BroadRecv, false);
+	}
+	
+	// Greys every row of a column, or applies the column's enable rule to each row.
+	internal unsafe void ApplyFunctionColumnRule(FunctionRowColumn column, bool disable)
+	{
+		for (byte row = 0; row < 6; row++)
+		{
+			ApplyFunctionRowCellState(SystemSetDialog, row, column, disable ? 0 : FunctionRowCellState(FunctionRowsBlock(SystemSetDialog), column, row));
+		}
+	}
+	
+	internal unsafe void ApplyFunctionGroupRule(bool disable)
+	{
+		for (byte row = 0; row < 6; row++)
+		{
+			for (int group = 0; group < 4; group++)
+			{
+				ApplyFunctionRowGroupState(SystemSetDialog, row, group, disable ? 0 : FunctionRowGroupState(FunctionRowsBlock(SystemSetDialog), row, group));
+			}
+		}
+	}
+	
+	// The Key column names the button and press; it has no rule of its own.
+	internal void ApplyFunctionKeyRule(bool disable)
+	{
+		for (int row = 0; row < 6; row++)
+		{
+			FunctionRowControl<Label>(m_form, "LblFuncBtn", row, "Key").Enabled = !disable;
+		}
 	}
 }

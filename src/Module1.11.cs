@@ -497,86 +497,86 @@ internal partial class Module1
    }
 
 
-   internal void m_RefreshUiRfc1100Tab()
+   internal unsafe void m_RefreshUiRfc1100Tab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRf);
    }
 
 
-   internal void m_RefreshUiRfComnTab()
+   internal unsafe void m_RefreshUiRfComnTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRfComn);
    }
 
 
-   internal void m_RefreshUiRfMainTab()
+   internal unsafe void m_RefreshUiRfMainTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRfMain);
    }
 
 
-   internal void m_RefreshUiRfSubTab1()
+   internal unsafe void m_RefreshUiRfSubTab1()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRfSub1);
    }
 
 
-   internal void m_RefreshUiRfSubTab2()
+   internal unsafe void m_RefreshUiRfSubTab2()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRfSub2);
    }
 
 
-   internal void m_RefreshUiRfSubTab3()
+   internal unsafe void m_RefreshUiRfSubTab3()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageRfSub3);
    }
 
 
-   internal void m_RefreshUiTnTab()
+   internal unsafe void m_RefreshUiTnTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageTn);
    }
 
 
-   internal void m_RefreshUiOtherTab()
+   internal unsafe void m_RefreshUiOtherTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageOther);
    }
 
 
-   internal void m_RefreshUiVgTab()
+   internal unsafe void m_RefreshUiVgTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageVg);
    }
 
 
-   internal void m_RefreshUiExtTab()
+   internal unsafe void m_RefreshUiExtTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageExt);
    }
 
 
-   internal void m_RefreshUiDataCopyTab()
+   internal unsafe void m_RefreshUiDataCopyTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageVolume);
    }
 
 
-   internal void m_RefreshUiSystemTab()
+   internal unsafe void m_RefreshUiSystemTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageSystem);
    }
 
 
-   internal void m_RefreshUiSystemGroupTab()
+   internal unsafe void m_RefreshUiSystemGroupTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageSystemGroup);
    }
 
 
-   internal void m_RefreshUiBaseTab()
+   internal unsafe void m_RefreshUiBaseTab()
    {
-      // TODO J6
+      RefreshSettingPage(SystemSetDialog, PageButton);
    }
 }

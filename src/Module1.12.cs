@@ -607,10 +607,13 @@ internal partial class Module1
         ax(dialog);
     }
 
+    /// <summary>
+    /// The test mode dialog's own message map: its messages are wired to WinForms events, so it
+    /// is the same empty table as the other dialogs' maps.
+    /// </summary>
     internal static unsafe ac* a8()
     {
-        // TODO J13
-        return null;
+        return (ac*)ClassMessageMapBlock;
     }
 
     /// <summary>
@@ -718,11 +721,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Last step of InitTestModeDialog; what it does is not known yet.
+    /// Last step of InitTestModeDialog: init/reset, RFPI, IPEI and Close, after the other groups.
     /// </summary>
     internal static unsafe void al(g1* dialog)
     {
-        // TODO J13
+        UpdateRemainingControls(TestMode.FromDialog(dialog));
     }
 
     internal static unsafe void ax(g1* dialog)

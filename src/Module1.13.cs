@@ -614,17 +614,24 @@ internal partial class Module1
         storedValue = value;
     }
 
-    // Item values of the test mode combos; each item shows its value's number.
-    private static readonly byte[] DectModeValues = { 1, 2, 3 };
-    private static readonly byte[] SlotChNumValues = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-    private static readonly byte[] SlotLenValues = { 0, 1, 2, 3 };
-    private static readonly byte[] SlotOutputControlValues = { 0, 1, 2 };
-    private static readonly byte[] SlotAntennaValues = { 0, 1 };
-    private static readonly byte[] SlotTransmitDataValues = { 0, 1, 2, 3 };
-    private static readonly byte[] RfTestFunctionValues = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17 };
-    private static readonly byte[] MmTestFunctionValues = { 0, 1, 2 };
-    private static readonly byte[] MemTestDeviceValues = { 0, 1 };
+    // Item values of the test mode combos, only those the code names: the start values of
+    // InitializeSettings, function 17 of the Start handler and init/reset function 2 of type 18.
+    // Each item shows its value's number.
+    private static readonly byte[] DectModeValues = { 1, 3 };
+    // The channels of each mode, in DectModeValues order: the channel InitializeSettings pairs
+    // with that mode.
+    private static readonly byte[][] SlotChNumValuesByDectMode = { new byte[] { 1 }, new byte[] { 4 } };
+    private static readonly byte[] SlotLenValues = { 0 };
+    private static readonly byte[] SlotOutputControlValues = { 2 };
+    private static readonly byte[] SlotAntennaValues = { 0 };
+    private static readonly byte[] SlotTransmitDataValues = { 0 };
+    private static readonly byte[] RfTestFunctionValues = { 0, 17 };
+    private static readonly byte[] MmTestFunctionValues = { 2 };
+    private static readonly byte[] MemTestDeviceValues = { 1 };
     private static readonly byte[] InitResetFunctionValues = { 1, 2 };
+
+    /// <summary>RFPI and IPEI are 5 bytes each, typed as 10 hex digits.</summary>
+    private const int IdentityLength = 5;
 
     /// <summary>
     /// Replaces the combo's items with one CbDataValue per value, shown as its number.
@@ -638,9 +645,19 @@ internal partial class Module1
         }
     }
 
+    /// <summary>
+    /// The combos only take their items (typed text would leave no selection for GetComboValue);
+    /// the identity boxes take 10 hex digits.
+    /// </summary>
     internal static void InitForm(TestMode testMode)
     {
-        // TODO J13
+        FormTestMode form = testMode.Form;
+        foreach (ComboBox comboBox in new[] { form.CbModeDectMode, form.CbSlotChNum, form.CbSlotSlotLen, form.CbSlotOutputControl, form.CbSlotAnntena, form.CbSlotTransmitData, form.CbRfTestFunction, form.CbMmTestFunction, form.CbMemTestDevice, form.CbInitResetFunction })
+        {
+            comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+        form.TxtRfpiDisp.MaxLength = IdentityLength * 2;
+        form.TxtIpeiDisp.MaxLength = IdentityLength * 2;
     }
 
     internal static unsafe void BtnClose_Click(TestMode testMode, object sender, EventArgs e)
@@ -688,8 +705,10 @@ internal partial class Module1
     internal static void UpdateSlotChNumItems(TestMode testMode)
     {
         ComboBox comboBox = testMode.Form.CbSlotChNum;
-        FillComboItems(comboBox, SlotChNumValues);
-        int index = Array.IndexOf(SlotChNumValues, testMode.SlotChNum);
+        int mode = Array.IndexOf(DectModeValues, testMode.DectMode);
+        byte[] channels = SlotChNumValuesByDectMode[mode < 0 ? 0 : mode];
+        FillComboItems(comboBox, channels);
+        int index = Array.IndexOf(channels, testMode.SlotChNum);
         comboBox.SelectedIndex = (index < 0) ? 0 : index;
     }
 
@@ -781,46 +800,133 @@ internal partial class Module1
     /// </summary>
     internal static void SetControlState(TestMode testMode, int state)
     {
-        for (int index = 0; index <= 26; index++)
+        SetControlsEnabled(testMode, 0, 26, 0 == state);
+    }
+
+    /// <summary>Enables or disables the controls of GetControl from first to last.</summary>
+    internal static void SetControlsEnabled(TestMode testMode, int first, int last, bool enabled)
+    {
+        for (int index = first; index <= last; index++)
         {
             Control control = GetControl(testMode, index);
             if (control != null)
             {
-                control.Enabled = 0 == state;
+                control.Enabled = enabled;
             }
         }
     }
 
+    /// <summary>No RF test and no MM test runs.</summary>
+    internal static bool IsTestIdle(TestMode testMode)
+    {
+        return 0 == testMode.RfTestStatus && 0 == testMode.MmTestStatus;
+    }
+
+    // The Update*Group routines set each group's controls for the running test: idle, every group
+    // can be used; while the RF test runs only its settings, Stop, Apply and the tuning; while the
+    // MM test runs only its Stop. They undo DisableControls after a device exchange.
+
     internal static void UpdateModeGroup(TestMode testMode)
     {
-        // TODO J13
+        SetControlsEnabled(testMode, 0, 1, 0 == testMode.MmTestStatus);
     }
 
     internal static void UpdateSlotGroup(TestMode testMode)
     {
-        // TODO J13
+        SetControlsEnabled(testMode, 2, 11, 0 == testMode.MmTestStatus);
     }
 
+    /// <summary>
+    /// The current and tuning values belong to function 17, the test that reports the unit's
+    /// tuning value.
+    /// </summary>
     internal static void UpdateRfTestGroup(TestMode testMode)
     {
         FormTestMode form = testMode.Form;
         form.LblRfTestCurrentValueDisp.Text = testMode.RfTestCurrentValue.ToString();
         form.LblRfTestTuningValueDisp.Text = testMode.RfTestTuningValue.ToString();
+        form.CbRfTestFunction.Enabled = IsTestIdle(testMode);
+        SetControlsEnabled(testMode, 12, 16, 17 == testMode.RfTestFunction && 0 == testMode.MmTestStatus);
+        SetControlsEnabled(testMode, 17, 17, IsTestIdle(testMode));
+        SetControlsEnabled(testMode, 18, 18, 1 == testMode.RfTestStatus);
+        SetControlsEnabled(testMode, 19, 19, 0 == testMode.MmTestStatus);
     }
 
     internal static void UpdateMmTestGroup(TestMode testMode)
     {
-        // TODO J13
+        testMode.Form.CbMmTestFunction.Enabled = IsTestIdle(testMode);
+        SetControlsEnabled(testMode, 22, 22, IsTestIdle(testMode));
+        SetControlsEnabled(testMode, 23, 23, 1 == testMode.MmTestStatus);
     }
 
     internal static void UpdateModelGroup(TestMode testMode)
     {
-        // TODO J13
+        SetControlsEnabled(testMode, 20, 21, IsTestIdle(testMode));
     }
 
     internal static void UpdateMemTestGroup(TestMode testMode)
     {
-        // TODO J13
+        FormTestMode form = testMode.Form;
+        bool idle = IsTestIdle(testMode);
+        form.CbMemTestDevice.Enabled = idle;
+        form.NudMemTestAddress.Enabled = idle;
+        form.NudMemTestData.Enabled = idle;
+        SetControlsEnabled(testMode, 24, 25, idle);
+    }
+
+    /// <summary>
+    /// Init/reset, RFPI, IPEI and Close: usable only while no test runs; the system-menu Close
+    /// that DisableControls greys is restored (GetSystemMenu with revert) when idle. The boxes
+    /// show the unit's RFPI and IPEI.
+    /// </summary>
+    internal static void UpdateRemainingControls(TestMode testMode)
+    {
+        FormTestMode form = testMode.Form;
+        bool idle = IsTestIdle(testMode);
+        form.CbInitResetFunction.Enabled = idle;
+        SetControlsEnabled(testMode, 26, 26, idle);
+        form.TxtRfpiDisp.Enabled = idle;
+        form.TxtIpeiDisp.Enabled = idle;
+        form.BtnClose.Enabled = idle;
+        if (idle)
+        {
+            NativeMethods.GetSystemMenu(testMode.WindowHandle, true);
+        }
+        else
+        {
+            NativeMethods.EnableMenuItem(NativeMethods.GetSystemMenu(testMode.WindowHandle, false), NativeMethods.SC_CLOSE, NativeMethods.MF_GRAYED);
+        }
+        form.TxtRfpiDisp.Text = FormatIdentity(testMode.Rfpi);
+        form.TxtIpeiDisp.Text = FormatIdentity(testMode.Ipei);
+    }
+
+    /// <summary>Selects the stored values and updates every group, as the dialog's opening does.</summary>
+    internal static void ShowSettings(TestMode testMode)
+    {
+        SelectComboValues(testMode);
+        UpdateModeGroup(testMode);
+        UpdateSlotGroup(testMode);
+        UpdateRfTestGroup(testMode);
+        UpdateMmTestGroup(testMode);
+        UpdateModelGroup(testMode);
+        UpdateMemTestGroup(testMode);
+        UpdateMemTestAddress(testMode);
+        UpdateMemTestData(testMode);
+        UpdateRemainingControls(testMode);
+    }
+
+    /// <summary>The group updates that follow a device exchange.</summary>
+    internal static void UpdateControlGroups(TestMode testMode)
+    {
+        UpdateModeGroup(testMode);
+        UpdateSlotGroup(testMode);
+        UpdateRfTestGroup(testMode);
+        UpdateMmTestGroup(testMode);
+        UpdateModelGroup(testMode);
+        UpdateMemTestGroup(testMode);
+        UpdateRemainingControls(testMode);
+        // Repaints every control, so each button shows its new state at once.
+        testMode.Form.Invalidate(true);
     }
 
     internal static void UpdateMemTestAddress(TestMode testMode)
@@ -836,29 +942,100 @@ internal partial class Module1
         testMode.Form.NudMemTestData.Value = unchecked((byte)testMode.MemTestData);
     }
 
-    internal static void ExecuteRfTest(TestMode testMode)
+    /// <summary>
+    /// The RF test settings as the unit gets them: function, mode, channel, slot length, output,
+    /// antenna, data, option.
+    /// </summary>
+    internal static byte[] GetRfTestSettings(TestMode testMode)
     {
-        // TODO J13
+        return new byte[] { testMode.RfTestFunction, testMode.DectMode, testMode.SlotChNum, testMode.SlotLen, testMode.SlotOutputControl, testMode.SlotAntenna, testMode.SlotTransmitData, testMode.SlotOption };
     }
 
+    /// <summary>
+    /// Sends the settings with the given start command; the test runs once the unit accepts
+    /// them. Starting greys the dialog during the exchange; a resend while the test runs does not.
+    /// Returns the unit's answer, null when it refused or did not answer.
+    /// </summary>
+    internal static byte[] SendRfTestStart(TestMode testMode, byte command)
+    {
+        bool starting = 0 == testMode.RfTestStatus;
+        if (starting)
+        {
+            DisableControls(testMode);
+        }
+        byte[] reply = null;
+        if (1 == RequestDevice(command, GetRfTestSettings(testMode), out reply))
+        {
+            testMode.RfTestStatus = 1;
+        }
+        if (starting)
+        {
+            UpdateControlGroups(testMode);
+        }
+        return reply;
+    }
+
+    /// <summary>
+    /// Runs the exchange with the dialog greyed, then sets the groups for the new state.
+    /// Returns the unit's answer, null when it refused or did not answer.
+    /// </summary>
+    internal static byte[] SendWithControlsDisabled(TestMode testMode, byte command, byte[] request)
+    {
+        DisableControls(testMode);
+        byte[] reply;
+        if (1 != RequestDevice(command, request, out reply))
+        {
+            reply = null;
+        }
+        UpdateControlGroups(testMode);
+        return reply;
+    }
+
+    internal static void ExecuteRfTest(TestMode testMode)
+    {
+        SendRfTestStart(testMode, DeviceCommand.TestModeRfTestStart);
+    }
+
+    /// <summary>
+    /// Function 17: the unit also answers its current tuning value.
+    /// </summary>
     internal static void ExecuteSpecialRfTest(TestMode testMode)
     {
-        // TODO J13
+        byte[] reply = SendRfTestStart(testMode, DeviceCommand.TestModeSpecialRfTestStart);
+        if (reply != null && reply.Length == 1)
+        {
+            testMode.RfTestCurrentValue = unchecked((sbyte)reply[0]);
+            UpdateRfTestGroup(testMode);
+        }
     }
 
     internal static void StopRfTest(TestMode testMode)
     {
-        // TODO J13
+        DisableControls(testMode);
+        if (1 == RequestDevice(DeviceCommand.TestModeRfTestStop, new byte[0], out byte[] reply))
+        {
+            testMode.RfTestStatus = 0;
+        }
+        UpdateControlGroups(testMode);
     }
 
+    /// <summary>Sends the settings without starting or stopping the test.</summary>
     internal static void ApplyRfTest(TestMode testMode)
     {
-        // TODO J13
+        SendWithControlsDisabled(testMode, DeviceCommand.TestModeRfTestApply, GetRfTestSettings(testMode));
     }
 
+    /// <summary>
+    /// Sends the tuning box's value; the unit answers the value it now uses.
+    /// </summary>
     internal static void ApplyTuningValue(TestMode testMode)
     {
-        // TODO J13
+        sbyte value = (sbyte)decimal.ToInt32(testMode.Form.NudRfTestTuningValueDisp.Value);
+        if (1 == RequestDevice(DeviceCommand.TestModeTuningValue, new[] { unchecked((byte)value) }, out byte[] reply) && reply.Length == 1)
+        {
+            testMode.RfTestTuningValue = unchecked((sbyte)reply[0]);
+            UpdateRfTestGroup(testMode);
+        }
     }
 
     /// <summary>
@@ -870,52 +1047,141 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the model from the device; userRequest is 0 while the dialog opens (the combos are
-    /// not filled yet) and 1 when the user asks for it.
+    /// Reads the model from the device: model type, device type, RFPI, IPEI. userRequest is 0
+    /// while the dialog opens (the combos are not filled yet, so only the values are kept) and 1
+    /// when the user asks for it: the settings then start again from the model read.
     /// </summary>
     internal static void ReadModel(TestMode testMode, int userRequest)
     {
-        // TODO J13
+        byte[] reply;
+        if (0 == userRequest)
+        {
+            RequestDevice(DeviceCommand.TestModeModelRead, new byte[0], out reply);
+        }
+        else
+        {
+            reply = SendWithControlsDisabled(testMode, DeviceCommand.TestModeModelRead, new byte[0]);
+        }
+        if (reply == null || reply.Length != 2 + IdentityLength * 2)
+        {
+            return;
+        }
+        testMode.ModelType = reply[0];
+        testMode.DeviceType = reply[1];
+        testMode.Rfpi = new byte[IdentityLength];
+        testMode.Ipei = new byte[IdentityLength];
+        Array.Copy(reply, 2, testMode.Rfpi, 0, IdentityLength);
+        Array.Copy(reply, 2 + IdentityLength, testMode.Ipei, 0, IdentityLength);
+        if (0 != userRequest)
+        {
+            InitializeSettings(testMode);
+            ShowSettings(testMode);
+        }
     }
 
     internal static void WriteModel(TestMode testMode)
     {
-        // TODO J13
+        SendWithControlsDisabled(testMode, DeviceCommand.TestModeModelWrite, new[] { (byte)testMode.ModelType, (byte)testMode.DeviceType });
     }
 
     internal static void StartMmTest(TestMode testMode)
     {
-        // TODO J13
+        DisableControls(testMode);
+        if (1 == RequestDevice(DeviceCommand.TestModeMmTestStart, new[] { testMode.MmTestFunction }, out byte[] reply))
+        {
+            testMode.MmTestStatus = 1;
+        }
+        UpdateControlGroups(testMode);
     }
 
     internal static void StopMmTest(TestMode testMode)
     {
-        // TODO J13
+        DisableControls(testMode);
+        if (1 == RequestDevice(DeviceCommand.TestModeMmTestStop, new byte[0], out byte[] reply))
+        {
+            testMode.MmTestStatus = 0;
+        }
+        UpdateControlGroups(testMode);
+    }
+
+    /// <summary>Device, then the address with its low byte first.</summary>
+    internal static byte[] GetMemTestLocation(TestMode testMode)
+    {
+        byte[] location = new byte[5];
+        location[0] = testMode.MemTestDevice;
+        BitConverter.GetBytes(testMode.MemTestAddress).CopyTo(location, 1);
+        return location;
     }
 
     internal static void ReadMemTest(TestMode testMode)
     {
-        // TODO J13
+        byte[] reply = SendWithControlsDisabled(testMode, DeviceCommand.TestModeMemRead, GetMemTestLocation(testMode));
+        if (reply != null && reply.Length == 1)
+        {
+            testMode.MemTestData = unchecked((sbyte)reply[0]);
+            UpdateMemTestData(testMode);
+        }
     }
 
     internal static void WriteMemTest(TestMode testMode)
     {
-        // TODO J13
+        byte[] request = new byte[6];
+        GetMemTestLocation(testMode).CopyTo(request, 0);
+        request[5] = unchecked((byte)testMode.MemTestData);
+        SendWithControlsDisabled(testMode, DeviceCommand.TestModeMemWrite, request);
     }
 
     internal static void ExecuteInitReset(TestMode testMode)
     {
-        // TODO J13
+        SendWithControlsDisabled(testMode, DeviceCommand.TestModeInitReset, new[] { testMode.InitResetFunction });
     }
 
     internal static void ApplyRfpi(TestMode testMode)
     {
-        // TODO J13
+        testMode.Rfpi = ApplyIdentity(testMode, testMode.Form.TxtRfpiDisp, testMode.Rfpi, DeviceCommand.TestModeRfpi);
     }
 
     internal static void ApplyIpei(TestMode testMode)
     {
-        // TODO J13
+        testMode.Ipei = ApplyIdentity(testMode, testMode.Form.TxtIpeiDisp, testMode.Ipei, DeviceCommand.TestModeIpei);
+    }
+
+    /// <summary>
+    /// Sends the box's identity when it is 10 hex digits that differ from the current one.
+    /// Returns the identity the unit now holds; the box shows it again, so a refused entry is
+    /// undone.
+    /// </summary>
+    internal static byte[] ApplyIdentity(TestMode testMode, TextBox textBox, byte[] current, byte command)
+    {
+        byte[] typed = ParseIdentity(textBox.Text);
+        if (typed != null && (current == null || !System.Linq.Enumerable.SequenceEqual(typed, current)) && 1 == RequestDevice(command, typed, out byte[] reply))
+        {
+            current = typed;
+        }
+        textBox.Text = FormatIdentity(current);
+        return current;
+    }
+
+    /// <summary>10 hex digits as 5 bytes, first digits first; null for anything else.</summary>
+    internal static byte[] ParseIdentity(string text)
+    {
+        text = text.Trim();
+        if (text.Length != IdentityLength * 2 || !ulong.TryParse(text, System.Globalization.NumberStyles.AllowHexSpecifier, null, out ulong value))
+        {
+            return null;
+        }
+        byte[] identity = new byte[IdentityLength];
+        for (int index = IdentityLength - 1; index >= 0; index--)
+        {
+            identity[index] = (byte)value;
+            value >>= 8;
+        }
+        return identity;
+    }
+
+    internal static string FormatIdentity(byte[] identity)
+    {
+        return identity == null ? "" : BitConverter.ToString(identity).Replace("-", "");
     }
 
     internal static TestApplication GetTestApplication()

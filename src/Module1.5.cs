@@ -822,8 +822,25 @@ internal partial class Module1
         return HasNoPendingEntry(property);
     }
 
+    // Defaults after the header: every setting 0, except the fields whose repairing getters or
+    // clamps name another default (102 -> 1 by df, 159 -> 1 by cp, 193 -> 1 by bj, 157/168/200+i
+    // have minimum 1); not modified, aux value 0.
     internal static unsafe void hb(clsUIProperty_Def_Upd_Mode* property)
     {
-        // TODO J15
+        byte* data = (byte*)property;
+        for (int offset = 18; offset < 2595; offset++)
+        {
+            data[offset] = 0;
+        }
+        data[102] = 1;
+        data[159] = 1;
+        data[193] = 1;
+        data[157] = 1;
+        data[168] = 1;
+        data[200] = 1;
+        data[201] = 1;
+        data[202] = 1;
+        *(int*)(data + 2595) = 0;
+        *(int*)(data + 2603) = 0;
     }
 }

@@ -435,261 +435,277 @@ internal partial class Module1
 
     internal static void SetupControlsPart1(SystemSetWindow self)
     {
-        // TODO J6
+        unsafe
+        {
+            ForEachSettingBinding(self.Dialog, OutsideExt, FillSettingItems);
+        }
     }
 
     internal static void SetupControlsPart2(SystemSetWindow self)
     {
-        // TODO J6
+        unsafe
+        {
+            ForEachSettingBinding(self.Dialog, OutsideExt, binding => SetupSettingNud(self.Dialog, binding));
+        }
     }
 
     internal static void SetupControlsPart3(SystemSetWindow self)
     {
-        // TODO J6
+        unsafe
+        {
+            ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && binding.Control is CheckBox, binding => WireSettingBinding(self.Dialog, binding));
+        }
     }
 
     internal static void SetupControlsPart4(SystemSetWindow self)
     {
-        // TODO J6
+        unsafe
+        {
+            ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && !(binding.Control is CheckBox), binding => WireSettingBinding(self.Dialog, binding));
+        }
     }
 
-    internal static void SetupChannelBlockA01(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA01(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 0);
     }
 
-    internal static void SetupChannelBlockA02(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA02(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 1);
     }
 
-    internal static void SetupChannelBlockA03(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA03(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 2);
     }
 
-    internal static void SetupChannelBlockA04(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA04(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 3);
     }
 
-    internal static void SetupChannelBlockA05(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA05(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 4);
     }
 
-    internal static void SetupChannelBlockA06(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA06(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 5);
     }
 
-    internal static void SetupChannelBlockA07(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA07(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 6);
     }
 
-    internal static void SetupChannelBlockA08(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA08(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 7);
     }
 
-    internal static void SetupChannelBlockA09(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA09(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 8);
     }
 
-    internal static void SetupChannelBlockA10(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA10(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 9);
     }
 
-    internal static void SetupChannelBlockA11(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA11(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 10);
     }
 
-    internal static void SetupChannelBlockA12(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockA12(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        SetupExtVoiceControl(self, channel, 11);
     }
 
-    internal static void SetupChannelBlockB01(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB01(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 0);
     }
 
-    internal static void SetupChannelBlockB02(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB02(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 1);
     }
 
-    internal static void SetupChannelBlockB03(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB03(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 2);
     }
 
-    internal static void SetupChannelBlockB04(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB04(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 3);
     }
 
-    internal static void SetupChannelBlockB05(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB05(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 4);
     }
 
-    internal static void SetupChannelBlockB06(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB06(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 5);
     }
 
-    internal static void SetupChannelBlockB07(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB07(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 6);
     }
 
-    internal static void SetupChannelBlockB08(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB08(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 7);
     }
 
-    internal static void SetupChannelBlockB09(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB09(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 8);
     }
 
-    internal static void SetupChannelBlockB10(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB10(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 9);
     }
 
-    internal static void SetupChannelBlockB11(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB11(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 10);
     }
 
-    internal static void SetupChannelBlockB12(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB12(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 11);
     }
 
-    internal static void SetupChannelBlockB13(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB13(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 12);
     }
 
-    internal static void SetupChannelBlockB14(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB14(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 13);
     }
 
-    internal static void SetupChannelBlockB15(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB15(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 14);
     }
 
-    internal static void SetupChannelBlockB16(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockB16(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        WireExtVoiceControl(self, channel, 15);
     }
 
-    internal static void SetupChannelBlockC01(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC01(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 0);
     }
 
-    internal static void SetupChannelBlockC02(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC02(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 1);
     }
 
-    internal static void SetupChannelBlockC03(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC03(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 2);
     }
 
-    internal static void SetupChannelBlockC04(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC04(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 3);
     }
 
-    internal static void SetupChannelBlockC05(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC05(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 4);
     }
 
-    internal static void SetupChannelBlockC06(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC06(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 5);
     }
 
-    internal static void SetupChannelBlockC07(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC07(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 6);
     }
 
-    internal static void SetupChannelBlockC08(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC08(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 7);
     }
 
-    internal static void SetupChannelBlockC09(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC09(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 8);
     }
 
-    internal static void SetupChannelBlockC10(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC10(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 9);
     }
 
-    internal static void SetupChannelBlockC11(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC11(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 10);
     }
 
-    internal static void SetupChannelBlockC12(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC12(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 11);
     }
 
-    internal static void SetupChannelBlockC13(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC13(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 12);
     }
 
-    internal static void SetupChannelBlockC14(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC14(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 13);
     }
 
-    internal static void SetupChannelBlockC15(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC15(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 14);
     }
 
-    internal static void SetupChannelBlockC16(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC16(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        RefreshExtVoiceControl(self, channel, 15);
     }
 
-    internal static void SetupChannelBlockC17(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC17(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        // Record A (mode 2 only).
+        ApplyExtVoiceGroupRule(self, channel, cg(SettingsOf(self.Dialog), channel), 0, 1, 8, 9, 12);
     }
 
-    internal static void SetupChannelBlockC18(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC18(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        // Record B shows with record A.
+        ApplyExtVoiceGroupRule(self, channel, cg(SettingsOf(self.Dialog), channel), 2, 3, 4);
     }
 
-    internal static void SetupChannelBlockC19(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC19(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        // Record C (record mode 3).
+        ApplyExtVoiceGroupRule(self, channel, bq(SettingsOf(self.Dialog), channel), 5, 6, 10, 13, 14, 15);
     }
 
-    internal static void SetupChannelBlockC20(SystemSetWindow self, byte channel)
+    internal static unsafe void SetupChannelBlockC20(SystemSetWindow self, byte channel)
     {
-        // TODO J6
+        // Record D (type 18).
+        ApplyExtVoiceGroupRule(self, channel, a8(SettingsOf(self.Dialog), channel), 7, 11);
     }
 }

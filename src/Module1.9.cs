@@ -442,195 +442,197 @@ internal partial class Module1 {
     }
     // Same as HideTextBoxAtLabel on the named view of this dialog.
     internal static unsafe void a(ja* self, Label label, TextBox textBox) {
+        WireFunctionRows(self);
         HideTextBoxAtLabel(new SystemSetWindow(self), label, textBox);
     }
     // Func-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
     internal static unsafe void l(ja* self, byte index) {
-        // TODO J7
+        OfferFunctionRowChoices(self, FunctionRowColumn.Func, index);
     }
     // PTT-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
     internal static unsafe void j(ja* self, byte index) {
-        // TODO J7
+        OfferFunctionRowChoices(self, FunctionRowColumn.Ptt, index);
     }
-    // Cell updates of the function-button grid, called by kp in its order.
+    // Cell updates of the function-button grid, called by kp in its order: per row (1 short ...
+    // 3 long) Func, Ptt, groups 1 to 4, CtrlPoint, ExtRadio, Broad, BroadRecv.
     internal static unsafe void km(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.Func);
     }
     internal static unsafe void kg(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.Ptt);
     }
     internal static unsafe void jz(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 0, 0);
     }
     internal static unsafe void jx(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 0, 1);
     }
     internal static unsafe void jv(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 0, 2);
     }
     internal static unsafe void jt(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 0, 3);
     }
     internal static unsafe void h8(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void hu(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void hg(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.Broad);
     }
     internal static unsafe void g2(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 0, FunctionRowColumn.BroadRecv);
     }
     internal static unsafe void kl(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.Func);
     }
     internal static unsafe void ke(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.Ptt);
     }
     internal static unsafe void jo(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 1, 0);
     }
     internal static unsafe void jm(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 1, 1);
     }
     internal static unsafe void jk(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 1, 2);
     }
     internal static unsafe void ji(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 1, 3);
     }
     internal static unsafe void h6(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void hs(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void he(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.Broad);
     }
     internal static unsafe void g0(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 1, FunctionRowColumn.BroadRecv);
     }
     internal static unsafe void kk(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.Func);
     }
     internal static unsafe void kc(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.Ptt);
     }
     internal static unsafe void jd(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 2, 0);
     }
     internal static unsafe void jb(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 2, 1);
     }
     internal static unsafe void i9(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 2, 2);
     }
     internal static unsafe void i7(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 2, 3);
     }
     internal static unsafe void h4(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void hq(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void hc(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.Broad);
     }
     internal static unsafe void gy(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 2, FunctionRowColumn.BroadRecv);
     }
     internal static unsafe void kj(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.Func);
     }
     internal static unsafe void ka(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.Ptt);
     }
     internal static unsafe void i2(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 3, 0);
     }
     internal static unsafe void i0(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 3, 1);
     }
     internal static unsafe void iy(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 3, 2);
     }
     internal static unsafe void iw(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 3, 3);
     }
     internal static unsafe void h2(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void ho(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void ha(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.Broad);
     }
     internal static unsafe void gw(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 3, FunctionRowColumn.BroadRecv);
     }
     internal static unsafe void ki(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.Func);
     }
     internal static unsafe void j8(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.Ptt);
     }
     internal static unsafe void ir(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 4, 0);
     }
     internal static unsafe void ip(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 4, 1);
     }
     internal static unsafe void @in(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 4, 2);
     }
     internal static unsafe void il(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 4, 3);
     }
     internal static unsafe void h0(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void hm(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void g8(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.Broad);
     }
     internal static unsafe void gt(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 4, FunctionRowColumn.BroadRecv);
     }
     internal static unsafe void kh(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.Func);
     }
     internal static unsafe void j5(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.Ptt);
     }
     internal static unsafe void ig(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 5, 0);
     }
     internal static unsafe void ie(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 5, 1);
     }
     internal static unsafe void ic(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 5, 2);
     }
     internal static unsafe void ia(ja* self) {
-        // TODO J7
+        RefreshFunctionRowGroup(self, 5, 3);
     }
     internal static unsafe void hx(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.CtrlPoint);
     }
     internal static unsafe void hj(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.ExtRadio);
     }
     internal static unsafe void g5(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.Broad);
     }
     internal static unsafe void gq(ja* self) {
-        // TODO J7
+        RefreshFunctionRowCell(self, 5, FunctionRowColumn.BroadRecv);
     }
 }

@@ -12,8 +12,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void a(clsUIProperty_Def_Upd_Mode* setting, NudCustom control, short maximum, short minimum, short increment, short offset, ushort scale, int negate, int multiply, int firstUnknownFlag, int secondUnknownFlag)
     {
-        // TODO J15: the last two flags are 0 in every call and their meaning is unknown.
+        // The last two flags are 0 in every call; nothing here depends on them.
         NumericUpDown box = control;
+        control.Tag = new NudConversion { Offset = offset, Scale = scale, Negate = negate, Multiply = multiply };
         decimal displayMinimum = ConvertRawLimitToDisplay(minimum, offset, scale, negate, multiply);
         decimal displayMaximum = ConvertRawLimitToDisplay(maximum, offset, scale, negate, multiply);
         if (displayMinimum > displayMaximum)

@@ -15,6 +15,8 @@ internal partial class Module1
         FormSystemSet form = new FormSystemSet();
         a((jh*)((byte*)d + 264), form);
         ja.a ev = a((jd*)((byte*)d + 358), d);
+        // The dialog's settings block: zeroed, then the code's own init.
+        ev.Settings = InitUiProperty(AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
         RegisterWindow(d, form, null, null, null, exchange => a(ev.Dialog, exchange));
         WireSystemSetEvents(form, ev);
         form.Load += (sender, e) =>
@@ -33,6 +35,9 @@ internal partial class Module1
         finally
         {
             form.Dispose();
+            DestroySettingsPreview(ev.Preview);
+            DestroyUiProperty(ev.Settings);
+            FreeNativeObject(ev.Settings);
             b((jh*)((byte*)d + 264));
             a((kv*)((byte*)d + 268));
             a((kw*)((byte*)d + 272));

@@ -82,6 +82,11 @@ internal sealed unsafe class TestMode
     internal byte MemTestDevice { get; set; }
 
     internal byte InitResetFunction { get; set; }
+
+    /// <summary>The unit's RFPI and IPEI (5 bytes each), from the model read; null before it.</summary>
+    internal byte[] Rfpi { get; set; }
+
+    internal byte[] Ipei { get; set; }
 }
 
 internal sealed class TestModeDialog

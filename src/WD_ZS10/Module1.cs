@@ -808,178 +808,187 @@ using System.Windows.Forms;
         // Setup steps called by n2 (initialise the dialog), in n2's order.
         internal static unsafe void n0(ja* dialog)
         {
-            // TODO J6
+            EventsOf(dialog).Bindings = BuildSettingBindings(cue((jh*)((byte*)dialog + 264)));
         }
 
         internal static unsafe void nz(ja* dialog)
         {
-            // TODO J6
+            a((jc*)((byte*)dialog + 276), (Control)cue((jh*)((byte*)dialog + 264)).tabControl1);
         }
 
         internal static unsafe void ny(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageSystem);
         }
 
         internal static unsafe void nw(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageExt);
         }
 
         internal static unsafe void nx(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageSystemGroup);
         }
 
         internal static unsafe void n1(ja* dialog)
         {
-            // TODO J6
+            EventsOf(dialog).InstanceStyle.m_RefreshUi();
         }
 
         internal static unsafe void ch(ja* dialog)
         {
-            // TODO J6
+            SetupControls(EventsOf(dialog).Window);
         }
 
         internal static unsafe void li(ja* dialog)
         {
-            // TODO J6
+            SetupChannels(EventsOf(dialog).Window);
         }
 
         internal static unsafe void nk(ja* dialog)
         {
-            // TODO J6
+            nh(dialog);
         }
 
         internal static unsafe void kr(ja* dialog)
         {
-            // TODO J6
+            aj(dialog);
         }
 
         internal static unsafe void al(ja* dialog)
         {
-            // TODO J6
+            EventsOf(dialog).Preview = CreateSettingsPreview(dialog);
         }
 
         internal static unsafe void er(ja* dialog)
         {
-            // TODO J6
+            WireSystemSetButtons(dialog);
         }
 
         internal static unsafe void d1(ja* dialog)
         {
-            // TODO J6
+            ClearModified(SettingsOf(dialog));
         }
 
         internal static unsafe void go(ja* dialog)
         {
-            // TODO J6
+            cue((jh*)((byte*)dialog + 264)).tabControl1.SelectedIndex = 0;
         }
 
         // Display updates called by b(ja*, int) after a setting changes; ny, nw and nx are above.
         internal static unsafe void cg(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageButton);
         }
 
         internal static unsafe void lh(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageVolume);
         }
 
         internal static unsafe void nj(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageOther);
         }
 
         internal static unsafe void ak(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageVg);
         }
 
         internal static unsafe void eq(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageTn);
         }
 
         internal static unsafe void d0(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRf);
         }
 
         internal static unsafe void gn(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRfComn);
         }
 
         internal static unsafe void nv(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRfMain);
         }
 
         internal static unsafe void nu(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRfSub1);
         }
 
         internal static unsafe void cf(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRfSub2);
         }
 
         internal static unsafe void lc(ja* dialog)
         {
-            // TODO J6
+            RefreshSettingPage(dialog, PageRfSub3);
         }
 
         internal static unsafe void nh(ja* dialog)
         {
-            // TODO J6
+            // The member list shows for the type a(c5*) gives 5.
+            EventsOf(dialog).InstanceStyle.m_DispMemberList(a(SettingsOf(dialog)));
         }
 
         internal static unsafe void aj(ja* dialog)
         {
-            // TODO J6
+            ShowGroupData(dialog);
         }
 
         internal static unsafe void ep(ja* dialog)
         {
-            // TODO J6
+            cue((jh*)((byte*)dialog + 264)).BtnWrite.Enabled = IsModified(SettingsOf(dialog)) != 0;
         }
 
         internal static unsafe void dz(ja* dialog)
         {
-            // TODO J6
+            ApplyChannelGroupRules(dialog);
         }
 
         internal static unsafe void gm(ja* dialog)
         {
-            // TODO J6
+            RestoreRememberedFocus(dialog);
         }
 
         // Action behind BtnInit: reads or initialises the settings (see nt, lr, k6).
         internal static unsafe void nm(ja* dialog)
         {
-            // TODO J6
+            // Init: the defaults InitUiProperty sets; they differ from the device until written.
+            c5* block = SettingsOf(dialog);
+            InitUiProperty(block);
+            *(int*)((byte*)block + 2595) = 1;
+            b(dialog, 1);
         }
 
         // Action behind BtnWrite: writes the settings to the device (see ns, lp, k7).
         internal static unsafe void nn(ja* dialog)
         {
-            // TODO J6
+            // Write: the block goes to the device.
+            WriteSettingsToDevice(SettingsOf(dialog));
+            b(dialog, 0);
         }
 
         // Action of the button handled by ll.
         internal static unsafe void nq(ja* dialog)
         {
-            // TODO J6
+            // Read: the device's settings image replaces the block.
+            ReadSettingsFromDevice(SettingsOf(dialog));
+            b(dialog, 1);
         }
 
         // Message map of the System Set dialog, returned by a(ja*).
         internal static unsafe ac* bc()
         {
-            // TODO J6
-            return null;
+            // Its messages are wired to the form's events (see the opener), as in the other dialogs.
+            return (ac*)ClassMessageMapBlock;
         }
 
 #endregion Setup_and_refresh

@@ -9,6 +9,8 @@ namespace WD_ZS10_FORM
         public TextBox TxtExitCode;
         public CheckBox ChkDone;
         public Label LblIdInfo;
+        public Label LblStatus;
+        public DataGridView DgvUnitResults;
 
         public FormCommUpdate()
         {
@@ -23,8 +25,16 @@ namespace WD_ZS10_FORM
             LblIdInfo = FormControls.Create<Label>(nameof(LblIdInfo));
             // Shown by the code when the exit code is 500.
             LblIdInfo.Visible = false;
+            // The message id of the current step (con, coq) and one row per unit: its number and
+            // its recorded result (3 ok, 4 failed).
+            LblStatus = FormControls.Create<Label>(nameof(LblStatus));
+            DgvUnitResults = FormControls.Create<DataGridView>(nameof(DgvUnitResults));
+            FormControls.AddColumns(DgvUnitResults, 2);
+            DgvUnitResults.AllowUserToAddRows = false;
+            DgvUnitResults.ReadOnly = true;
+            DgvUnitResults.Size = new Size(560, 250);
             Controls.Add(FormControls.Flow(
-                TxtProcCode, TxtExitCode, ChkDone, LblIdInfo));
+                TxtProcCode, TxtExitCode, ChkDone, LblIdInfo, LblStatus, DgvUnitResults));
             Name = nameof(FormCommUpdate);
             Text = nameof(FormCommUpdate);
             ClientSize = new Size(600, 400);

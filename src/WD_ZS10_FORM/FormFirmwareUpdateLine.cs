@@ -9,6 +9,8 @@ namespace WD_ZS10_FORM
         public Button BtnLineClose;
         public Button BtnLineBrowse;
         public Button BtnLineRefresh;
+        public Label LblLineFileName;
+        public DataGridView DgvLineUnits;
 
         public FormFirmwareUpdateLine()
         {
@@ -22,8 +24,16 @@ namespace WD_ZS10_FORM
             BtnLineClose = FormControls.Create<Button>(nameof(BtnLineClose));
             BtnLineBrowse = FormControls.Create<Button>(nameof(BtnLineBrowse));
             BtnLineRefresh = FormControls.Create<Button>(nameof(BtnLineRefresh));
+            // The chosen firmware file and one row per line unit: number, state, update result.
+            LblLineFileName = FormControls.Create<Label>(nameof(LblLineFileName));
+            LblLineFileName.Text = "";
+            DgvLineUnits = FormControls.Create<DataGridView>(nameof(DgvLineUnits));
+            FormControls.AddColumns(DgvLineUnits, 3);
+            DgvLineUnits.AllowUserToAddRows = false;
+            DgvLineUnits.ReadOnly = true;
+            DgvLineUnits.Size = new Size(560, 300);
             Controls.Add(FormControls.Flow(
-                BtnLineUpdate, BtnLineClose, BtnLineBrowse, BtnLineRefresh));
+                BtnLineUpdate, BtnLineClose, BtnLineBrowse, BtnLineRefresh, LblLineFileName, DgvLineUnits));
             Name = nameof(FormFirmwareUpdateLine);
             Text = nameof(FormFirmwareUpdateLine);
             ClientSize = new Size(600, 400);

@@ -6,11 +6,11 @@ namespace WD_ZS10_FORM
     public partial class FormLogDisplay : Form
     {
         public ListView LvLogList;
+        public Button BtnLogRead;
         public Button BtnLogSave;
-        public Button BtnLogE;
-        public Button BtnLogD;
-        public Button BtnLogC;
-        public Button BtnLogB;
+        public Button BtnLogClear;
+        public Button BtnModelInfo;
+        public Button BtnLogClose;
 
         public FormLogDisplay()
         {
@@ -20,17 +20,16 @@ namespace WD_ZS10_FORM
         private void InitializeComponent()
         {
             LvLogList = FormControls.Create<ListView>(nameof(LvLogList));
+            BtnLogRead = FormControls.Create<Button>(nameof(BtnLogRead));
             BtnLogSave = FormControls.Create<Button>(nameof(BtnLogSave));
-            // One button for each of the other log handlers (hu.a e, d, c, b).
-            BtnLogE = FormControls.Create<Button>(nameof(BtnLogE));
-            BtnLogD = FormControls.Create<Button>(nameof(BtnLogD));
-            BtnLogC = FormControls.Create<Button>(nameof(BtnLogC));
-            BtnLogB = FormControls.Create<Button>(nameof(BtnLogB));
+            BtnLogClear = FormControls.Create<Button>(nameof(BtnLogClear));
+            BtnModelInfo = FormControls.Create<Button>(nameof(BtnModelInfo));
+            BtnLogClose = FormControls.Create<Button>(nameof(BtnLogClose));
             // The code adds the two columns (j(hu*)).
             LvLogList.View = View.Details;
             LvLogList.Size = new Size(640, 400);
             Controls.Add(FormControls.Flow(
-                LvLogList, BtnLogSave, BtnLogE, BtnLogD, BtnLogC, BtnLogB));
+                LvLogList, BtnLogRead, BtnLogSave, BtnLogClear, BtnModelInfo, BtnLogClose));
             Name = nameof(FormLogDisplay);
             Text = nameof(FormLogDisplay);
             ClientSize = new Size(700, 500);

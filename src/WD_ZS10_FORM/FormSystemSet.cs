@@ -567,6 +567,7 @@ namespace WD_ZS10_FORM
             BtnClose = FormControls.Create<Button>(nameof(BtnClose));
             BtnConfirm = FormControls.Create<Button>(nameof(BtnConfirm));
             CbFuncCommon.Visible = false;
+            CbFuncCommon.DropDownStyle = ComboBoxStyle.DropDownList;
 
             tabControl1 = new TabControl();
             tabControl1.Name = nameof(tabControl1);

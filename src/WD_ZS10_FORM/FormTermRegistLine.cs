@@ -37,6 +37,19 @@ namespace WD_ZS10_FORM
             FormControls.AddColumns(DgvTerminalList, 2);
             FormControls.AddColumns(DgvTerminalSet, 2);
             DgvTerminalSet.AllowDrop = true;
+            // Both grids show the unit's entries: read only, whole rows selected; the list sorts
+            // on column 1 only as ApplyColumnSort says.
+            foreach (DataGridView grid in new[] { DgvTerminalList, DgvTerminalSet })
+            {
+                grid.ReadOnly = true;
+                grid.AllowUserToAddRows = false;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                foreach (DataGridViewColumn column in grid.Columns)
+                {
+                    column.SortMode = DataGridViewColumnSortMode.NotSortable;
+                }
+            }
+            DgvTerminalList.Columns[1].SortMode = DataGridViewColumnSortMode.Programmatic;
             // The buttons and menu items of the handlers; the code names none of them.
             BtnRegister = FormControls.Create<Button>(nameof(BtnRegister));
             BtnRemove = FormControls.Create<Button>(nameof(BtnRemove));

@@ -28,6 +28,12 @@ namespace WD_ZS10_FORM
             BtnRadioClose = FormControls.Create<Button>(nameof(BtnRadioClose));
             FormControls.AddColumns(DgvRadioList, 2);
             FormControls.AddColumns(DgvRadioSet, 2);
+            foreach (DataGridView grid in new[] { DgvRadioList, DgvRadioSet })
+            {
+                grid.ReadOnly = true;
+                grid.AllowUserToAddRows = false;
+                grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            }
             Controls.Add(FormControls.Flow(
                 DgvRadioList, DgvRadioSet, BtnRadioRegister, BtnRadioRemove, BtnRadioClear, BtnRadioClose));
             Name = nameof(FormTermRegistRadio);

@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+
+internal unsafe delegate int SettingGetter(c5* block);
+internal unsafe delegate void SettingSetter(c5* block, int value);
+internal unsafe delegate void NudAccessor(c5* block, NudCustom box);
+
+/// <summary>
+/// One System Set control and the settings-block quartet it shows: getter and setter (or, for a
+/// NudCustom, its range setup and writer), enable state (1 = enabled) and visibility (5 = shown).
+/// </summary>
+internal sealed class SettingBinding
+{
+    internal Control Control;
+    internal int Page;
+    internal SettingGetter Get;
+    internal SettingSetter Set;
+    internal SettingGetter Enable;
+    internal SettingGetter Visible;
+    internal NudAccessor Setup;
+    internal NudAccessor Write;
+    internal int ItemCount;
+}
+
+internal unsafe partial struct ja
+{
+    internal sealed partial class a
+    {
+        // Settings block of this dialog (2624 bytes), allocated and freed by the opener.
+        internal c5* Settings;
+
+        internal List<SettingBinding> Bindings;
+    }
+}
+
+internal unsafe partial class Module1
+{
+    // Tab page numbers of the bindings, in the form's page order.
+    internal const int PageSystemGroup = 1, PageSystem = 2, PageButton = 3, PageExt = 4, PageVolume = 5, PageOther = 6,
+        PageVg = 7, PageTn = 8, PageRf = 9, PageRfComn = 10, PageRfMain = 11, PageRfSub1 = 12, PageRfSub2 = 13, PageRfSub3 = 14;
+
+    private static SettingBinding Flag(int page, CheckBox box, SettingGetter get, SettingSetter set, SettingGetter enable, SettingGetter visible)
+    {
+        return new SettingBinding { Control = box, Page = page, Get = get, Set = set, Enable = enable, Visible = visible };
+    }
+
+    private static SettingBinding Choice(int page, ComboBox box, int itemCount, SettingGetter get, SettingSetter set, SettingGetter enable, SettingGetter visible)
+    {
+        return new SettingBinding { Control = box, Page = page, ItemCount = itemCount, Get = get, Set = set, Enable = enable, Visible = visible };
+    }
+
+    // get returns the raw value; the box shows it through the conversion its setup recorded.
+    private static SettingBinding Spin(int page, NudCustom box, NudAccessor setup, NudAccessor write, SettingGetter get, SettingGetter enable, SettingGetter visible)
+    {
+        return new SettingBinding { Control = box, Page = page, Setup = setup, Write = write, Get = get, Enable = enable, Visible = visible };
+    }
+
+    private static byte Raw(c5* block, int offset)
+    {
+        return *((byte*)block + offset);
+    }
+
+    // Byte setter for fields whose setter the code lacks: same rule as the code's byte setters.
+    private static void SetRaw(c5* block, int offset, byte value)
+    {
+        if (*((byte*)block + offset) != value)
+        {
+            *((byte*)block + offset) = value;
+            *(int*)((byte*)block + 2595) = 1;
+        }
+    }
+
+    private static int Bit(c5* block, int offset, int bit)
+    {
+        return (*((byte*)block + offset) >> bit) & 1;
+    }
+
+    private static void SetBit(c5* block, int offset, int bit, int enabled)
+    {
+        byte old = *((byte*)block + offset);
+        byte value = (byte)(enabled == 1 ? old | (1 << bit) : old & ~(1 << bit));
+        SetRaw(block, offset, value);
+    }
+
+    private static int Shown(c5* block)
+    {
+        return 5;
+    }
+
+    private static int Enabled(c5* block)
+    {
+        return 1;
+    }
+
+    /// <summary>Every control of the form bound to its block field (settings-block.md §2).</summary>
+    internal static List<SettingBinding> BuildSettingBindings(FormSystemSet form)
+    {
+        List<SettingBinding> list = new List<SettingBinding>();
+        // System group: slot k (bytes 52..55) holds the channel bits of group A..D.
+        CheckBox[] groups =
+        {
+            form.ChkSystemGroup_GrpA_Ch1, form.ChkSystemGroup_GrpA_Ch2, form.ChkSystemGroup_GrpA_Ch3, form.ChkSystemGroup_GrpA_Ch4,
+            form.ChkSystemGroup_GrpB_Ch1, form.ChkSystemGroup_GrpB_Ch2, form.ChkSystemGroup_GrpB_Ch3, form.ChkSystemGroup_GrpB_Ch4,
+            form.ChkSystemGroup_GrpC_Ch1, form.ChkSystemGroup_GrpC_Ch2, form.ChkSystemGroup_GrpC_Ch3, form.ChkSystemGroup_GrpC_Ch4,
+            form.ChkSystemGroup_GrpD_Ch1, form.ChkSystemGroup_GrpD_Ch2, form.ChkSystemGroup_GrpD_Ch3, form.ChkSystemGroup_GrpD_Ch4
+        };
+        SettingGetter[] groupGet = { blk => f1(blk), blk => fz(blk), blk => fx(blk), blk => fv(blk), blk => ft(blk), blk => fr(blk), blk => fp(blk), blk => fn(blk), blk => fl(blk), blk => fj(blk), blk => fh(blk), blk => ff(blk), blk => fd(blk), blk => fb(blk), blk => e9(blk), blk => e7(blk) };
+        SettingSetter[] groupSet = { (blk, value) => ax(blk, value), (blk, value) => aw(blk, value), (blk, value) => av(blk, value), (blk, value) => au(blk, value), (blk, value) => at(blk, value), (blk, value) => @as(blk, value), (blk, value) => ar(blk, value), (blk, value) => aq(blk, value), (blk, value) => ap(blk, value), (blk, value) => ao(blk, value), (blk, value) => an(blk, value), (blk, value) => am(blk, value), (blk, value) => al(blk, value), (blk, value) => ak(blk, value), (blk, value) => aj(blk, value), (blk, value) => ai(blk, value) };
+        SettingGetter[] groupEnable = { blk => f0(blk), blk => fy(blk), blk => fw(blk), blk => fu(blk), blk => fs(blk), blk => fq(blk), blk => fo(blk), blk => fm(blk), blk => fk(blk), blk => fi(blk), blk => fg(blk), blk => fe(blk), blk => fc(blk), blk => fa(blk), blk => e8(blk), blk => e6(blk) };
+        for (int k = 0; k < 16; k++)
+        {
+            list.Add(Flag(PageSystemGroup, groups[k], groupGet[k], groupSet[k], groupEnable[k], Shown));
+        }
+
+        // System tab.
+        list.Add(Choice(PageSystem, form.CbRepTerm, 19, blk => GetDeviceType(blk), (blk, value) => SetDeviceTypeAndMark(blk, (byte)value), Enabled, Shown));
+        list.Add(Choice(PageSystem, form.CbOperationMode, 5, blk => GetPrimaryOption(blk), (blk, value) => SetPrimaryOption(blk, (byte)value), blk => GetSupportFlag(blk), blk => GetUpdateOffset(blk)));
+        list.Add(Choice(PageSystem, form.CbEmergencyLink, 2, blk => GetRestrictMode(blk), (blk, value) => SetRestrictMode(blk, (byte)value), blk => GetSupportFlagAlt(blk), blk => GetModeOffset(blk)));
+        list.Add(Choice(PageSystem, form.CbBaseSelect, 2, blk => GetSecondaryOption(blk), (blk, value) => ck(blk, (byte)value), blk => gz(blk), blk => gy(blk)));
+        list.Add(Choice(PageSystem, form.CbVoiceQuality, 4, blk => gx(blk), (blk, value) => cj(blk, (byte)value), blk => gw(blk), Shown));
+        list.Add(Choice(PageSystem, form.CbTermOwnVoiceInput, 4, blk => gu(blk), (blk, value) => ci(blk, (byte)value), blk => gt(blk), blk => gs(blk)));
+        list.Add(Choice(PageSystem, form.CbPowerOnGroup, 5, blk => gn(blk), (blk, value) => ch(blk, (byte)value), blk => gm(blk), blk => gl(blk)));
+        list.Add(Choice(PageSystem, form.CbVoxSense, 4, blk => b8(blk), (blk, value) => n(blk, (byte)value), blk => b6(blk), blk => b5(blk)));
+        list.Add(Flag(PageSystem, form.ChkListningTransA, blk => gc(blk), (blk, value) => a1(blk, value), blk => gb(blk), blk => ga(blk)));
+        list.Add(Flag(PageSystem, form.ChkListningTransB, blk => f9(blk), (blk, value) => a0(blk, value), blk => f8(blk), Shown));
+        list.Add(Flag(PageSystem, form.ChkListningTransC, blk => f7(blk), (blk, value) => az(blk, value), blk => f6(blk), Shown));
+        list.Add(Flag(PageSystem, form.ChkListningTransD, blk => f5(blk), (blk, value) => ay(blk, value), blk => f4(blk), Shown));
+        list.Add(Spin(PageSystem, form.NudVoiceGuideVolume, (blk, box) => ah(blk, box), (blk, box) => ag(blk, box), blk => Raw(blk, 51), blk => f3(blk), blk => f2(blk)));
+        list.Add(Spin(PageSystem, form.NudVoxEndDelayTime, (blk, box) => at(blk, box), (blk, box) => @as(blk, box), blk => Raw(blk, 39), blk => gr(blk), blk => gq(blk)));
+        list.Add(Spin(PageSystem, form.NudListningReleaseTime, (blk, box) => ar(blk, box), (blk, box) => aq(blk, box), blk => Raw(blk, 40), blk => gp(blk), blk => go(blk)));
+        list.Add(Spin(PageSystem, form.NudBroadReleaseTime, (blk, box) => b(blk, (byte)0, box), (blk, box) => a(blk, (byte)0, box), blk => Raw(blk, 200), blk => d(blk, (byte)0), Shown));
+        list.Add(Spin(PageSystem, form.NudEmergencyReleaseTime, (blk, box) => b(blk, (byte)1, box), (blk, box) => a(blk, (byte)1, box), blk => Raw(blk, 201), blk => d(blk, (byte)1), Shown));
+        list.Add(Spin(PageSystem, form.NudExtControlReleaseTime, (blk, box) => b(blk, (byte)2, box), (blk, box) => a(blk, (byte)2, box), blk => Raw(blk, 202), blk => d(blk, (byte)2), Shown));
+        list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => e(blk, box), blk => Raw(blk, 166), blk => bz(blk), Shown));
+        list.Add(Spin(PageSystem, form.NudToneVolume, (blk, box) => b(blk, box), (blk, box) => a(blk, box), blk => Raw(blk, 168), blk => bv(blk), Shown));
+
+        // Button tab.
+        list.Add(Flag(PageButton, form.ChkButtonTalkButtun, blk => e2(blk), (blk, value) => ah(blk, value), blk => e1(blk), blk => e0(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonTBHoldAnnounceTone, blk => eu(blk), (blk, value) => ag(blk, value), blk => et(blk), blk => es(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonKLKeyLockFunc, blk => ec(blk), (blk, value) => af(blk, value), blk => eb(blk), blk => ea(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonKLButton1, blk => d9(blk), (blk, value) => ae(blk, value), blk => d8(blk), blk => d7(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonKLButton2, blk => d6(blk), (blk, value) => ad(blk, value), blk => d5(blk), blk => d4(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonKLButtonEmer, blk => d3(blk), (blk, value) => ac(blk, value), blk => d2(blk), blk => d1(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonMABaseSelect, blk => dy(blk), (blk, value) => ab(blk, value), blk => dx(blk), blk => dw(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonMATalkButtonAction, blk => du(blk), (blk, value) => aa(blk, value), blk => dt(blk), blk => ds(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonMAVoxSenseAdjust, blk => dr(blk), (blk, value) => z(blk, value), blk => dq(blk), blk => dp(blk)));
+        list.Add(Flag(PageButton, form.ChkButtonMAMicGain, blk => @do(blk), (blk, value) => y(blk, value), blk => dn(blk), blk => dm(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBTalkButtonAction, 3, blk => ex(blk), (blk, value) => a2(blk, (byte)value), blk => ew(blk), blk => ev(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBFuncLinkage, 3, blk => dl(blk), (blk, value) => a0(blk, (byte)value), blk => dk(blk), blk => dj(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBExtRadio, 2, blk => di(blk), (blk, value) => az(blk, (byte)value), blk => dh(blk), blk => dg(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBBroad, 3, blk => df(blk), (blk, value) => ay(blk, (byte)value), blk => de(blk), blk => dd(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBBroadRecept, 2, blk => dc(blk), (blk, value) => ax(blk, (byte)value), blk => db(blk), blk => da(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBStartLink, 2, blk => c9(blk), (blk, value) => aw(blk, (byte)value), blk => c8(blk), blk => c7(blk)));
+        list.Add(Choice(PageButton, form.CbButtonTBEndLink, 2, blk => c6(blk), (blk, value) => av(blk, (byte)value), blk => c5(blk), blk => c4(blk)));
+        list.Add(Spin(PageButton, form.NudButtonLongPressTime, (blk, box) => af(blk, box), (blk, box) => ae(blk, box), blk => Raw(blk, 88), blk => e4(blk), blk => e3(blk)));
+        list.Add(Spin(PageButton, form.NudButtonTBHoldOffTime, (blk, box) => z(blk, box), (blk, box) => y(blk, box), blk => Raw(blk, 95), blk => ek(blk), Shown));
+        list.Add(Spin(PageButton, form.NudButtonTBVoxSenseAdjust, (blk, box) => ab(blk, box), (blk, box) => aa(blk, box), blk => Raw(blk, 94), blk => ep(blk), blk => eo(blk)));
+        list.Add(Spin(PageButton, form.NudButtonTBVoxJudgeTime, (blk, box) => x(blk, box), (blk, box) => w(blk, box), blk => Raw(blk, 96), blk => ei(blk), blk => eh(blk)));
+        list.Add(Spin(PageButton, form.NudButtonTBVoxDelayTime, (blk, box) => v(blk, box), (blk, box) => u(blk, box), blk => Raw(blk, 96), blk => eg(blk), blk => ef(blk)));
+
+        // External voice: channel n uses records A (56+5n), B (66+3n), C (72+6n) and D (84+2n).
+        for (byte n = 0; n < 2; n++)
+        {
+            byte ch = n;
+            foreach (SettingBinding binding in BuildExtVoiceBindings(form, ch))
+            {
+                list.Add(binding);
+            }
+        }
+
+        // Volume tab.
+        list.Add(Spin(PageVolume, form.NudVolumeMicGain, (blk, box) => t(blk, box), (blk, box) => s(blk, box), blk => Raw(blk, 148), blk => c3(blk), blk => c2(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeSidetoneGain, (blk, box) => r(blk, box), (blk, box) => q(blk, box), blk => Raw(blk, 149), blk => c1(blk), blk => c0(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeVolumeLevel, (blk, box) => p(blk, box), (blk, box) => o(blk, box), blk => Raw(blk, 150), blk => cz(blk), blk => cy(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeVolumeAttenuator, (blk, box) => n(blk, box), (blk, box) => m(blk, box), blk => Raw(blk, 152), blk => cr(blk), blk => cq(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeBNSenseAdjust, (blk, box) => l(blk, box), (blk, box) => k(blk, box), blk => Raw(blk, 156), blk => cc(blk), blk => cb(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeBNJudgeTime, (blk, box) => j(blk, box), (blk, box) => i(blk, box), blk => Raw(blk, 157), blk => ca(blk), blk => b9(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeVoiceDelay, 4, blk => Raw(blk, 151), (blk, value) => q(blk, (byte)value), blk => cw(blk), blk => cv(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeReceptVolume, 2, blk => Raw(blk, 158), (blk, value) => p(blk, (byte)value), blk => ct(blk), blk => cs(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeVolumeResume, 3, blk => cp(blk), (blk, value) => o(blk, (byte)value), blk => co(blk), Shown));
+        list.Add(Flag(PageVolume, form.ChkVolumeNoiseCancel, blk => Raw(blk, 153) == 1 ? 1 : 0, (blk, value) => x(blk, value), blk => cl(blk), Shown));
+        list.Add(Flag(PageVolume, form.ChkVolumeEchoCancel, blk => Raw(blk, 154) == 1 ? 1 : 0, (blk, value) => w(blk, value), blk => ci(blk), blk => cg(blk)));
+        list.Add(Flag(PageVolume, form.ChkVolumeBNFunction, blk => cf(blk), (blk, value) => v(blk, value), blk => ce(blk), blk => cd(blk)));
+
+        // Other tab.
+        list.Add(Choice(PageOther, form.CbOtherChargeMountAction, 4, blk => b4(blk), (blk, value) => m(blk, (byte)value), blk => b3(blk), blk => b2(blk)));
+        list.Add(Choice(PageOther, form.CbOtherDataTermAction, 4, blk => bt(blk), (blk, value) => l(blk, (byte)value), blk => bs(blk), Shown));
+        list.Add(Choice(PageOther, form.CbOtherEarphoneType, 4, blk => bq(blk), (blk, value) => k(blk, (byte)value), blk => bp(blk), blk => bo(blk)));
+        list.Add(Spin(PageOther, form.CbOtherOutsideAnnounce, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 170), blk => bn(blk), Enabled, Shown));
+
+        // Voice guide tab: flags 172..179.
+        CheckBox[] guides = { form.ChkOtherVGConnectFpNum, form.ChkOtherVGConnectGroupNum, form.ChkOtherVGListningModeStart, form.ChkOtherVGTestModeStart, form.ChkOtherVGTermRegistModeStart, form.ChkOtherVGModelCheck, form.ChkOtherVGBatteryRemain, form.ChkOtherVGErrorContent };
+        SettingGetter[] guideGet = { blk => be(blk), blk => bb(blk), blk => a8(blk), blk => a5(blk), blk => a2(blk), blk => az(blk), blk => aw(blk), blk => at(blk) };
+        SettingSetter[] guideSet = { (blk, value) => u(blk, value), (blk, value) => t(blk, value), (blk, value) => s(blk, value), (blk, value) => r(blk, value), (blk, value) => q(blk, value), (blk, value) => p(blk, value), (blk, value) => o(blk, value), (blk, value) => n(blk, value) };
+        SettingGetter[] guideEnable = { blk => bd(blk), blk => ba(blk), blk => a7(blk), blk => a4(blk), blk => a1(blk), blk => ay(blk), blk => av(blk), blk => @as(blk) };
+        SettingGetter[] guideVisible = { blk => bc(blk), blk => a9(blk), blk => a6(blk), blk => a3(blk), blk => a0(blk), blk => ax(blk), blk => au(blk), blk => ar(blk) };
+        for (int k = 0; k < guides.Length; k++)
+        {
+            list.Add(Flag(PageVg, guides[k], guideGet[k], guideSet[k], guideEnable[k], guideVisible[k]));
+        }
+
+        // Tone tab: flags 180..192.
+        CheckBox[] tones = { form.ChkOtherTNInvalidTone, form.ChkOtherTNPfpBatteryAlermTone, form.ChkOtherTNPpBatteryAlermTone, form.ChkOtherTNPTerminalErrorTone, form.ChkOtherTNKeyTone, form.ChkOtherTNListningTalk, form.ChkOtherTNEmergencyStartTone, form.ChkOtherTNExtControlTone, form.ChkOtherTNKeyLockTone, form.ChkOtherTNNoiseCancelTone, form.ChkOtherTNModeChangeTone, form.ChkOtherTNVolumeChangeTone, form.ChkOtherTNEndTone };
+        SettingGetter[] toneGet = { blk => aq(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => ak(blk), blk => ah(blk), blk => ae(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => w(blk), blk => t(blk), blk => q(blk), blk => n(blk), blk => k(blk), blk => h(blk), blk => e(blk) };
+        SettingSetter[] toneSet = { (blk, value) => m(blk, value), (blk, value) => l(blk, value), (blk, value) => k(blk, value), (blk, value) => j(blk, value), (blk, value) => i(blk, value), (blk, value) => h(blk, value), (blk, value) => g(blk, value), (blk, value) => f(blk, value), (blk, value) => e(blk, value), (blk, value) => d(blk, value), (blk, value) => c(blk, value), (blk, value) => b(blk, value), (blk, value) => a(blk, value) };
+        SettingGetter[] toneEnable = { blk => ap(blk), blk => am(blk), blk => aj(blk), blk => ag(blk), blk => ad(blk), blk => y(blk), blk => v(blk), blk => s(blk), blk => p(blk), blk => m(blk), blk => j(blk), blk => g(blk), blk => d(blk) };
+        SettingGetter[] toneVisible = { blk => ao(blk), Shown, blk => ai(blk), blk => af(blk), blk => ac(blk), Shown, blk => u(blk), blk => r(blk), Shown, blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
+        for (int k = 0; k < tones.Length; k++)
+        {
+            list.Add(Flag(PageTn, tones[k], toneGet[k], toneSet[k], toneEnable[k], toneVisible[k]));
+        }
+
+        // RF tabs: sub-mode 16 and level 17, the PIN code at 162, fields 42..49 and 194..196, and
+        // the four units' rows (enable rule h(c5*, row)) at 204 + 3 * row.
+        list.Add(Choice(PageRf, form.CbRfDectMode, 4, blk => GetSubMode(blk), (blk, value) => SetSubModeAndMark(blk, (byte)value), Enabled, Shown));
+        list.Add(Choice(PageRf, form.CbRfTransmitPower, 4, blk => GetLevel(blk), (blk, value) => SetLevelAndMark(blk, (byte)value), blk => IsSubModeActive(blk) != 0 ? 1 : 0, blk => GetTypeOffsetAlt(blk)));
+        list.Add(Spin(PageRf, form.NudRfPinCode, (blk, box) => h(blk, box), (blk, box) => g(blk, box), blk => *(ushort*)((byte*)blk + 162), blk => b1(blk), blk => b0(blk)));
+        list.Add(Spin(PageRf, form.NudRfIdleZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 42), blk => Raw(blk, 42), blk => gk(blk), blk => gj(blk)));
+        list.Add(Spin(PageRf, form.NudRfDiscZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 44), blk => Raw(blk, 44), blk => gi(blk), Shown));
+        list.Add(Spin(PageRf, form.NudRfDiscJudgeTime, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 46), blk => Raw(blk, 46), blk => gg(blk), blk => gf(blk)));
+        list.Add(Choice(PageRfComn, form.CbRfComnDectMode, 4, blk => g(blk, (byte)0), (blk, value) => a(blk, (byte)0, (byte)value), blk => f(blk, (byte)0), blk => e(blk, (byte)0)));
+        list.Add(Spin(PageRfComn, form.NudRfComnPinCode, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 48), blk => Raw(blk, 48), blk => ge(blk), blk => gd(blk)));
+        ComboBox[] powers = { form.CbRfMainTransmitPower, form.CbRfSub1TransmitPower, form.CbRfSub2TransmitPower, form.CbRfSub3TransmitPower };
+        NudCustom[] zones = { form.NudRfMainDiscZoneLevel, form.NudRfSub1DiscZoneLevel, form.NudRfSub2DiscZoneLevel, form.NudRfSub3DiscZoneLevel };
+        NudCustom[] judges = { form.NudRfMainDiscJudgeTime, form.NudRfSub1DiscJudgeTime, form.NudRfSub2DiscJudgeTime, form.NudRfSub3DiscJudgeTime };
+        for (byte row = 0; row < 4; row++)
+        {
+            byte unit = row;
+            int offset = 204 + 3 * unit;
+            list.Add(Choice(PageRfMain + unit, powers[unit], 4, blk => Raw(blk, offset), (blk, value) => SetRaw(blk, offset, (byte)value), blk => h(blk, unit), Shown));
+            list.Add(Spin(PageRfMain + unit, zones[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 1), blk => Raw(blk, offset + 1), blk => h(blk, unit), Shown));
+            list.Add(Spin(PageRfMain + unit, judges[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 2), blk => Raw(blk, offset + 2), blk => h(blk, unit), Shown));
+        }
+        return list;
+    }
+
+    private static List<SettingBinding> BuildExtVoiceBindings(FormSystemSet form, byte channel)
+    {
+        List<SettingBinding> list = new List<SettingBinding>();
+        bool first = channel == 0;
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceMode1 : form.CbExtVoiceMode2, 5, blk => cf(blk, channel), (blk, value) => SetChannelMode(blk, channel, (byte)value), blk => ce(blk, channel), blk => cd(blk, channel)));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceGroup1 : form.CbExtVoiceGroup2, 4, blk => b5(blk, channel), (blk, value) => n(blk, channel, (byte)value), blk => b4(blk, channel), blk => b3(blk, channel)));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceControlTermPoint1 : form.CbExtVoiceControlTermPoint2, 4, blk => by(blk, channel), (blk, value) => m(blk, channel, (byte)value), blk => bx(blk, channel), Shown));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceExtRadioGroup1 : form.CbExtVoiceExtRadioGroup2, 4, blk => bw(blk, channel), (blk, value) => l(blk, channel, (byte)value), blk => bv(blk, channel), Shown));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceExtRadioControlTermLink1 : form.CbExtVoiceExtRadioControlTermLink2, 4, blk => bt(blk, channel), (blk, value) => k(blk, channel, (byte)value), blk => bs(blk, channel), blk => br(blk, channel)));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceBroadGroup1 : form.CbExtVoiceBroadGroup2, 4, blk => be(blk, channel), (blk, value) => j(blk, channel, (byte)value), blk => bd(blk, channel), blk => bc(blk, channel)));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceBroadControlTermLink1 : form.CbExtVoiceBroadControlTermLink2, 4, blk => bb(blk, channel), (blk, value) => i(blk, channel, (byte)value), blk => ba(blk, channel), blk => a9(blk, channel)));
+        list.Add(Choice(PageExt, first ? form.CbExtVoiceExtRadioControlTermAction1 : form.CbExtVoiceExtRadioControlTermAction2, 4, blk => a7(blk, channel), (blk, value) => h(blk, channel, (byte)value), blk => a6(blk, channel), blk => a5(blk, channel)));
+        list.Add(Spin(PageExt, first ? form.NudExtVoiceInputVolume1 : form.NudExtVoiceInputVolume2, (blk, box) => d(blk, box, channel), (blk, box) => h(blk, channel, box), blk => Raw(blk, 57 + 5 * channel), blk => cb(blk, channel), Shown));
+        list.Add(Spin(PageExt, first ? form.NudExtVoiceOutputVolume1 : form.NudExtVoiceOutputVolume2, (blk, box) => c(blk, box, channel), (blk, box) => g(blk, channel, box), blk => Raw(blk, 58 + 5 * channel), blk => b8(blk, channel), Shown));
+        list.Add(Spin(PageExt, first ? form.NudExtVoiceBroadChimeVolume1 : form.NudExtVoiceBroadChimeVolume2, (blk, box) => b(blk, box, channel), (blk, box) => f(blk, channel, box), blk => Raw(blk, 75 + 6 * channel), blk => bg(blk, channel), blk => bf(blk, channel)));
+        list.Add(Spin(PageExt, first ? form.NudExtVoiceControlTermControlTime1 : form.NudExtVoiceControlTermControlTime2, (blk, box) => a(blk, box, channel), (blk, box) => e(blk, channel, box), blk => Raw(blk, 85 + 2 * channel), blk => a4(blk, channel), blk => a3(blk, channel)));
+        list.Add(Flag(PageExt, first ? form.ChkExtVoiceOwnVoiceInput1 : form.ChkExtVoiceOwnVoiceInput2, blk => b2(blk, channel), (blk, value) => h(blk, channel, value), blk => b1(blk, channel), blk => b0(blk, channel)));
+        list.Add(Flag(PageExt, first ? form.ChkExtVoiceBroadInVoice1 : form.ChkExtVoiceBroadInVoice2, blk => bp(blk, channel), (blk, value) => g(blk, channel, value), blk => bo(blk, channel), blk => bn(blk, channel)));
+        list.Add(Flag(PageExt, first ? form.ChkExtVoiceBroadStartChime1 : form.ChkExtVoiceBroadStartChime2, blk => bm(blk, channel), (blk, value) => f(blk, channel, value), blk => bl(blk, channel), blk => bk(blk, channel)));
+        list.Add(Flag(PageExt, first ? form.ChkExtVoiceBroadEndChime1 : form.ChkExtVoiceBroadEndChime2, blk => bj(blk, channel), (blk, value) => e(blk, channel, value), blk => bi(blk, channel), blk => bh(blk, channel)));
+        return list;
+    }
+}

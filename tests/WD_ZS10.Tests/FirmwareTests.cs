@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+using Xunit;
+
+/// <summary>
+/// Radio OTAP (J11) and firmware update (J12), opened by the main window's openers, against a
+/// stand-in with its own copy of the shipped memory.
+/// </summary>
+public unsafe class FirmwareTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
+    private readonly string firmwareFile;
+    private readonly byte[] firmware = Enumerable.Range(0, 1300).Select(index => (byte)(index * 7)).ToArray();
+    private readonly MainLaunchView* view;
+
+    public FirmwareTests()
+    {
+        Directory.CreateDirectory(folder);
+        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
+        BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
+        firmwareFile = Path.Combine(folder, "firmware.bin");
+        File.WriteAllBytes(firmwareFile, firmware);
+        view = Module1.OpenMainLaunchView();
+    }
+
+    public void Dispose()
+    {
+        Module1.CloseMainLaunchView(view);
+        BaseUnitStandIn.Instance = null;
+        Directory.Delete(folder, true);
+    }
+
+    /// <summary>Runs an opener while a timer takes the steps in its modal loops; after 15 s it
+    /// closes what is left open.</summary>
+    private static void OpenWith(Action open, params Func<FormCollection, bool>[] steps)
+    {
+        int next = 0;
+        int ticks = 0;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            if (++ticks > 150)
+            {
+                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
+            }
+            else if (next < steps.Length && steps[next](Application.OpenForms))
+            {
+                next++;
+            }
+        };
+        timer.Start();
+        open();
+        timer.Dispose();
+        Assert.Equal(steps.Length, next);
+    }
+
+    private static Func<FormCollection, bool> Step<T>(Action<T> act) where T : Form
+    {
+        return forms =>
+        {
+            T form = forms.OfType<T>().LastOrDefault();
+            if (form != null)
+            {
+                form.BeginInvoke(new MethodInvoker(() => act(form)));
+            }
+            return form != null;
+        };
+    }
+
+    /// <summary>Types the file into the open-file box the program shows and opens it.</summary>
+    private Func<FormCollection, bool> PickFile()
+    {
+        return forms =>
+        {
+            Form box = forms.Cast<Form>().FirstOrDefault(form => form.GetType().Namespace != "WD_ZS10_FORM");
+            if (box == null)
+            {
+                return false;
+            }
+            List<Control> controls = AllControls(box).ToList();
+            controls.OfType<ComboBox>().First(combo => combo.DropDownStyle == ComboBoxStyle.DropDown).Text = firmwareFile;
+            controls.OfType<Button>().First(button => button.Text.Replace("&", "") == "Open").PerformClick();
+            return true;
+        };
+    }
+
+    private static IEnumerable<Control> AllControls(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(AllControls(child)));
+    }
+
+    private static byte[] Held(string region)
+    {
+        return BaseUnitStandIn.Instance.Region(region, 0);
+    }
+
+    [Fact]
+    public void OtapWritesTheChosenFileToExactlyTheTwoTickedTerminals()
+    {
+        OpenWith(() => Module1.l(view),
+            Step<FormOtapSuota>(form => form.BtnListReload.PerformClick()),
+            Step<FormOtapSuota>(form => form.BtnFileOpen.PerformClick()),
+            PickFile(),
+            Step<FormOtapSuota>(form =>
+            {
+                form.DgvTerminalList[4, 0].Value = true;
+                form.DgvTerminalList[4, 2].Value = true;
+                Assert.Equal(firmwareFile, form.LblFileName.Text);
+                Assert.True(form.BtnOtapWrite.Enabled);
+                form.BtnOtapWrite.PerformClick();
+                Assert.False(form.BtnOtapWrite.Enabled);
+                form.BtnClose.PerformClick();
+            }));
+        Assert.Equal(firmware, Held("firmware.otap.terminal0"));
+        Assert.Equal(firmware, Held("firmware.otap.terminal2"));
+        Assert.Empty(Enumerable.Range(0, 12).Except(new[] { 0, 2 }).SelectMany(slot => Held("firmware.otap.terminal" + slot)));
+    }
+
+    [Fact]
+    public void WriteAllSelectsOnlyEligibleRowsAndWriteIsEnabledOnlyWithFileSelectionAndNoPendingWrite()
+    {
+        OpenWith(() => Module1.l(view), Step<FormOtapSuota>(form =>
+        {
+            form.BtnListReload.PerformClick();
+            // Rows 0-2 are status 0 and selectable; 3 is not selectable, 4 has status 1.
+            form.ChkWriteAll.Checked = true;
+            bool[] ticked = Enumerable.Range(0, 12).Select(row => (bool)form.DgvTerminalList[4, row].Value).ToArray();
+            Assert.Equal(new[] { true, true, true }, ticked.Take(3));
+            Assert.DoesNotContain(true, ticked.Skip(3));
+            Assert.False(form.BtnOtapWrite.Enabled);
+            form.LblFileName.Text = firmwareFile;
+            form.DgvTerminalList[4, 1].Value = false;
+            form.ChkWriteAll.Checked = false;
+            Assert.False(form.BtnOtapWrite.Enabled);
+            form.DgvTerminalList[4, 1].Value = true;
+            Assert.True(form.BtnOtapWrite.Enabled);
+            form.BtnOtapWrite.PerformClick();
+            Assert.False(form.BtnOtapWrite.Enabled);
+            form.BtnListReload.PerformClick();
+            Assert.False(form.BtnOtapWrite.Enabled);
+            form.DgvTerminalList[4, 2].Value = true;
+            Assert.True(form.BtnOtapWrite.Enabled);
+            form.BtnClose.PerformClick();
+        }));
+        Assert.Equal(firmware, Held("firmware.otap.terminal1"));
+        Assert.Empty(Held("firmware.otap.terminal0"));
+    }
+
+    [Fact]
+    public void LineAndRadioUpdateSendTheFileAndShowEachUnitsResult()
+    {
+        int[] lineResults = null;
+        object[] radioResults = null;
+        string idInfo = null;
+        OpenWith(() => Module1.m(view),
+            Step<FormFirmUpdateMenu>(form => form.BtnUpdateLine.PerformClick()),
+            Step<FormFirmwareUpdateLine>(form => form.BtnLineBrowse.PerformClick()),
+            PickFile(),
+            Step<FormFirmwareUpdateLine>(form =>
+            {
+                form.BtnLineRefresh.PerformClick();
+                form.BtnLineUpdate.PerformClick();
+                lineResults = form.DgvLineUnits.Rows.Cast<DataGridViewRow>().Select(row => (int)row.Cells[2].Value).ToArray();
+                form.BtnLineClose.PerformClick();
+            }),
+            Step<FormFirmUpdateMenu>(form => form.BtnUpdateRadio.PerformClick()),
+            PickFile(),
+            forms =>
+            {
+                FormCommUpdate form = forms.OfType<FormCommUpdate>().FirstOrDefault();
+                if (form == null || form.DgvUnitResults.Rows.Cast<DataGridViewRow>().Any(row => row.Cells[1].Value == null))
+                {
+                    return false;
+                }
+                radioResults = form.DgvUnitResults.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value).ToArray();
+                idInfo = form.LblIdInfo.Visible ? form.LblIdInfo.Text : null;
+                form.Close();
+                return true;
+            },
+            Step<FormFirmUpdateMenu>(form => form.Close()));
+        // Line units 1 and 2 answer, 3 does not; radio units 0 and 1 are ready, 2 asks for its ID.
+        Assert.Equal(new[] { 3, 3, 4 }, lineResults);
+        Assert.Equal(firmware, Held("firmware.line.unit2"));
+        Assert.Empty(Held("firmware.line.unit3"));
+        Assert.Equal(new object[] { 3, 3, 4 }, radioResults);
+        Assert.Equal("01 23 45 67 89", idInfo);
+        Assert.Equal(firmware, Held("firmware.radio.unit1"));
+        Assert.Empty(Held("firmware.radio.unit2"));
+    }
+}

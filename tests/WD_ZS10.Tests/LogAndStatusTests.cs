@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+using Xunit;
+
+/// <summary>
+/// Log Display with model information (J9) and Connect Confirm (J10), opened by the main window's
+/// openers against a stand-in whose memory is a copy of the shipped one in a temporary folder.
+/// </summary>
+public unsafe class LogAndStatusTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
+    private readonly BaseUnitStandIn standIn;
+    private readonly MainLaunchView* view;
+
+    public LogAndStatusTests()
+    {
+        Directory.CreateDirectory(folder);
+        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
+        BaseUnitStandIn.Instance = standIn = new BaseUnitStandIn("COM1", memory);
+        view = Module1.OpenMainLaunchView();
+    }
+
+    public void Dispose()
+    {
+        Module1.CloseMainLaunchView(view);
+        BaseUnitStandIn.Instance = null;
+        Directory.Delete(folder, true);
+    }
+
+    /// <summary>Runs an opener while a timer takes one step a tick in its modal loop; after 10 s
+    /// it closes what is left open.</summary>
+    private static void OpenWith(Action open, params Func<bool>[] steps)
+    {
+        int next = 0;
+        int ticks = 0;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            if (++ticks > 100)
+            {
+                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
+            }
+            else if (next < steps.Length && steps[next]())
+            {
+                next++;
+            }
+        };
+        timer.Start();
+        open();
+        timer.Dispose();
+        Assert.Equal(steps.Length, next);
+    }
+
+    private static T Open<T>() where T : Form
+    {
+        return Application.OpenForms.OfType<T>().LastOrDefault();
+    }
+
+    private static string[] Lines(byte[] text)
+    {
+        return Encoding.ASCII.GetString(text).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+    }
+
+    [Fact]
+    public void LogDisplayReadsTheUnitsLogSavesItsLinesAndShowsTheModelInformation()
+    {
+        string[] log = Lines(standIn.Region("log.lines", 0));
+        string saved = Path.Combine(folder, "log.txt");
+        string[] model = null;
+        OpenWith(() => Module1.j(view),
+            () => Open<FormLogDisplay>() is FormLogDisplay form && !form.BtnLogSave.Enabled && Click(form.BtnLogRead),
+            () =>
+            {
+                FormLogDisplay form = Open<FormLogDisplay>();
+                Assert.Equal(log, form.LvLogList.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
+                Assert.Equal(new[] { 30, form.LvLogList.Width - 2 * Module1.cuo(45) - 30 - Module1.cuo(2) }, form.LvLogList.Columns.Cast<ColumnHeader>().Select(column => column.Width));
+                Assert.True(form.BtnLogSave.Enabled);
+                return Click(form.BtnLogSave);
+            },
+            () => SaveAs(saved),
+            () => File.Exists(saved) && Click(Open<FormLogDisplay>().BtnModelInfo),
+            () =>
+            {
+                model = Open<FormModelInfo>()?.LvModelInfo.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                Open<FormModelInfo>()?.Close();
+                return model != null;
+            },
+            () => Open<FormModelInfo>() == null && Click(Open<FormLogDisplay>().BtnLogClose));
+        Assert.Equal(log, File.ReadAllLines(saved));
+        Assert.Equal(Lines(standIn.Region("model.info", 0)), model);
+        Assert.NotEmpty(model);
+    }
+
+    [Fact]
+    public void ConnectConfirmShowsTheUnitsVersionsAndAStatusChangeAtTheNextPoll()
+    {
+        FormConnectStatusBlfp form = null;
+        OpenWith(() => Module1.k(view),
+            () => (form = Open<FormConnectStatusBlfp>()) != null && form.LblSoftVerMasterDisp.Text == "V1.2",
+            () =>
+            {
+                Assert.Equal(new[] { "V1.0", "V1.2", "V1.1", "", "" }, new[] { form.LblTecVerMasterDisp, form.LblSoftVerSlave1Disp, form.LblTecVerSlave1Disp, form.LblSoftVerSlave2Disp, form.LblTecVerSlave3Disp }.Select(label => label.Text));
+                Assert.Equal(new object[] { (byte)1, (byte)1, (byte)0, (byte)2 }, form.DgvStatusMaster.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
+                // A user edits the unit's memory file while the window polls.
+                string[] lines = File.ReadAllLines(standIn.MemoryPath).Select(line => line.StartsWith("status.unit0=") ? "status.unit0=05" : line).ToArray();
+                File.WriteAllLines(standIn.MemoryPath, lines);
+                File.SetLastWriteTimeUtc(standIn.MemoryPath, DateTime.UtcNow.AddSeconds(5));
+                return true;
+            },
+            () => form.DgvStatusMaster.RowCount == 1 && (byte)form.DgvStatusMaster.Rows[0].Cells[1].Value == 5 && Close(form));
+    }
+
+    [Fact]
+    public void EachUnitShowsInItsOwnGridAndLabelsAndOtherUnitsFallBackToTheMaster()
+    {
+        for (int unit = 0; unit < 4; unit++)
+        {
+            standIn.Store("status.soft" + unit, Encoding.ASCII.GetBytes("S" + unit));
+            standIn.Store("status.tec" + unit, Encoding.ASCII.GetBytes("T" + unit));
+            standIn.Store("status.unit" + unit, Enumerable.Repeat((byte)(10 + unit), unit + 1).ToArray());
+        }
+        FormConnectStatusBlfp form = null;
+        List<string> shown = new List<string>();
+        OpenWith(() => Module1.k(view), () =>
+        {
+            form = Open<FormConnectStatusBlfp>();
+            if (form == null || form.LblTecVerSlave3Disp.Text == "")
+            {
+                return false;
+            }
+            Label[] soft = { form.LblSoftVerMasterDisp, form.LblSoftVerSlave1Disp, form.LblSoftVerSlave2Disp, form.LblSoftVerSlave3Disp };
+            Label[] tec = { form.LblTecVerMasterDisp, form.LblTecVerSlave1Disp, form.LblTecVerSlave2Disp, form.LblTecVerSlave3Disp };
+            DataGridView[] grids = { form.DgvStatusMaster, form.DgvStatusSlave1, form.DgvStatusSlave2, form.DgvStatusSlave3 };
+            for (int unit = 0; unit < 4; unit++)
+            {
+                shown.Add(soft[unit].Text + " " + tec[unit].Text + " " + string.Join(",", grids[unit].Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value)));
+            }
+            return Close(form);
+        });
+        Assert.Equal(new[] { "S0 T0 10", "S1 T1 11,11", "S2 T2 12,12,12", "S3 T3 13,13,13,13" }, shown);
+        d2* dialog = Module1.AllocNativeObject<d2>();
+        d5* slot = (d5*)((byte*)dialog + 264);
+        Module1.AllocConnectStatusBlfpForm(slot);
+        Module1.SetConnectStatusBlfpForm(slot, form);
+        foreach (byte unit in new byte[] { 4, 255 })
+        {
+            Assert.Same(form.DgvStatusMaster, Module1.GetStatusGrid(dialog, unit));
+            Assert.Same(form.LblSoftVerMasterDisp, Module1.GetSoftVersionLabel(dialog, unit));
+            Assert.Same(form.LblTecVerMasterDisp, Module1.GetTecVersionLabel(dialog, unit));
+        }
+        Module1.FreeConnectStatusBlfpForm(slot);
+        Module1.FreeNativeObject(dialog);
+    }
+
+    /// <summary>The window fits the system kind; timer 1 polls every 1000 ms, every 200 ms in the
+    /// BLFP window when the unit's poll state is 255, and stops after a failed poll.</summary>
+    [Theory]
+    [InlineData(16, 0, false, "FormConnectStatusBlfp", 2, 4)]
+    [InlineData(16, 255, false, "FormConnectStatusBlfp", 7, 99)]
+    [InlineData(99, 0, true, "FormConnectStatusBlfp", 1, 1)]
+    [InlineData(17, 255, false, "FormConnectStatusPfp", 2, 4)]
+    [InlineData(18, 255, true, "FormConnectStatusPp", 1, 1)]
+    public void ConnectConfirmOpensTheSystemsWindowAndPollsByTheRule(byte kind, byte pollState, bool refuse, string window, int fewestPolls, int mostPolls)
+    {
+        standIn.Store("status.system", new[] { kind, pollState });
+        int polls = 0;
+        bool refusing = false;
+        standIn.Handle(DeviceCommand.SystemKindRead, data =>
+        {
+            polls++;
+            return refusing ? null : standIn.Region("status.system", 2);
+        });
+        Form form = null;
+        DateTime end = DateTime.MaxValue;
+        OpenWith(() => Module1.k(view),
+            () =>
+            {
+                form = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Name.StartsWith("FormConnectStatus"));
+                polls = 0;
+                refusing = refuse;
+                end = DateTime.Now.AddSeconds(3.1);
+                return form != null;
+            },
+            () => DateTime.Now > end && Close(form));
+        Assert.Equal(window, form.Name);
+        Assert.InRange(polls, fewestPolls, mostPolls);
+    }
+
+    private static bool Close(Form form)
+    {
+        form.Close();
+        return true;
+    }
+
+    private static bool Click(Button button)
+    {
+        button.BeginInvoke(new MethodInvoker(button.PerformClick));
+        return true;
+    }
+
+    /// <summary>Types the file name into the open save dialog and confirms it.</summary>
+    private static bool SaveAs(string path)
+    {
+        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !(form is FormLogDisplay || form is FormMainLaunch));
+        if (dialog == null)
+        {
+            return false;
+        }
+        Control name = Descendants(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown);
+        name.Text = path;
+        Descendants(dialog).OfType<Button>().First(button => button == dialog.AcceptButton).PerformClick();
+        return true;
+    }
+
+    private static IEnumerable<Control> Descendants(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WD_ZS10_FORM;
+using Xunit;
+
+/// <summary>System Set (J6) through its opener, and the settings block's rules (J15).</summary>
+public unsafe class SystemSetTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.SystemSet." + Guid.NewGuid().ToString("N"));
+
+    public SystemSetTests()
+    {
+        Directory.CreateDirectory(folder);
+        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
+        File.Copy("BaseUnitStandIn.txt", memory);
+        BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void ReadChangeAndWriteReachTheDevice()
+    {
+        MainLaunchView* view = Module1.OpenMainLaunchView();
+        int step = 0;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += (sender, e) =>
+        {
+            FormSystemSet form = Application.OpenForms.OfType<FormSystemSet>().FirstOrDefault();
+            if (form == null || step > 2)
+            {
+                return;
+            }
+            if (step == 0)
+            {
+                form.BtnRead.PerformClick();
+                Assert.Equal(16u, ((CbDataValue)form.CbRepTerm.SelectedItem).GetValue);
+            }
+            else if (step == 1)
+            {
+                form.CbVoiceQuality.SelectedIndex = 2;
+                form.ChkOtherVGConnectFpNum.Checked = true;
+                form.BtnWrite.PerformClick();
+            }
+            else
+            {
+                form.BtnClose.PerformClick();
+            }
+            step++;
+        };
+        timer.Start();
+        Module1.h(view);
+        timer.Dispose();
+        Module1.CloseMainLaunchView(view);
+        byte[] image = BaseUnitStandIn.Instance.Region("settings.image", Module1.SettingsImageLength);
+        Assert.Equal(3, step);
+        Assert.Equal(2, image[203]);
+        Assert.Equal(1, image[172]);
+    }
+
+    private static clsUIProperty_Def_Upd_Mode* NewBlock()
+    {
+        return Module1.InitUiProperty(Module1.AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
+    }
+
+    [Fact]
+    public void DirtyFlagOnlyOnARealChangeAndDependentResets()
+    {
+        clsUIProperty_Def_Upd_Mode* block = NewBlock();
+        Module1.cj(block, 0);
+        Assert.Equal(0, Module1.IsModified(block));
+        Module1.cj(block, 3);
+        Assert.Equal(1, Module1.IsModified(block));
+        // ck: 37 becoming 1 clears 77 values 1..3 and sets both slot bits of every record E.
+        Module1.i(block, (byte)0, (byte)2);
+        Module1.ck(block, 1);
+        Assert.Equal(0, ((byte*)block)[77]);
+        Assert.Equal(3, ((byte*)block)[112] & 3);
+        Assert.Equal(2, Module1.g7(block));
+        // SetRestrictMode(1) clears pending entries.
+        Module1.a2(block, (byte)2);
+        Module1.SetRestrictMode(block, 1);
+        Assert.Equal(0, ((byte*)block)[90]);
+        Module1.FreeNativeObject(block);
+    }
+
+    [Fact]
+    public void SpinBoxesConvertWithScaleOffsetAndNegate()
+    {
+        clsUIProperty_Def_Upd_Mode* block = NewBlock();
+        NudCustom tenths = new NudCustom();
+        Module1.af(block, tenths);
+        Assert.Equal(0.5m, tenths.Minimum);
+        Assert.Equal(5.0m, tenths.Maximum);
+        tenths.Value = 2.5m;
+        Module1.ae(block, tenths);
+        Assert.Equal(25, ((byte*)block)[88]);
+        NudCustom signed = new NudCustom();
+        Module1.at(block, signed);
+        Assert.Equal(-2m, signed.Minimum);
+        signed.Value = -1m;
+        Module1.@as(block, signed);
+        Assert.Equal(1, ((byte*)block)[39]);
+        NudCustom negated = new NudCustom();
+        Module1.f(block, negated);
+        Assert.Equal(-100m, negated.Minimum);
+        Assert.Equal(-30m, negated.Maximum);
+        negated.Value = -40m;
+        Module1.e(block, negated);
+        Assert.Equal(40, ((byte*)block)[166]);
+        Module1.FreeNativeObject(block);
+    }
+}
