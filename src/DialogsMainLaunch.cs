@@ -51,7 +51,22 @@ internal partial class Module1
         }
         catch (System.ComponentModel.Win32Exception)
         {
-            // No viewer is registered for the document: say where it is.
+            OpenWithDesktopOpener(path);
+        }
+    }
+
+    /// <summary>
+    /// Mono does not hand a document to the desktop's viewer itself; its opener (xdg-open) does.
+    /// Without one, the message says where the document is.
+    /// </summary>
+    private static void OpenWithDesktopOpener(string path)
+    {
+        try
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false });
+        }
+        catch (System.ComponentModel.Win32Exception)
+        {
             MessageBox.Show(path);
         }
     }

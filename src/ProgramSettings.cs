@@ -1,4 +1,6 @@
 using System.Configuration;
+using System.IO;
+using System.Xml;
 
 /// <summary>
 /// The program's own settings: the appSettings of its .config (WD_ZS10.exe.config beside the
@@ -22,8 +24,14 @@ internal static class ProgramSettings
     /// <summary>The value stored under key, or null when there is none.</summary>
     internal static string Read(string key)
     {
-        KeyValueConfigurationElement element = OpenConfiguration().AppSettings.Settings[key];
-        return element == null ? null : element.Value;
+        if (!File.Exists(ConfigurationFilePath))
+        {
+            return null;
+        }
+        XmlDocument document = new XmlDocument();
+        document.Load(ConfigurationFilePath);
+        XmlElement setting = FindSetting(document, key);
+        return setting == null ? null : setting.GetAttribute("value");
     }
 
     /// <summary>The number stored under key; 0 when there is none or it is not a number.</summary>
@@ -33,26 +41,41 @@ internal static class ProgramSettings
         return number;
     }
 
-    /// <summary>Stores value under key in the settings file.</summary>
+    /// <summary>
+    /// Stores value under key in the settings file. Only that entry changes: the file is edited
+    /// as XML, because Mono's Configuration.Save drops what it does not know (the dllmap).
+    /// </summary>
     internal static void Write(string key, string value)
     {
-        Configuration configuration = OpenConfiguration();
-        KeyValueConfigurationCollection settings = configuration.AppSettings.Settings;
-        if (settings[key] == null)
+        XmlDocument document = new XmlDocument { PreserveWhitespace = true };
+        document.Load(ConfigurationFilePath);
+        XmlElement setting = FindSetting(document, key);
+        if (setting == null)
         {
-            settings.Add(key, value);
+            XmlElement appSettings = (XmlElement)document.DocumentElement.SelectSingleNode("appSettings");
+            if (appSettings == null)
+            {
+                appSettings = document.CreateElement("appSettings");
+                document.DocumentElement.AppendChild(appSettings);
+            }
+            setting = document.CreateElement("add");
+            setting.SetAttribute("key", key);
+            appSettings.AppendChild(setting);
         }
-        else
-        {
-            settings[key].Value = value;
-        }
-        configuration.Save(ConfigurationSaveMode.Modified);
+        setting.SetAttribute("value", value);
+        document.Save(ConfigurationFilePath);
         ConfigurationManager.RefreshSection("appSettings");
     }
 
-    private static Configuration OpenConfiguration()
+    private static XmlElement FindSetting(XmlDocument document, string key)
     {
-        ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = ConfigurationFilePath };
-        return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+        foreach (XmlElement setting in document.SelectNodes("/configuration/appSettings/add"))
+        {
+            if (setting.GetAttribute("key") == key)
+            {
+                return setting;
+            }
+        }
+        return null;
     }
 }

@@ -212,6 +212,8 @@ internal partial class Module1
         *(int*)((nint)self + 350) = 0;
         a(self, form.CbFuncCommon, (ushort)current);
         kn(self);
+        // The form's active control must be the box too, or leaving it raises no Leave.
+        form.ActiveControl = form.CbFuncCommon;
     }
 
     /// <summary>

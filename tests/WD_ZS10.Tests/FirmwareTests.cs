@@ -124,29 +124,31 @@ public unsafe class FirmwareTests : IDisposable
     [Fact]
     public void WriteAllSelectsOnlyEligibleRowsAndWriteIsEnabledOnlyWithFileSelectionAndNoPendingWrite()
     {
+        bool[] ticked = null;
+        List<bool> writeEnabled = new List<bool>();
         OpenWith(() => Module1.l(view), Step<FormOtapSuota>(form =>
         {
             form.BtnListReload.PerformClick();
             // Rows 0-2 are status 0 and selectable; 3 is not selectable, 4 has status 1.
             form.ChkWriteAll.Checked = true;
-            bool[] ticked = Enumerable.Range(0, 12).Select(row => (bool)form.DgvTerminalList[4, row].Value).ToArray();
-            Assert.Equal(new[] { true, true, true }, ticked.Take(3));
-            Assert.DoesNotContain(true, ticked.Skip(3));
-            Assert.False(form.BtnOtapWrite.Enabled);
+            ticked = Enumerable.Range(0, 12).Select(row => (bool)form.DgvTerminalList[4, row].Value).ToArray();
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.LblFileName.Text = firmwareFile;
             form.DgvTerminalList[4, 1].Value = false;
             form.ChkWriteAll.Checked = false;
-            Assert.False(form.BtnOtapWrite.Enabled);
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.DgvTerminalList[4, 1].Value = true;
-            Assert.True(form.BtnOtapWrite.Enabled);
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnOtapWrite.PerformClick();
-            Assert.False(form.BtnOtapWrite.Enabled);
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnListReload.PerformClick();
-            Assert.False(form.BtnOtapWrite.Enabled);
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.DgvTerminalList[4, 2].Value = true;
-            Assert.True(form.BtnOtapWrite.Enabled);
+            writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnClose.PerformClick();
         }));
+        Assert.Equal(new[] { true, true, true, false, false, false, false, false, false, false, false, false }, ticked);
+        Assert.Equal(new[] { false, false, true, false, false, true }, writeEnabled);
         Assert.Equal(firmware, Held("firmware.otap.terminal1"));
         Assert.Empty(Held("firmware.otap.terminal0"));
     }

@@ -78,6 +78,9 @@ public unsafe class FunctionRowTests : IDisposable
                 Raise(form.LblFuncBtn3Long_Ptt, "OnDoubleClick");
                 Assert.Equal(new uint[] { 0, 1, 2 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
                 Assert.Equal(form.LblFuncBtn3Long_Ptt.Top, form.CbFuncCommon.Top);
+                // Write: the stand-in holds the pick (row 2 = button 2 short, record 106 + 7 * 2).
+                form.BtnWrite.PerformClick();
+                Assert.Equal(5, unit.Region("settings.image", 0)[120]);
             }
             catch (Exception exception)
             {

@@ -180,7 +180,7 @@ public unsafe class OptionDialogTests : IDisposable
         Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
         try
         {
-            Module1.f(view);
+            OpenWith(() => Module1.f(view));
             for (int wait = 0; wait < 50 && !File.Exists(opened); wait++)
             {
                 System.Threading.Thread.Sleep(100);
@@ -190,6 +190,7 @@ public unsafe class OptionDialogTests : IDisposable
         {
             Environment.SetEnvironmentVariable("PATH", path);
         }
+        Assert.True(File.Exists(opened), "the help document was not handed to the opener");
         string document = File.ReadAllText(opened).Trim();
         Assert.Equal(Module1.GetHelpDocumentPath(), document);
         Assert.Contains("<h1>WD_ZS10</h1>", File.ReadAllText(document));
