@@ -58,11 +58,6 @@ internal partial class Module1
         PostMessage(*(int*)((IntPtr)dialog + 32), 16u, 0u, 0);
     }
 
-    internal static void InvokeCommand()
-    {
-        // TODO J1 purpose not in the code; Invoke(CommandInvoker*) has no caller
-    }
-
     // Firmware update menu
 
     internal static unsafe void OnUpdateLineClick(FirmUpdateMenuDialog* dialog, object sender, EventArgs e)

@@ -171,8 +171,6 @@ internal partial class Module1
             cells[4].Value = false;
             cells[4].ReadOnly = !(0 == *(sbyte*)entry && 1 == *(int*)(entry + 25));
         }
-        // Unticking the rows above went through the value-changed handler; none is selected now.
-        *(ushort*)((byte*)dialog + 297) = 0;
         return read ? 1 : 0;
     }
 

@@ -788,14 +788,17 @@ internal partial class Module1
         {
             @as* form = (@as*)((byte*)self + 264);
             // A tick in column 4 marks the row's entry as selected (slot +468 = 1) and increments
-            // the 16-bit selected count at +297; clearing it reverts both. The count is kept in
-            // step with the flags only as long as each tick and untick reaches this handler once.
+            // the 16-bit selected count at +297; clearing it reverts both. A value set again to
+            // what it was (Write All on an already ticked row) changes neither.
             if (flag == (bool)GetOtapSuotaForm(form).DgvTerminalList[args.ColumnIndex, args.RowIndex].Value)
             {
+                if (1 != *(int*)((byte*)self + args.RowIndex * 29 + 468))
+                {
                 *(int*)((byte*)self + args.RowIndex * 29 + 468) = 1;
                 *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) + 1);
+                }
             }
-            else
+            else if (1 == *(int*)((byte*)self + args.RowIndex * 29 + 468))
             {
                 *(int*)((byte*)self + args.RowIndex * 29 + 468) = 0;
                 *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) - 1);

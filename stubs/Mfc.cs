@@ -170,4 +170,10 @@ internal partial class Module1
     internal static void be()
     {
     }
+
+    /// <summary>The native command object's call (CommandInvoker, nothing in the program builds
+    /// one): there is no native command to run here.</summary>
+    internal static void InvokeCommand()
+    {
+    }
 }

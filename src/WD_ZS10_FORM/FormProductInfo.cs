@@ -6,6 +6,7 @@ namespace WD_ZS10_FORM
     public partial class FormProductInfo : Form
     {
         public Label LblProductVersion;
+        public Button BtnProductInfoClose;
 
         public FormProductInfo()
         {
@@ -15,8 +16,12 @@ namespace WD_ZS10_FORM
         private void InitializeComponent()
         {
             LblProductVersion = FormControls.Create<Label>(nameof(LblProductVersion));
+            BtnProductInfoClose = FormControls.Create<Button>(nameof(BtnProductInfoClose));
+            BtnProductInfoClose.DialogResult = DialogResult.OK;
+            AcceptButton = BtnProductInfoClose;
+            CancelButton = BtnProductInfoClose;
             Controls.Add(FormControls.Flow(
-                LblProductVersion));
+                LblProductVersion, BtnProductInfoClose));
             Name = nameof(FormProductInfo);
             Text = nameof(FormProductInfo);
             ClientSize = new Size(600, 400);

@@ -77,7 +77,7 @@ public unsafe class FirmwareTests : IDisposable
     {
         return forms =>
         {
-            Form box = forms.Cast<Form>().FirstOrDefault(form => form.GetType().Namespace != "WD_ZS10_FORM");
+            Form box = forms.Cast<Form>().FirstOrDefault(form => form.GetType().Namespace != "WD_ZS10_FORM" && form.GetType() != typeof(Form));
             if (box == null)
             {
                 return false;
@@ -170,7 +170,7 @@ public unsafe class FirmwareTests : IDisposable
                 lineResults = form.DgvLineUnits.Rows.Cast<DataGridViewRow>().Select(row => (int)row.Cells[2].Value).ToArray();
                 form.BtnLineClose.PerformClick();
             }),
-            Step<FormFirmUpdateMenu>(form => form.BtnUpdateRadio.PerformClick()),
+            forms => !forms.OfType<FormFirmwareUpdateLine>().Any() && Step<FormFirmUpdateMenu>(form => form.BtnUpdateRadio.PerformClick())(forms),
             PickFile(),
             forms =>
             {
