@@ -9,23 +9,6 @@ internal partial class Module1
 {
     // Terminal registration menu
 
-    // Retry wait, wait and progress wait dialogs: init steps run by OnInitDialog before timer 1
-
-    internal static unsafe void d(dc* dialog)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void e(dd* dialog)
-    {
-        // TODO J12
-    }
-
-    internal static unsafe void i(c1* dialog)
-    {
-        // TODO J12
-    }
-
     // Line terminal registration
 
     internal static unsafe void CloseDialog(TermRegistLineDialog* dialog)

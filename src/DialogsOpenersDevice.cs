@@ -102,6 +102,11 @@ internal partial class Module1
         RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));
         c((cg*)dialog);
         m(dialog);
+        // No row can be ticked before a reload has shown which are eligible.
+        foreach (DataGridViewRow row in form.DgvTerminalList.Rows)
+        {
+            row.Cells[4].ReadOnly = true;
+        }
         // Nothing reads the mode at +275; the plain OTAP button keeps the zeroed object's 0.
         b(dialog, (byte)0);
         crw(dialog);
@@ -170,7 +175,7 @@ internal partial class Module1
         form.ChkDone.CheckedChanged += handler.DoneChanged;
         RegisterWindow(update, form, null, message => CommUpdate_PreTranslateMessage(update, message), null, exchange => CommUpdate_DoDataExchange(update, exchange));
         c((cg*)update);
-        SetHandleTarget(eventSlot, run);
+        SetRadioUpdateRun(update, run);
         // The per-unit result store (+268); the menu's radio update runs in mode 0, unrestricted
         // (+276 and +2357 stay 0). The first unit starts once the form shows.
         *(int*)((byte*)update + 268) = GCHandle.ToIntPtr(GCHandle.Alloc(new byte[256])).ToInt32();

@@ -249,6 +249,11 @@ internal partial class Module1
         return (byte[])GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)dialog + 268))).Target;
     }
 
+    internal static unsafe void SetRadioUpdateRun(dh* dialog, RadioUpdateRun run)
+    {
+        SetHandleTarget((dn*)((byte*)dialog + 2392), run);
+    }
+
     private static unsafe RadioUpdateRun GetRadioUpdateRun(dh* dialog)
     {
         return (RadioUpdateRun)GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)dialog + 2392))).Target;

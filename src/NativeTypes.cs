@@ -489,7 +489,7 @@ internal unsafe partial struct aw
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 160)]
+[StructLayout(LayoutKind.Sequential, Size = 192)]
 internal unsafe partial struct c1
 {
 }
@@ -573,7 +573,7 @@ internal unsafe partial struct dc
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 176)]
+[StructLayout(LayoutKind.Sequential, Size = 208)]
 internal unsafe partial struct dd
 {
 }

@@ -16,18 +16,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-// The id-1322 control object lies at +165 (dd) and +153 (c1), its handle at its own +32; the
-// zeroed objects must reach past it.
-internal unsafe partial struct dd
-{
-    private fixed byte ObjectWithProgressControl[165 + 48];
-}
-
-internal unsafe partial struct c1
-{
-    private fixed byte ObjectWithProgressControl[153 + 48];
-}
-
 internal partial class Module1
 {
     internal const int WaitStepDone = -1;
@@ -38,7 +26,9 @@ internal partial class Module1
     private sealed class WaitTransfer
     {
         internal Func<int> Step;
+        internal short Total;
         internal int Result;
+        internal bool StepRunning;
     }
 
     private static readonly Dictionary<IntPtr, WaitTransfer> WaitTransfers = new Dictionary<IntPtr, WaitTransfer>();
@@ -49,7 +39,7 @@ internal partial class Module1
         Form form = CreateWaitForm("RetryWaitDialog", null);
         RegisterWindow(dialog, form, timerId => RetryWaitDialog_OnTimer(dialog, timerId), message => RetryWaitDialog_PreTranslateMessage(dialog, message), null, exchange => RetryWaitDialog_DoDataExchange(dialog, exchange));
         RetryWaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, () => RetryWaitDialog_OnInitDialog(dialog));
+        return RunWaitDialog((y*)dialog, form, step, 0, () => RetryWaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe int RunWithWaitDialog(Func<int> step, short total = 100, byte mode = 0)
@@ -60,11 +50,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, timerId => WaitDialog_OnTimer(dialog, timerId), message => WaitDialog_PreTranslateMessage(dialog, message), null, exchange => WaitDialog_DoDataExchange(dialog, exchange));
         RegisterDialogItem(*(int*)((byte*)dialog + 32), 1322, progressBar);
         WaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, () =>
-        {
-            WaitDialog_OnInitDialog(dialog);
-            ProgressSetRange((df*)((byte*)dialog + 165), 0, total);
-        });
+        return RunWaitDialog((y*)dialog, form, step, total, () => WaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe int RunWithProgressWaitDialog(Func<int> step, short total = 100, byte mode = 0)
@@ -75,11 +61,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, timerId => ProgressWaitDialog_OnTimer(dialog, timerId), message => ProgressWaitDialog_PreTranslateMessage(dialog, message), null, exchange => ProgressWaitDialog_DoDataExchange(dialog, exchange));
         RegisterDialogItem(*(int*)((byte*)dialog + 32), 1322, progressBar);
         ProgressWaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, () =>
-        {
-            ProgressWaitDialog_OnInitDialog(dialog);
-            ProgressSetRange((df*)((byte*)dialog + 153), 0, total);
-        });
+        return RunWaitDialog((y*)dialog, form, step, total, () => ProgressWaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe void RetryWaitDialog_OnTimer(dc* dialog, uint timerId)
@@ -91,7 +73,10 @@ internal partial class Module1
             a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
             return;
         }
-        int position = WaitTransfers[(IntPtr)dialog].Step();
+        if (!TryRunWaitStep((y*)dialog, out int position))
+        {
+            return;
+        }
         if (position == WaitStepDone)
         {
             EndWaitDialog((y*)dialog, 1);
@@ -116,9 +101,28 @@ internal partial class Module1
         RunWaitStep((y*)dialog, (df*)((byte*)dialog + 153));
     }
 
+    /// <summary>Runs the step unless it is still running: a step that shows a modal window lets
+    /// timer 1 tick again inside it.</summary>
+    private static unsafe bool TryRunWaitStep(y* dialog, out int position)
+    {
+        WaitTransfer transfer = WaitTransfers[(IntPtr)dialog];
+        position = 0;
+        if (transfer.StepRunning)
+        {
+            return false;
+        }
+        transfer.StepRunning = true;
+        position = transfer.Step();
+        transfer.StepRunning = false;
+        return true;
+    }
+
     private static unsafe void RunWaitStep(y* dialog, df* progress)
     {
-        int position = WaitTransfers[(IntPtr)dialog].Step();
+        if (!TryRunWaitStep(dialog, out int position))
+        {
+            return;
+        }
         if (position == WaitStepDone || position == WaitStepFailed)
         {
             EndWaitDialog(dialog, position == WaitStepDone ? 1 : 0);
@@ -129,6 +133,24 @@ internal partial class Module1
         }
     }
 
+    /// <summary>The retry-wait dialog's init step: the transfer starts with no retries counted.</summary>
+    internal static unsafe void d(dc* dialog)
+    {
+        *(int*)((byte*)dialog + 148) = 0;
+    }
+
+    /// <summary>The wait dialog's init step: the progress bar spans the transfer.</summary>
+    internal static unsafe void e(dd* dialog)
+    {
+        ProgressSetRange((df*)((byte*)dialog + 165), 0, WaitTransfers[(IntPtr)dialog].Total);
+    }
+
+    /// <summary>The progress-wait dialog's init step, the same.</summary>
+    internal static unsafe void i(c1* dialog)
+    {
+        ProgressSetRange((df*)((byte*)dialog + 153), 0, WaitTransfers[(IntPtr)dialog].Total);
+    }
+
     private static unsafe void EndWaitDialog(y* dialog, int result)
     {
         KillWindowTimer(dialog, 1u);
@@ -137,9 +159,9 @@ internal partial class Module1
         PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
     }
 
-    private static unsafe int RunWaitDialog(y* dialog, Form form, Func<int> step, Action initDialog)
+    private static unsafe int RunWaitDialog(y* dialog, Form form, Func<int> step, short total, Action initDialog)
     {
-        WaitTransfer transfer = new WaitTransfer { Step = step };
+        WaitTransfer transfer = new WaitTransfer { Step = step, Total = total };
         WaitTransfers[(IntPtr)dialog] = transfer;
         initDialog();
         ShowModal(form);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
@@ -193,5 +194,72 @@ public unsafe class FirmwareTests : IDisposable
         Assert.Equal("01 23 45 67 89", idInfo);
         Assert.Equal(firmware, Held("firmware.radio.unit1"));
         Assert.Empty(Held("firmware.radio.unit2"));
+    }
+
+    [Fact]
+    public void ProcessAndExitCodesShowTheirMessagesAndRecordTheCurrentUnitsResult()
+    {
+        dh* dialog = Module1.AllocNativeObject<dh>();
+        FormCommUpdate form = new FormCommUpdate();
+        Module1.AllocCommUpdateForm((dl*)((byte*)dialog + 264));
+        Module1.SetCommUpdateForm((dl*)((byte*)dialog + 264), form);
+        Module1.AllocCommUpdateEventSlot((dn*)((byte*)dialog + 2392));
+        Module1.SetRadioUpdateRun(dialog, new Module1.RadioUpdateRun { Firmware = firmware, Units = new byte[] { 5, 6 } });
+        byte[] results = new byte[256];
+        GCHandle store = GCHandle.Alloc(results);
+        *(int*)((byte*)dialog + 268) = GCHandle.ToIntPtr(store).ToInt32();
+        List<string> shown = new List<string>();
+        Timer closer = new Timer { Interval = 100 };
+        closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(box => box != form).ToList().ForEach(box =>
+        {
+            shown.Add("box " + box.Text);
+            box.Close();
+        });
+        closer.Start();
+        // Mode, restricted flag, then the message each process code 0-4 gives ("-" none).
+        var cases = new[]
+        {
+            new { Mode = 0, Restricted = 0, Shown = "20020019 20020015 20020016 20020017 -" },
+            new { Mode = 4, Restricted = 1, Shown = "10000000 20020072 20020073 20020074 20020075" },
+            new { Mode = 0, Restricted = 1, Shown = "- box 20010127 box 20010127 box 20010127 box 20010127" },
+            new { Mode = 2, Restricted = 1, Shown = "20020019 20020015 20020016 20020017 -" },
+        };
+        foreach (var row in cases)
+        {
+            *((byte*)dialog + 276) = (byte)row.Mode;
+            *((byte*)dialog + 2357) = (byte)row.Restricted;
+            shown.Clear();
+            for (int code = 0; code <= 4; code++)
+            {
+                int before = shown.Count;
+                form.LblStatus.Text = "-";
+                form.TxtProcCode.Text = code.ToString();
+                Module1.CommUpdate_ProcCodeChanged(dialog, null, null);
+                if (shown.Count == before)
+                {
+                    shown.Add(form.LblStatus.Text);
+                }
+            }
+            Assert.Equal(row.Shown, string.Join(" ", shown));
+        }
+        closer.Dispose();
+        *(short*)((byte*)dialog + 2383) = 1;
+        int[] codes = { 0, -1, 7, 0 };
+        var recorded = codes.Select(code =>
+        {
+            form.TxtExitCode.Text = code.ToString();
+            Module1.CommUpdate_ExitCodeChanged(dialog, null, null);
+            return new { Result = results[1], Successes = *(short*)((byte*)dialog + 2385) };
+        }).ToList();
+        Assert.Equal(new[] { "3 1", "3 1", "4 1", "3 2" }, recorded.Select(r => r.Result + " " + r.Successes));
+        form.TxtExitCode.Text = "9";
+        form.ChkDone.Checked = true;
+        Module1.CommUpdate_DoneChanged(dialog, null, null);
+        Assert.Equal(4, results[1]);
+        Assert.Equal(2, *(short*)((byte*)dialog + 2383));
+        Assert.False(form.ChkDone.Checked);
+        Assert.Equal(new object[] { null, 4 }, form.DgvUnitResults.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+        store.Free();
+        form.Dispose();
     }
 }
