@@ -175,7 +175,7 @@ public unsafe class OptionDialogTests : IDisposable
         string opened = Path.Combine(folder, "opened.txt");
         string opener = Path.Combine(folder, "xdg-open");
         File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
-        System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+        System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit(5000);
         string path = Environment.GetEnvironmentVariable("PATH");
         Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
         try
