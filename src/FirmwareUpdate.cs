@@ -32,7 +32,6 @@ internal static partial class DeviceCommand
     internal const byte RadioUpdateBlock = 0x6A;
     internal const byte RadioUpdateEnd = 0x6B;
     /// <summary>Answers the ID information of a radio unit.</summary>
-    internal const byte RadioIdInfo = 0x6C;
 }
 
 internal partial class Module1
@@ -288,15 +287,16 @@ internal partial class Module1
         ((byte[])GCHandle.FromIntPtr(new IntPtr(resultStore)).Target)[unit] = result;
     }
 
-    /// <summary>Exit code 500: the current unit's ID information goes to LblIdInfo.</summary>
+    /// <summary>Exit code 500: the unit asks for its ID information; the ID code of the terminal
+    /// parameters (ReadIdCode) goes to LblIdInfo.</summary>
     internal static unsafe void cop(dh* dialog)
     {
-        RadioUpdateRun run = GetRadioUpdateRun(dialog);
-        byte unit = run.Units[*(ushort*)((byte*)dialog + 2383)];
-        if (1 == RequestDevice(DeviceCommand.RadioIdInfo, new[] { unit }, out byte[] reply))
+        _csParameters* settings = AllocNativeObject<_csParameters>();
+        if (1 == ReadIdCode(settings))
         {
-            GetCommUpdateForm((dl*)((byte*)dialog + 264)).LblIdInfo.Text = BitConverter.ToString(reply).Replace('-', ' ');
+            GetCommUpdateForm((dl*)((byte*)dialog + 264)).LblIdInfo.Text = new string((sbyte*)settings->nIDcode, 0, 12).TrimEnd('\0');
         }
+        FreeNativeObject(settings);
     }
 
     /// <summary>

@@ -73,7 +73,6 @@ internal sealed partial class BaseUnitStandIn
             firmwareReceiving.Remove("radio" + data[0]);
             return Concat(new byte[] { 3 }, BitConverter.GetBytes(exitCode));
         });
-        Handle(DeviceCommand.RadioIdInfo, data => Region("firmware.radio.id" + data[0], 0));
     }
 
     /// <summary>An OTAP terminal takes a file when its status is 0 and it is selectable.</summary>

@@ -191,7 +191,7 @@ public unsafe class FirmwareTests : IDisposable
         Assert.Equal(firmware, Held("firmware.line.unit2"));
         Assert.Empty(Held("firmware.line.unit3"));
         Assert.Equal(new object[] { 3, 3, 4 }, radioResults);
-        Assert.Equal("01 23 45 67 89", idInfo);
+        Assert.Equal("V1.4", idInfo);
         Assert.Equal(firmware, Held("firmware.radio.unit1"));
         Assert.Empty(Held("firmware.radio.unit2"));
     }
