@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 
-// Project members the dialog code calls that are not in the files. Placeholders carry the job
-// that writes them (JOBS.md).
+// Project members the dialog code calls that are not in the files.
 internal partial class Module1
 {
-    // Terminal registration menu
-
     // Line terminal registration
 
     internal static unsafe void CloseDialog(TermRegistLineDialog* dialog)
