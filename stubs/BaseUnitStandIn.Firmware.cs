@@ -1,3 +1,4 @@
+// Part of the base-unit stand-in (stubs/BaseUnitStandIn.cs), a device that can't be had here.
 // The base unit's firmware commands (0x60-0x6F): the OTAP terminal entries, the line units and
 // the radio units, each receiving a firmware file as start, blocks and end. A file received
 // whole is kept per target: "firmware.otap.terminal<slot>", "firmware.line.unit<number>",

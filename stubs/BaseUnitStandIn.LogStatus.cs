@@ -1,3 +1,4 @@
+// Part of the base-unit stand-in (stubs/BaseUnitStandIn.cs), a device that can't be had here.
 // The base unit's log, model information, system kind, and each unit's versions and status.
 // Regions: "log.lines" and "model.info" (ASCII lines ended by LF), "status.system" (kind, poll
 // state), "status.unitN" (unit N's status bytes), "status.softN" and "status.tecN" (unit N's

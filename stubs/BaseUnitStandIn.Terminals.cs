@@ -1,3 +1,4 @@
+// Part of the base-unit stand-in (stubs/BaseUnitStandIn.cs), a device that can't be had here.
 // The base unit's terminal tables: the line and radio terminals known to the unit
 // ("terminals.line": number and option, 2 bytes each; "terminals.radio": number, 1 byte each)
 // and the registered sets ("terminals.lineset": number and flag; "terminals.radioset": number).
