@@ -170,8 +170,12 @@ internal partial class Module1
             else if (control is ComboBox combo)
             {
                 FillSettingItems(binding);
-                combo.SelectedIndex = -1;
+                // Only a real change fires SelectedIndexChanged, whose handlers move the remembered focus.
                 a(dialog, combo, (ushort)value);
+                if (!(combo.SelectedItem is CbDataValue item) || item.GetValue != (ushort)value)
+                {
+                    combo.SelectedIndex = -1;
+                }
             }
             else if (control is NudCustom box)
             {

@@ -28,6 +28,7 @@ public unsafe class SystemSetTests : IDisposable
     {
         MainLaunchView* view = Module1.OpenMainLaunchView();
         int step = 0;
+        Control edited = null;
         Timer timer = new Timer { Interval = 200 };
         timer.Tick += (sender, e) =>
         {
@@ -44,6 +45,7 @@ public unsafe class SystemSetTests : IDisposable
             else if (step == 1)
             {
                 form.CbVoiceQuality.SelectedIndex = 2;
+                edited = form.ActiveControl;
                 form.ChkOtherVGConnectFpNum.Checked = true;
                 form.BtnWrite.PerformClick();
             }
@@ -59,6 +61,8 @@ public unsafe class SystemSetTests : IDisposable
         Module1.CloseMainLaunchView(view);
         byte[] image = BaseUnitStandIn.Instance.Region("settings.image", Module1.SettingsImageLength);
         Assert.Equal(3, step);
+        // The refresh after the edit leaves the remembered control on the edited box.
+        Assert.Equal("CbVoiceQuality", edited?.Name);
         Assert.Equal(2, image[203]);
         Assert.Equal(1, image[172]);
     }
