@@ -44,19 +44,22 @@ public unsafe class FunctionRowTests : IDisposable
     {
         MainLaunchView* view = Module1.OpenMainLaunchView();
         Exception failure = null;
+        int visibleTicks = 0;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (sender, e) =>
         {
+            // A few ticks after the form shows, so that its Load has laid the rows out.
             FormSystemSet form = Application.OpenForms.OfType<FormSystemSet>().FirstOrDefault();
-            if (form == null || !form.Visible)
+            if (form == null || !form.Visible || ++visibleTicks < 3)
             {
                 return;
             }
             timer.Stop();
             try
             {
-                // kq hid the text box under its label: the user double clicks the label.
-                Assert.Equal(0, form.TxtFuncBtn2Short_Func.Width);
+                // kq put the text box on its label (Mono's X11 windows keep no zero size): the
+                // user double clicks the label.
+                Assert.Equal(form.LblFuncBtn2Short_Func.Location, form.TxtFuncBtn2Short_Func.Location);
                 Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
                 Assert.True(form.CbFuncCommon.Visible);
                 Assert.Equal(form.LblFuncBtn2Short_Func.Top, form.CbFuncCommon.Top);
