@@ -66,9 +66,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Nothing in the code calls the parameter functions; their only runner the code implies is a
-    /// wait dialog (dd) doing a transfer one step at a time. Reads the ID code with its version
-    /// decode, then every other readable field in the order of Module1.4, one field a step.
+    /// Reads the ID code with its version decode, then every other readable field in the order of
+    /// Module1.4, one field a step in a wait dialog (dd).
     /// Returns 1 when all were read, 0 at the first failure (a wrong ID code included).
     /// </summary>
     internal static unsafe int ReadTerminalParameters(_csParameters* settings, int* versionAtLeast11, int* versionAtLeast14)

@@ -325,12 +325,6 @@ internal unsafe partial struct t
             Module1.e(Dialog, sender, e);
         }
 
-        // Forwards to the empty handler d(t*, object, EventArgs); its event is not in the code.
-        internal void OnUnassignedEvent(object sender, EventArgs e)
-        {
-            Module1.d(Dialog, sender, e);
-        }
-
         internal void OnTerminalListCurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             Module1.c(Dialog, sender, e);

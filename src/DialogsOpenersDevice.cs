@@ -182,7 +182,7 @@ internal partial class Module1
         form.Shown += (sender, e) => com(update);
         ShowModal(form);
         form.Dispose();
-        GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)update + 268))).Free();
+        FreeHandleAt((byte*)update + 268);
         FreeCommUpdateEventSlot(eventSlot);
         FreeCommUpdateHandler(handlerSlot);
         FreeCommUpdateForm(formSlot);

@@ -245,7 +245,7 @@ internal partial class Module1
     /// <summary>The per-unit result store at +268 is the GCHandle of a byte array.</summary>
     private static unsafe byte[] RadioUpdateResults(dh* dialog)
     {
-        return (byte[])GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)dialog + 268))).Target;
+        return (byte[])HandleAt((byte*)dialog + 268).Target;
     }
 
     internal static unsafe void SetRadioUpdateRun(dh* dialog, RadioUpdateRun run)
@@ -255,13 +255,13 @@ internal partial class Module1
 
     private static unsafe RadioUpdateRun GetRadioUpdateRun(dh* dialog)
     {
-        return (RadioUpdateRun)GCHandle.FromIntPtr(new IntPtr(*(int*)((byte*)dialog + 2392))).Target;
+        return (RadioUpdateRun)HandleAt((byte*)dialog + 2392).Target;
     }
 
-    /// <summary>Mode-4 step message.</summary>
+    /// <summary>Mode-4 step message: shown as any step message (con).</summary>
     internal static unsafe void coq(dh* dialog, uint messageId)
     {
-        GetCommUpdateForm((dl*)((byte*)dialog + 264)).LblStatus.Text = messageId.ToString();
+        con(dialog, messageId);
     }
 
     /// <summary>Step message.</summary>

@@ -548,10 +548,10 @@ partial class Module1
 		m_form.ActiveControl = m_control;
 	}
 	
-	// PTT column: the pointer-style helper j reads the same +268/+272 slots as m_label and m_textBox.
+	// PTT column: offers the row's choices for m_label/m_textBox.
 	internal unsafe void LabelFunctionNamePtt_TxtDoubleClick(int index)
 	{
-		j(SystemSetDialog, (byte)index);
+		OfferFunctionRowChoices(SystemSetDialog, FunctionRowColumn.Ptt, (byte)index);
 	}
 	
 	// CtrlPoint column: offers the row's choices for m_label/m_textBox.
@@ -606,11 +606,7 @@ partial class Module1
 	internal void SetCbDataSource()
 	{
 		m_form.CbFuncCommon.DropDownStyle = ComboBoxStyle.DropDownList;
-		m_form.CbFuncCommon.Items.Clear();
-		foreach (byte choice in FunctionRowChoices(FunctionRowColumn.Func))
-		{
-			m_form.CbFuncCommon.Items.Add(new WD_ZS10_FORM.CbDataValue(choice.ToString(), choice));
-		}
+		FillFunctionRowChoices(m_form.CbFuncCommon, FunctionRowColumn.Func);
 		m_form.CbFuncCommon.Visible = false;
 	}
 	

@@ -645,6 +645,13 @@ internal partial class Module1
         }
     }
 
+    /// <summary>Fills the combo with the values and subscribes its SelectedValueChanged handler.</summary>
+    internal static void InitCombo(ComboBox comboBox, byte[] values, EventHandler selectedValueChanged)
+    {
+        FillComboItems(comboBox, values);
+        comboBox.SelectedValueChanged += selectedValueChanged;
+    }
+
     /// <summary>
     /// The combos only take their items (typed text would leave no selection for GetComboValue);
     /// the identity boxes take 10 hex digits.
@@ -693,9 +700,7 @@ internal partial class Module1
 
     internal static void InitDectMode(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbModeDectMode;
-        FillComboItems(comboBox, DectModeValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbModeDectMode_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbModeDectMode, DectModeValues, (sender, e) => CbModeDectMode_SelectedValueChanged(testMode, sender, e));
     }
 
     /// <summary>
@@ -714,58 +719,42 @@ internal partial class Module1
 
     internal static void InitSlotLen(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbSlotSlotLen;
-        FillComboItems(comboBox, SlotLenValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbSlotSlotLen_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbSlotSlotLen, SlotLenValues, (sender, e) => CbSlotSlotLen_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitSlotOutputControl(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbSlotOutputControl;
-        FillComboItems(comboBox, SlotOutputControlValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbSlotOutputControl_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbSlotOutputControl, SlotOutputControlValues, (sender, e) => CbSlotOutputControl_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitSlotAntenna(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbSlotAnntena;
-        FillComboItems(comboBox, SlotAntennaValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbSlotAnntena_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbSlotAnntena, SlotAntennaValues, (sender, e) => CbSlotAnntena_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitSlotTransmitData(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbSlotTransmitData;
-        FillComboItems(comboBox, SlotTransmitDataValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbSlotTransmitData_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbSlotTransmitData, SlotTransmitDataValues, (sender, e) => CbSlotTransmitData_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitRfTestFunction(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbRfTestFunction;
-        FillComboItems(comboBox, RfTestFunctionValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbRfTestFunction_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbRfTestFunction, RfTestFunctionValues, (sender, e) => CbRfTestFunction_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitMmTestFunction(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbMmTestFunction;
-        FillComboItems(comboBox, MmTestFunctionValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbMmTestFunction_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbMmTestFunction, MmTestFunctionValues, (sender, e) => CbMmTestFunction_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitMemTestDevice(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbMemTestDevice;
-        FillComboItems(comboBox, MemTestDeviceValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbMemTestDevice_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbMemTestDevice, MemTestDeviceValues, (sender, e) => CbMemTestDevice_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitInitResetFunction(TestMode testMode)
     {
-        ComboBox comboBox = testMode.Form.CbInitResetFunction;
-        FillComboItems(comboBox, InitResetFunctionValues);
-        comboBox.SelectedValueChanged += (sender, e) => CbInitResetFunction_SelectedValueChanged(testMode, sender, e);
+        InitCombo(testMode.Form.CbInitResetFunction, InitResetFunctionValues, (sender, e) => CbInitResetFunction_SelectedValueChanged(testMode, sender, e));
     }
 
     internal static void InitRfTestTuningValue(TestMode testMode)

@@ -433,36 +433,24 @@ internal partial class Module1
         return top + self.Form.CbFuncCommon.Height - 1;
     }
 
-    internal static void SetupControlsPart1(SystemSetWindow self)
+    internal static unsafe void SetupControlsPart1(SystemSetWindow self)
     {
-        unsafe
-        {
-            ForEachSettingBinding(self.Dialog, OutsideExt, FillSettingItems);
-        }
+        ForEachSettingBinding(self.Dialog, OutsideExt, FillSettingItems);
     }
 
-    internal static void SetupControlsPart2(SystemSetWindow self)
+    internal static unsafe void SetupControlsPart2(SystemSetWindow self)
     {
-        unsafe
-        {
-            ForEachSettingBinding(self.Dialog, OutsideExt, binding => SetupSettingNud(self.Dialog, binding));
-        }
+        ForEachSettingBinding(self.Dialog, OutsideExt, binding => SetupSettingNud(self.Dialog, binding));
     }
 
-    internal static void SetupControlsPart3(SystemSetWindow self)
+    internal static unsafe void SetupControlsPart3(SystemSetWindow self)
     {
-        unsafe
-        {
-            ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && binding.Control is CheckBox, binding => WireSettingBinding(self.Dialog, binding));
-        }
+        ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && binding.Control is CheckBox, binding => WireSettingBinding(self.Dialog, binding));
     }
 
-    internal static void SetupControlsPart4(SystemSetWindow self)
+    internal static unsafe void SetupControlsPart4(SystemSetWindow self)
     {
-        unsafe
-        {
-            ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && !(binding.Control is CheckBox), binding => WireSettingBinding(self.Dialog, binding));
-        }
+        ForEachSettingBinding(self.Dialog, binding => OutsideExt(binding) && !(binding.Control is CheckBox), binding => WireSettingBinding(self.Dialog, binding));
     }
 
     internal static unsafe void SetupChannelBlockA01(SystemSetWindow self, byte channel)

@@ -72,18 +72,6 @@ internal unsafe partial class Module1
         }
     }
 
-    private static int Bit(c5* block, int offset, int bit)
-    {
-        return (*((byte*)block + offset) >> bit) & 1;
-    }
-
-    private static void SetBit(c5* block, int offset, int bit, int enabled)
-    {
-        byte old = *((byte*)block + offset);
-        byte value = (byte)(enabled == 1 ? old | (1 << bit) : old & ~(1 << bit));
-        SetRaw(block, offset, value);
-    }
-
     private static int Shown(c5* block)
     {
         return 5;

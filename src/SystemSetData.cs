@@ -27,7 +27,7 @@ internal partial class Module1
 
     internal static unsafe c5* SettingsOf(ja* dialog)
     {
-        return a((jd*)((byte*)dialog + 358), dialog).Settings;
+        return EventsOf(dialog).Settings;
     }
 
     internal static unsafe ja.a EventsOf(ja* dialog)
@@ -190,13 +190,7 @@ internal partial class Module1
 
     internal static unsafe void RefreshSettingPage(ja* dialog, int page)
     {
-        foreach (SettingBinding binding in EventsOf(dialog).Bindings)
-        {
-            if (binding.Page == page)
-            {
-                RefreshSettingBinding(dialog, binding);
-            }
-        }
+        ForEachSettingBinding(dialog, binding => binding.Page == page, binding => RefreshSettingBinding(dialog, binding));
     }
 
     /// <summary>An edit of a bound control: through the block's setter or writer, then every display.</summary>

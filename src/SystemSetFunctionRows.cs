@@ -86,6 +86,15 @@ internal partial class Module1
         }
     }
 
+    internal static void FillFunctionRowChoices(ComboBox box, FunctionRowColumn column)
+    {
+        box.Items.Clear();
+        foreach (byte choice in FunctionRowChoices(column))
+        {
+            box.Items.Add(new CbDataValue(choice.ToString(), choice));
+        }
+    }
+
     private static int FunctionRowOffset(FunctionRowColumn column, byte row)
     {
         int[] offsets = { 0, 5, 1, 2, 3, 4 };
@@ -158,20 +167,18 @@ internal partial class Module1
         }
     }
 
-    private static readonly string[] FunctionRowSuffixes = { "Func", "Ptt", "CtrlPoint", "ExtRadio", "Broad", "BroadRecv" };
-
     /// <summary>Shows a value cell's block value (its number) and greys it as its rule says.</summary>
     internal static unsafe void RefreshFunctionRowCell(ja* self, byte row, FunctionRowColumn column)
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
-        FunctionRowControl<Label>(form, "LblFuncBtn", row, FunctionRowSuffixes[(int)column]).Text = ReadFunctionRowValue(FunctionRowsBlock(self), column, row).ToString();
+        FunctionRowControl<Label>(form, "LblFuncBtn", row, column.ToString()).Text = ReadFunctionRowValue(FunctionRowsBlock(self), column, row).ToString();
         ApplyFunctionRowCellState(self, row, column, FunctionRowCellState(FunctionRowsBlock(self), column, row));
     }
 
     internal static unsafe void ApplyFunctionRowCellState(ja* self, byte row, FunctionRowColumn column, int state)
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
-        string suffix = FunctionRowSuffixes[(int)column];
+        string suffix = column.ToString();
         a(self, state, FunctionRowControl<Label>(form, "LblFuncBtn", row, suffix), FunctionRowControl<TextBox>(form, "TxtFuncBtn", row, suffix));
     }
 
@@ -195,16 +202,12 @@ internal partial class Module1
     internal static unsafe void OfferFunctionRowChoices(ja* self, FunctionRowColumn column, byte row)
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
-        ja.a handler = a((jd*)((nint)self + 358), self);
+        ja.a handler = EventsOf(self);
         handler.EditedFunctionColumn = column;
         handler.EditedFunctionRow = row;
         byte current = ReadFunctionRowValue(FunctionRowsBlock(self), column, row);
         *(int*)((nint)self + 350) = 1;
-        form.CbFuncCommon.Items.Clear();
-        foreach (byte choice in FunctionRowChoices(column))
-        {
-            form.CbFuncCommon.Items.Add(new CbDataValue(choice.ToString(), choice));
-        }
+        FillFunctionRowChoices(form.CbFuncCommon, column);
         if (Array.IndexOf(FunctionRowChoices(column), current) < 0)
         {
             form.CbFuncCommon.Items.Add(new CbDataValue(current.ToString(), current));
@@ -224,7 +227,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WireFunctionRows(ja* self)
     {
-        ja.a handler = a((jd*)((nint)self + 358), self);
+        ja.a handler = EventsOf(self);
         if (handler.FunctionRowsWired)
         {
             return;
@@ -235,10 +238,10 @@ internal partial class Module1
         MethodInfo raiseDoubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
         for (byte row = 0; row < 6; row++)
         {
-            foreach (string suffix in FunctionRowSuffixes)
+            foreach (FunctionRowColumn column in Enum.GetValues(typeof(FunctionRowColumn)))
             {
-                TextBox textBox = FunctionRowControl<TextBox>(form, "TxtFuncBtn", row, suffix);
-                Label label = FunctionRowControl<Label>(form, "LblFuncBtn", row, suffix);
+                TextBox textBox = FunctionRowControl<TextBox>(form, "TxtFuncBtn", row, column.ToString());
+                Label label = FunctionRowControl<Label>(form, "LblFuncBtn", row, column.ToString());
                 label.Click += (sender, e) => raiseClick.Invoke(textBox, new object[] { e });
                 label.DoubleClick += (sender, e) => raiseDoubleClick.Invoke(textBox, new object[] { e });
             }

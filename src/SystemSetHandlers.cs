@@ -397,16 +397,6 @@ internal unsafe partial struct ja
             Module1.li(Dialog, sender, e);
         }
 
-        internal void WriteSettings(object sender, EventArgs e)
-        {
-            Module1.k7(Dialog, sender, e);
-        }
-
-        internal void InitSettings(object sender, EventArgs e)
-        {
-            Module1.k6(Dialog, sender, e);
-        }
-
         internal void FocusCbRepTerm(object sender, EventArgs e)
         {
             Module1.k2(Dialog, sender, e);

@@ -55,7 +55,7 @@ internal partial class Module1
             RequestDevice(DeviceCommand.RegisterLineTerminals, request.ToArray(), out byte[] reply);
         }
         form.DgvTerminalList.ClearSelection();
-        FillTerminalGrid(form.DgvTerminalSet, DeviceDataOrEmpty(DeviceCommand.ListLineRegistered), LineTerminalEntrySize);
+        FillTerminalGrid(form.DgvTerminalSet, DeviceCommand.ListLineRegistered, LineTerminalEntrySize);
     }
 
     /// <summary>Removes the terminals selected in DgvTerminalSet from the unit and the grid.</summary>
@@ -144,8 +144,8 @@ internal partial class Module1
     internal static unsafe void LoadLineTerminals(TermRegistLineDialog* dialog)
     {
         FormTermRegistLine form = GetTermRegistLineForm((TermRegistLineFormRoot*)((IntPtr)dialog + 264));
-        FillTerminalGrid(form.DgvTerminalList, DeviceDataOrEmpty(DeviceCommand.ListLineTerminals), LineTerminalEntrySize);
-        FillTerminalGrid(form.DgvTerminalSet, DeviceDataOrEmpty(DeviceCommand.ListLineRegistered), LineTerminalEntrySize);
+        FillTerminalGrid(form.DgvTerminalList, DeviceCommand.ListLineTerminals, LineTerminalEntrySize);
+        FillTerminalGrid(form.DgvTerminalSet, DeviceCommand.ListLineRegistered, LineTerminalEntrySize);
     }
 
     // Radio terminal registration
@@ -162,41 +162,38 @@ internal partial class Module1
         {
             RequestDevice(DeviceCommand.RegisterRadioTerminals, request.ToArray(), out byte[] reply);
         }
-        FillTerminalGrid(form.DgvRadioSet, DeviceDataOrEmpty(DeviceCommand.ListRadioRegistered), RadioTerminalEntrySize);
+        FillTerminalGrid(form.DgvRadioSet, DeviceCommand.ListRadioRegistered, RadioTerminalEntrySize);
     }
 
     internal static unsafe void RemoveRadioSelection(TermRegistRadioDialog* dialog)
     {
         FormTermRegistRadio form = GetTermRegistRadioForm((TermRegistRadioFormRoot*)((IntPtr)dialog + 264));
         RemoveSelectedTerminals(form.DgvRadioSet, DeviceCommand.RemoveRadioTerminals);
-        FillTerminalGrid(form.DgvRadioSet, DeviceDataOrEmpty(DeviceCommand.ListRadioRegistered), RadioTerminalEntrySize);
+        FillTerminalGrid(form.DgvRadioSet, DeviceCommand.ListRadioRegistered, RadioTerminalEntrySize);
     }
 
     internal static unsafe void ClearRadioList(TermRegistRadioDialog* dialog)
     {
         FormTermRegistRadio form = GetTermRegistRadioForm((TermRegistRadioFormRoot*)((IntPtr)dialog + 264));
         RequestDevice(DeviceCommand.ClearRadioTerminals, new byte[0], out byte[] reply);
-        FillTerminalGrid(form.DgvRadioSet, DeviceDataOrEmpty(DeviceCommand.ListRadioRegistered), RadioTerminalEntrySize);
+        FillTerminalGrid(form.DgvRadioSet, DeviceCommand.ListRadioRegistered, RadioTerminalEntrySize);
     }
 
     /// <summary>Init step of the radio dialog: the unit's radio terminals and registered set.</summary>
     internal static unsafe void LoadRadioTerminals(TermRegistRadioDialog* dialog)
     {
         FormTermRegistRadio form = GetTermRegistRadioForm((TermRegistRadioFormRoot*)((IntPtr)dialog + 264));
-        FillTerminalGrid(form.DgvRadioList, DeviceDataOrEmpty(DeviceCommand.ListRadioTerminals), RadioTerminalEntrySize);
-        FillTerminalGrid(form.DgvRadioSet, DeviceDataOrEmpty(DeviceCommand.ListRadioRegistered), RadioTerminalEntrySize);
+        FillTerminalGrid(form.DgvRadioList, DeviceCommand.ListRadioTerminals, RadioTerminalEntrySize);
+        FillTerminalGrid(form.DgvRadioSet, DeviceCommand.ListRadioRegistered, RadioTerminalEntrySize);
     }
 
     // Shared by both dialogs
 
-    private static byte[] DeviceDataOrEmpty(byte command)
+    /// <summary>One row per entry of the unit's list (none when it does not answer); the row's
+    /// Tag keeps its place in the unit's order.</summary>
+    private static void FillTerminalGrid(DataGridView grid, byte listCommand, int entrySize)
     {
-        return RequestDevice(command, new byte[0], out byte[] reply) == 1 ? reply : new byte[0];
-    }
-
-    /// <summary>One row per entry; the row's Tag keeps its place in the unit's order.</summary>
-    private static void FillTerminalGrid(DataGridView grid, byte[] entries, int entrySize)
-    {
+        byte[] entries = RequestDevice(listCommand, new byte[0], out byte[] reply) == 1 ? reply : new byte[0];
         grid.Rows.Clear();
         for (int index = 0; index + entrySize <= entries.Length; index += entrySize)
         {

@@ -1,4 +1,5 @@
-using System.Windows.Forms;
+using System;
+using System.Collections.Generic;
 using WD_ZS10_FORM;
 
 /// <summary>
@@ -7,7 +8,7 @@ using WD_ZS10_FORM;
 /// </summary>
 internal sealed unsafe class TestMode
 {
-    private static readonly System.Collections.Generic.Dictionary<System.IntPtr, TestMode> testModesByDialog = new System.Collections.Generic.Dictionary<System.IntPtr, TestMode>();
+    private static readonly Dictionary<IntPtr, TestMode> testModesByDialog = new Dictionary<IntPtr, TestMode>();
 
     internal readonly g1* Dialog;
 
@@ -21,7 +22,7 @@ internal sealed unsafe class TestMode
     /// </summary>
     internal static TestMode FromDialog(g1* dialog)
     {
-        System.IntPtr key = (System.IntPtr)dialog;
+        IntPtr key = (IntPtr)dialog;
         TestMode testMode;
         if (!testModesByDialog.TryGetValue(key, out testMode))
         {
@@ -36,14 +37,14 @@ internal sealed unsafe class TestMode
     /// </summary>
     internal static void Detach(g1* dialog)
     {
-        testModesByDialog.Remove((System.IntPtr)dialog);
+        testModesByDialog.Remove((IntPtr)dialog);
     }
 
     /// <summary>The form held by the GCHandle slot at +264.</summary>
     internal FormTestMode Form => Module1.cul((g7*)((nint)Dialog + 264));
 
     /// <summary>The window handle at +32.</summary>
-    internal System.IntPtr WindowHandle => new System.IntPtr(*(int*)((nint)Dialog + 32));
+    internal IntPtr WindowHandle => new IntPtr(*(int*)((nint)Dialog + 32));
 
     internal int ModelType { get; set; }
 

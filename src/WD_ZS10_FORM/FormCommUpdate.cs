@@ -29,9 +29,7 @@ namespace WD_ZS10_FORM
             // its recorded result (3 ok, 4 failed).
             LblStatus = FormControls.Create<Label>(nameof(LblStatus));
             DgvUnitResults = FormControls.Create<DataGridView>(nameof(DgvUnitResults));
-            FormControls.AddColumns(DgvUnitResults, 2);
-            DgvUnitResults.AllowUserToAddRows = false;
-            DgvUnitResults.ReadOnly = true;
+            FormControls.ReadOnlyGrid(DgvUnitResults, 2);
             DgvUnitResults.Size = new Size(560, 250);
             Controls.Add(FormControls.Flow(
                 TxtProcCode, TxtExitCode, ChkDone, LblIdInfo, LblStatus, DgvUnitResults));

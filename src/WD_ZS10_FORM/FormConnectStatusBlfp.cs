@@ -37,70 +37,15 @@ namespace WD_ZS10_FORM
 
         private void InitializeComponent()
         {
-            LblUnitMaster = FormControls.Create<Label>(nameof(LblUnitMaster));
-            LblSoftVerMaster = FormControls.Create<Label>(nameof(LblSoftVerMaster));
-            LblSoftVerMasterDisp = FormControls.Create<Label>(nameof(LblSoftVerMasterDisp));
-            LblTecVerMaster = FormControls.Create<Label>(nameof(LblTecVerMaster));
-            LblTecVerMasterDisp = FormControls.Create<Label>(nameof(LblTecVerMasterDisp));
-            DgvStatusMaster = FormControls.Create<DataGridView>(nameof(DgvStatusMaster));
-            LblSoftVerMasterDisp.Text = "";
-            LblTecVerMasterDisp.Text = "";
-            StatusGrid(DgvStatusMaster);
-            LblUnitSlave1 = FormControls.Create<Label>(nameof(LblUnitSlave1));
-            LblSoftVerSlave1 = FormControls.Create<Label>(nameof(LblSoftVerSlave1));
-            LblSoftVerSlave1Disp = FormControls.Create<Label>(nameof(LblSoftVerSlave1Disp));
-            LblTecVerSlave1 = FormControls.Create<Label>(nameof(LblTecVerSlave1));
-            LblTecVerSlave1Disp = FormControls.Create<Label>(nameof(LblTecVerSlave1Disp));
-            DgvStatusSlave1 = FormControls.Create<DataGridView>(nameof(DgvStatusSlave1));
-            LblSoftVerSlave1Disp.Text = "";
-            LblTecVerSlave1Disp.Text = "";
-            StatusGrid(DgvStatusSlave1);
-            LblUnitSlave2 = FormControls.Create<Label>(nameof(LblUnitSlave2));
-            LblSoftVerSlave2 = FormControls.Create<Label>(nameof(LblSoftVerSlave2));
-            LblSoftVerSlave2Disp = FormControls.Create<Label>(nameof(LblSoftVerSlave2Disp));
-            LblTecVerSlave2 = FormControls.Create<Label>(nameof(LblTecVerSlave2));
-            LblTecVerSlave2Disp = FormControls.Create<Label>(nameof(LblTecVerSlave2Disp));
-            DgvStatusSlave2 = FormControls.Create<DataGridView>(nameof(DgvStatusSlave2));
-            LblSoftVerSlave2Disp.Text = "";
-            LblTecVerSlave2Disp.Text = "";
-            StatusGrid(DgvStatusSlave2);
-            LblUnitSlave3 = FormControls.Create<Label>(nameof(LblUnitSlave3));
-            LblSoftVerSlave3 = FormControls.Create<Label>(nameof(LblSoftVerSlave3));
-            LblSoftVerSlave3Disp = FormControls.Create<Label>(nameof(LblSoftVerSlave3Disp));
-            LblTecVerSlave3 = FormControls.Create<Label>(nameof(LblTecVerSlave3));
-            LblTecVerSlave3Disp = FormControls.Create<Label>(nameof(LblTecVerSlave3Disp));
-            DgvStatusSlave3 = FormControls.Create<DataGridView>(nameof(DgvStatusSlave3));
-            LblSoftVerSlave3Disp.Text = "";
-            LblTecVerSlave3Disp.Text = "";
-            StatusGrid(DgvStatusSlave3);
-            FlowLayoutPanel panel = FormControls.Flow(
-                LblUnitMaster, LblSoftVerMaster, LblSoftVerMasterDisp,
-                LblTecVerMaster, LblTecVerMasterDisp, DgvStatusMaster,
-                LblUnitSlave1, LblSoftVerSlave1, LblSoftVerSlave1Disp,
-                LblTecVerSlave1, LblTecVerSlave1Disp, DgvStatusSlave1,
-                LblUnitSlave2, LblSoftVerSlave2, LblSoftVerSlave2Disp,
-                LblTecVerSlave2, LblTecVerSlave2Disp, DgvStatusSlave2,
-                LblUnitSlave3, LblSoftVerSlave3, LblSoftVerSlave3Disp,
-                LblTecVerSlave3, LblTecVerSlave3Disp, DgvStatusSlave3);
-            panel.SetFlowBreak(DgvStatusMaster, true);
-            panel.SetFlowBreak(DgvStatusSlave1, true);
-            panel.SetFlowBreak(DgvStatusSlave2, true);
-            panel.SetFlowBreak(DgvStatusSlave3, true);
+            FlowLayoutPanel panel = FormControls.Flow();
+            FormControls.AddUnitStatus(panel, "Master", out LblUnitMaster, out LblSoftVerMaster, out LblSoftVerMasterDisp, out LblTecVerMaster, out LblTecVerMasterDisp, out DgvStatusMaster);
+            FormControls.AddUnitStatus(panel, "Slave1", out LblUnitSlave1, out LblSoftVerSlave1, out LblSoftVerSlave1Disp, out LblTecVerSlave1, out LblTecVerSlave1Disp, out DgvStatusSlave1);
+            FormControls.AddUnitStatus(panel, "Slave2", out LblUnitSlave2, out LblSoftVerSlave2, out LblSoftVerSlave2Disp, out LblTecVerSlave2, out LblTecVerSlave2Disp, out DgvStatusSlave2);
+            FormControls.AddUnitStatus(panel, "Slave3", out LblUnitSlave3, out LblSoftVerSlave3, out LblSoftVerSlave3Disp, out LblTecVerSlave3, out LblTecVerSlave3Disp, out DgvStatusSlave3);
             Controls.Add(panel);
             Name = nameof(FormConnectStatusBlfp);
             Text = nameof(FormConnectStatusBlfp);
             ClientSize = new Size(800, 700);
-        }
-
-        /// <summary>A unit's status grid: one row a status byte, its number and its value.</summary>
-        private static void StatusGrid(DataGridView grid)
-        {
-            grid.Size = new Size(260, 150);
-            grid.AllowUserToAddRows = false;
-            grid.ReadOnly = true;
-            grid.RowHeadersVisible = false;
-            grid.Columns.Add("ColumnNumber", "");
-            grid.Columns.Add("ColumnStatus", "");
         }
     }
 }

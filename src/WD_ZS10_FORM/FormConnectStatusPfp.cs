@@ -19,34 +19,12 @@ namespace WD_ZS10_FORM
 
         private void InitializeComponent()
         {
-            LblUnitPfp = FormControls.Create<Label>(nameof(LblUnitPfp));
-            LblSoftVerPfp = FormControls.Create<Label>(nameof(LblSoftVerPfp));
-            LblSoftVerPfpDisp = FormControls.Create<Label>(nameof(LblSoftVerPfpDisp));
-            LblTecVerPfp = FormControls.Create<Label>(nameof(LblTecVerPfp));
-            LblTecVerPfpDisp = FormControls.Create<Label>(nameof(LblTecVerPfpDisp));
-            DgvStatusPfp = FormControls.Create<DataGridView>(nameof(DgvStatusPfp));
-            LblSoftVerPfpDisp.Text = "";
-            LblTecVerPfpDisp.Text = "";
-            StatusGrid(DgvStatusPfp);
-            FlowLayoutPanel panel = FormControls.Flow(
-                LblUnitPfp, LblSoftVerPfp, LblSoftVerPfpDisp,
-                LblTecVerPfp, LblTecVerPfpDisp, DgvStatusPfp);
-            panel.SetFlowBreak(DgvStatusPfp, true);
+            FlowLayoutPanel panel = FormControls.Flow();
+            FormControls.AddUnitStatus(panel, "Pfp", out LblUnitPfp, out LblSoftVerPfp, out LblSoftVerPfpDisp, out LblTecVerPfp, out LblTecVerPfpDisp, out DgvStatusPfp);
             Controls.Add(panel);
             Name = nameof(FormConnectStatusPfp);
             Text = nameof(FormConnectStatusPfp);
             ClientSize = new Size(800, 230);
-        }
-
-        /// <summary>A unit's status grid: one row a status byte, its number and its value.</summary>
-        private static void StatusGrid(DataGridView grid)
-        {
-            grid.Size = new Size(260, 150);
-            grid.AllowUserToAddRows = false;
-            grid.ReadOnly = true;
-            grid.RowHeadersVisible = false;
-            grid.Columns.Add("ColumnNumber", "");
-            grid.Columns.Add("ColumnStatus", "");
         }
     }
 }

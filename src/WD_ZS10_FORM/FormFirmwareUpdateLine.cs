@@ -28,9 +28,7 @@ namespace WD_ZS10_FORM
             LblLineFileName = FormControls.Create<Label>(nameof(LblLineFileName));
             LblLineFileName.Text = "";
             DgvLineUnits = FormControls.Create<DataGridView>(nameof(DgvLineUnits));
-            FormControls.AddColumns(DgvLineUnits, 3);
-            DgvLineUnits.AllowUserToAddRows = false;
-            DgvLineUnits.ReadOnly = true;
+            FormControls.ReadOnlyGrid(DgvLineUnits, 3);
             DgvLineUnits.Size = new Size(560, 300);
             Controls.Add(FormControls.Flow(
                 BtnLineUpdate, BtnLineClose, BtnLineBrowse, BtnLineRefresh, LblLineFileName, DgvLineUnits));

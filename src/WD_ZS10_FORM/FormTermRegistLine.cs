@@ -34,15 +34,12 @@ namespace WD_ZS10_FORM
             DgvTerminalList = FormControls.Create<DataGridView>(nameof(DgvTerminalList));
             DgvTerminalSet = FormControls.Create<DataGridView>(nameof(DgvTerminalSet));
             // The code sorts and drags on column 1 of both grids.
-            FormControls.AddColumns(DgvTerminalList, 2);
-            FormControls.AddColumns(DgvTerminalSet, 2);
             DgvTerminalSet.AllowDrop = true;
             // Both grids show the unit's entries: read only, whole rows selected; the list sorts
             // on column 1 only as ApplyColumnSort says.
             foreach (DataGridView grid in new[] { DgvTerminalList, DgvTerminalSet })
             {
-                grid.ReadOnly = true;
-                grid.AllowUserToAddRows = false;
+                FormControls.ReadOnlyGrid(grid, 2);
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 foreach (DataGridViewColumn column in grid.Columns)
                 {

@@ -26,12 +26,9 @@ namespace WD_ZS10_FORM
             BtnRadioRemove = FormControls.Create<Button>(nameof(BtnRadioRemove));
             BtnRadioClear = FormControls.Create<Button>(nameof(BtnRadioClear));
             BtnRadioClose = FormControls.Create<Button>(nameof(BtnRadioClose));
-            FormControls.AddColumns(DgvRadioList, 2);
-            FormControls.AddColumns(DgvRadioSet, 2);
             foreach (DataGridView grid in new[] { DgvRadioList, DgvRadioSet })
             {
-                grid.ReadOnly = true;
-                grid.AllowUserToAddRows = false;
+                FormControls.ReadOnlyGrid(grid, 2);
                 grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             }
             Controls.Add(FormControls.Flow(

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Text;
 using Xunit;
@@ -8,25 +7,9 @@ using Xunit;
 /// Terminal parameters (J14) through the program's own calls against the base-unit stand-in,
 /// which gets a fresh copy of its shipped memory for each test; and the retry-wait dialog.
 /// </summary>
-public unsafe class CommParameterTests : IDisposable
+public unsafe class CommParameterTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
-    private readonly BaseUnitStandIn unit;
     private _csParameters block;
-
-    public CommParameterTests()
-    {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
-        unit = BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
-    }
-
-    public void Dispose()
-    {
-        BaseUnitStandIn.Instance = null;
-        Directory.Delete(folder, true);
-    }
 
     private byte[] Kept(int index) => unit.Region("parameters." + index, 0);
 

@@ -11,88 +11,16 @@ using Xunit;
 /// Radio OTAP (J11) and firmware update (J12), opened by the main window's openers, against a
 /// stand-in with its own copy of the shipped memory.
 /// </summary>
-public unsafe class FirmwareTests : IDisposable
+public unsafe class FirmwareTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
     private readonly string firmwareFile;
     private readonly byte[] firmware = Enumerable.Range(0, 1300).Select(index => (byte)(index * 7)).ToArray();
-    private readonly MainLaunchView* view;
 
     public FirmwareTests()
     {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
-        BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
         firmwareFile = Path.Combine(folder, "firmware.bin");
         File.WriteAllBytes(firmwareFile, firmware);
         view = Module1.OpenMainLaunchView();
-    }
-
-    public void Dispose()
-    {
-        Module1.CloseMainLaunchView(view);
-        BaseUnitStandIn.Instance = null;
-        Directory.Delete(folder, true);
-    }
-
-    /// <summary>Runs an opener while a timer takes the steps in its modal loops; after 15 s it
-    /// closes what is left open.</summary>
-    private static void OpenWith(Action open, params Func<FormCollection, bool>[] steps)
-    {
-        int next = 0;
-        int ticks = 0;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            if (++ticks > 150)
-            {
-                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
-            }
-            else if (next < steps.Length && steps[next](Application.OpenForms))
-            {
-                next++;
-            }
-        };
-        timer.Start();
-        open();
-        timer.Dispose();
-        Assert.Equal(steps.Length, next);
-    }
-
-    private static Func<FormCollection, bool> Step<T>(Action<T> act) where T : Form
-    {
-        return forms =>
-        {
-            T form = forms.OfType<T>().LastOrDefault();
-            if (form != null)
-            {
-                form.BeginInvoke(new MethodInvoker(() => act(form)));
-            }
-            return form != null;
-        };
-    }
-
-    /// <summary>Types the file into the open-file box the program shows and opens it.</summary>
-    private Func<FormCollection, bool> PickFile()
-    {
-        return forms =>
-        {
-            Form box = forms.Cast<Form>().FirstOrDefault(form => form.GetType().Namespace != "WD_ZS10_FORM" && form.GetType() != typeof(Form));
-            if (box == null)
-            {
-                return false;
-            }
-            List<Control> controls = AllControls(box).ToList();
-            controls.OfType<ComboBox>().First(combo => combo.DropDownStyle == ComboBoxStyle.DropDown).Text = firmwareFile;
-            controls.OfType<Button>().First(button => button.Text.Replace("&", "") == "Open").PerformClick();
-            return true;
-        };
-    }
-
-    private static IEnumerable<Control> AllControls(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(AllControls(child)));
     }
 
     private static byte[] Held(string region)
@@ -106,7 +34,7 @@ public unsafe class FirmwareTests : IDisposable
         OpenWith(() => Module1.l(view),
             Step<FormOtapSuota>(form => form.BtnListReload.PerformClick()),
             Step<FormOtapSuota>(form => form.BtnFileOpen.PerformClick()),
-            PickFile(),
+            ChooseFile(firmwareFile),
             Step<FormOtapSuota>(form =>
             {
                 form.DgvTerminalList[4, 0].Value = true;
@@ -163,7 +91,7 @@ public unsafe class FirmwareTests : IDisposable
         OpenWith(() => Module1.m(view),
             Step<FormFirmUpdateMenu>(form => form.BtnUpdateLine.PerformClick()),
             Step<FormFirmwareUpdateLine>(form => form.BtnLineBrowse.PerformClick()),
-            PickFile(),
+            ChooseFile(firmwareFile),
             Step<FormFirmwareUpdateLine>(form =>
             {
                 form.BtnLineRefresh.PerformClick();
@@ -172,7 +100,7 @@ public unsafe class FirmwareTests : IDisposable
                 form.BtnLineClose.PerformClick();
             }),
             forms => !forms.OfType<FormFirmwareUpdateLine>().Any() && Step<FormFirmUpdateMenu>(form => form.BtnUpdateRadio.PerformClick())(forms),
-            PickFile(),
+            ChooseFile(firmwareFile),
             forms =>
             {
                 FormCommUpdate form = forms.OfType<FormCommUpdate>().FirstOrDefault();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -10,25 +9,8 @@ using Xunit;
 /// Function-button rows of System Set (J7): the dialog as the System Set button opens it, and the
 /// enable rules on a dialog object built as the opener builds it.
 /// </summary>
-public unsafe class FunctionRowTests : IDisposable
+public unsafe class FunctionRowTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
-    private readonly BaseUnitStandIn unit;
-
-    public FunctionRowTests()
-    {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
-        unit = BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
-    }
-
-    public void Dispose()
-    {
-        BaseUnitStandIn.Instance = null;
-        Directory.Delete(folder, true);
-    }
-
     private static void Raise(Control control, string method)
     {
         typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
@@ -42,63 +24,38 @@ public unsafe class FunctionRowTests : IDisposable
     [Fact]
     public void DoubleClickOnARowOffersItsChoicesAndThePickGoesIntoTheRowAndTheBlock()
     {
-        MainLaunchView* view = Module1.OpenMainLaunchView();
-        Exception failure = null;
-        int visibleTicks = 0;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
+        view = Module1.OpenMainLaunchView();
+        // The step runs a few ticks after the form shows, so that its Load has laid the rows out.
+        WhenShown<FormSystemSet>(() => Module1.HandleSystemSetClick(view, null, EventArgs.Empty), form =>
         {
-            // A few ticks after the form shows, so that its Load has laid the rows out.
-            FormSystemSet form = Application.OpenForms.OfType<FormSystemSet>().FirstOrDefault();
-            if (form == null || !form.Visible || ++visibleTicks < 3)
-            {
-                return;
-            }
-            timer.Stop();
-            try
-            {
-                // kq put the text box on its label (Mono's X11 windows keep no zero size): the
-                // user double clicks the label.
-                Assert.Equal(form.LblFuncBtn2Short_Func.Location, form.TxtFuncBtn2Short_Func.Location);
-                Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
-                Assert.True(form.CbFuncCommon.Visible);
-                Assert.Equal(form.LblFuncBtn2Short_Func.Top, form.CbFuncCommon.Top);
-                Assert.Equal(new uint[] { 0, 1, 2, 3, 5, 8, 10, 11, 12 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
-                Assert.False(form.LblFuncBtn2Short_Ptt.Enabled);
-                Pick(form.CbFuncCommon, 5);
-                Assert.False(form.CbFuncCommon.Visible);
-                Assert.True(form.TxtFuncBtn2Short_Func.Visible);
-                Assert.Equal("5", form.LblFuncBtn2Short_Func.Text);
-                // Type 5 allows the row's PTT cell; the other rows keep it greyed.
-                Assert.True(form.LblFuncBtn2Short_Ptt.Enabled);
-                Assert.False(form.LblFuncBtn1Short_Ptt.Enabled);
-                // Offered again, the box selects what the block now holds.
-                Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
-                Assert.Equal(5u, ((CbDataValue)form.CbFuncCommon.SelectedItem).GetValue);
-                form.BtnClose.Focus();
-                Assert.False(form.CbFuncCommon.Visible);
-                // The 3-long PTT row goes through HkBtnConfirm_Click.
-                Raise(form.LblFuncBtn3Long_Ptt, "OnDoubleClick");
-                Assert.Equal(new uint[] { 0, 1, 2 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
-                Assert.Equal(form.LblFuncBtn3Long_Ptt.Top, form.CbFuncCommon.Top);
-                // Write: the stand-in holds the pick (row 2 = button 2 short, record 106 + 7 * 2).
-                form.BtnWrite.PerformClick();
-                Assert.Equal(5, unit.Region("settings.image", 0)[120]);
-            }
-            catch (Exception exception)
-            {
-                failure = exception;
-            }
-            form.Close();
-        };
-        timer.Start();
-        Module1.HandleSystemSetClick(view, null, EventArgs.Empty);
-        timer.Dispose();
-        Module1.CloseMainLaunchView(view);
-        if (failure != null)
-        {
-            throw new Xunit.Sdk.XunitException(failure.ToString());
-        }
+            // kq put the text box on its label (Mono's X11 windows keep no zero size): the
+            // user double clicks the label.
+            Assert.Equal(form.LblFuncBtn2Short_Func.Location, form.TxtFuncBtn2Short_Func.Location);
+            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
+            Assert.True(form.CbFuncCommon.Visible);
+            Assert.Equal(form.LblFuncBtn2Short_Func.Top, form.CbFuncCommon.Top);
+            Assert.Equal(new uint[] { 0, 1, 2, 3, 5, 8, 10, 11, 12 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
+            Assert.False(form.LblFuncBtn2Short_Ptt.Enabled);
+            Pick(form.CbFuncCommon, 5);
+            Assert.False(form.CbFuncCommon.Visible);
+            Assert.True(form.TxtFuncBtn2Short_Func.Visible);
+            Assert.Equal("5", form.LblFuncBtn2Short_Func.Text);
+            // Type 5 allows the row's PTT cell; the other rows keep it greyed.
+            Assert.True(form.LblFuncBtn2Short_Ptt.Enabled);
+            Assert.False(form.LblFuncBtn1Short_Ptt.Enabled);
+            // Offered again, the box selects what the block now holds.
+            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
+            Assert.Equal(5u, ((CbDataValue)form.CbFuncCommon.SelectedItem).GetValue);
+            form.BtnClose.Focus();
+            Assert.False(form.CbFuncCommon.Visible);
+            // The 3-long PTT row goes through HkBtnConfirm_Click.
+            Raise(form.LblFuncBtn3Long_Ptt, "OnDoubleClick");
+            Assert.Equal(new uint[] { 0, 1, 2 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
+            Assert.Equal(form.LblFuncBtn3Long_Ptt.Top, form.CbFuncCommon.Top);
+            // Write: the stand-in holds the pick (row 2 = button 2 short, record 106 + 7 * 2).
+            form.BtnWrite.PerformClick();
+            Assert.Equal(5, unit.Region("settings.image", 0)[120]);
+        }, 3);
     }
 
     /// <summary>A System Set dialog object with its form, built as the opener builds it (not shown).</summary>

@@ -11,50 +11,13 @@ using Xunit;
 /// Log Display with model information (J9) and Connect Confirm (J10), opened by the main window's
 /// openers against a stand-in whose memory is a copy of the shipped one in a temporary folder.
 /// </summary>
-public unsafe class LogAndStatusTests : IDisposable
+public unsafe class LogAndStatusTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
-    private readonly BaseUnitStandIn standIn;
-    private readonly MainLaunchView* view;
+    private BaseUnitStandIn standIn => unit;
 
     public LogAndStatusTests()
     {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
-        BaseUnitStandIn.Instance = standIn = new BaseUnitStandIn("COM1", memory);
         view = Module1.OpenMainLaunchView();
-    }
-
-    public void Dispose()
-    {
-        Module1.CloseMainLaunchView(view);
-        BaseUnitStandIn.Instance = null;
-        Directory.Delete(folder, true);
-    }
-
-    /// <summary>Runs an opener while a timer takes one step a tick in its modal loop; after 10 s
-    /// it closes what is left open.</summary>
-    private static void OpenWith(Action open, params Func<bool>[] steps)
-    {
-        int next = 0;
-        int ticks = 0;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            if (++ticks > 100)
-            {
-                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
-            }
-            else if (next < steps.Length && steps[next]())
-            {
-                next++;
-            }
-        };
-        timer.Start();
-        open();
-        timer.Dispose();
-        Assert.Equal(steps.Length, next);
     }
 
     private static T Open<T>() where T : Form
@@ -74,8 +37,8 @@ public unsafe class LogAndStatusTests : IDisposable
         string saved = Path.Combine(folder, "log.txt");
         string[] model = null;
         OpenWith(() => Module1.j(view),
-            () => Open<FormLogDisplay>() is FormLogDisplay form && !form.BtnLogSave.Enabled && Click(form.BtnLogRead),
-            () =>
+            _ => Open<FormLogDisplay>() is FormLogDisplay form && !form.BtnLogSave.Enabled && Click(form.BtnLogRead),
+            _ =>
             {
                 FormLogDisplay form = Open<FormLogDisplay>();
                 Assert.Equal(log, form.LvLogList.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
@@ -83,15 +46,15 @@ public unsafe class LogAndStatusTests : IDisposable
                 Assert.True(form.BtnLogSave.Enabled);
                 return Click(form.BtnLogSave);
             },
-            () => SaveAs(saved),
-            () => File.Exists(saved) && Click(Open<FormLogDisplay>().BtnModelInfo),
-            () =>
+            ChooseFile(saved),
+            _ => File.Exists(saved) && Click(Open<FormLogDisplay>().BtnModelInfo),
+            _ =>
             {
                 model = Open<FormModelInfo>()?.LvModelInfo.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
                 Open<FormModelInfo>()?.Close();
                 return model != null;
             },
-            () => Open<FormModelInfo>() == null && Click(Open<FormLogDisplay>().BtnLogClose));
+            _ => Open<FormModelInfo>() == null && Click(Open<FormLogDisplay>().BtnLogClose));
         Assert.Equal(log, File.ReadAllLines(saved));
         Assert.Equal(Lines(standIn.Region("model.info", 0)), model);
         Assert.NotEmpty(model);
@@ -102,8 +65,8 @@ public unsafe class LogAndStatusTests : IDisposable
     {
         FormConnectStatusBlfp form = null;
         OpenWith(() => Module1.k(view),
-            () => (form = Open<FormConnectStatusBlfp>()) != null && form.LblSoftVerMasterDisp.Text == "V1.2",
-            () =>
+            _ => (form = Open<FormConnectStatusBlfp>()) != null && form.LblSoftVerMasterDisp.Text == "V1.2",
+            _ =>
             {
                 Assert.Equal(new[] { "V1.0", "V1.2", "V1.1", "", "" }, new[] { form.LblTecVerMasterDisp, form.LblSoftVerSlave1Disp, form.LblTecVerSlave1Disp, form.LblSoftVerSlave2Disp, form.LblTecVerSlave3Disp }.Select(label => label.Text));
                 Assert.Equal(new object[] { (byte)1, (byte)1, (byte)0, (byte)2 }, form.DgvStatusMaster.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
@@ -113,7 +76,7 @@ public unsafe class LogAndStatusTests : IDisposable
                 File.SetLastWriteTimeUtc(standIn.MemoryPath, DateTime.UtcNow.AddSeconds(5));
                 return true;
             },
-            () => form.DgvStatusMaster.RowCount == 1 && (byte)form.DgvStatusMaster.Rows[0].Cells[1].Value == 5 && Close(form));
+            _ => form.DgvStatusMaster.RowCount == 1 && (byte)form.DgvStatusMaster.Rows[0].Cells[1].Value == 5 && Close(form));
     }
 
     [Fact]
@@ -127,7 +90,7 @@ public unsafe class LogAndStatusTests : IDisposable
         }
         FormConnectStatusBlfp form = null;
         List<string> shown = new List<string>();
-        OpenWith(() => Module1.k(view), () =>
+        OpenWith(() => Module1.k(view), _ =>
         {
             form = Open<FormConnectStatusBlfp>();
             if (form == null || form.LblTecVerSlave3Disp.Text == "")
@@ -179,7 +142,7 @@ public unsafe class LogAndStatusTests : IDisposable
         Form form = null;
         DateTime end = DateTime.MaxValue;
         OpenWith(() => Module1.k(view),
-            () =>
+            _ =>
             {
                 form = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Name.StartsWith("FormConnectStatus"));
                 polls = 0;
@@ -187,7 +150,7 @@ public unsafe class LogAndStatusTests : IDisposable
                 end = DateTime.Now.AddSeconds(3.1);
                 return form != null;
             },
-            () => DateTime.Now > end && Close(form));
+            _ => DateTime.Now > end && Close(form));
         Assert.Equal(window, form.Name);
         Assert.InRange(polls, fewestPolls, mostPolls);
     }
@@ -202,24 +165,5 @@ public unsafe class LogAndStatusTests : IDisposable
     {
         button.BeginInvoke(new MethodInvoker(button.PerformClick));
         return true;
-    }
-
-    /// <summary>Types the file name into the open save dialog and confirms it.</summary>
-    private static bool SaveAs(string path)
-    {
-        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !(form is FormLogDisplay || form is FormMainLaunch));
-        if (dialog == null)
-        {
-            return false;
-        }
-        Control name = Descendants(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown);
-        name.Text = path;
-        Descendants(dialog).OfType<Button>().First(button => button == dialog.AcceptButton).PerformClick();
-        return true;
-    }
-
-    private static IEnumerable<Control> Descendants(Control parent)
-    {
-        return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
     }
 }

@@ -10,59 +10,14 @@ using Xunit;
 /// Option > Language, Country, Service and Help > Help, Version (J2 to J5), opened by the main
 /// window's openers. Each test works on its own settings file in a temporary folder.
 /// </summary>
-public unsafe class OptionDialogTests : IDisposable
+public unsafe class OptionDialogTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
-    private readonly string programSettingsPath = ProgramSettings.ConfigurationFilePath;
     private readonly string servicePassword = Guid.NewGuid().ToString("N");
-    private readonly MainLaunchView* view;
 
     public OptionDialogTests()
     {
-        Directory.CreateDirectory(folder);
-        ProgramSettings.ConfigurationFilePath = Path.Combine(folder, "WD_ZS10.exe.config");
-        File.WriteAllText(ProgramSettings.ConfigurationFilePath,
-            "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n" +
-            "    <add key=\"Language\" value=\"0\" />\n    <add key=\"Country\" value=\"17\" />\n" +
-            "    <add key=\"ServicePassword\" value=\"" + servicePassword + "\" />\n" +
-            "  </appSettings>\n</configuration>\n");
+        UseSettings("Language", "0", "Country", "17", "ServicePassword", servicePassword);
         view = Module1.OpenMainLaunchView();
-    }
-
-    public void Dispose()
-    {
-        Module1.CloseMainLaunchView(view);
-        ProgramSettings.ConfigurationFilePath = programSettingsPath;
-        Directory.Delete(folder, true);
-    }
-
-    /// <summary>
-    /// Runs an opener while a timer takes the steps in the modal loop; after 10 s it closes what
-    /// is left open, so a failing step ends the test instead of hanging it.
-    /// </summary>
-    private static List<string> OpenWith(Action open, params Func<FormCollection, bool>[] steps)
-    {
-        List<string> seen = new List<string>();
-        int next = 0;
-        int ticks = 0;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            seen.AddRange(Application.OpenForms.Cast<Form>().Select(form => form.Name).Where(name => !seen.Contains(name)));
-            if (++ticks > 100)
-            {
-                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
-            }
-            else if (next < steps.Length && steps[next](Application.OpenForms))
-            {
-                next++;
-            }
-        };
-        timer.Start();
-        open();
-        timer.Dispose();
-        Assert.Equal(steps.Length, next);
-        return seen;
     }
 
     private static uint SelectedValue(ComboBox box)
@@ -93,7 +48,7 @@ public unsafe class OptionDialogTests : IDisposable
         });
         Assert.Equal(0u, preselected);
         Assert.Equal("1", ProgramSettings.Read(ProgramSettings.LanguageKey));
-        List<string> seen = MainLaunchTests.RunProgramWith(forms =>
+        List<string> seen = RunProgramWith(forms =>
         {
             FormMainLaunch main = forms.OfType<FormMainLaunch>().FirstOrDefault();
             main?.Close();

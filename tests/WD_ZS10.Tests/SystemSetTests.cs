@@ -1,28 +1,12 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
 
 /// <summary>System Set (J6) through its opener, and the settings block's rules (J15).</summary>
-public unsafe class SystemSetTests : IDisposable
+public unsafe class SystemSetTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.SystemSet." + Guid.NewGuid().ToString("N"));
-
-    public SystemSetTests()
-    {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy("BaseUnitStandIn.txt", memory);
-        BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
-    }
-
-    public void Dispose()
-    {
-        Directory.Delete(folder, true);
-    }
-
     [Fact]
     public void ReadChangeAndWriteReachTheDevice()
     {

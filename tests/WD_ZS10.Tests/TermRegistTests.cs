@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
@@ -7,62 +6,11 @@ using Xunit;
 
 /// <summary>Terminal registration (J8), with the device stand-in on a fresh memory file and
 /// country 16 (the flag follows the terminal's option).</summary>
-public unsafe class TermRegistTests : IDisposable
+public unsafe class TermRegistTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.TermRegist." + Guid.NewGuid().ToString("N"));
-    private readonly string programSettingsPath = ProgramSettings.ConfigurationFilePath;
-    private readonly BaseUnitStandIn unit;
-
     public TermRegistTests()
     {
-        Directory.CreateDirectory(folder);
-        ProgramSettings.ConfigurationFilePath = Path.Combine(folder, "WD_ZS10.exe.config");
-        File.WriteAllText(ProgramSettings.ConfigurationFilePath,
-            "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n" +
-            "    <add key=\"Country\" value=\"16\" />\n  </appSettings>\n</configuration>\n");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), Path.Combine(folder, "unit.txt"));
-        unit = BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", Path.Combine(folder, "unit.txt"));
-    }
-
-    public void Dispose()
-    {
-        ProgramSettings.ConfigurationFilePath = programSettingsPath;
-        Directory.Delete(folder, true);
-    }
-
-    /// <summary>Each timer tick takes the next step that finds its form; 10 s closes all.</summary>
-    private static void OpenWith(Action open, params Func<FormCollection, bool>[] steps)
-    {
-        int next = 0, ticks = 0;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            if (++ticks > 100)
-            {
-                Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
-            }
-            else if (next < steps.Length && steps[next](Application.OpenForms))
-            {
-                next++;
-            }
-        };
-        timer.Start();
-        open();
-        timer.Dispose();
-        Assert.Equal(steps.Length, next);
-    }
-
-    private static Func<FormCollection, bool> On<T>(Action<T> step) where T : Form
-    {
-        return forms =>
-        {
-            T form = forms.OfType<T>().FirstOrDefault();
-            if (form != null)
-            {
-                form.BeginInvoke(new MethodInvoker(() => step(form)));
-            }
-            return form != null;
-        };
+        UseSettings("Country", "16");
     }
 
     [Fact]
@@ -71,8 +19,8 @@ public unsafe class TermRegistTests : IDisposable
         MainLaunchView* view = Module1.OpenMainLaunchView();
         int listed = 0;
         OpenWith(() => Module1.i(view),
-            On<FormTermRegistMenu>(menu => menu.BtnRegistLine.PerformClick()),
-            On<FormTermRegistLine>(line =>
+            Step<FormTermRegistMenu>(menu => menu.BtnRegistLine.PerformClick()),
+            Step<FormTermRegistLine>(line =>
             {
                 listed = line.DgvTerminalList.Rows.Count;
                 line.DgvTerminalList.Rows[0].Selected = true;
@@ -81,15 +29,15 @@ public unsafe class TermRegistTests : IDisposable
                 line.BtnClose.PerformClick();
             }),
             forms => forms.OfType<FormTermRegistLine>().FirstOrDefault() == null,
-            On<FormTermRegistMenu>(menu => menu.BtnRegistRadio.PerformClick()),
-            On<FormTermRegistRadio>(radio =>
+            Step<FormTermRegistMenu>(menu => menu.BtnRegistRadio.PerformClick()),
+            Step<FormTermRegistRadio>(radio =>
             {
                 radio.DgvRadioList.Rows[2].Selected = true;
                 radio.BtnRadioRegister.PerformClick();
                 radio.BtnRadioClose.PerformClick();
             }),
             forms => forms.OfType<FormTermRegistRadio>().FirstOrDefault() == null,
-            On<FormTermRegistMenu>(menu => menu.Close()));
+            Step<FormTermRegistMenu>(menu => menu.Close()));
         Module1.CloseMainLaunchView(view);
         Assert.Equal(5, listed);
         Assert.Equal(new byte[] { 1, 1, 2, 0 }, unit.Region("terminals.lineset", 0));

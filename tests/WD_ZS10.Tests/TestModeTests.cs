@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
@@ -8,58 +7,16 @@ using Xunit;
 /// <summary>
 /// Test mode (J13), opened as the Test Mode button opens it, on a stand-in with its own memory file.
 /// </summary>
-public unsafe class TestModeTests : IDisposable
+public unsafe class TestModeTests : DialogTest
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "WD_ZS10.Tests." + Guid.NewGuid().ToString("N"));
-    private readonly BaseUnitStandIn unit;
-    private readonly MainLaunchView* view;
-
     public TestModeTests()
     {
-        Directory.CreateDirectory(folder);
-        string memory = Path.Combine(folder, "BaseUnitStandIn.txt");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseUnitStandIn.txt"), memory);
-        unit = BaseUnitStandIn.Instance = new BaseUnitStandIn("COM1", memory);
         view = Module1.OpenMainLaunchView();
     }
 
-    public void Dispose()
-    {
-        Module1.CloseMainLaunchView(view);
-        BaseUnitStandIn.Instance = null;
-        Directory.Delete(folder, true);
-    }
-
-    /// <summary>Opens the dialog and runs the step on it from a timer, then closes it.</summary>
     private void OpenTestModeWith(Action<FormTestMode> step)
     {
-        Exception failure = null;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            FormTestMode form = Application.OpenForms.OfType<FormTestMode>().FirstOrDefault();
-            if (form == null || !form.Visible)
-            {
-                return;
-            }
-            timer.Stop();
-            try
-            {
-                step(form);
-            }
-            catch (Exception exception)
-            {
-                failure = exception;
-            }
-            form.Close();
-        };
-        timer.Start();
-        Module1.HandleTestModeClick(view, null, EventArgs.Empty);
-        timer.Dispose();
-        if (failure != null)
-        {
-            throw new Xunit.Sdk.XunitException(failure.ToString());
-        }
+        WhenShown(() => Module1.HandleTestModeClick(view, null, EventArgs.Empty), step);
     }
 
     private static uint Selected(ComboBox box)
