@@ -90,6 +90,7 @@ internal sealed partial class BaseUnitStandIn
     internal byte[] Receive(byte[] bytes)
     {
         List<byte> answer = new List<byte>();
+        ReloadMemoryIfEdited();
         if (!PoweredOn)
         {
             return answer.ToArray();
@@ -140,7 +141,6 @@ internal sealed partial class BaseUnitStandIn
         }
         else
         {
-            ReloadMemoryIfEdited();
             reply = handler(data);
             result = reply == null ? ResultRefused : ResultOk;
             reply = reply ?? new byte[0];
