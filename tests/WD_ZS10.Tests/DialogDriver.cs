@@ -53,20 +53,25 @@ public unsafe class DialogTest : IDisposable
             "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n" + entries + "  </appSettings>\n</configuration>\n");
     }
 
+    /// <summary>The first failure of a step run by <see cref="Step{T}"/>, carried back to <see cref="OpenWith"/>.</summary>
+    private static Exception stepFailure;
+
     /// <summary>
     /// Runs an opener while a timer takes the next step each tick (a step returns whether it found
-    /// its form), so it keeps going inside the modal loops; after 15 s it closes what is left open,
-    /// so a failing step ends the test instead of hanging it. Returns the names of the forms seen.
+    /// its form), so it keeps going inside the modal loops; after 15 s, or once a step has failed,
+    /// it closes what is left open, so a failing step ends the test instead of hanging it, and the
+    /// step's failure fails the test. Returns the names of the forms seen.
     /// </summary>
     protected static List<string> OpenWith(Action open, params Func<FormCollection, bool>[] steps)
     {
         List<string> seen = new List<string>();
         int next = 0, ticks = 0;
+        stepFailure = null;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += (sender, e) =>
         {
             seen.AddRange(Application.OpenForms.Cast<Form>().Select(form => form.Name).Where(name => !seen.Contains(name)));
-            if (++ticks > 150)
+            if (++ticks > 150 || stepFailure != null)
             {
                 Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
             }
@@ -78,6 +83,10 @@ public unsafe class DialogTest : IDisposable
         timer.Start();
         open();
         timer.Dispose();
+        if (stepFailure != null)
+        {
+            throw new Xunit.Sdk.XunitException(stepFailure.ToString());
+        }
         Assert.Equal(steps.Length, next);
         return seen;
     }
@@ -96,7 +105,17 @@ public unsafe class DialogTest : IDisposable
             T form = forms.OfType<T>().LastOrDefault();
             if (form != null)
             {
-                form.BeginInvoke(new MethodInvoker(() => act(form)));
+                form.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
+                    {
+                        act(form);
+                    }
+                    catch (Exception exception)
+                    {
+                        stepFailure = stepFailure ?? exception;
+                    }
+                }));
             }
             return form != null;
         };
