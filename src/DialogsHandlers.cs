@@ -335,6 +335,18 @@ internal unsafe partial struct t
             Module1.a(Dialog, sender, e);
         }
 
+        // Mono raises no CurrentCellDirtyStateChanged for a click on a check box and keeps the
+        // click's edit pending until the cell is left; committing it on the click runs the
+        // value-changed handler at once there too. Where the event is raised, the edit is
+        // already committed and this changes nothing.
+        internal void OnTerminalListCellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (4 == e.ColumnIndex)
+            {
+                ((DataGridView)sender).CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
         internal void OnTerminalListEnter(object sender, EventArgs e)
         {
             Module1.b(Dialog, sender, e);

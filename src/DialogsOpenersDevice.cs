@@ -97,6 +97,7 @@ internal partial class Module1
         form.BtnClose.Click += handler.OnCloseClick;
         form.DgvTerminalList.CurrentCellDirtyStateChanged += handler.OnTerminalListCurrentCellDirtyStateChanged;
         form.DgvTerminalList.CellValueChanged += handler.OnTerminalListCellValueChanged;
+        form.DgvTerminalList.CellContentClick += handler.OnTerminalListCellContentClick;
         form.DgvTerminalList.Enter += handler.OnTerminalListEnter;
         form.DgvTerminalList.Leave += handler.OnTerminalListLeave;
         RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
@@ -119,6 +121,17 @@ public unsafe class DialogTest : IDisposable
             }
             return form != null;
         };
+    }
+
+    /// <summary>Clicks a cell of a grid as the mouse does: button down, up, then the click.</summary>
+    protected static void ClickCell(DataGridView grid, int column, int row)
+    {
+        Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+        foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+        {
+            typeof(DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+        }
     }
 
     /// <summary>A step that types the path into the file box the program shows and confirms it.</summary>

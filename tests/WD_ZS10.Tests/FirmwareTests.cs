@@ -37,8 +37,13 @@ public unsafe class FirmwareTests : DialogTest
             ChooseFile(firmwareFile),
             Step<FormOtapSuota>(form =>
             {
-                form.DgvTerminalList[4, 0].Value = true;
-                form.DgvTerminalList[4, 2].Value = true;
+                // One click on a box enables Write at once, one more on the same box disables it.
+                ClickCell(form.DgvTerminalList, 4, 0);
+                Assert.True(form.BtnOtapWrite.Enabled);
+                ClickCell(form.DgvTerminalList, 4, 0);
+                Assert.False(form.BtnOtapWrite.Enabled);
+                ClickCell(form.DgvTerminalList, 4, 0);
+                ClickCell(form.DgvTerminalList, 4, 2);
                 Assert.Equal(firmwareFile, form.LblFileName.Text);
                 Assert.True(form.BtnOtapWrite.Enabled);
                 form.BtnOtapWrite.PerformClick();
@@ -63,16 +68,16 @@ public unsafe class FirmwareTests : DialogTest
             ticked = Enumerable.Range(0, 12).Select(row => (bool)form.DgvTerminalList[4, row].Value).ToArray();
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.LblFileName.Text = firmwareFile;
-            form.DgvTerminalList[4, 1].Value = false;
+            ClickCell(form.DgvTerminalList, 4, 1);
             form.ChkWriteAll.Checked = false;
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
-            form.DgvTerminalList[4, 1].Value = true;
+            ClickCell(form.DgvTerminalList, 4, 1);
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnOtapWrite.PerformClick();
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnListReload.PerformClick();
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
-            form.DgvTerminalList[4, 2].Value = true;
+            ClickCell(form.DgvTerminalList, 4, 2);
             writeEnabled.Add(form.BtnOtapWrite.Enabled);
             form.BtnClose.PerformClick();
         }));
