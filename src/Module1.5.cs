@@ -824,7 +824,7 @@ internal partial class Module1
 
     // Defaults after the header: every setting 0, except the fields whose repairing getters or
     // clamps name another default (102 -> 1 by df, 159 -> 1 by cp, 193 -> 1 by bj, 157/168/200+i
-    // have minimum 1); not modified, aux value 0.
+    // have minimum 1, 88 minimum 5 by ae, 166 minimum 30 by e); not modified, aux value 0.
     internal static unsafe void hb(clsUIProperty_Def_Upd_Mode* property)
     {
         byte* data = (byte*)property;
@@ -840,6 +840,8 @@ internal partial class Module1
         data[200] = 1;
         data[201] = 1;
         data[202] = 1;
+        data[88] = 5;
+        data[166] = 30;
         *(int*)(data + 2595) = 0;
         *(int*)(data + 2603) = 0;
     }

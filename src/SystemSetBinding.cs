@@ -121,7 +121,7 @@ internal unsafe partial class Module1
         list.Add(Spin(PageSystem, form.NudBroadReleaseTime, (blk, box) => b(blk, (byte)0, box), (blk, box) => a(blk, (byte)0, box), blk => Raw(blk, 200), blk => d(blk, (byte)0), Shown));
         list.Add(Spin(PageSystem, form.NudEmergencyReleaseTime, (blk, box) => b(blk, (byte)1, box), (blk, box) => a(blk, (byte)1, box), blk => Raw(blk, 201), blk => d(blk, (byte)1), Shown));
         list.Add(Spin(PageSystem, form.NudExtControlReleaseTime, (blk, box) => b(blk, (byte)2, box), (blk, box) => a(blk, (byte)2, box), blk => Raw(blk, 202), blk => d(blk, (byte)2), Shown));
-        list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => e(blk, box), blk => Raw(blk, 166), blk => bz(blk), Shown));
+        list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => e(blk, box), blk => Raw(blk, 166), blk => bz(blk), blk => by(blk)));
         list.Add(Spin(PageSystem, form.NudToneVolume, (blk, box) => b(blk, box), (blk, box) => a(blk, box), blk => Raw(blk, 168), blk => bv(blk), Shown));
 
         // Button tab.
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
         list.Add(Choice(PageButton, form.CbButtonTBStartLink, 2, blk => c9(blk), (blk, value) => aw(blk, (byte)value), blk => c8(blk), blk => c7(blk)));
         list.Add(Choice(PageButton, form.CbButtonTBEndLink, 2, blk => c6(blk), (blk, value) => av(blk, (byte)value), blk => c5(blk), blk => c4(blk)));
         list.Add(Spin(PageButton, form.NudButtonLongPressTime, (blk, box) => af(blk, box), (blk, box) => ae(blk, box), blk => Raw(blk, 88), blk => e4(blk), blk => e3(blk)));
-        list.Add(Spin(PageButton, form.NudButtonTBHoldOffTime, (blk, box) => z(blk, box), (blk, box) => y(blk, box), blk => Raw(blk, 95), blk => ek(blk), Shown));
+        list.Add(Spin(PageButton, form.NudButtonTBHoldOffTime, (blk, box) => z(blk, box), (blk, box) => y(blk, box), blk => Raw(blk, 95), blk => ek(blk), blk => ej(blk)));
         list.Add(Spin(PageButton, form.NudButtonTBVoxSenseAdjust, (blk, box) => ab(blk, box), (blk, box) => aa(blk, box), blk => Raw(blk, 94), blk => ep(blk), blk => eo(blk)));
         list.Add(Spin(PageButton, form.NudButtonTBVoxJudgeTime, (blk, box) => x(blk, box), (blk, box) => w(blk, box), blk => Raw(blk, 96), blk => ei(blk), blk => eh(blk)));
         list.Add(Spin(PageButton, form.NudButtonTBVoxDelayTime, (blk, box) => v(blk, box), (blk, box) => u(blk, box), blk => Raw(blk, 96), blk => eg(blk), blk => ef(blk)));
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
         SettingGetter[] toneGet = { blk => aq(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => ak(blk), blk => ah(blk), blk => ae(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => w(blk), blk => t(blk), blk => q(blk), blk => n(blk), blk => k(blk), blk => h(blk), blk => e(blk) };
         SettingSetter[] toneSet = { (blk, value) => m(blk, value), (blk, value) => l(blk, value), (blk, value) => k(blk, value), (blk, value) => j(blk, value), (blk, value) => i(blk, value), (blk, value) => h(blk, value), (blk, value) => g(blk, value), (blk, value) => f(blk, value), (blk, value) => e(blk, value), (blk, value) => d(blk, value), (blk, value) => c(blk, value), (blk, value) => b(blk, value), (blk, value) => a(blk, value) };
         SettingGetter[] toneEnable = { blk => ap(blk), blk => am(blk), blk => aj(blk), blk => ag(blk), blk => ad(blk), blk => y(blk), blk => v(blk), blk => s(blk), blk => p(blk), blk => m(blk), blk => j(blk), blk => g(blk), blk => d(blk) };
-        SettingGetter[] toneVisible = { blk => ao(blk), Shown, blk => ai(blk), blk => af(blk), blk => ac(blk), Shown, blk => u(blk), blk => r(blk), Shown, blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
+        SettingGetter[] toneVisible = { blk => ao(blk), blk => al(blk), blk => ai(blk), blk => af(blk), blk => ac(blk), Shown, blk => u(blk), blk => r(blk), blk => o(blk), blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
         for (int k = 0; k < tones.Length; k++)
         {
             list.Add(Flag(PageTn, tones[k], toneGet[k], toneSet[k], toneEnable[k], toneVisible[k]));

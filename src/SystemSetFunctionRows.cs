@@ -49,12 +49,13 @@ internal unsafe partial struct ja
             }
         }
 
-        // A group check box writes its bit into the row's record.
+        // A group check box writes its bit into the row's record; Write follows the dirty flag.
         internal void CommitFunctionRowGroup(object sender, EventArgs e)
         {
             CheckBox box = (CheckBox)sender;
             int index = (int)box.Tag;
             Module1.WriteFunctionRowGroup(Module1.FunctionRowsBlock(Dialog), (byte)(index / 4), index % 4, box.Checked ? 1 : 0);
+            Module1.ep(Dialog);
         }
     }
 }

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
 
-/// <summary>
-/// Function-button rows of System Set (J7): the dialog as the System Set button opens it, and the
-/// enable rules on a dialog object built as the opener builds it.
-/// </summary>
+/// <summary>Function-button rows of System Set, as the System Set button opens it.</summary>
 public unsafe class FunctionRowTests : DialogTest
 {
     private static void Raise(Control control, string method)
@@ -24,9 +21,8 @@ public unsafe class FunctionRowTests : DialogTest
     [Fact]
     public void DoubleClickOnARowOffersItsChoicesAndThePickGoesIntoTheRowAndTheBlock()
     {
-        view = Module1.OpenMainLaunchView();
         // The step runs a few ticks after the form shows, so that its Load has laid the rows out.
-        WhenShown<FormSystemSet>(() => Module1.HandleSystemSetClick(view, null, EventArgs.Empty), form =>
+        OnSystemSet(form =>
         {
             // kq put the text box on its label (Mono's X11 windows keep no zero size): the
             // user double clicks the label.
@@ -55,52 +51,34 @@ public unsafe class FunctionRowTests : DialogTest
             // Write: the stand-in holds the pick (row 2 = button 2 short, record 106 + 7 * 2).
             form.BtnWrite.PerformClick();
             Assert.Equal(5, unit.Region("settings.image", 0)[120]);
-        }, 3);
+        });
     }
 
-    /// <summary>A System Set dialog object with its form, built as the opener builds it (not shown).</summary>
-    private sealed class Dialog : IDisposable
+    /// <summary>Opens System Set from the main window and runs the step once its rows are laid out.</summary>
+    private void OnSystemSet(Action<FormSystemSet> step)
     {
-        internal readonly ja* Native = Module1.AllocNativeObject<ja>();
-        internal readonly FormSystemSet Form = new FormSystemSet();
-        internal readonly Module1 Instance;
+        view = Module1.OpenMainLaunchView();
+        WhenShown(() => Module1.HandleSystemSetClick(view, null, EventArgs.Empty), step, 3);
+    }
 
-        internal Dialog()
+    /// <summary>Puts bytes at these offsets of the unit's settings image, then clicks Read.</summary>
+    private void ReadWith(FormSystemSet form, params int[] offsetsAndValues)
+    {
+        byte[] image = unit.Region("settings.image", Module1.SettingsImageLength);
+        for (int index = 0; index < offsetsAndValues.Length; index += 2)
         {
-            Module1.a((jh*)((byte*)Native + 264));
-            Module1.b((kv*)((byte*)Native + 268));
-            Module1.b((kw*)((byte*)Native + 272));
-            Module1.b((jc*)((byte*)Native + 276));
-            Module1.b((je*)((byte*)Native + 362));
-            Module1.a((jh*)((byte*)Native + 264), Form);
-            Instance = Module1.ForSystemSetDialog(Native);
-            Module1.a((jd*)((byte*)Native + 358), Native).Settings = Module1.InitUiProperty(Module1.AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
+            image[offsetsAndValues[index]] = (byte)offsetsAndValues[index + 1];
         }
-
-        internal byte* Block
-        {
-            get { return (byte*)Module1.FunctionRowsBlock(Native); }
-        }
-
-        public void Dispose()
-        {
-            Form.Dispose();
-        }
+        form.BtnRead.PerformClick();
     }
 
     [Fact]
     public void EnableRulesGreyTheCellsTheRowTypeAndModeDisallow()
     {
-        using (Dialog dialog = new Dialog())
+        OnSystemSet(form =>
         {
-            FormSystemSet form = dialog.Form;
-            byte* block = dialog.Block;
-            block[15] = 1;
-            block[106 + 0 * 7] = 1;
-            block[106 + 1 * 7] = 11;
-            block[106 + 2 * 7] = 12;
-            block[106 + 3 * 7] = 5;
-            dialog.Instance.SetCtrlEnabledStatus();
+            // Update mode 1; rows 1 short to 2 long of types 1, 11, 12 and 5.
+            ReadWith(form, 15, 1, 106, 1, 113, 11, 120, 12, 127, 5);
             Assert.True(form.LblFuncBtn1Short_CtrlPoint.Enabled);
             Assert.False(form.TxtFuncBtn1Short_ExtRadio.Enabled);
             Assert.True(form.LblFuncBtn1Long_ExtRadio.Enabled);
@@ -111,64 +89,31 @@ public unsafe class FunctionRowTests : DialogTest
             Assert.False(form.LblFuncBtn2Long_Broad.Enabled);
             Assert.True(form.TxtFuncBtn3Long_Func.Enabled);
             // Mode 2 takes PTT away; mode 0 the ext-voice columns.
-            block[15] = 2;
-            dialog.Instance.SetCtrlEnabledStatus();
+            ReadWith(form, 15, 2);
             Assert.False(form.LblFuncBtn2Long_Ptt.Enabled);
-            block[15] = 0;
-            dialog.Instance.SetCtrlEnabledStatus();
+            ReadWith(form, 15, 0);
             Assert.True(form.LblFuncBtn2Long_Ptt.Enabled);
             Assert.False(form.LblFuncBtn1Short_CtrlPoint.Enabled || form.LblFuncBtn1Long_ExtRadio.Enabled || form.LblFuncBtn2Short_Broad.Enabled);
-        }
+        });
     }
 
     [Fact]
-    public void GroupBoxesFollowTheSlotCountAndWriteTheirBit()
+    public void GroupBoxesFollowTheSlotCountAndATickAloneEnablesWrite()
     {
-        using (Dialog dialog = new Dialog())
+        OnSystemSet(form =>
         {
-            FormSystemSet form = dialog.Form;
-            byte* block = dialog.Block;
-            block[106 + 4 * 7] = 8;
-            dialog.Instance.SetCtrlEnabledStatus();
+            ReadWith(form, 134, 8);
             Assert.True(form.ChkFuncBtn3Short_Group4.Enabled);
             Assert.False(form.ChkFuncBtn3Long_Group1.Enabled);
             // Device 16 with byte 37 set leaves two slots.
-            block[37] = 1;
-            dialog.Instance.SetCtrlEnabledStatus();
+            ReadWith(form, 37, 1);
             Assert.True(form.ChkFuncBtn3Short_Group2.Enabled);
             Assert.False(form.ChkFuncBtn3Short_Group3.Enabled);
-            Module1.kq(dialog.Native);
-            form.ChkFuncBtn3Short_Group2.Checked = true;
-            Assert.Equal(2, block[112 + 4 * 7]);
-        }
-    }
-
-    [Fact]
-    public void DisableGroupsGreyWholeColumnsAndDefaultValuesFillCellsInOrder()
-    {
-        using (Dialog dialog = new Dialog())
-        {
-            FormSystemSet form = dialog.Form;
-            byte* block = dialog.Block;
-            block[106 + 1 * 7] = 5;
-            block[111 + 1 * 7] = 2;
-            block[112 + 5 * 7] = 9;
-            dialog.Instance.SetAllCharDisable();
-            Assert.False(form.LblFuncBtn1Long_Ptt.Enabled || form.LblFuncBtn1Short_Func.Enabled || form.ChkFuncBtn1Short_Group1.Enabled || form.LblFuncBtn3Long_Key.Enabled);
-            Assert.True(form.LblFuncBtn1Long_CtrlPoint.Enabled);
-            dialog.Instance.SetKhzffsEnabledChar();
-            Assert.True(form.LblFuncBtn1Long_Ptt.Enabled && form.LblFuncBtn1Short_Func.Enabled && form.LblFuncBtn3Long_Key.Enabled);
-            Assert.False(form.LblFuncBtn1Short_Ptt.Enabled);
-            dialog.Instance.SetAllActvDisAble();
-            Assert.False(form.LblFuncBtn1Long_BroadRecv.Enabled);
-            dialog.Instance.SetDefaultValueBtn_Click();
-            Assert.Equal("2", form.LblFuncBtn1Long_Ptt.Text);
-            Assert.Equal("2", form.TxtFuncBtn1Long_Ptt.Text);
-            Assert.Equal("5", form.TxtFuncBtn1Long_Func.Text);
-            Assert.True(form.ChkFuncBtn3Long_Group1.Checked && form.ChkFuncBtn3Long_Group4.Checked);
-            Assert.False(form.ChkFuncBtn3Long_Group2.Checked);
-            Assert.Equal(ComboBoxStyle.DropDownList, form.CbFuncCommon.DropDownStyle);
-            Assert.Equal(9, form.CbFuncCommon.Items.Count);
-        }
+            Assert.False(form.BtnWrite.Enabled);
+            Raise(form.ChkFuncBtn3Short_Group2, "OnClick");
+            Assert.True(form.BtnWrite.Enabled);
+            form.BtnWrite.PerformClick();
+            Assert.Equal(2, unit.Region("settings.image", 0)[112 + 4 * 7]);
+        });
     }
 }

@@ -51,6 +51,37 @@ public unsafe class SystemSetTests : DialogTest
         Assert.Equal(1, image[172]);
     }
 
+    [Fact]
+    public void InitSendsWhatTheBoxesShowAndControlsFollowTheirVisibilityRules()
+    {
+        view = Module1.OpenMainLaunchView();
+        WhenShown<FormSystemSet>(() => Module1.HandleSystemSetClick(view, null, EventArgs.Empty), form =>
+        {
+            form.BtnRead.PerformClick();
+            // Each page shows one control and hides the one whose visibility function returns 0.
+            var pages = new[]
+            {
+                new { Page = "TabPageSystem", Shown = (Control)form.NudToneVolume, Hidden = (Control)form.NudExtRadioReleaseTime },
+                new { Page = "TabPageButton", Shown = (Control)form.NudButtonLongPressTime, Hidden = (Control)form.NudButtonTBHoldOffTime },
+                new { Page = "TabPageTn", Shown = (Control)form.ChkOtherTNInvalidTone, Hidden = (Control)form.ChkOtherTNPfpBatteryAlermTone },
+                new { Page = "TabPageTn", Shown = (Control)form.ChkOtherTNInvalidTone, Hidden = (Control)form.ChkOtherTNKeyLockTone },
+            };
+            foreach (var page in pages)
+            {
+                form.tabControl1.SelectedTab = form.tabControl1.TabPages[page.Page];
+                Assert.True(page.Shown.Visible, page.Shown.Name);
+                Assert.False(page.Hidden.Visible, page.Hidden.Name);
+            }
+            form.BtnInit.PerformClick();
+            Assert.Equal(0.5m, form.NudButtonLongPressTime.Value);
+            Assert.Equal(-30m, form.NudExtRadioReleaseTime.Value);
+            form.BtnWrite.PerformClick();
+            byte[] image = unit.Region("settings.image", 0);
+            Assert.Equal(5, image[88]);
+            Assert.Equal(30, image[166]);
+        }, 3);
+    }
+
     private static clsUIProperty_Def_Upd_Mode* NewBlock()
     {
         return Module1.InitUiProperty(Module1.AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
