@@ -1,9 +1,6 @@
 using System;
 
-/// <summary>One Read/Write/Check function of the parameter block.</summary>
-internal unsafe delegate int ParameterTransfer(_csParameters* settings);
-
-/// <summary>Terminal parameter commands (J14): the request starts with the parameter index.</summary>
+/// <summary>Terminal parameter commands: the request starts with the parameter index.</summary>
 internal static partial class DeviceCommand
 {
     /// <summary>Request: index, length. Answer: the parameter's bytes when the unit keeps that
@@ -63,59 +60,5 @@ internal partial class Module1
             request[offset + 1] = buffer[offset];
         }
         return request;
-    }
-
-    /// <summary>
-    /// Reads the ID code with its version decode, then every other readable field in the order of
-    /// Module1.4, one field a step in a wait dialog (dd).
-    /// Returns 1 when all were read, 0 at the first failure (a wrong ID code included).
-    /// </summary>
-    internal static unsafe int ReadTerminalParameters(_csParameters* settings, int* versionAtLeast11, int* versionAtLeast14)
-    {
-        ParameterTransfer[] reads =
-        {
-            ReadSetNo, ReadBands, ReadBand0, ReadBand1, ReadBand2, ReadBand3, ReadBand4, ReadBand5,
-            ReadBand6, ReadBand7, ReadBand8, ReadBand10, ReadBand11, ReadBand12, ReadBand13, ReadBand14,
-            ReadBand15, ReadBand19, ReadBand13x, ReadBand14x, ReadBand20,
-        };
-        IntPtr block = (IntPtr)settings;
-        IntPtr atLeast11 = (IntPtr)versionAtLeast11;
-        IntPtr atLeast14 = (IntPtr)versionAtLeast14;
-        return RunParameterSteps(reads, block, () => ReadIdCodeVersion((_csParameters*)block, (int*)atLeast11, (int*)atLeast14));
-    }
-
-    /// <summary>
-    /// Writes every writable field, then checks every checkable one, one field a step in a wait
-    /// dialog (dd). Returns 1 when all were written and found equal, 0 at the first failure.
-    /// </summary>
-    internal static unsafe int WriteTerminalParameters(_csParameters* settings)
-    {
-        ParameterTransfer[] writes =
-        {
-            WriteSetNo, WriteBands, WriteBand0, WriteBand1, WriteBand2, WriteBand3, WriteBand4, WriteBand5,
-            WriteBand6, WriteBand7, WriteBand8, WriteBand9, WriteBand10, WriteBand11, WriteBand12, WriteBand13,
-            WriteBand14, WriteBand15, WriteBand19, WriteBand13x, WriteBand14x, WriteBand15x,
-            CheckBands, CheckBand0, CheckBand1, CheckBand2, CheckBand3, CheckBand4, CheckBand5, CheckBand6,
-            CheckBand7, CheckBand8, CheckBand9, CheckBand10, CheckBand11, CheckBand12, CheckBand13,
-            CheckBand14, CheckBand15, CheckBand19, CheckBand13x, CheckBand14x,
-        };
-        return RunParameterSteps(writes, (IntPtr)settings, null);
-    }
-
-    /// <summary>Runs first (when given) and then each step in the wait dialog; the progress bar
-    /// counts the steps.</summary>
-    private static unsafe int RunParameterSteps(ParameterTransfer[] steps, IntPtr settings, Func<int> first)
-    {
-        int next = first != null ? -1 : 0;
-        return RunWithWaitDialog(() =>
-        {
-            int result = next < 0 ? first() : steps[next]((_csParameters*)settings);
-            next++;
-            if (result != 1)
-            {
-                return WaitStepFailed;
-            }
-            return next == steps.Length ? WaitStepDone : next + (first != null ? 1 : 0);
-        }, (short)(steps.Length + (first != null ? 1 : 0)));
     }
 }

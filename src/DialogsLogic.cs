@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-// Project members the dialog code calls that are not in the files.
+// Closing, loading and registering for the dialogs: the members their handlers call.
 internal partial class Module1
 {
     // Line terminal registration

@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 
-// Main window: the handlers WireMainLaunchEvents subscribes that have no Handle* in the files,
-// and the actions the handlers call.
+// Main window: the remaining handlers WireMainLaunchEvents subscribes, and the actions the
+// handlers call.
 internal partial class Module1
 {
     internal static unsafe void HandleOptionCountryClick(MainLaunchView* view, object sender, EventArgs args)

@@ -1,5 +1,5 @@
-// Native types the dialog code names that had no declaration: the base class of e0 (M3:36),
-// the device-context handle passed to BitBlt (M3:145) and the common-dialog base (M4:918).
+// Native types the dialog code names: the base class of e0, the device-context handle passed to
+// BitBlt and the common-dialog base.
 internal unsafe partial struct ae
 {
 }

@@ -138,8 +138,7 @@ internal partial class Module1
 
     /// <summary>
     /// The stored country (appSettings "Country", set by ConfirmCountry). It is the country
-    /// ResolveCountryFlag takes; no code passes one to it yet, the line registration (J8) is to
-    /// pass this one.
+    /// ResolveCountryFlag takes; the terminal registration passes it.
     /// </summary>
     internal static int GetCountrySetting()
     {

@@ -31,7 +31,6 @@ internal static partial class DeviceCommand
     internal const byte RadioUpdateStart = 0x69;
     internal const byte RadioUpdateBlock = 0x6A;
     internal const byte RadioUpdateEnd = 0x6B;
-    /// <summary>Answers the ID information of a radio unit.</summary>
 }
 
 internal partial class Module1

@@ -614,9 +614,9 @@ internal partial class Module1
         storedValue = value;
     }
 
-    // Item values of the test mode combos, only those the code names: the start values of
-    // InitializeSettings, function 17 of the Start handler and init/reset function 2 of type 18.
-    // Each item shows its value's number.
+    // Item values of the test mode combos: the start values of InitializeSettings, function 17
+    // of the Start handler and init/reset function 2 of type 18. Each item shows its value's
+    // number.
     private static readonly byte[] DectModeValues = { 1, 3 };
     // The channels of each mode, in DectModeValues order: the channel InitializeSettings pairs
     // with that mode.

@@ -794,8 +794,8 @@ internal partial class Module1
             {
                 if (1 != *(int*)((byte*)self + args.RowIndex * 29 + 468))
                 {
-                *(int*)((byte*)self + args.RowIndex * 29 + 468) = 1;
-                *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) + 1);
+                    *(int*)((byte*)self + args.RowIndex * 29 + 468) = 1;
+                    *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) + 1);
                 }
             }
             else if (1 == *(int*)((byte*)self + args.RowIndex * 29 + 468))

@@ -62,7 +62,7 @@ internal unsafe partial class Module1
         return *((byte*)block + offset);
     }
 
-    // Byte setter for fields whose setter the code lacks: same rule as the code's byte setters.
+    // Byte setter by offset: the modified flag is raised only on a real change.
     private static void SetRaw(c5* block, int offset, byte value)
     {
         if (*((byte*)block + offset) != value)
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    /// <summary>Every control of the form bound to its block field (settings-block.md §2).</summary>
+    /// <summary>Every control of the form bound to its block field.</summary>
     internal static List<SettingBinding> BuildSettingBindings(FormSystemSet form)
     {
         List<SettingBinding> list = new List<SettingBinding>();

@@ -35,7 +35,7 @@ internal partial class Module1
         return a((jd*)((byte*)dialog + 358), dialog);
     }
 
-    // ---- block members the code calls under other names or lacks (holes of the name series) ----
+    // ---- block getters and setters by offset ----
 
     // Getter of the record-A mode 56+5n (hole cf).
     internal static unsafe byte cf(c5* block, byte channel)

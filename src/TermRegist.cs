@@ -23,7 +23,7 @@ internal static partial class DeviceCommand
     internal const byte ClearRadioTerminals = 0x3C;
 }
 
-// Terminal registration (J8): the line and radio dialogs. In both grids of both forms column 1
+// Terminal registration: the line and radio dialogs. In both grids of both forms column 1
 // holds the terminal number; column 0 holds the option/flag byte of a line entry and the
 // position of a radio entry.
 internal partial class Module1

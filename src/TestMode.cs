@@ -90,16 +90,10 @@ internal sealed unsafe class TestMode
     internal byte[] Ipei { get; set; }
 }
 
+/// <summary>The test mode dialog as GetForm and GetApplication take it: its form.</summary>
 internal sealed class TestModeDialog
 {
-    internal readonly TestMode TestMode;
-
-    internal TestModeDialog(TestMode testMode)
-    {
-        TestMode = testMode;
-    }
-
-    internal FormTestMode Form => TestMode.Form;
+    internal FormTestMode Form { get; }
 }
 
 internal sealed class TestApplication

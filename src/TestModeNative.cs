@@ -1,4 +1,4 @@
-// Native types of the test mode dialog that NativeTypes.cs does not declare yet.
+// Native types of the test mode dialog.
 
 /// <summary>GCHandle slot at +264 of the test mode dialog (`g1`), holding its FormTestMode.</summary>
 internal unsafe partial struct g7

@@ -1,5 +1,5 @@
-// The retry-wait (dc), wait (dd) and progress-wait (c1) dialogs: their OnTimer, absent from the
-// code, and an opener for each. One call runs a transfer while the dialog shows:
+// The retry-wait (dc), wait (dd) and progress-wait (c1) dialogs: their OnTimer and an opener
+// for each. One call runs a transfer while the dialog shows:
 //
 //   int RunWithRetryWaitDialog(Func<int> step, byte mode = 0)
 //   int RunWithWaitDialog(Func<int> step, short total = 100, byte mode = 0)
@@ -172,8 +172,7 @@ internal partial class Module1
         return transfer.Result;
     }
 
-    /// <summary>The dialogs have no form in the code: a plain one, with the progress bar for dd
-    /// and c1.</summary>
+    /// <summary>The wait dialogs' form: a plain one, with the progress bar for dd and c1.</summary>
     private static Form CreateWaitForm(string name, ProgressBar progressBar)
     {
         Form form = new Form

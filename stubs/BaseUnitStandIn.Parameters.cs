@@ -1,4 +1,4 @@
-// The base-unit stand-in's terminal parameters (J14): parameter idx is the region
+// The base-unit stand-in's terminal parameters: parameter idx is the region
 // "parameters.<idx>". The unit keeps a fixed length for each parameter it has; a read, write or
 // check of another length, or of a parameter it does not have, is refused (older firmware keeps
 // shorter fields, which is what the program's length fallbacks try).

@@ -1,5 +1,5 @@
 // Stands in for the Win32 serial-port calls of kernel32.dll (CreateFile on a COM port, WriteFile,
-// ReadFile, PurgeComm, CloseHandle, GetCommModemStatus). Mono's SerialPort can't open a
+// ReadFile, PurgeComm, CloseHandle). Mono's SerialPort can't open a
 // pseudo-terminal here, so the port named in the settings is joined in-process to the base-unit
 // stand-in: what the program writes reaches the stand-in, and its answers wait to be read.
 using System;
@@ -12,8 +12,6 @@ internal static class SerialPortApi
     internal const uint OPEN_EXISTING = 3;
     internal const uint PURGE_TXCLEAR = 4;
     internal const uint PURGE_RXCLEAR = 8;
-    internal const uint MS_CTS_ON = 0x10;
-    internal const uint MS_DSR_ON = 0x20;
     internal static readonly IntPtr INVALID_HANDLE_VALUE = new IntPtr(-1);
 
     private sealed class OpenPort
@@ -82,13 +80,6 @@ internal static class SerialPortApi
         {
             port.Received.Clear();
         }
-        return port != null;
-    }
-
-    internal static bool GetCommModemStatus(IntPtr file, out uint modemStatus)
-    {
-        OpenPort port = Find(file);
-        modemStatus = port != null && port.Device.PoweredOn ? MS_CTS_ON | MS_DSR_ON : 0;
         return port != null;
     }
 

@@ -60,18 +60,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Gives a control that has its own native object (such as the progress bar df) a window
-    /// handle and writes it at window+32. SendMessage PBM_SETRANGE/PBM_SETPOS reach a ProgressBar.
-    /// </summary>
-    internal static unsafe int RegisterControl(void* window, Control control)
-    {
-        WindowEntry entry = AddWindowEntry(window, control);
-        int handle = entry.Handle;
-        control.Disposed += (sender, e) => UnregisterWindow(handle);
-        return handle;
-    }
-
-    /// <summary>
     /// Registers a control of a dialog under its dialog item id (e.g. 1322, the progress bar of
     /// the wait dialogs). DDX_Control or SubclassDlgItem later writes its handle into the native
     /// control object.
@@ -109,11 +97,6 @@ internal partial class Module1
         {
             UnregisterWindow(item);
         }
-    }
-
-    internal static Form FormOfWindow(int handle)
-    {
-        return FindWindowEntry(handle)?.Control as Form;
     }
 
     internal static Control ControlOfWindow(int handle)

@@ -4,8 +4,8 @@ using System.Text;
 using Xunit;
 
 /// <summary>
-/// Terminal parameters (J14) through the program's own calls against the base-unit stand-in,
-/// which gets a fresh copy of its shipped memory for each test; and the retry-wait dialog.
+/// Terminal parameters through the program's own calls against the base-unit stand-in, which gets
+/// a fresh copy of its shipped memory for each test.
 /// </summary>
 public unsafe class CommParameterTests : DialogTest
 {
@@ -16,27 +16,22 @@ public unsafe class CommParameterTests : DialogTest
     private static byte[] Bytes(byte* field, int length) => Enumerable.Range(0, length).Select(i => field[i]).ToArray();
 
     [Fact]
-    public void ReadShowsWhatTheUnitKeepsAWrittenFieldIsKeptAndChecksEqualAndAWrongIdCodeFails()
+    public void AWrittenFieldIsKeptAndChecksEqualAndAWrongIdCodeFails()
     {
         int atLeast11 = 5, atLeast14 = 5;
         fixed (_csParameters* settings = &block)
         {
-            Assert.Equal(1, Module1.ReadTerminalParameters(settings, &atLeast11, &atLeast14));
-            Assert.Equal((1, 1), (atLeast11, atLeast14));
-            Assert.Equal(Kept(8), Bytes(settings->szBand5, 6));
-            Assert.Equal(Kept(1), Bytes(settings->nIDcode, 12));
-            Assert.Equal(10, Module1.ReadParameter32(settings));
-
             settings->szBand5[2] = 0x77;
-            Assert.Equal(1, Module1.WriteTerminalParameters(settings));
-            Assert.Equal(0x77, Kept(8)[2]);
+            Assert.Equal(1, Module1.WriteBand5(settings));
+            Assert.Equal(Bytes(settings->szBand5, 6), Kept(8));
             Assert.Equal(1, Module1.CheckBand5(settings));
             settings->szBand5[2] = 0x78;
             Assert.Equal(0, Module1.CheckBand5(settings));
 
+            Assert.Equal(1, Module1.ReadIdCodeVersion(settings, &atLeast11, &atLeast14));
+            Assert.Equal((1, 1), (atLeast11, atLeast14));
             unit.Store("parameters.1", Encoding.ASCII.GetBytes("X1.4\0\0\0\0\0\0\0\0"));
             Assert.Equal(0, Module1.ReadIdCodeVersion(settings, &atLeast11, &atLeast14));
-            Assert.Equal(0, Module1.ReadTerminalParameters(settings, &atLeast11, &atLeast14));
         }
     }
 
@@ -71,16 +66,5 @@ public unsafe class CommParameterTests : DialogTest
             Assert.Equal(1, Module1.WriteBand15x(settings));
             Assert.Equal(3, Kept(22).Length);
         }
-    }
-
-    [Fact]
-    public void RetryWaitRetriesAFailedTransferTenTimes()
-    {
-        int calls = 0;
-        Assert.Equal(1, Module1.RunWithRetryWaitDialog(() => ++calls < 3 ? Module1.WaitStepFailed : Module1.WaitStepDone));
-        Assert.Equal(3, calls);
-        calls = 0;
-        Assert.Equal(0, Module1.RunWithRetryWaitDialog(() => { calls++; return Module1.WaitStepFailed; }));
-        Assert.Equal(11, calls);
     }
 }

@@ -77,9 +77,16 @@ public unsafe class DialogTest : IDisposable
             {
                 Application.OpenForms.Cast<Form>().Where(form => !(form is FormMainLaunch)).ToList().ForEach(form => form.Close());
             }
-            else if (next < steps.Length && steps[next](Application.OpenForms))
+            else if (next < steps.Length)
             {
-                next++;
+                try
+                {
+                    next += steps[next](Application.OpenForms) ? 1 : 0;
+                }
+                catch (Exception exception)
+                {
+                    stepFailure = stepFailure ?? exception;
+                }
             }
         };
         timer.Start();

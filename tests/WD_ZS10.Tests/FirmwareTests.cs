@@ -8,7 +8,7 @@ using WD_ZS10_FORM;
 using Xunit;
 
 /// <summary>
-/// Radio OTAP (J11) and firmware update (J12), opened by the main window's openers, against a
+/// Radio OTAP and firmware update, opened by the main window's openers, against a
 /// stand-in with its own copy of the shipped memory.
 /// </summary>
 public unsafe class FirmwareTests : DialogTest

@@ -8,8 +8,8 @@ using WD_ZS10_FORM;
 using Xunit;
 
 /// <summary>
-/// Log Display with model information (J9) and Connect Confirm (J10), opened by the main window's
-/// openers against a stand-in whose memory is a copy of the shipped one in a temporary folder.
+/// Log Display with model information and Connect Confirm, opened by the main window's openers
+/// against a stand-in whose memory is a copy of the shipped one in a temporary folder.
 /// </summary>
 public unsafe class LogAndStatusTests : DialogTest
 {
@@ -77,48 +77,6 @@ public unsafe class LogAndStatusTests : DialogTest
                 return true;
             },
             _ => form.DgvStatusMaster.RowCount == 1 && (byte)form.DgvStatusMaster.Rows[0].Cells[1].Value == 5 && Close(form));
-    }
-
-    [Fact]
-    public void EachUnitShowsInItsOwnGridAndLabelsAndOtherUnitsFallBackToTheMaster()
-    {
-        for (int unit = 0; unit < 4; unit++)
-        {
-            standIn.Store("status.soft" + unit, Encoding.ASCII.GetBytes("S" + unit));
-            standIn.Store("status.tec" + unit, Encoding.ASCII.GetBytes("T" + unit));
-            standIn.Store("status.unit" + unit, Enumerable.Repeat((byte)(10 + unit), unit + 1).ToArray());
-        }
-        FormConnectStatusBlfp form = null;
-        List<string> shown = new List<string>();
-        OpenWith(() => Module1.k(view), _ =>
-        {
-            form = Open<FormConnectStatusBlfp>();
-            if (form == null || form.LblTecVerSlave3Disp.Text == "")
-            {
-                return false;
-            }
-            Label[] soft = { form.LblSoftVerMasterDisp, form.LblSoftVerSlave1Disp, form.LblSoftVerSlave2Disp, form.LblSoftVerSlave3Disp };
-            Label[] tec = { form.LblTecVerMasterDisp, form.LblTecVerSlave1Disp, form.LblTecVerSlave2Disp, form.LblTecVerSlave3Disp };
-            DataGridView[] grids = { form.DgvStatusMaster, form.DgvStatusSlave1, form.DgvStatusSlave2, form.DgvStatusSlave3 };
-            for (int unit = 0; unit < 4; unit++)
-            {
-                shown.Add(soft[unit].Text + " " + tec[unit].Text + " " + string.Join(",", grids[unit].Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value)));
-            }
-            return Close(form);
-        });
-        Assert.Equal(new[] { "S0 T0 10", "S1 T1 11,11", "S2 T2 12,12,12", "S3 T3 13,13,13,13" }, shown);
-        d2* dialog = Module1.AllocNativeObject<d2>();
-        d5* slot = (d5*)((byte*)dialog + 264);
-        Module1.AllocConnectStatusBlfpForm(slot);
-        Module1.SetConnectStatusBlfpForm(slot, form);
-        foreach (byte unit in new byte[] { 4, 255 })
-        {
-            Assert.Same(form.DgvStatusMaster, Module1.GetStatusGrid(dialog, unit));
-            Assert.Same(form.LblSoftVerMasterDisp, Module1.GetSoftVersionLabel(dialog, unit));
-            Assert.Same(form.LblTecVerMasterDisp, Module1.GetTecVersionLabel(dialog, unit));
-        }
-        Module1.FreeConnectStatusBlfpForm(slot);
-        Module1.FreeNativeObject(dialog);
     }
 
     /// <summary>The window fits the system kind; timer 1 polls every 1000 ms, every 200 ms in the

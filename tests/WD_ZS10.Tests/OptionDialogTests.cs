@@ -7,7 +7,7 @@ using WD_ZS10_FORM;
 using Xunit;
 
 /// <summary>
-/// Option > Language, Country, Service and Help > Help, Version (J2 to J5), opened by the main
+/// Option > Language, Country, Service and Help > Help, Version, opened by the main
 /// window's openers. Each test works on its own settings file in a temporary folder.
 /// </summary>
 public unsafe class OptionDialogTests : DialogTest

@@ -4,47 +4,29 @@ using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
 
-/// <summary>System Set (J6) through its opener, and the settings block's rules (J15).</summary>
+/// <summary>System Set through its opener, and the settings block's rules.</summary>
 public unsafe class SystemSetTests : DialogTest
 {
     [Fact]
     public void ReadChangeAndWriteReachTheDevice()
     {
-        MainLaunchView* view = Module1.OpenMainLaunchView();
-        int step = 0;
+        view = Module1.OpenMainLaunchView();
         Control edited = null;
-        Timer timer = new Timer { Interval = 200 };
-        timer.Tick += (sender, e) =>
-        {
-            FormSystemSet form = Application.OpenForms.OfType<FormSystemSet>().FirstOrDefault();
-            if (form == null || step > 2)
-            {
-                return;
-            }
-            if (step == 0)
+        OpenWith(() => Module1.h(view),
+            Step<FormSystemSet>(form =>
             {
                 form.BtnRead.PerformClick();
                 Assert.Equal(16u, ((CbDataValue)form.CbRepTerm.SelectedItem).GetValue);
-            }
-            else if (step == 1)
+            }),
+            Step<FormSystemSet>(form =>
             {
                 form.CbVoiceQuality.SelectedIndex = 2;
                 edited = form.ActiveControl;
                 form.ChkOtherVGConnectFpNum.Checked = true;
                 form.BtnWrite.PerformClick();
-            }
-            else
-            {
-                form.BtnClose.PerformClick();
-            }
-            step++;
-        };
-        timer.Start();
-        Module1.h(view);
-        timer.Dispose();
-        Module1.CloseMainLaunchView(view);
+            }),
+            Step<FormSystemSet>(form => form.BtnClose.PerformClick()));
         byte[] image = BaseUnitStandIn.Instance.Region("settings.image", Module1.SettingsImageLength);
-        Assert.Equal(3, step);
         // The refresh after the edit leaves the remembered control on the edited box.
         Assert.Equal("CbVoiceQuality", edited?.Name);
         Assert.Equal(2, image[203]);

@@ -1,11 +1,12 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
 
-/// <summary>Terminal registration (J8), with the device stand-in on a fresh memory file and
-/// country 16 (the flag follows the terminal's option).</summary>
+/// <summary>Terminal registration, with the device stand-in on a fresh memory file and country 16
+/// (the flag follows the terminal's option).</summary>
 public unsafe class TermRegistTests : DialogTest
 {
     public TermRegistTests()
@@ -44,22 +45,20 @@ public unsafe class TermRegistTests : DialogTest
         Assert.Equal(new byte[] { 3 }, unit.Region("terminals.radioset", 0));
     }
 
-    private static TermRegistLineDialog* OpenLineDialog(out FormTermRegistLine form)
+    /// <summary>Opens the line dialog as Terminal Set > line does and runs the step in it.</summary>
+    private static void OnLineDialog(Action<FormTermRegistLine> step)
     {
-        TermRegistLineDialog* dialog = Module1.AllocNativeObject<TermRegistLineDialog>();
-        TermRegistLineFormRoot* root = (TermRegistLineFormRoot*)((byte*)dialog + 264);
-        Module1.CreateRoot(root);
-        Module1.SetRoot(root, form = new FormTermRegistLine());
-        *(int*)((byte*)dialog + 271) = -1;
-        Module1.LoadLineTerminals(dialog);
-        return dialog;
-    }
-
-    private static void CloseLineDialog(TermRegistLineDialog* dialog, FormTermRegistLine form)
-    {
-        Module1.FreeRoot((TermRegistLineFormRoot*)((byte*)dialog + 264));
-        Module1.FreeNativeObject(dialog);
-        form.Dispose();
+        MainLaunchView* view = Module1.OpenMainLaunchView();
+        OpenWith(() => Module1.i(view),
+            Step<FormTermRegistMenu>(menu => menu.BtnRegistLine.PerformClick()),
+            Step<FormTermRegistLine>(line =>
+            {
+                step(line);
+                line.BtnClose.PerformClick();
+            }),
+            forms => forms.OfType<FormTermRegistLine>().FirstOrDefault() == null,
+            Step<FormTermRegistMenu>(menu => menu.Close()));
+        Module1.CloseMainLaunchView(view);
     }
 
     private static string Column1(DataGridView grid)
@@ -67,57 +66,68 @@ public unsafe class TermRegistTests : DialogTest
         return string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value ?? "null"));
     }
 
-    private static void HeaderClick(TermRegistLineDialog* dialog, MouseButtons button, int column)
+    /// <summary>Raises an event of a control as the control itself does (OnDragEnter and the like).</summary>
+    private static void Raise(Control control, string method, EventArgs e)
     {
-        Module1.OnTerminalListCellMouseClick(dialog, null, new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0)));
+        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+    }
+
+    private static void HeaderClick(DataGridView grid, MouseButtons button, int column)
+    {
+        Raise(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0)));
     }
 
     [Fact]
     public void Column1HeaderCyclesUnitOrderAscendingDescendingAsTextWithNullsLast()
     {
-        TermRegistLineDialog* dialog = OpenLineDialog(out FormTermRegistLine form);
-        DataGridView list = form.DgvTerminalList;
-        HeaderClick(dialog, MouseButtons.Right, 1);
-        HeaderClick(dialog, MouseButtons.Left, 0);
-        Assert.Equal("1,2,3,10,11", Column1(list));
-        string[] seen = new string[4];
-        for (int click = 0; click < 4; click++)
+        string[] seen = new string[7];
+        OnLineDialog(form =>
         {
-            HeaderClick(dialog, MouseButtons.Left, 1);
-            seen[click] = *((byte*)dialog + 270) + ":" + Column1(list);
-        }
-        Assert.Equal(new[] { "1:1,10,11,2,3", "2:3,2,11,10,1", "0:1,2,3,10,11", "1:1,10,11,2,3" }, seen);
-        list.Rows.Cast<DataGridViewRow>().Single(row => (int)row.Cells[1].Value == 10).Cells[1].Value = null;
-        HeaderClick(dialog, MouseButtons.Left, 1);
-        Assert.Equal("3,2,11,1,null", Column1(list));
-        HeaderClick(dialog, MouseButtons.Left, 1);
-        HeaderClick(dialog, MouseButtons.Left, 1);
-        Assert.Equal("1,11,2,3,null", Column1(list));
-        CloseLineDialog(dialog, form);
+            DataGridView list = form.DgvTerminalList;
+            HeaderClick(list, MouseButtons.Right, 1);
+            HeaderClick(list, MouseButtons.Left, 0);
+            seen[0] = Column1(list);
+            for (int click = 1; click <= 4; click++)
+            {
+                HeaderClick(list, MouseButtons.Left, 1);
+                seen[click] = Column1(list);
+            }
+            list.Rows.Cast<DataGridViewRow>().Single(row => (int)row.Cells[1].Value == 10).Cells[1].Value = null;
+            HeaderClick(list, MouseButtons.Left, 1);
+            seen[5] = Column1(list);
+            HeaderClick(list, MouseButtons.Left, 1);
+            HeaderClick(list, MouseButtons.Left, 1);
+            seen[6] = Column1(list);
+        });
+        Assert.Equal(new[] { "1,2,3,10,11", "1,10,11,2,3", "3,2,11,10,1", "1,2,3,10,11", "1,10,11,2,3", "3,2,11,1,null", "1,11,2,3,null" }, seen);
     }
 
     [Fact]
     public void OnlyACopiedRowIsDroppedAndItLeavesTheListAlone()
     {
-        TermRegistLineDialog* dialog = OpenLineDialog(out FormTermRegistLine form);
-        DataGridViewRow dragged = new DataGridViewRow();
-        dragged.CreateCells(form.DgvTerminalSet);
-        dragged.Cells[1].Value = form.DgvTerminalList.Rows[3].Cells[1].Value;
         DragDropEffects[] effects = new DragDropEffects[3];
-        DragDropEffects[] allowed = { DragDropEffects.Copy, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Copy };
-        object[] payloads = { dragged, dragged, "10" };
-        for (int index = 0; index < 3; index++)
+        string set = null, list = null;
+        OnLineDialog(form =>
         {
-            DragEventArgs drag = new DragEventArgs(new DataObject(payloads[index]), 0, 0, 0, allowed[index], DragDropEffects.None);
-            Module1.OnTerminalSetDragEnter(dialog, null, drag);
-            effects[index] = drag.Effect;
-            Module1.OnTerminalSetDragDrop(dialog, null, drag);
-        }
+            DataGridViewRow dragged = new DataGridViewRow();
+            dragged.CreateCells(form.DgvTerminalSet);
+            dragged.Cells[1].Value = form.DgvTerminalList.Rows[3].Cells[1].Value;
+            DragDropEffects[] allowed = { DragDropEffects.Copy, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Copy };
+            object[] payloads = { dragged, dragged, "10" };
+            for (int index = 0; index < 3; index++)
+            {
+                DragEventArgs drag = new DragEventArgs(new DataObject(payloads[index]), 0, 0, 0, allowed[index], DragDropEffects.None);
+                Raise(form.DgvTerminalSet, "OnDragEnter", drag);
+                effects[index] = drag.Effect;
+                Raise(form.DgvTerminalSet, "OnDragDrop", drag);
+            }
+            set = Column1(form.DgvTerminalSet);
+            list = Column1(form.DgvTerminalList);
+            form.BtnRegister.PerformClick();
+        });
         Assert.Equal(new[] { DragDropEffects.Copy, DragDropEffects.None, DragDropEffects.None }, effects);
-        Assert.Equal("10", Column1(form.DgvTerminalSet));
-        Assert.Equal("1,2,3,10,11", Column1(form.DgvTerminalList));
-        Module1.RegisterSelection(dialog);
+        Assert.Equal("10", set);
+        Assert.Equal("1,2,3,10,11", list);
         Assert.Equal(new byte[] { 10, 0 }, unit.Region("terminals.lineset", 0));
-        CloseLineDialog(dialog, form);
     }
 }

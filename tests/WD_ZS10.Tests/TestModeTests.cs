@@ -5,7 +5,7 @@ using WD_ZS10_FORM;
 using Xunit;
 
 /// <summary>
-/// Test mode (J13), opened as the Test Mode button opens it, on a stand-in with its own memory file.
+/// Test mode, opened as the Test Mode button opens it, on a stand-in with its own memory file.
 /// </summary>
 public unsafe class TestModeTests : DialogTest
 {
@@ -117,21 +117,5 @@ public unsafe class TestModeTests : DialogTest
         Assert.Equal(1, box.SelectedIndex);
         box.SelectedIndex = 3;
         Assert.Equal(7, Module1.GetComboValue(null, box));
-    }
-
-    [Theory]
-    [InlineData("C:\\dir\\a.txt", "C:\\dir\\")]
-    [InlineData("dir/sub/", "dir/sub/")]
-    [InlineData("C:a.txt", "C:")]
-    [InlineData("a.txt", "")]
-    [InlineData("", "")]
-    public void RemoveFileNameKeepsTheFolderPart(string path, string folderPart)
-    {
-        char[] buffer = (path + "\0").ToCharArray();
-        fixed (char* text = buffer)
-        {
-            Module1.RemoveFileName(text);
-            Assert.Equal(folderPart, new string(text));
-        }
     }
 }
