@@ -130,14 +130,20 @@ public unsafe class DialogTest : IDisposable
         };
     }
 
+    /// <summary>Raises an event of a control as the control itself does (OnDoubleClick and the like).</summary>
+    protected static void Raise(Control control, string method, EventArgs e)
+    {
+        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+    }
+
     /// <summary>Clicks a cell of a grid as the mouse does: button down, up, then the click.</summary>
     protected static void ClickCell(DataGridView grid, int column, int row)
     {
         Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
         MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-        foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+        foreach (string method in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
         {
-            typeof(DataGridView).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+            Raise(grid, method, click);
         }
     }
 

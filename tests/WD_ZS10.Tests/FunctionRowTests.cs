@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
@@ -8,11 +7,6 @@ using Xunit;
 /// <summary>Function-button rows of System Set, as the System Set button opens it.</summary>
 public unsafe class FunctionRowTests : DialogTest
 {
-    private static void Raise(Control control, string method)
-    {
-        typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
-    }
-
     private static void Pick(ComboBox box, uint value)
     {
         box.SelectedItem = box.Items.Cast<CbDataValue>().First(item => item.GetValue == value);
@@ -27,7 +21,7 @@ public unsafe class FunctionRowTests : DialogTest
             // kq put the text box on its label (Mono's X11 windows keep no zero size): the
             // user double clicks the label.
             Assert.Equal(form.LblFuncBtn2Short_Func.Location, form.TxtFuncBtn2Short_Func.Location);
-            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
+            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick", EventArgs.Empty);
             Assert.True(form.CbFuncCommon.Visible);
             Assert.Equal(form.LblFuncBtn2Short_Func.Top, form.CbFuncCommon.Top);
             Assert.Equal(new uint[] { 0, 1, 2, 3, 5, 8, 10, 11, 12 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
@@ -40,12 +34,12 @@ public unsafe class FunctionRowTests : DialogTest
             Assert.True(form.LblFuncBtn2Short_Ptt.Enabled);
             Assert.False(form.LblFuncBtn1Short_Ptt.Enabled);
             // Offered again, the box selects what the block now holds.
-            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick");
+            Raise(form.LblFuncBtn2Short_Func, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal(5u, ((CbDataValue)form.CbFuncCommon.SelectedItem).GetValue);
             form.BtnClose.Focus();
             Assert.False(form.CbFuncCommon.Visible);
             // The 3-long PTT row goes through HkBtnConfirm_Click.
-            Raise(form.LblFuncBtn3Long_Ptt, "OnDoubleClick");
+            Raise(form.LblFuncBtn3Long_Ptt, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal(new uint[] { 0, 1, 2 }, form.CbFuncCommon.Items.Cast<CbDataValue>().Select(item => item.GetValue));
             Assert.Equal(form.LblFuncBtn3Long_Ptt.Top, form.CbFuncCommon.Top);
             // Write: the stand-in holds the pick (row 2 = button 2 short, record 106 + 7 * 2).
@@ -110,7 +104,7 @@ public unsafe class FunctionRowTests : DialogTest
             Assert.True(form.ChkFuncBtn3Short_Group2.Enabled);
             Assert.False(form.ChkFuncBtn3Short_Group3.Enabled);
             Assert.False(form.BtnWrite.Enabled);
-            Raise(form.ChkFuncBtn3Short_Group2, "OnClick");
+            Raise(form.ChkFuncBtn3Short_Group2, "OnClick", EventArgs.Empty);
             Assert.True(form.BtnWrite.Enabled);
             form.BtnWrite.PerformClick();
             Assert.Equal(2, unit.Region("settings.image", 0)[112 + 4 * 7]);

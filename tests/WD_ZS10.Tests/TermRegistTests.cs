@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
@@ -64,12 +63,6 @@ public unsafe class TermRegistTests : DialogTest
     private static string Column1(DataGridView grid)
     {
         return string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value ?? "null"));
-    }
-
-    /// <summary>Raises an event of a control as the control itself does (OnDragEnter and the like).</summary>
-    private static void Raise(Control control, string method, EventArgs e)
-    {
-        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
     }
 
     private static void HeaderClick(DataGridView grid, MouseButtons button, int column)
