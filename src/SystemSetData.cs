@@ -37,7 +37,7 @@ internal partial class Module1
 
     // ---- block getters and setters by offset ----
 
-    // Getter of the record-A mode 56+5n (hole cf).
+    // Getter of the record-A mode 56+5n.
     internal static unsafe byte cf(c5* block, byte channel)
     {
         return *((byte*)block + 56 + 5 * channel);
@@ -48,7 +48,7 @@ internal partial class Module1
         SetRaw(block, 56 + 5 * channel, value);
     }
 
-    // Dialog edits of the header fields: the Module1.5 setters keep the dirty flag, so it is set here.
+    // Dialog edits of the header fields: their block setters leave the dirty flag, so it is set here.
     internal static unsafe void SetDeviceTypeAndMark(c5* block, byte value)
     {
         if (GetDeviceType(block) != value)
@@ -76,13 +76,13 @@ internal partial class Module1
         }
     }
 
-    // Setup of 149 (hole r): 0..5.
+    // Setup of 149: 0..5.
     internal static unsafe void r(c5* block, NudCustom box)
     {
         a(block, box, 5, 0, 1, 0, 1, 0, 0, 0, 0);
     }
 
-    // Setup of 166 (hole f): the box shows the negated value, -100..-30; the writer e negates back.
+    // Setup of 166: the box shows the negated value, -100..-30; the writer e negates back.
     internal static unsafe void f(c5* block, NudCustom box)
     {
         a(block, box, 100, 30, 1, 0, 1, 1, 0, 0, 0);
@@ -94,7 +94,7 @@ internal partial class Module1
         a(block, box, 100, 0, 1, 0, 100, 0, 0, 0, 0);
     }
 
-    // Writer of the 0..9999 field at 162 (hole g), same rule as the other writers.
+    // Writer of the 0..9999 field at 162, same rule as the other writers.
     internal static unsafe void g(c5* block, NudCustom box)
     {
         if (*(int*)((byte*)block + 2599) != 0)
