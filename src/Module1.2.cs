@@ -221,6 +221,9 @@ internal partial class Module1
             // The payload is offered for Copy only. The drag-enter handler accepts nothing else,
             // so the source list is never changed by a drop.
             GetTermRegistLineForm(formRoot).DgvTerminalList.DoDragDrop((object)dragRow, System.Windows.Forms.DragDropEffects.Copy);
+            // The drag loop takes the button's release, so mouse up never clears the source;
+            // it is cleared here, dropped or not, and the next drag needs a new press on a row.
+            *(int*)((IntPtr)dialog + 271) = -1;
         }
     }
 

@@ -599,17 +599,17 @@ using System.Windows.Forms;
             }
             if (1 == negate)
             {
-                // Negation happens on the unsigned value, so a positive result wraps to a large
-                // ushort and the range check below sees that wrapped number.
+                // Negation happens on the unsigned value; the range check below reads the bits
+                // back as a signed short, so a negative result stays negative.
                 result = (ushort)(-result);
             }
-            // The comparison is done after promoting both sides to int, so results above 32767
-            // (including wrapped negatives) are clamped to the maximum.
-            if (maximum < result)
+            // The raw value is signed: it is compared as a short, so a negative result is held
+            // against the minimum and not taken for a value above the maximum.
+            if (maximum < (short)result)
             {
                 result = (ushort)maximum;
             }
-            else if (minimum > result)
+            else if (minimum > (short)result)
             {
                 result = (ushort)minimum;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WD_ZS10_FORM;
 using Xunit;
@@ -122,5 +123,41 @@ public unsafe class TermRegistTests : DialogTest
         Assert.Equal("10", set);
         Assert.Equal("1,2,3,10,11", list);
         Assert.Equal(new byte[] { 10, 0 }, unit.Region("terminals.lineset", 0));
+    }
+    /// <summary>
+    /// Presses the left button at a point of the grid and moves it, as the user starts a drag; a
+    /// timer posts the button's release (WM_LBUTTONUP) into Mono's queue, which ends the drag loop
+    /// that the move may start, with no drop.
+    /// </summary>
+    private static void PressAndMove(DataGridView grid, System.Drawing.Point at)
+    {
+        Type messages = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+        MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage",
+            BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), messages, typeof(IntPtr), typeof(IntPtr) }, null);
+        Timer release = new Timer { Interval = 100 };
+        release.Tick += (sender, e) => post.Invoke(null, new object[] { grid.Handle, Enum.ToObject(messages, 0x202), IntPtr.Zero, IntPtr.Zero });
+        release.Start();
+        Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+        Raise(grid, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, at.X + 10, at.Y, 0));
+        release.Dispose();
+    }
+
+    [Fact]
+    public void ADragEndedWithoutADropLeavesNoRowForAPressOutsideTheCells()
+    {
+        bool[] dragged = new bool[2];
+        int set = -1;
+        OnLineDialog(form =>
+        {
+            DataGridView list = form.DgvTerminalList;
+            PressAndMove(list, list.GetCellDisplayRectangle(1, 2, false).Location + new System.Drawing.Size(5, 5));
+            dragged[0] = list.Rows[2].Selected;
+            list.ClearSelection();
+            PressAndMove(list, list.GetCellDisplayRectangle(0, -1, false).Location + new System.Drawing.Size(5, 5));
+            dragged[1] = list.Rows[2].Selected;
+            set = form.DgvTerminalSet.Rows.Count;
+        });
+        Assert.Equal(new[] { true, false }, dragged);
+        Assert.Equal(0, set);
     }
 }
