@@ -99,7 +99,6 @@ internal partial class Module1
             FormTermRegistLine form = GetTermRegistLineForm((TermRegistLineFormRoot*)((IntPtr)dialog + 264));
             form.DgvTerminalSet.Rows.Add((DataGridViewRow)e.Data.GetData(typeof(DataGridViewRow)));
         }
-        *(int*)((IntPtr)dialog + 271) = -1;
     }
 
     /// <summary>Sort state +270: 0 = the unit's order, 1 = ascending, 2 = descending on column 1

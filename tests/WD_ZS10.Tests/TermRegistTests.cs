@@ -124,6 +124,7 @@ public unsafe class TermRegistTests : DialogTest
         Assert.Equal("1,2,3,10,11", list);
         Assert.Equal(new byte[] { 10, 0 }, unit.Region("terminals.lineset", 0));
     }
+
     /// <summary>
     /// Presses the left button at a point of the grid and moves it, as the user starts a drag; a
     /// timer posts the button's release (WM_LBUTTONUP) into Mono's queue, which ends the drag loop
