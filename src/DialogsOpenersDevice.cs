@@ -24,7 +24,7 @@ internal partial class Module1
         form.BtnModelInfo.Click += handler.OnModelInfoClick;
         form.BtnLogClose.Click += handler.OnLogCloseClick;
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         j(dialog);
         f(dialog);
         ShowModal(form);
@@ -59,7 +59,7 @@ internal partial class Module1
         SetConnectStatusBlfpHandler(handlerSlot, new d2.a(dialog));
         FormConnectStatusBlfp form = GetConnectStatusBlfpForm(formSlot);
         RegisterWindow(dialog, form, timerId => ConnectStatusBlfp_OnTimer(dialog, timerId), null, null, exchange => ConnectStatusBlfp_DoDataExchange(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         // Timer 1 starts with the period the OnTimer restarts it with.
         if (255 == *((byte*)dialog + 269))
         {
@@ -82,7 +82,7 @@ internal partial class Module1
     internal static unsafe void l(MainLaunchView* view)
     {
         t* dialog = AllocNativeObject<t>();
-        @as* formSlot = (@as*)((byte*)dialog + 264);
+        OtapSuotaFormHandle* formSlot = (OtapSuotaFormHandle*)((byte*)dialog + 264);
         am* handlerSlot = (am*)((byte*)dialog + 984);
         a(formSlot);
         SetOtapSuotaForm(formSlot, new FormOtapSuota());
@@ -101,7 +101,7 @@ internal partial class Module1
         form.DgvTerminalList.Enter += handler.OnTerminalListEnter;
         form.DgvTerminalList.Leave += handler.OnTerminalListLeave;
         RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         m(dialog);
         // No row can be ticked before a reload has shown which are eligible.
         foreach (DataGridViewRow row in form.DgvTerminalList.Rows)
@@ -136,7 +136,7 @@ internal partial class Module1
         form.BtnUpdateRadio.MouseEnter += proxy.OnUpdateRadioHover;
         form.BtnUpdateRadio.Click += proxy.OnUpdateRadioClick;
         RegisterWindow(dialog, form, null, message => PreTranslateMessage(dialog, message), null, exchange => DoDataExchange(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         ShowModal(form);
         form.Dispose();
         FreeRoot(proxyRoot);
@@ -175,7 +175,7 @@ internal partial class Module1
         form.TxtExitCode.TextChanged += handler.ExitCodeChanged;
         form.ChkDone.CheckedChanged += handler.DoneChanged;
         RegisterWindow(update, form, null, message => CommUpdate_PreTranslateMessage(update, message), null, exchange => CommUpdate_DoDataExchange(update, exchange));
-        c((cg*)update);
+        c((ManagedDialogBase*)update);
         SetRadioUpdateRun(update, run);
         // The per-unit result store (+268); the menu's radio update runs in mode 0, unrestricted
         // (+276 and +2357 stay 0). The first unit starts once the form shows.
@@ -208,7 +208,7 @@ internal partial class Module1
         form.BtnLineBrowse.Click += proxy.OnLineBrowseClick;
         form.BtnLineRefresh.Click += proxy.OnLineRefreshClick;
         RegisterWindow(update, form, null, null, null, exchange => DoDataExchange(update, exchange));
-        c((cg*)update);
+        c((ManagedDialogBase*)update);
         ShowModal(form);
         form.Dispose();
         FreeRoot(proxyRoot);

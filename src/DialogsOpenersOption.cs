@@ -36,7 +36,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InitLanguageDialog(hm* dialog)
     {
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         *(int*)((byte*)dialog + 268) = GetLanguageSetting();
         FormLanguage form = crj((hp*)((byte*)dialog + 264));
         form.CbLanguage.Items.Clear();
@@ -81,7 +81,7 @@ internal partial class Module1
         form.BtnPassOk.MouseEnter += sink.FocusPasswordOkButton;
         form.BtnPassCancel.MouseEnter += sink.FocusPasswordCancelButton;
         RegisterWindow(dialog, form, null, null, null, exchange => PasswordDialogDataExchange(dialog, exchange));
-        form.Load += (sender, e) => c((cg*)dialog);
+        form.Load += (sender, e) => c((ManagedDialogBase*)dialog);
         ShowModal(form);
         sbyte accepted = GetPasswordDialogFlag(dialog);
         DestroyPasswordFormsDialog((PasswordFormsDialog*)dialog);
@@ -126,7 +126,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InitCountryDialog(CountryDialog* dialog)
     {
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         *(int*)((byte*)dialog + 268) = GetCountrySetting();
         FormCountry form = GetCountryForm((CountryFormRoot*)((byte*)dialog + 264));
         form.CbCountry.Items.Clear();
@@ -162,7 +162,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, null, null, null, exchange => ProductInfoDialogDataExchange(dialog, exchange));
         form.Load += (sender, e) =>
         {
-            c((cg*)dialog);
+            c((ManagedDialogBase*)dialog);
             GetProductInfoForm(formHandle).LblProductVersion.Text = GetProgramVersion();
         };
         ShowModal(form);
@@ -199,7 +199,7 @@ internal partial class Module1
         form.BtnRegistLine.MouseEnter += handler.FocusLineButton;
         form.BtnRegistLine.Click += handler.LineButtonClick;
         RegisterWindow(dialog, form, null, message => TermRegistMenu_PreTranslateMessage(dialog, message), null, exchange => TermRegistMenu_DoDataExchange(dialog, exchange));
-        form.Load += (sender, e) => c((cg*)dialog);
+        form.Load += (sender, e) => c((ManagedDialogBase*)dialog);
         ShowModal(form);
         DestroyTermRegistMenuWindow((aa*)dialog);
         form.Dispose();
@@ -236,7 +236,7 @@ internal partial class Module1
         RegisterWindow(radio, form, null, null, null, exchange => DoDataExchange(radio, exchange));
         form.Load += (sender, e) =>
         {
-            c((cg*)radio);
+            c((ManagedDialogBase*)radio);
             LoadRadioTerminals(radio);
         };
         ShowModal(form);
@@ -295,7 +295,7 @@ internal partial class Module1
         RegisterWindow(line, form, null, null, onMessage, exchange => DoDataExchange(line, exchange));
         form.Load += (sender, e) =>
         {
-            c((cg*)line);
+            c((ManagedDialogBase*)line);
             LoadLineTerminals(line);
         };
         form.Shown += (sender, e) => OnShowWindow(line, 1, 0u);

@@ -108,7 +108,7 @@ internal partial class Module1
     /// <summary>Open: the chosen file's name goes to LblFileName, then crw.</summary>
     internal static unsafe void e(t* dialog)
     {
-        FormOtapSuota form = GetOtapSuotaForm((@as*)((byte*)dialog + 264));
+        FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         string file = ChooseFirmwareFile(form);
         if (file != null)
         {
@@ -123,7 +123,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void c(t* dialog)
     {
-        FormOtapSuota form = GetOtapSuotaForm((@as*)((byte*)dialog + 264));
+        FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         if (!File.Exists(form.LblFileName.Text))
         {
             return;
@@ -148,7 +148,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int a(t* dialog, int option)
     {
-        FormOtapSuota form = GetOtapSuotaForm((@as*)((byte*)dialog + 264));
+        FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         m(dialog);
         bool read = 1 == RequestDevice(DeviceCommand.OtapTerminals, new byte[0], out byte[] reply) && reply.Length >= 12 * OtapEntrySize;
         for (int row = 0; row < 12; row++)
@@ -276,7 +276,7 @@ internal partial class Module1
         string text = textId + Environment.NewLine + noticeId;
         fixed (char* textChars = text)
         {
-            ShowMessageBox((y*)dialog, textChars, b((int)captionId), 0u);
+            ShowMessageBox((DialogBase*)dialog, textChars, b((int)captionId), 0u);
         }
     }
 

@@ -110,7 +110,7 @@ internal partial class Module1
         SetConnectStatusPfpHandler(handlerSlot, new ec.a(dialog));
         FormConnectStatusPfp form = GetConnectStatusPfpForm(formSlot);
         RegisterWindow(dialog, form, timerId => ConnectStatusPfp_OnTimer(dialog, timerId), null, null, exchange => ConnectStatusPfp_DoDataExchange(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
         ShowModal(form);
         a(*(int*)((byte*)dialog + 32), 1u);
@@ -121,7 +121,7 @@ internal partial class Module1
         FreeNativeObject(dialog);
     }
 
-    /// <summary>Connection status of a PP (the status monitor, ek): form root at +264, proxy root
+    /// <summary>Connection status of a PP (the status monitor, ConnectStatusDialog): form root at +264, proxy root
     /// at +268.</summary>
     internal static unsafe void OpenConnectStatusPp(MainLaunchView* view)
     {
@@ -134,7 +134,7 @@ internal partial class Module1
         SetStatusMonitorHandler(proxyRoot, new ConnectStatusDialog.DelegateProxy(dialog));
         FormConnectStatusPp form = GetConnectStatusForm(formRoot);
         RegisterWindow(dialog, form, timerId => StatusMonitor_OnTimer(dialog, timerId), null, null, exchange => StatusMonitor_DoDataExchange(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
         ShowModal(form);
         a(*(int*)((byte*)dialog + 32), 1u);
@@ -255,7 +255,7 @@ internal partial class Module1
         FormModelInfo form = crv(formSlot);
         form.BtnModelInfoRead.Click += crs(handlerSlot).OnModelInfoReadClick;
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
-        c((cg*)dialog);
+        c((ManagedDialogBase*)dialog);
         crq(dialog);
         ShowModal(form);
         form.Dispose();

@@ -435,7 +435,7 @@ internal partial class Module1
         cue(formRoot).ActiveControl = ctg(focusRoot);
     }
 
-    internal static unsafe x* GetBaseMessageMap()
+    internal static unsafe MessageMap* GetBaseMessageMap()
     {
         // Returns the message map of the base class.
         return i();
@@ -444,13 +444,13 @@ internal partial class Module1
     internal static unsafe void ReleaseDialog(g9* dialog)
     {
         // Releases the dialog through the base type's release routine.
-        coh((y*)dialog);
+        coh((DialogBase*)dialog);
     }
 
     /// <summary>
     /// This dialog has no data exchange to perform.
     /// </summary>
-    internal static unsafe void ExchangeData(g1* dialog, ab* exchange)
+    internal static unsafe void ExchangeData(g1* dialog, DataExchange* exchange)
     {
     }
 
@@ -486,7 +486,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int PreTranslateTestModeMessage(g1* dialog, ad* message)
+    internal static unsafe int PreTranslateTestModeMessage(g1* dialog, WindowMessage* message)
     {
         bool forward = false;
         // Only messages whose code field equals 256 are handled here, and only for key codes 9 and
@@ -585,7 +585,7 @@ internal partial class Module1
         }
 
         // Anything not handled above is passed to the base class translation unchanged.
-        return a((cg*)dialog, message);
+        return a((ManagedDialogBase*)dialog, message);
     }
 
     internal static unsafe void CloseTestMode(g1* dialog, object sender, System.EventArgs e)
@@ -621,7 +621,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int a(g8* dialog)
     {
-        return c((cg*)dialog);
+        return c((ManagedDialogBase*)dialog);
     }
 
     /// <summary>

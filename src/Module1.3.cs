@@ -9,7 +9,7 @@ using System.Windows.Forms;
 internal partial class Module1
 {
     [SecuritySafeCritical]
-    internal static unsafe FormFirmUpdateMenu crb(go* self)
+    internal static unsafe FormFirmUpdateMenu crb(FirmUpdateMenuFormRoot* self)
     {
         // The first four bytes of self hold a GCHandle address; the cast assumes that handle's
         // target is a FormFirmUpdateMenu.
@@ -41,12 +41,12 @@ internal partial class Module1
         return *(ushort*)((byte*)self + 26);
     }
 
-    internal static unsafe x* dn()
+    internal static unsafe MessageMap* dn()
     {
         return i();
     }
 
-    internal static unsafe void a(g2* self, ab* other)
+    internal static unsafe void a(g2* self, DataExchange* other)
     {
     }
 
@@ -146,17 +146,17 @@ internal partial class Module1
         return a(*(int*)((byte*)self + 4), arg1, arg2, arg3, arg4, otherHandle, arg6, arg7, arg8);
     }
 
-    internal static unsafe x* dl()
+    internal static unsafe MessageMap* dl()
     {
         return i();
     }
 
     internal static unsafe void a(ho* self)
     {
-        coh((y*)self);
+        coh((DialogBase*)self);
     }
 
-    internal static unsafe void a(hm* self, ab* other)
+    internal static unsafe void a(hm* self, DataExchange* other)
     {
     }
 
@@ -260,17 +260,17 @@ internal partial class Module1
         return (FormLanguage)gCHandle.Target;
     }
 
-    internal static unsafe x* di()
+    internal static unsafe MessageMap* di()
     {
         return i();
     }
 
     internal static unsafe void a(hw* self)
     {
-        coh((y*)self);
+        coh((DialogBase*)self);
     }
 
-    internal static unsafe void a(hu* self, ab* other)
+    internal static unsafe void a(hu* self, DataExchange* other)
     {
     }
 
@@ -399,17 +399,17 @@ internal partial class Module1
         return (FormLogDisplay)gCHandle.Target;
     }
 
-    internal static unsafe x* df()
+    internal static unsafe MessageMap* df()
     {
         return i();
     }
 
     internal static unsafe void a(h3* self)
     {
-        coh((y*)self);
+        coh((DialogBase*)self);
     }
 
-    internal static unsafe void a(h1* self, ab* other)
+    internal static unsafe void a(h1* self, DataExchange* other)
     {
     }
 
@@ -505,17 +505,17 @@ internal partial class Module1
         return b(id);
     }
 
-    internal static unsafe x* dc()
+    internal static unsafe MessageMap* dc()
     {
         return i();
     }
 
     internal static unsafe void a(aw* self)
     {
-        coh((y*)self);
+        coh((DialogBase*)self);
     }
 
-    internal static unsafe void a(t* self, ab* other)
+    internal static unsafe void a(t* self, DataExchange* other)
     {
     }
 
@@ -529,7 +529,7 @@ internal partial class Module1
         *((byte*)self + 275) = value;
     }
 
-    internal static unsafe int a(t* self, ad* message)
+    internal static unsafe int a(t* self, WindowMessage* message)
     {
         bool flag = false;
         // Handles only messages whose code field equals 256; every other message, and any key that
@@ -546,26 +546,26 @@ internal partial class Module1
                 {
                     flag = true;
                 }
-                ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                ((Control)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
                 return 1;
             case 1:
-                return a((cg*)self, message);
+                return a((ManagedDialogBase*)self, message);
             case 4:
                 // The default button action is routed to whichever of the four buttons has focus;
                 // with none focused, focus moves on just as for case 0.
-                if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnListReload.Focused)
+                if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnListReload.Focused)
                 {
                     d(self);
                 }
-                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnFileOpen.Focused)
+                else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnFileOpen.Focused)
                 {
                     e(self);
                 }
-                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnOtapWrite.Focused)
+                else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnOtapWrite.Focused)
                 {
                     c(self);
                 }
-                else if (GetOtapSuotaForm((@as*)((byte*)self + 264)).BtnClose.Focused)
+                else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnClose.Focused)
                 {
                     PostMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
                 }
@@ -575,7 +575,7 @@ internal partial class Module1
                     {
                         flag = true;
                     }
-                    ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
+                    ((Control)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
                 }
                 return 1;
             case 26:
@@ -583,18 +583,18 @@ internal partial class Module1
                     // Cases 26 and 27 jump to the last and first cell of the grid only while the
                     // grid holds focus. Case 26 indexes RowCount - 1, so it assumes the grid has
                     // at least one row.
-                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.Rows[GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.RowCount - 1].Cells[GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.ColumnCount - 1];
+                        GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.Rows[GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.RowCount - 1].Cells[GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.ColumnCount - 1];
                         return 1;
                     }
                     break;
                 }
             case 27:
                 {
-                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl == GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList.Rows[0].Cells[0];
+                        GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.CurrentCell = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList.Rows[0].Cells[0];
                         return 1;
                     }
                     break;
@@ -603,18 +603,18 @@ internal partial class Module1
                 {
                     // Cases 29 and 31 move focus back or forward between controls, except inside
                     // the grid, where the key is passed on so it can move between cells.
-                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, false, true, true, true);
+                        ((Control)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl, false, true, true, true);
                         return 1;
                     }
                     break;
                 }
             case 31:
                 {
-                    if (((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((@as*)((byte*)self + 264)).DgvTerminalList)
+                    if (((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl != GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).DgvTerminalList)
                     {
-                        ((Control)GetOtapSuotaForm((@as*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((@as*)((byte*)self + 264))).ActiveControl, true, true, true, true);
+                        ((Control)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl, true, true, true, true);
                         return 1;
                     }
                     break;
@@ -647,7 +647,7 @@ internal partial class Module1
                 break;
             }
         }
-        return a((cg*)self, message);
+        return a((ManagedDialogBase*)self, message);
     }
 
     internal static unsafe void m(t* self)
@@ -670,7 +670,7 @@ internal partial class Module1
     internal static unsafe void i(t* self, object sender, EventArgs args)
     {
         bool flag = true;
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         // The same filter runs in both branches; only the value written to column 4 differs,
         // following the state of the "write all" box.
         if (flag == GetOtapSuotaForm(form).ChkWriteAll.Checked)
@@ -711,7 +711,7 @@ internal partial class Module1
 
     internal static unsafe void d(t* self)
     {
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         GetOtapSuotaForm(form).BtnListReload.Enabled = false;
         // The count is cleared before reloading because the rows are rebuilt; unticking "write
         // all" first keeps a stale check from carrying into the new list.
@@ -736,7 +736,7 @@ internal partial class Module1
     internal static unsafe void crw(t* self)
     {
         int num = 1;
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         if (0 == GetOtapSuotaForm(form).LblFileName.Text.Length)
         {
             num = 0;
@@ -770,7 +770,7 @@ internal partial class Module1
 
     internal static unsafe void c(t* self, object sender, EventArgs args)
     {
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         Point currentCellAddress = GetOtapSuotaForm(form).DgvTerminalList.CurrentCellAddress;
         // Checkbox edits in column 4 stay pending until committed, so committing here while the
         // cell is dirty makes the value-changed handler run at once rather than when the cell
@@ -786,7 +786,7 @@ internal partial class Module1
         bool flag = true;
         if (4 == args.ColumnIndex)
         {
-            @as* form = (@as*)((byte*)self + 264);
+            OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
             // A tick in column 4 marks the row's entry as selected (slot +468 = 1) and increments
             // the 16-bit selected count at +297; clearing it reverts both. A value set again to
             // what it was (Write All on an already ticked row) changes neither.
@@ -810,7 +810,7 @@ internal partial class Module1
     internal static unsafe void b(t* self, object sender, EventArgs args)
     {
         Color highlight = SystemColors.Highlight;
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = highlight;
         Color highlightText = SystemColors.HighlightText;
         GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = highlightText;
@@ -820,7 +820,7 @@ internal partial class Module1
     internal static unsafe void a(t* self, object sender, EventArgs args)
     {
         Color window = SystemColors.Window;
-        @as* form = (@as*)((byte*)self + 264);
+        OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionBackColor = window;
         Color controlText = SystemColors.ControlText;
         GetOtapSuotaForm(form).DgvTerminalList.DefaultCellStyle.SelectionForeColor = controlText;
@@ -863,7 +863,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void b(@as* self)
+    internal static unsafe void b(OtapSuotaFormHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -918,12 +918,12 @@ internal partial class Module1
 
     internal static unsafe FormOtapSuota crx(av* self)
     {
-        return GetOtapSuotaForm((@as*)((byte*)self + 264));
+        return GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264));
     }
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe @as* a(@as* self)
+    internal static unsafe OtapSuotaFormHandle* a(OtapSuotaFormHandle* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();

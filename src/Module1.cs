@@ -49,21 +49,21 @@ internal partial class Module1
 
 	// Terminal registration menu
 
-	internal static unsafe x* GetTermRegistMenuMessageMap()
+	internal static unsafe MessageMap* GetTermRegistMenuMessageMap()
 	{
 		return i();
 	}
 
 	internal static unsafe void DestroyTermRegistMenuWindow(aa* window)
 	{
-		coh((y*)window);
+		coh((DialogBase*)window);
 	}
 
-	internal static unsafe void TermRegistMenu_DoDataExchange(u* dialog, ab* exchange)
+	internal static unsafe void TermRegistMenu_DoDataExchange(u* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe int TermRegistMenu_PreTranslateMessage(u* dialog, ad* message)
+	internal static unsafe int TermRegistMenu_PreTranslateMessage(u* dialog, WindowMessage* message)
 	{
 		// SelectNextControl's forward flag stays false when Shift is held, so Shift+Enter moves
 		// focus backwards.
@@ -98,7 +98,7 @@ internal partial class Module1
 			return 1;
 		}
 		// Every other message goes to the base dialog's translation.
-		return a((cg*)dialog, message);
+		return a((ManagedDialogBase*)dialog, message);
 	}
 
 	internal static unsafe void TermRegistMenu_FocusRadioButton(u* dialog, object sender, EventArgs e)
@@ -189,19 +189,19 @@ internal partial class Module1
 
 	// Window helpers
 
-	internal static unsafe int SubclassDialogItem(cg* dialog, uint itemId, y* window)
+	internal static unsafe int SubclassDialogItem(ManagedDialogBase* dialog, uint itemId, DialogBase* window)
 	{
 		return a(dialog, (ushort)itemId, window);
 	}
 
-	internal static unsafe void EnableControl(y* window)
+	internal static unsafe void EnableControl(DialogBase* window)
 	{
 		// Offset 32 holds the native window handle; the second argument 1 enables and 0 disables
 		// the window.
 		b(*(int*)((byte*)window + 32), 1);
 	}
 
-	internal static unsafe void DisableControl(y* window)
+	internal static unsafe void DisableControl(DialogBase* window)
 	{
 		b(*(int*)((byte*)window + 32), 0);
 	}
@@ -226,7 +226,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns a null handle for a null window instead of reading through it.
 	/// </summary>
-	internal static unsafe m* GetSafeWindowHandle(y* window)
+	internal static unsafe m* GetSafeWindowHandle(DialogBase* window)
 	{
 		int handle;
 		if (window == null)
@@ -240,7 +240,7 @@ internal partial class Module1
 		return (m*)handle;
 	}
 
-	internal static unsafe void Window_DoDataExchange(y* window, ab* exchange)
+	internal static unsafe void Window_DoDataExchange(DialogBase* window, DataExchange* exchange)
 	{
 	}
 
@@ -251,18 +251,18 @@ internal partial class Module1
 
 	// Retry wait dialog
 
-	internal static unsafe x* GetRetryWaitDialogMessageMap()
+	internal static unsafe MessageMap* GetRetryWaitDialogMessageMap()
 	{
 		return i();
 	}
 
-	internal static unsafe void RetryWaitDialog_DoDataExchange(dc* dialog, ab* exchange)
+	internal static unsafe void RetryWaitDialog_DoDataExchange(dc* dialog, DataExchange* exchange)
 	{
 	}
 
 	internal static unsafe int RetryWaitDialog_OnInitDialog(dc* dialog)
 	{
-		c((cg*)dialog);
+		c((ManagedDialogBase*)dialog);
 		d(dialog);
 		// Starts timer id 1 with a 50 ms period right after dialog setup; the timer handler does
 		// the dialog's work.
@@ -270,7 +270,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal static unsafe int RetryWaitDialog_PreTranslateMessage(dc* dialog, ad* message)
+	internal static unsafe int RetryWaitDialog_PreTranslateMessage(dc* dialog, WindowMessage* message)
 	{
 		// 256 is WM_KEYDOWN and offset 8 is the key code; Enter (13) and Escape (27) are swallowed
 		// so the keyboard cannot close this dialog. The wait, comm update and progress wait
@@ -283,7 +283,7 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((cg*)dialog, message);
+		return a((ManagedDialogBase*)dialog, message);
 	}
 
 	internal static unsafe void RetryWaitDialog_SetMode(dc* dialog, byte mode)
@@ -309,33 +309,33 @@ internal partial class Module1
 		return retried;
 	}
 
-	internal static unsafe int KillWindowTimer(y* window, uint timerId)
+	internal static unsafe int KillWindowTimer(DialogBase* window, uint timerId)
 	{
 		return a(*(int*)((byte*)window + 32), timerId);
 	}
 
 	// Wait dialog
 
-	internal static unsafe x* GetWaitDialogMessageMap()
+	internal static unsafe MessageMap* GetWaitDialogMessageMap()
 	{
 		return i();
 	}
 
-	internal static unsafe void WaitDialog_DoDataExchange(dd* dialog, ab* exchange)
+	internal static unsafe void WaitDialog_DoDataExchange(dd* dialog, DataExchange* exchange)
 	{
 		// Binds control id 1322 to the control object that starts 165 bytes into the dialog.
-		a(exchange, 1322, (y*)((byte*)dialog + 165));
+		a(exchange, 1322, (DialogBase*)((byte*)dialog + 165));
 	}
 
 	internal static unsafe int WaitDialog_OnInitDialog(dd* dialog)
 	{
-		c((cg*)dialog);
+		c((ManagedDialogBase*)dialog);
 		e(dialog);
 		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
 
-	internal static unsafe int WaitDialog_PreTranslateMessage(dd* dialog, ad* message)
+	internal static unsafe int WaitDialog_PreTranslateMessage(dd* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -345,7 +345,7 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((cg*)dialog, message);
+		return a((ManagedDialogBase*)dialog, message);
 	}
 
 	internal static unsafe void WaitDialog_SetMode(dd* dialog, byte mode)
@@ -369,28 +369,28 @@ internal partial class Module1
 		b(*(int*)((byte*)progress + 32), 1025u, 0u, (ushort)upper << 16 | (ushort)lower);
 	}
 
-	internal static unsafe int ShowMessageBox(y* window, char* text, char* caption, uint type)
+	internal static unsafe int ShowMessageBox(DialogBase* window, char* text, char* caption, uint type)
 	{
 		return a(window, text, caption, type);
 	}
 
 	// Communication update dialog
 
-	internal static unsafe x* GetCommUpdateMessageMap()
+	internal static unsafe MessageMap* GetCommUpdateMessageMap()
 	{
 		return i();
 	}
 
 	internal static unsafe void DestroyCommUpdateWindow(dj* window)
 	{
-		coh((y*)window);
+		coh((DialogBase*)window);
 	}
 
-	internal static unsafe void CommUpdate_DoDataExchange(dh* dialog, ab* exchange)
+	internal static unsafe void CommUpdate_DoDataExchange(dh* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe int CommUpdate_PreTranslateMessage(dh* dialog, ad* message)
+	internal static unsafe int CommUpdate_PreTranslateMessage(dh* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -400,7 +400,7 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((cg*)dialog, message);
+		return a((ManagedDialogBase*)dialog, message);
 	}
 
 	internal static unsafe void CommUpdate_ProcCodeChanged(dh* dialog, object sender, EventArgs e)
@@ -634,33 +634,33 @@ internal partial class Module1
 		return (FormCommUpdate)HandleAt(slot).Target;
 	}
 
-	internal static unsafe y* GetParentWindow(y* window)
+	internal static unsafe DialogBase* GetParentWindow(DialogBase* window)
 	{
 		return d(c(*(int*)((byte*)window + 32)));
 	}
 
 	// Progress wait dialog
 
-	internal static unsafe x* GetProgressWaitDialogMessageMap()
+	internal static unsafe MessageMap* GetProgressWaitDialogMessageMap()
 	{
 		return i();
 	}
 
-	internal static unsafe void ProgressWaitDialog_DoDataExchange(c1* dialog, ab* exchange)
+	internal static unsafe void ProgressWaitDialog_DoDataExchange(c1* dialog, DataExchange* exchange)
 	{
 		// Binds control id 1322 to the control object at offset 153 of this dialog.
-		a(exchange, 1322, (y*)((byte*)dialog + 153));
+		a(exchange, 1322, (DialogBase*)((byte*)dialog + 153));
 	}
 
 	internal static unsafe int ProgressWaitDialog_OnInitDialog(c1* dialog)
 	{
-		c((cg*)dialog);
+		c((ManagedDialogBase*)dialog);
 		i(dialog);
 		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
 
-	internal static unsafe int ProgressWaitDialog_PreTranslateMessage(c1* dialog, ad* message)
+	internal static unsafe int ProgressWaitDialog_PreTranslateMessage(c1* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -670,7 +670,7 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((cg*)dialog, message);
+		return a((ManagedDialogBase*)dialog, message);
 	}
 
 	internal static unsafe void ProgressWaitDialog_SetMode(c1* dialog, byte mode)
@@ -680,17 +680,17 @@ internal partial class Module1
 
 	// Connection status dialog (BLFP)
 
-	internal static unsafe x* GetConnectStatusBlfpMessageMap()
+	internal static unsafe MessageMap* GetConnectStatusBlfpMessageMap()
 	{
 		return i();
 	}
 
 	internal static unsafe void DestroyConnectStatusBlfpWindow(d4* window)
 	{
-		coh((y*)window);
+		coh((DialogBase*)window);
 	}
 
-	internal static unsafe void ConnectStatusBlfp_DoDataExchange(d2* dialog, ab* exchange)
+	internal static unsafe void ConnectStatusBlfp_DoDataExchange(d2* dialog, DataExchange* exchange)
 	{
 	}
 
@@ -716,7 +716,7 @@ internal partial class Module1
 			}
 		}
 		// Called for every timer id, including ones other than 1.
-		c((y*)dialog);
+		c((DialogBase*)dialog);
 	}
 
 	/// <summary>
@@ -849,17 +849,17 @@ internal partial class Module1
 
 	// Connection status dialog (PFP)
 
-	internal static unsafe x* GetConnectStatusPfpMessageMap()
+	internal static unsafe MessageMap* GetConnectStatusPfpMessageMap()
 	{
 		return i();
 	}
 
 	internal static unsafe void DestroyConnectStatusPfpWindow(ee* window)
 	{
-		coh((y*)window);
+		coh((DialogBase*)window);
 	}
 
-	internal static unsafe void ConnectStatusPfp_DoDataExchange(ec* dialog, ab* exchange)
+	internal static unsafe void ConnectStatusPfp_DoDataExchange(ec* dialog, DataExchange* exchange)
 	{
 	}
 
@@ -875,7 +875,7 @@ internal partial class Module1
 				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}
 		}
-		c((y*)dialog);
+		c((DialogBase*)dialog);
 	}
 
 	[DebuggerStepThrough]
@@ -944,21 +944,21 @@ internal partial class Module1
 
 	// Status monitor dialog
 
-	internal static unsafe x* GetStatusMonitorMessageMap()
+	internal static unsafe MessageMap* GetStatusMonitorMessageMap()
 	{
 		return i();
 	}
 
 	internal static unsafe void DestroyStatusMonitorWindow(em* window)
 	{
-		coh((y*)window);
+		coh((DialogBase*)window);
 	}
 
-	internal static unsafe void StatusMonitor_DoDataExchange(ek* dialog, ab* exchange)
+	internal static unsafe void StatusMonitor_DoDataExchange(ConnectStatusDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe void StatusMonitor_OnTimer(ek* dialog, uint timerId)
+	internal static unsafe void StatusMonitor_OnTimer(ConnectStatusDialog* dialog, uint timerId)
 	{
 		if (1u == timerId)
 		{
@@ -969,19 +969,19 @@ internal partial class Module1
 				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}
 		}
-		c((y*)dialog);
+		c((DialogBase*)dialog);
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeStatusMonitorForm(en* slot)
+	internal static unsafe void FreeStatusMonitorForm(ConnectStatusFormRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ep* AllocStatusMonitorHandler(ep* slot)
+	internal static unsafe ConnectStatusProxyRoot* AllocStatusMonitorHandler(ConnectStatusProxyRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -989,14 +989,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeStatusMonitorHandler(ep* slot)
+	internal static unsafe void FreeStatusMonitorHandler(ConnectStatusProxyRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ep* SetStatusMonitorHandler(ep* slot, ek.a handler)
+	internal static unsafe ConnectStatusProxyRoot* SetStatusMonitorHandler(ConnectStatusProxyRoot* slot, ConnectStatusDialog.a handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;

@@ -4,18 +4,8 @@
 
 global using ModuleState = MessageMap;
 global using NativeObject = DialogBase;
-global using ab = DataExchange;
-global using ad = WindowMessage;
-global using @as = OtapSuotaFormHandle;
 global using c5 = clsUIProperty_Def_Upd_Mode;
-global using cg = ManagedDialogBase;
-global using ek = ConnectStatusDialog;
-global using en = ConnectStatusFormRoot;
-global using ep = ConnectStatusProxyRoot;
-global using go = FirmUpdateMenuFormRoot;
 global using stck = clsUIProperty_Def_Upd_Mode;
-global using x = MessageMap;
-global using y = DialogBase;
 
 using System.Runtime.InteropServices;
 
@@ -62,7 +52,7 @@ internal unsafe partial struct ConnectStatusDialog
         }
     }
 
-    // ek.a and DelegateProxy are one handler under two names; the derived one is always created.
+    // ConnectStatusDialog.a and DelegateProxy are one handler under two names; the derived one is always created.
     internal sealed partial class DelegateProxy : a
     {
 

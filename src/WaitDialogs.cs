@@ -39,7 +39,7 @@ internal partial class Module1
         Form form = CreateWaitForm("RetryWaitDialog", null);
         RegisterWindow(dialog, form, timerId => RetryWaitDialog_OnTimer(dialog, timerId), message => RetryWaitDialog_PreTranslateMessage(dialog, message), null, exchange => RetryWaitDialog_DoDataExchange(dialog, exchange));
         RetryWaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, 0, () => RetryWaitDialog_OnInitDialog(dialog));
+        return RunWaitDialog((DialogBase*)dialog, form, step, 0, () => RetryWaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe int RunWithWaitDialog(Func<int> step, short total = 100, byte mode = 0)
@@ -50,7 +50,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, timerId => WaitDialog_OnTimer(dialog, timerId), message => WaitDialog_PreTranslateMessage(dialog, message), null, exchange => WaitDialog_DoDataExchange(dialog, exchange));
         RegisterDialogItem(*(int*)((byte*)dialog + 32), 1322, progressBar);
         WaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, total, () => WaitDialog_OnInitDialog(dialog));
+        return RunWaitDialog((DialogBase*)dialog, form, step, total, () => WaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe int RunWithProgressWaitDialog(Func<int> step, short total = 100, byte mode = 0)
@@ -61,7 +61,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, timerId => ProgressWaitDialog_OnTimer(dialog, timerId), message => ProgressWaitDialog_PreTranslateMessage(dialog, message), null, exchange => ProgressWaitDialog_DoDataExchange(dialog, exchange));
         RegisterDialogItem(*(int*)((byte*)dialog + 32), 1322, progressBar);
         ProgressWaitDialog_SetMode(dialog, mode);
-        return RunWaitDialog((y*)dialog, form, step, total, () => ProgressWaitDialog_OnInitDialog(dialog));
+        return RunWaitDialog((DialogBase*)dialog, form, step, total, () => ProgressWaitDialog_OnInitDialog(dialog));
     }
 
     internal static unsafe void RetryWaitDialog_OnTimer(dc* dialog, uint timerId)
@@ -69,41 +69,41 @@ internal partial class Module1
         if (timerId == 5u)
         {
             // The retry: the transfer starts again on timer 1.
-            KillWindowTimer((y*)dialog, 5u);
+            KillWindowTimer((DialogBase*)dialog, 5u);
             a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
             return;
         }
-        if (!TryRunWaitStep((y*)dialog, out int position))
+        if (!TryRunWaitStep((DialogBase*)dialog, out int position))
         {
             return;
         }
         if (position == WaitStepDone)
         {
-            EndWaitDialog((y*)dialog, 1);
+            EndWaitDialog((DialogBase*)dialog, 1);
         }
         else if (position == WaitStepFailed)
         {
-            KillWindowTimer((y*)dialog, 1u);
+            KillWindowTimer((DialogBase*)dialog, 1u);
             if (RetryWaitDialog_Retry(dialog) == 0)
             {
-                EndWaitDialog((y*)dialog, 0);
+                EndWaitDialog((DialogBase*)dialog, 0);
             }
         }
     }
 
     internal static unsafe void WaitDialog_OnTimer(dd* dialog, uint timerId)
     {
-        RunWaitStep((y*)dialog, (df*)((byte*)dialog + 165));
+        RunWaitStep((DialogBase*)dialog, (df*)((byte*)dialog + 165));
     }
 
     internal static unsafe void ProgressWaitDialog_OnTimer(c1* dialog, uint timerId)
     {
-        RunWaitStep((y*)dialog, (df*)((byte*)dialog + 153));
+        RunWaitStep((DialogBase*)dialog, (df*)((byte*)dialog + 153));
     }
 
     /// <summary>Runs the step unless it is still running: a step that shows a modal window lets
     /// timer 1 tick again inside it.</summary>
-    private static unsafe bool TryRunWaitStep(y* dialog, out int position)
+    private static unsafe bool TryRunWaitStep(DialogBase* dialog, out int position)
     {
         WaitTransfer transfer = WaitTransfers[(IntPtr)dialog];
         position = 0;
@@ -117,7 +117,7 @@ internal partial class Module1
         return true;
     }
 
-    private static unsafe void RunWaitStep(y* dialog, df* progress)
+    private static unsafe void RunWaitStep(DialogBase* dialog, df* progress)
     {
         if (!TryRunWaitStep(dialog, out int position))
         {
@@ -151,7 +151,7 @@ internal partial class Module1
         ProgressSetRange((df*)((byte*)dialog + 153), 0, WaitTransfers[(IntPtr)dialog].Total);
     }
 
-    private static unsafe void EndWaitDialog(y* dialog, int result)
+    private static unsafe void EndWaitDialog(DialogBase* dialog, int result)
     {
         KillWindowTimer(dialog, 1u);
         KillWindowTimer(dialog, 5u);
@@ -159,7 +159,7 @@ internal partial class Module1
         PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
     }
 
-    private static unsafe int RunWaitDialog(y* dialog, Form form, Func<int> step, short total, Action initDialog)
+    private static unsafe int RunWaitDialog(DialogBase* dialog, Form form, Func<int> step, short total, Action initDialog)
     {
         WaitTransfer transfer = new WaitTransfer { Step = step, Total = total };
         WaitTransfers[(IntPtr)dialog] = transfer;

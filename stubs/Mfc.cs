@@ -28,9 +28,9 @@ internal partial class Module1
 
     /// <summary>CDialog's message map: the dialogs' messages are wired to WinForms events, so
     /// the map itself is empty.</summary>
-    internal static unsafe x* i()
+    internal static unsafe MessageMap* i()
     {
-        return (x*)BaseMessageMapBlock;
+        return (MessageMap*)BaseMessageMapBlock;
     }
 
     internal static unsafe MessageMap* GetDialogMessageMap()
@@ -80,7 +80,7 @@ internal partial class Module1
 
     /// <summary>CWnd/CDialog destructor: drops the window's entry from the handle table and
     /// clears the handle at +32. The memory itself belongs to whoever allocated the dialog.</summary>
-    internal static unsafe void coh(y* window)
+    internal static unsafe void coh(DialogBase* window)
     {
         if (window == null)
         {
@@ -112,7 +112,7 @@ internal partial class Module1
 
     /// <summary>CWnd::Default: WinForms does the default processing of the current message
     /// itself, so there is nothing left to pass on.</summary>
-    internal static unsafe void c(y* window)
+    internal static unsafe void c(DialogBase* window)
     {
     }
 
@@ -123,19 +123,19 @@ internal partial class Module1
 
     /// <summary>CDialog::PreTranslateMessage: 0 leaves the key to WinForms, whose own dialog
     /// handling (Tab between controls) stands in for IsDialogMessage.</summary>
-    internal static unsafe int a(cg* dialog, ad* message)
+    internal static unsafe int a(ManagedDialogBase* dialog, WindowMessage* message)
     {
         return 0;
     }
 
     internal static unsafe int BasePreTranslateMessage(ManagedDialogBase* dialog, WindowMessage* message)
     {
-        return a((cg*)dialog, message);
+        return a((ManagedDialogBase*)dialog, message);
     }
 
     /// <summary>CDialog::OnInitDialog: runs the dialog's DoDataExchange (registered with
     /// RegisterWindow) with a CDataExchange that carries the dialog's handle at +4.</summary>
-    internal static unsafe int c(cg* dialog)
+    internal static unsafe int c(ManagedDialogBase* dialog)
     {
         int handle = *(int*)((byte*)dialog + 32);
         WindowEntry entry = FindWindowEntry(handle);
@@ -149,13 +149,13 @@ internal partial class Module1
     }
 
     /// <summary>DDX_Control: binds dialog item id to the native control object.</summary>
-    internal static unsafe void a(ab* exchange, int itemId, y* window)
+    internal static unsafe void a(DataExchange* exchange, int itemId, DialogBase* window)
     {
         AttachDialogItem(*(int*)((byte*)exchange + 4), itemId, window);
     }
 
     /// <summary>SubclassDlgItem: binds item id of the dialog to the native control object.</summary>
-    internal static unsafe int a(cg* dialog, ushort itemId, y* window)
+    internal static unsafe int a(ManagedDialogBase* dialog, ushort itemId, DialogBase* window)
     {
         return AttachDialogItem(*(int*)((byte*)dialog + 32), itemId, window);
     }

@@ -109,15 +109,15 @@ internal partial class Module1
     }
 
     /// <summary>CWnd::FromHandle: the native window object registered under the handle.</summary>
-    internal static unsafe y* d(int window)
+    internal static unsafe DialogBase* d(int window)
     {
         WindowEntry entry = FindWindowEntry(window);
-        return entry != null ? (y*)entry.Dialog : null;
+        return entry != null ? (DialogBase*)entry.Dialog : null;
     }
 
     /// <summary>CWnd::MessageBox: returns IDOK 1, IDCANCEL 2, IDABORT 3, IDRETRY 4, IDIGNORE 5,
     /// IDYES 6, IDNO 7.</summary>
-    internal static unsafe int a(y* window, char* text, char* caption, uint type)
+    internal static unsafe int a(DialogBase* window, char* text, char* caption, uint type)
     {
         IWin32Window owner = window != null ? ControlOfWindow(*(int*)((byte*)window + 32))?.FindForm() : null;
         MessageBoxButtons buttons = (MessageBoxButtons)(type & 0xF);

@@ -149,7 +149,7 @@ internal partial class Module1
     }
 
     /// <summary>Binds the registered item itemId of a dialog to a native control object.</summary>
-    private static unsafe int AttachDialogItem(int dialogHandle, int itemId, y* window)
+    private static unsafe int AttachDialogItem(int dialogHandle, int itemId, DialogBase* window)
     {
         foreach (WindowEntry entry in WindowsByHandle.Values)
         {

@@ -659,7 +659,7 @@ using System.Windows.Forms;
 
 #region Date_function
 
-        internal static unsafe x* bd()
+        internal static unsafe MessageMap* bd()
         {
             return i();
         }
@@ -670,13 +670,13 @@ using System.Windows.Forms;
 
         internal static unsafe void a(jn* owner)
         {
-            coh((y*)owner);
+            coh((DialogBase*)owner);
             return;
         }
 
 #endregion For_overall_processing
 
-        internal static unsafe void a(ja* dialog, ab* param)
+        internal static unsafe void a(ja* dialog, DataExchange* param)
         {
             return;
         }
@@ -697,7 +697,7 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void a(ja* dialog, uint state, y* otherWindow, int minimized)
+        internal static unsafe void a(ja* dialog, uint state, DialogBase* otherWindow, int minimized)
         {
             // The form handle lives at offset 264 of the dialog and the remembered focus control
             // handle at offset 276; all handlers below use the same offsets.
@@ -712,7 +712,7 @@ using System.Windows.Forms;
             else
             {
                 ((ContainerControl)cue(formHandle)).ActiveControl = form.tabControl1;
-                c((y*)dialog);
+                c((DialogBase*)dialog);
                 jc* focusHandle = (jc*)((byte*)dialog + 276);
                 if (ctg(focusHandle) != null)
                 {
