@@ -5,9 +5,9 @@ using System.Windows.Forms;
 // forwarding (sender, e) to that Module1 static with the dialog pointer. The opener subscribes
 // these methods to the form's events.
 
-internal unsafe partial struct u
+internal unsafe partial struct TermRegistMenuDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
         internal void FocusRadioButton(object sender, EventArgs e)
         {
@@ -31,9 +31,9 @@ internal unsafe partial struct u
     }
 }
 
-internal unsafe partial struct dh
+internal unsafe partial struct CommUpdateDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
         internal void ProcCodeChanged(object sender, EventArgs e)
         {
@@ -252,11 +252,11 @@ internal unsafe partial struct FirmUpdateMenuDialog
     }
 }
 
-internal unsafe partial struct hu
+internal unsafe partial struct LogDisplayDialog
 {
     // Save, read, clear, model information and close, in the order of the Module1 handlers
     // f, e, d, c and b.
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
         internal void OnLogSaveClick(object sender, EventArgs e)
         {
@@ -285,9 +285,9 @@ internal unsafe partial struct hu
     }
 }
 
-internal unsafe partial struct h1
+internal unsafe partial struct ModelInfoDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
         internal void OnModelInfoReadClick(object sender, EventArgs e)
         {
@@ -296,9 +296,9 @@ internal unsafe partial struct h1
     }
 }
 
-internal unsafe partial struct t
+internal unsafe partial struct OtapSuotaDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
         internal void OnWriteAllCheckedChanged(object sender, EventArgs e)
         {

@@ -98,7 +98,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNativeObject(void* native)
     {
-        g(native);
+        OperatorDelete(native);
     }
 
     /// <summary>The language the program shows (appSettings "Language"; 1 is English).</summary>

@@ -4,7 +4,7 @@ internal unsafe partial struct ae
 {
 }
 
-internal unsafe partial struct hb
+internal unsafe partial struct DeviceContextHandle
 {
 }
 

@@ -9,29 +9,29 @@ internal partial class Module1
     /// <summary>Log display (hu): form at +264, handler at +268.</summary>
     internal static unsafe void j(MainLaunchView* view)
     {
-        hu* dialog = AllocNativeObject<hu>();
-        hx* formSlot = (hx*)((byte*)dialog + 264);
-        hz* handlerSlot = (hz*)((byte*)dialog + 268);
+        LogDisplayDialog* dialog = AllocNativeObject<LogDisplayDialog>();
+        LogDisplayFormRoot* formSlot = (LogDisplayFormRoot*)((byte*)dialog + 264);
+        LogDisplayProxyRoot* handlerSlot = (LogDisplayProxyRoot*)((byte*)dialog + 268);
         a(formSlot);
         a(formSlot, new FormLogDisplay());
         b(handlerSlot);
-        a(handlerSlot, new hu.a(dialog));
+        a(handlerSlot, new LogDisplayDialog.DelegateProxy(dialog));
         FormLogDisplay form = crp(formSlot);
-        hu.a handler = crm(handlerSlot);
+        LogDisplayDialog.DelegateProxy handler = crm(handlerSlot);
         form.BtnLogSave.Click += handler.OnLogSaveClick;
         form.BtnLogRead.Click += handler.OnLogReadClick;
         form.BtnLogClear.Click += handler.OnLogClearClick;
         form.BtnModelInfo.Click += handler.OnModelInfoClick;
         form.BtnLogClose.Click += handler.OnLogCloseClick;
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         j(dialog);
         f(dialog);
         ShowModal(form);
         form.Dispose();
         a(handlerSlot);
         b(formSlot);
-        a((hw*)dialog);
+        a((LogDisplayFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
@@ -50,46 +50,46 @@ internal partial class Module1
             OpenConnectStatusPp(view);
             return;
         }
-        d2* dialog = AllocNativeObject<d2>();
-        d5* formSlot = (d5*)((byte*)dialog + 264);
-        d7* handlerSlot = (d7*)((byte*)dialog + 272);
+        ConnectStatusBlfpDialog* dialog = AllocNativeObject<ConnectStatusBlfpDialog>();
+        ConnectStatusBlfpFormRoot* formSlot = (ConnectStatusBlfpFormRoot*)((byte*)dialog + 264);
+        ConnectStatusBlfpProxyRoot* handlerSlot = (ConnectStatusBlfpProxyRoot*)((byte*)dialog + 272);
         AllocConnectStatusBlfpForm(formSlot);
         SetConnectStatusBlfpForm(formSlot, new FormConnectStatusBlfp());
         AllocConnectStatusBlfpHandler(handlerSlot);
-        SetConnectStatusBlfpHandler(handlerSlot, new d2.a(dialog));
+        SetConnectStatusBlfpHandler(handlerSlot, new ConnectStatusBlfpDialog.DelegateProxy(dialog));
         FormConnectStatusBlfp form = GetConnectStatusBlfpForm(formSlot);
         RegisterWindow(dialog, form, timerId => ConnectStatusBlfp_OnTimer(dialog, timerId), null, null, exchange => ConnectStatusBlfp_DoDataExchange(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         // Timer 1 starts with the period the OnTimer restarts it with.
         if (255 == *((byte*)dialog + 269))
         {
-            a(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
+            SetTimer(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
         }
         else
         {
-            a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+            SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
         }
         ShowModal(form);
-        a(*(int*)((byte*)dialog + 32), 1u);
+        KillTimer(*(int*)((byte*)dialog + 32), 1u);
         form.Dispose();
         FreeConnectStatusBlfpHandler(handlerSlot);
         FreeConnectStatusBlfpForm(formSlot);
-        DestroyConnectStatusBlfpWindow((d4*)dialog);
+        DestroyConnectStatusBlfpWindow((ConnectStatusBlfpFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
     /// <summary>Radio OTAP (t): form at +264, handler at +984, mode at +275.</summary>
     internal static unsafe void l(MainLaunchView* view)
     {
-        t* dialog = AllocNativeObject<t>();
+        OtapSuotaDialog* dialog = AllocNativeObject<OtapSuotaDialog>();
         OtapSuotaFormHandle* formSlot = (OtapSuotaFormHandle*)((byte*)dialog + 264);
-        am* handlerSlot = (am*)((byte*)dialog + 984);
+        OtapSuotaProxyHandle* handlerSlot = (OtapSuotaProxyHandle*)((byte*)dialog + 984);
         a(formSlot);
         SetOtapSuotaForm(formSlot, new FormOtapSuota());
         b(handlerSlot);
-        a(handlerSlot, new t.a(dialog));
+        a(handlerSlot, new OtapSuotaDialog.DelegateProxy(dialog));
         FormOtapSuota form = GetOtapSuotaForm(formSlot);
-        t.a handler = crz(handlerSlot);
+        OtapSuotaDialog.DelegateProxy handler = crz(handlerSlot);
         form.ChkWriteAll.CheckedChanged += handler.OnWriteAllCheckedChanged;
         form.BtnFileOpen.Click += handler.OnFileOpenClick;
         form.BtnListReload.Click += handler.OnListReloadClick;
@@ -101,7 +101,7 @@ internal partial class Module1
         form.DgvTerminalList.Enter += handler.OnTerminalListEnter;
         form.DgvTerminalList.Leave += handler.OnTerminalListLeave;
         RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         m(dialog);
         // No row can be ticked before a reload has shown which are eligible.
         foreach (DataGridViewRow row in form.DgvTerminalList.Rows)
@@ -115,7 +115,7 @@ internal partial class Module1
         form.Dispose();
         a(handlerSlot);
         b(formSlot);
-        a((aw*)dialog);
+        a((OtapSuotaFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
@@ -136,7 +136,7 @@ internal partial class Module1
         form.BtnUpdateRadio.MouseEnter += proxy.OnUpdateRadioHover;
         form.BtnUpdateRadio.Click += proxy.OnUpdateRadioClick;
         RegisterWindow(dialog, form, null, message => PreTranslateMessage(dialog, message), null, exchange => DoDataExchange(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         ShowModal(form);
         form.Dispose();
         FreeRoot(proxyRoot);
@@ -160,22 +160,22 @@ internal partial class Module1
         {
             run.Units[index] = units[index * 2];
         }
-        dh* update = AllocNativeObject<dh>();
-        dl* formSlot = (dl*)((byte*)update + 264);
-        @do* handlerSlot = (@do*)((byte*)update + 2388);
-        dn* eventSlot = (dn*)((byte*)update + 2392);
+        CommUpdateDialog* update = AllocNativeObject<CommUpdateDialog>();
+        CommUpdateFormRoot* formSlot = (CommUpdateFormRoot*)((byte*)update + 264);
+        CommUpdateProxyRoot* handlerSlot = (CommUpdateProxyRoot*)((byte*)update + 2388);
+        RadioUpdateRunRoot* eventSlot = (RadioUpdateRunRoot*)((byte*)update + 2392);
         AllocCommUpdateForm(formSlot);
         SetCommUpdateForm(formSlot, new FormCommUpdate());
         AllocCommUpdateHandler(handlerSlot);
-        SetCommUpdateHandler(handlerSlot, new dh.a(update));
+        SetCommUpdateHandler(handlerSlot, new CommUpdateDialog.DelegateProxy(update));
         AllocCommUpdateEventSlot(eventSlot);
         FormCommUpdate form = GetCommUpdateForm(formSlot);
-        dh.a handler = GetCommUpdateHandler(handlerSlot);
+        CommUpdateDialog.DelegateProxy handler = GetCommUpdateHandler(handlerSlot);
         form.TxtProcCode.TextChanged += handler.ProcCodeChanged;
         form.TxtExitCode.TextChanged += handler.ExitCodeChanged;
         form.ChkDone.CheckedChanged += handler.DoneChanged;
         RegisterWindow(update, form, null, message => CommUpdate_PreTranslateMessage(update, message), null, exchange => CommUpdate_DoDataExchange(update, exchange));
-        c((ManagedDialogBase*)update);
+        DialogOnInitDialog((ManagedDialogBase*)update);
         SetRadioUpdateRun(update, run);
         // The per-unit result store (+268); the menu's radio update runs in mode 0, unrestricted
         // (+276 and +2357 stay 0). The first unit starts once the form shows.
@@ -187,7 +187,7 @@ internal partial class Module1
         FreeCommUpdateEventSlot(eventSlot);
         FreeCommUpdateHandler(handlerSlot);
         FreeCommUpdateForm(formSlot);
-        DestroyCommUpdateWindow((dj*)update);
+        DestroyCommUpdateWindow((CommUpdateFrame*)update);
         FreeNativeObject(update);
     }
 
@@ -208,7 +208,7 @@ internal partial class Module1
         form.BtnLineBrowse.Click += proxy.OnLineBrowseClick;
         form.BtnLineRefresh.Click += proxy.OnLineRefreshClick;
         RegisterWindow(update, form, null, null, null, exchange => DoDataExchange(update, exchange));
-        c((ManagedDialogBase*)update);
+        DialogOnInitDialog((ManagedDialogBase*)update);
         ShowModal(form);
         form.Dispose();
         FreeRoot(proxyRoot);

@@ -11,19 +11,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void c(MainLaunchView* view)
     {
-        hm* dialog = AllocNativeObject<hm>();
-        hp* formSlot = (hp*)((byte*)dialog + 264);
-        hr* handlerSlot = (hr*)((byte*)dialog + 272);
+        LanguageDialog* dialog = AllocNativeObject<LanguageDialog>();
+        LanguageFormRoot* formSlot = (LanguageFormRoot*)((byte*)dialog + 264);
+        LanguageProxyRoot* handlerSlot = (LanguageProxyRoot*)((byte*)dialog + 272);
         a(formSlot);
         a(formSlot, new FormLanguage());
         b(handlerSlot);
-        a(handlerSlot, new hm.a(dialog));
+        a(handlerSlot, new LanguageDialog.DelegateProxy(dialog));
         FormLanguage form = crj(formSlot);
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
         form.Load += (sender, e) => InitLanguageDialog(dialog);
         form.BtnLanguageConfirm.Click += (sender, e) => ConfirmLanguage(dialog);
         ShowModal(form);
-        a((ho*)dialog);
+        a((LanguageFrame*)dialog);
         form.Dispose();
         a(handlerSlot);
         b(formSlot);
@@ -34,11 +34,11 @@ internal partial class Module1
     /// OnInitDialog of the language dialog: +268 = the current language, CbLanguage lists the
     /// languages (shown by number) and crf selects the current one.
     /// </summary>
-    internal static unsafe void InitLanguageDialog(hm* dialog)
+    internal static unsafe void InitLanguageDialog(LanguageDialog* dialog)
     {
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         *(int*)((byte*)dialog + 268) = GetLanguageSetting();
-        FormLanguage form = crj((hp*)((byte*)dialog + 264));
+        FormLanguage form = crj((LanguageFormRoot*)((byte*)dialog + 264));
         form.CbLanguage.Items.Clear();
         form.CbLanguage.Items.Add(new CbDataValue("0", 0u));
         form.CbLanguage.Items.Add(new CbDataValue("1", 1u));
@@ -49,9 +49,9 @@ internal partial class Module1
     /// Confirm of the language dialog: the selected language goes to +268 and into the settings,
     /// so the next start shows its splash; then the dialog closes.
     /// </summary>
-    internal static unsafe void ConfirmLanguage(hm* dialog)
+    internal static unsafe void ConfirmLanguage(LanguageDialog* dialog)
     {
-        FormLanguage form = crj((hp*)((byte*)dialog + 264));
+        FormLanguage form = crj((LanguageFormRoot*)((byte*)dialog + 264));
         if (form.CbLanguage.SelectedItem is CbDataValue selected)
         {
             *(int*)((byte*)dialog + 268) = (int)selected.GetValue;
@@ -81,7 +81,7 @@ internal partial class Module1
         form.BtnPassOk.MouseEnter += sink.FocusPasswordOkButton;
         form.BtnPassCancel.MouseEnter += sink.FocusPasswordCancelButton;
         RegisterWindow(dialog, form, null, null, null, exchange => PasswordDialogDataExchange(dialog, exchange));
-        form.Load += (sender, e) => c((ManagedDialogBase*)dialog);
+        form.Load += (sender, e) => DialogOnInitDialog((ManagedDialogBase*)dialog);
         ShowModal(form);
         sbyte accepted = GetPasswordDialogFlag(dialog);
         DestroyPasswordFormsDialog((PasswordFormsDialog*)dialog);
@@ -126,7 +126,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void InitCountryDialog(CountryDialog* dialog)
     {
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         *(int*)((byte*)dialog + 268) = GetCountrySetting();
         FormCountry form = GetCountryForm((CountryFormRoot*)((byte*)dialog + 264));
         form.CbCountry.Items.Clear();
@@ -162,7 +162,7 @@ internal partial class Module1
         RegisterWindow(dialog, form, null, null, null, exchange => ProductInfoDialogDataExchange(dialog, exchange));
         form.Load += (sender, e) =>
         {
-            c((ManagedDialogBase*)dialog);
+            DialogOnInitDialog((ManagedDialogBase*)dialog);
             GetProductInfoForm(formHandle).LblProductVersion.Text = GetProgramVersion();
         };
         ShowModal(form);
@@ -185,23 +185,23 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void i(MainLaunchView* view)
     {
-        u* dialog = AllocNativeObject<u>();
-        ah* formSlot = (ah*)((byte*)dialog + 264);
-        an* handlerSlot = (an*)((byte*)dialog + 268);
+        TermRegistMenuDialog* dialog = AllocNativeObject<TermRegistMenuDialog>();
+        TermRegistMenuFormRoot* formSlot = (TermRegistMenuFormRoot*)((byte*)dialog + 264);
+        TermRegistMenuProxyRoot* handlerSlot = (TermRegistMenuProxyRoot*)((byte*)dialog + 268);
         AllocTermRegistMenuForm(formSlot);
         SetTermRegistMenuForm(formSlot, new FormTermRegistMenu());
         AllocTermRegistMenuHandler(handlerSlot);
-        SetTermRegistMenuHandler(handlerSlot, new u.a(dialog));
+        SetTermRegistMenuHandler(handlerSlot, new TermRegistMenuDialog.DelegateProxy(dialog));
         FormTermRegistMenu form = GetTermRegistMenuForm(formSlot);
-        u.a handler = GetTermRegistMenuHandler(handlerSlot);
+        TermRegistMenuDialog.DelegateProxy handler = GetTermRegistMenuHandler(handlerSlot);
         form.BtnRegistRadio.MouseEnter += handler.FocusRadioButton;
         form.BtnRegistRadio.Click += handler.RadioButtonClick;
         form.BtnRegistLine.MouseEnter += handler.FocusLineButton;
         form.BtnRegistLine.Click += handler.LineButtonClick;
         RegisterWindow(dialog, form, null, message => TermRegistMenu_PreTranslateMessage(dialog, message), null, exchange => TermRegistMenu_DoDataExchange(dialog, exchange));
-        form.Load += (sender, e) => c((ManagedDialogBase*)dialog);
+        form.Load += (sender, e) => DialogOnInitDialog((ManagedDialogBase*)dialog);
         ShowModal(form);
-        DestroyTermRegistMenuWindow((aa*)dialog);
+        DestroyTermRegistMenuWindow((TermRegistMenuFrame*)dialog);
         form.Dispose();
         FreeTermRegistMenuHandler(handlerSlot);
         FreeTermRegistMenuForm(formSlot);
@@ -212,7 +212,7 @@ internal partial class Module1
     /// Opens the radio terminal registration (TermRegistRadioDialog, FormTermRegistRadio) from
     /// the registration menu.
     /// </summary>
-    internal static unsafe void cob(u* dialog)
+    internal static unsafe void cob(TermRegistMenuDialog* dialog)
     {
         TermRegistRadioDialog* radio = AllocNativeObject<TermRegistRadioDialog>();
         TermRegistRadioFormRoot* formRoot = (TermRegistRadioFormRoot*)((byte*)radio + 264);
@@ -236,7 +236,7 @@ internal partial class Module1
         RegisterWindow(radio, form, null, null, null, exchange => DoDataExchange(radio, exchange));
         form.Load += (sender, e) =>
         {
-            c((ManagedDialogBase*)radio);
+            DialogOnInitDialog((ManagedDialogBase*)radio);
             LoadRadioTerminals(radio);
         };
         ShowModal(form);
@@ -251,7 +251,7 @@ internal partial class Module1
     /// Opens the line terminal registration (TermRegistLineDialog, FormTermRegistLine) from the
     /// registration menu. Showing it posts 1025, which reaches OnAfterShow.
     /// </summary>
-    internal static unsafe void coc(u* dialog)
+    internal static unsafe void coc(TermRegistMenuDialog* dialog)
     {
         TermRegistLineDialog* line = AllocNativeObject<TermRegistLineDialog>();
         TermRegistLineFormRoot* formRoot = (TermRegistLineFormRoot*)((byte*)line + 264);
@@ -295,7 +295,7 @@ internal partial class Module1
         RegisterWindow(line, form, null, null, onMessage, exchange => DoDataExchange(line, exchange));
         form.Load += (sender, e) =>
         {
-            c((ManagedDialogBase*)line);
+            DialogOnInitDialog((ManagedDialogBase*)line);
             LoadLineTerminals(line);
         };
         form.Shown += (sender, e) => OnShowWindow(line, 1, 0u);

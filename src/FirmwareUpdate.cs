@@ -106,7 +106,7 @@ internal partial class Module1
     // Radio OTAP
 
     /// <summary>Open: the chosen file's name goes to LblFileName, then crw.</summary>
-    internal static unsafe void e(t* dialog)
+    internal static unsafe void e(OtapSuotaDialog* dialog)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         string file = ChooseFirmwareFile(form);
@@ -121,7 +121,7 @@ internal partial class Module1
     /// Write: sends the file to each selected terminal (cry of them, the k-th in slot
     /// a(dialog, k)); then the write stays disabled (+979 = 1) until the next reload.
     /// </summary>
-    internal static unsafe void c(t* dialog)
+    internal static unsafe void c(OtapSuotaDialog* dialog)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         if (!File.Exists(form.LblFileName.Text))
@@ -146,7 +146,7 @@ internal partial class Module1
     /// bytes, selectable at +472; none selected) and the rows; only an eligible row (status 0,
     /// selectable 1) can be ticked. 1 means it succeeded.
     /// </summary>
-    internal static unsafe int a(t* dialog, int option)
+    internal static unsafe int a(OtapSuotaDialog* dialog, int option)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         m(dialog);
@@ -242,36 +242,36 @@ internal partial class Module1
     }
 
     /// <summary>The per-unit result store at +268 is the GCHandle of a byte array.</summary>
-    private static unsafe byte[] RadioUpdateResults(dh* dialog)
+    private static unsafe byte[] RadioUpdateResults(CommUpdateDialog* dialog)
     {
         return (byte[])HandleAt((byte*)dialog + 268).Target;
     }
 
-    internal static unsafe void SetRadioUpdateRun(dh* dialog, RadioUpdateRun run)
+    internal static unsafe void SetRadioUpdateRun(CommUpdateDialog* dialog, RadioUpdateRun run)
     {
-        SetHandleTarget((dn*)((byte*)dialog + 2392), run);
+        SetHandleTarget((RadioUpdateRunRoot*)((byte*)dialog + 2392), run);
     }
 
-    private static unsafe RadioUpdateRun GetRadioUpdateRun(dh* dialog)
+    private static unsafe RadioUpdateRun GetRadioUpdateRun(CommUpdateDialog* dialog)
     {
         return (RadioUpdateRun)HandleAt((byte*)dialog + 2392).Target;
     }
 
     /// <summary>Mode-4 step message: shown as any step message (con).</summary>
-    internal static unsafe void coq(dh* dialog, uint messageId)
+    internal static unsafe void coq(CommUpdateDialog* dialog, uint messageId)
     {
         con(dialog, messageId);
     }
 
     /// <summary>Step message.</summary>
-    internal static unsafe void con(dh* dialog, uint messageId)
+    internal static unsafe void con(CommUpdateDialog* dialog, uint messageId)
     {
-        GetCommUpdateForm((dl*)((byte*)dialog + 264)).LblStatus.Text = messageId.ToString();
+        GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264)).LblStatus.Text = messageId.ToString();
     }
 
     /// <summary>Restricted-mode notice: a message box with the caption id, the text id and the
     /// notice id.</summary>
-    internal static unsafe void a(dh* dialog, uint captionId, uint textId, uint noticeId)
+    internal static unsafe void a(CommUpdateDialog* dialog, uint captionId, uint textId, uint noticeId)
     {
         string text = textId + Environment.NewLine + noticeId;
         fixed (char* textChars = text)
@@ -288,12 +288,12 @@ internal partial class Module1
 
     /// <summary>Exit code 500: the unit asks for its ID information; the ID code of the terminal
     /// parameters (ReadIdCode) goes to LblIdInfo.</summary>
-    internal static unsafe void cop(dh* dialog)
+    internal static unsafe void cop(CommUpdateDialog* dialog)
     {
         _csParameters* settings = AllocNativeObject<_csParameters>();
         if (1 == ReadIdCode(settings))
         {
-            GetCommUpdateForm((dl*)((byte*)dialog + 264)).LblIdInfo.Text = new string((sbyte*)settings->nIDcode, 0, 12).TrimEnd('\0');
+            GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264)).LblIdInfo.Text = new string((sbyte*)settings->nIDcode, 0, 12).TrimEnd('\0');
         }
         FreeNativeObject(settings);
     }
@@ -302,9 +302,9 @@ internal partial class Module1
     /// Shows the results so far and starts the current unit's update (+2383) once the caller
     /// has returned; after the last unit nothing more is sent.
     /// </summary>
-    internal static unsafe void com(dh* dialog)
+    internal static unsafe void com(CommUpdateDialog* dialog)
     {
-        FormCommUpdate form = GetCommUpdateForm((dl*)((byte*)dialog + 264));
+        FormCommUpdate form = GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
         RadioUpdateRun run = GetRadioUpdateRun(dialog);
         byte[] results = RadioUpdateResults(dialog);
         form.DgvUnitResults.Rows.Clear();
@@ -323,9 +323,9 @@ internal partial class Module1
     /// One unit's update: the device's process codes go to TxtProcCode and its exit code to
     /// TxtExitCode as they come; then Done is ticked, which records the result and moves on.
     /// </summary>
-    private static unsafe void RunRadioUnitUpdate(dh* dialog, RadioUpdateRun run, int current)
+    private static unsafe void RunRadioUnitUpdate(CommUpdateDialog* dialog, RadioUpdateRun run, int current)
     {
-        FormCommUpdate form = GetCommUpdateForm((dl*)((byte*)dialog + 264));
+        FormCommUpdate form = GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
         form.TxtExitCode.Text = "-1";
         form.TxtProcCode.Text = "";
         List<KeyValuePair<byte, byte[]>> requests = FirmwareRequests(new[] { run.Units[current] }, run.Firmware, DeviceCommand.RadioUpdateStart, DeviceCommand.RadioUpdateBlock, DeviceCommand.RadioUpdateEnd);

@@ -31,15 +31,15 @@ internal partial class Module1
 
     // Connection status polls: 1 keeps timer 1 running, anything else stops it
 
-    internal static unsafe int coy(d2* dialog)
+    internal static unsafe int coy(ConnectStatusBlfpDialog* dialog)
     {
         return PollConnectStatus((byte*)dialog + 269, 4, (unit, reply) =>
             ShowUnitStatus(reply, GetStatusGrid(dialog, unit), GetSoftVersionLabel(dialog, unit), GetTecVersionLabel(dialog, unit)));
     }
 
-    internal static unsafe int cpf(ec* dialog)
+    internal static unsafe int cpf(ConnectStatusPfpDialog* dialog)
     {
-        FormConnectStatusPfp form = GetConnectStatusPfpForm((ef*)((byte*)dialog + 264));
+        FormConnectStatusPfp form = GetConnectStatusPfpForm((ConnectStatusPfpFormRoot*)((byte*)dialog + 264));
         return PollConnectStatus(null, 1, (unit, reply) =>
             ShowUnitStatus(reply, form.DgvStatusPfp, form.LblSoftVerPfpDisp, form.LblTecVerPfpDisp));
     }
@@ -101,23 +101,23 @@ internal partial class Module1
     /// <summary>Connection status of a PFP system (ec): form at +264, handler at +268.</summary>
     internal static unsafe void OpenConnectStatusPfp(MainLaunchView* view)
     {
-        ec* dialog = AllocNativeObject<ec>();
-        ef* formSlot = (ef*)((byte*)dialog + 264);
-        eh* handlerSlot = (eh*)((byte*)dialog + 268);
+        ConnectStatusPfpDialog* dialog = AllocNativeObject<ConnectStatusPfpDialog>();
+        ConnectStatusPfpFormRoot* formSlot = (ConnectStatusPfpFormRoot*)((byte*)dialog + 264);
+        ConnectStatusPfpProxyRoot* handlerSlot = (ConnectStatusPfpProxyRoot*)((byte*)dialog + 268);
         AllocConnectStatusPfpForm(formSlot);
         SetConnectStatusPfpForm(formSlot, new FormConnectStatusPfp());
         AllocConnectStatusPfpHandler(handlerSlot);
-        SetConnectStatusPfpHandler(handlerSlot, new ec.a(dialog));
+        SetConnectStatusPfpHandler(handlerSlot, new ConnectStatusPfpDialog.DelegateProxy(dialog));
         FormConnectStatusPfp form = GetConnectStatusPfpForm(formSlot);
         RegisterWindow(dialog, form, timerId => ConnectStatusPfp_OnTimer(dialog, timerId), null, null, exchange => ConnectStatusPfp_DoDataExchange(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
-        a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
+        SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
         ShowModal(form);
-        a(*(int*)((byte*)dialog + 32), 1u);
+        KillTimer(*(int*)((byte*)dialog + 32), 1u);
         form.Dispose();
         FreeConnectStatusPfpHandler(handlerSlot);
         FreeConnectStatusPfpForm(formSlot);
-        DestroyConnectStatusPfpWindow((ee*)dialog);
+        DestroyConnectStatusPfpWindow((ConnectStatusPfpFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
@@ -134,37 +134,37 @@ internal partial class Module1
         SetStatusMonitorHandler(proxyRoot, new ConnectStatusDialog.DelegateProxy(dialog));
         FormConnectStatusPp form = GetConnectStatusForm(formRoot);
         RegisterWindow(dialog, form, timerId => StatusMonitor_OnTimer(dialog, timerId), null, null, exchange => StatusMonitor_DoDataExchange(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
-        a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
+        SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
         ShowModal(form);
-        a(*(int*)((byte*)dialog + 32), 1u);
+        KillTimer(*(int*)((byte*)dialog + 32), 1u);
         form.Dispose();
         FreeStatusMonitorHandler(proxyRoot);
         FreeStatusMonitorForm(formRoot);
-        DestroyStatusMonitorWindow((em*)dialog);
+        DestroyStatusMonitorWindow((ConnectStatusFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
     // Log display
 
     /// <summary>Init: the list shows whole rows in details view.</summary>
-    internal static unsafe void i(hu* dialog)
+    internal static unsafe void i(LogDisplayDialog* dialog)
     {
-        ListView list = crp((hx*)((byte*)dialog + 264)).LvLogList;
+        ListView list = crp((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList;
         list.View = View.Details;
         list.FullRowSelect = true;
     }
 
     /// <summary>Init: no log shown yet.</summary>
-    internal static unsafe void h(hu* dialog)
+    internal static unsafe void h(LogDisplayDialog* dialog)
     {
-        crp((hx*)((byte*)dialog + 264)).LvLogList.Items.Clear();
+        crp((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList.Items.Clear();
     }
 
     /// <summary>Save: writes the log's lines to a file the user names.</summary>
-    internal static unsafe void e(hu* dialog)
+    internal static unsafe void e(LogDisplayDialog* dialog)
     {
-        FormLogDisplay form = crp((hx*)((byte*)dialog + 264));
+        FormLogDisplay form = crp((LogDisplayFormRoot*)((byte*)dialog + 264));
         using (SaveFileDialog save = new SaveFileDialog())
         {
             if (DialogResult.OK != save.ShowDialog(form))
@@ -182,9 +182,9 @@ internal partial class Module1
 
     /// <summary>Read: the unit's log into the list, one row a line; Save is enabled when there is
     /// a log to save.</summary>
-    internal static unsafe void d(hu* dialog)
+    internal static unsafe void d(LogDisplayDialog* dialog)
     {
-        FormLogDisplay form = crp((hx*)((byte*)dialog + 264));
+        FormLogDisplay form = crp((LogDisplayFormRoot*)((byte*)dialog + 264));
         h(dialog);
         f(dialog);
         if (1 != RequestDevice(DeviceCommand.LogRead, new byte[0], out byte[] log))
@@ -199,7 +199,7 @@ internal partial class Module1
     }
 
     /// <summary>Clear: empties the unit's log, then the list.</summary>
-    internal static unsafe void c(hu* dialog)
+    internal static unsafe void c(LogDisplayDialog* dialog)
     {
         if (1 == RequestDevice(DeviceCommand.LogClear, new byte[0], out byte[] reply))
         {
@@ -209,13 +209,13 @@ internal partial class Module1
     }
 
     /// <summary>Model information: opens the model information window.</summary>
-    internal static unsafe void crk(hu* dialog)
+    internal static unsafe void crk(LogDisplayDialog* dialog)
     {
         OpenModelInfo(dialog);
     }
 
     /// <summary>Close.</summary>
-    internal static unsafe void crl(hu* dialog)
+    internal static unsafe void crl(LogDisplayDialog* dialog)
     {
         PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
     }
@@ -228,9 +228,9 @@ internal partial class Module1
     // Model information
 
     /// <summary>Read: the unit's model information into the list.</summary>
-    internal static unsafe void crq(h1* dialog)
+    internal static unsafe void crq(ModelInfoDialog* dialog)
     {
-        ListView list = crv((h4*)((byte*)dialog + 264)).LvModelInfo;
+        ListView list = crv((ModelInfoFormRoot*)((byte*)dialog + 264)).LvModelInfo;
         list.Items.Clear();
         if (1 == RequestDevice(DeviceCommand.ModelInfoRead, new byte[0], out byte[] model))
         {
@@ -243,25 +243,25 @@ internal partial class Module1
 
     /// <summary>Model information (h1): form at +264, handler at +268; shows the unit's model
     /// information as it opens.</summary>
-    internal static unsafe void OpenModelInfo(hu* owner)
+    internal static unsafe void OpenModelInfo(LogDisplayDialog* owner)
     {
-        h1* dialog = AllocNativeObject<h1>();
-        h4* formSlot = (h4*)((byte*)dialog + 264);
-        h6* handlerSlot = (h6*)((byte*)dialog + 268);
+        ModelInfoDialog* dialog = AllocNativeObject<ModelInfoDialog>();
+        ModelInfoFormRoot* formSlot = (ModelInfoFormRoot*)((byte*)dialog + 264);
+        ModelInfoProxyRoot* handlerSlot = (ModelInfoProxyRoot*)((byte*)dialog + 268);
         a(formSlot);
         a(formSlot, new FormModelInfo());
         b(handlerSlot);
-        a(handlerSlot, new h1.a(dialog));
+        a(handlerSlot, new ModelInfoDialog.DelegateProxy(dialog));
         FormModelInfo form = crv(formSlot);
         form.BtnModelInfoRead.Click += crs(handlerSlot).OnModelInfoReadClick;
         RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
-        c((ManagedDialogBase*)dialog);
+        DialogOnInitDialog((ManagedDialogBase*)dialog);
         crq(dialog);
         ShowModal(form);
         form.Dispose();
         a(handlerSlot);
         b(formSlot);
-        a((h3*)dialog);
+        a((ModelInfoFrame*)dialog);
         FreeNativeObject(dialog);
     }
 }

@@ -438,34 +438,34 @@ internal partial class Module1
     internal static unsafe MessageMap* GetBaseMessageMap()
     {
         // Returns the message map of the base class.
-        return i();
+        return GetDialogMessageMap();
     }
 
-    internal static unsafe void ReleaseDialog(g9* dialog)
+    internal static unsafe void ReleaseDialog(TestModeFrame* dialog)
     {
         // Releases the dialog through the base type's release routine.
-        coh((DialogBase*)dialog);
+        DestroyDialog((DialogBase*)dialog);
     }
 
     /// <summary>
     /// This dialog has no data exchange to perform.
     /// </summary>
-    internal static unsafe void ExchangeData(g1* dialog, DataExchange* exchange)
+    internal static unsafe void ExchangeData(TestModeNativeDialog* dialog, DataExchange* exchange)
     {
     }
 
-    internal static unsafe ac* GetMessageMap(g1* dialog)
+    internal static unsafe ClassMessageMap* GetMessageMap(TestModeNativeDialog* dialog)
     {
         return a8();
     }
 
-    internal static unsafe int InitTestModeDialog(g1* dialog)
+    internal static unsafe int InitTestModeDialog(TestModeNativeDialog* dialog)
     {
-        a((g8*)dialog);
+        a((TestModeBaseDialog*)dialog);
         // This call is made twice with the same arguments except the third, 1 and then 0. The
         // order matters, because the 0 call runs last and leaves that state in place.
-        b(*(int*)((nint)dialog + 32), 128u, 1u, *(int*)((nint)dialog + 356));
-        b(*(int*)((nint)dialog + 32), 128u, 0u, *(int*)((nint)dialog + 356));
+        SendMessage(*(int*)((nint)dialog + 32), 128u, 1u, *(int*)((nint)dialog + 356));
+        SendMessage(*(int*)((nint)dialog + 32), 128u, 0u, *(int*)((nint)dialog + 356));
         // Passing 0 here, where ReadModel and the Enter handler pass 1, separates the call made
         // while the dialog opens from a read the user asks for.
         d(dialog, 0);
@@ -486,7 +486,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe int PreTranslateTestModeMessage(g1* dialog, WindowMessage* message)
+    internal static unsafe int PreTranslateTestModeMessage(TestModeNativeDialog* dialog, WindowMessage* message)
     {
         bool forward = false;
         // Only messages whose code field equals 256 are handled here, and only for key codes 9 and
@@ -495,7 +495,7 @@ internal partial class Module1
         if (256 == *(int*)((nint)message + 4))
         {
             uint key = (uint)(*(int*)((nint)message + 8));
-            g7* formRoot = (g7*)((nint)dialog + 264);
+            TestModeFormRoot* formRoot = (TestModeFormRoot*)((nint)dialog + 264);
 
             if (key == 9u)
             {
@@ -585,24 +585,24 @@ internal partial class Module1
         }
 
         // Anything not handled above is passed to the base class translation unchanged.
-        return a((ManagedDialogBase*)dialog, message);
+        return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
     }
 
-    internal static unsafe void CloseTestMode(g1* dialog, object sender, System.EventArgs e)
+    internal static unsafe void CloseTestMode(TestModeNativeDialog* dialog, object sender, System.EventArgs e)
     {
         // Closing happens by posting a message through the handle at offset 32, not by a direct
         // call, so it takes effect when the message loop processes it.
         PostMessage(*(int*)((nint)dialog + 32), 16u, 0u, 0);
     }
 
-    internal static unsafe void ReadModel(g1* dialog, object sender, System.EventArgs e)
+    internal static unsafe void ReadModel(TestModeNativeDialog* dialog, object sender, System.EventArgs e)
     {
         // Passing 1 marks this as a read the user asked for, in contrast to the 0 passed during
         // dialog setup.
         d(dialog, 1);
     }
 
-    internal static unsafe void WriteModel(g1* dialog, object sender, System.EventArgs e)
+    internal static unsafe void WriteModel(TestModeNativeDialog* dialog, object sender, System.EventArgs e)
     {
         ax(dialog);
     }
@@ -611,30 +611,30 @@ internal partial class Module1
     /// The test mode dialog's own message map: its messages are wired to WinForms events, so it
     /// is the same empty table as the other dialogs' maps.
     /// </summary>
-    internal static unsafe ac* a8()
+    internal static unsafe ClassMessageMap* a8()
     {
-        return (ac*)ClassMessageMapBlock;
+        return (ClassMessageMap*)ClassMessageMapBlock;
     }
 
     /// <summary>
     /// Base-class initialisation of the test mode dialog, run first by InitTestModeDialog.
     /// </summary>
-    internal static unsafe int a(g8* dialog)
+    internal static unsafe int a(TestModeBaseDialog* dialog)
     {
-        return c((ManagedDialogBase*)dialog);
+        return DialogOnInitDialog((ManagedDialogBase*)dialog);
     }
 
     /// <summary>
     /// Allocates an empty GCHandle in the form slot; the form is set later with a(g7*, form).
     /// </summary>
-    internal static unsafe g7* a(g7* handle)
+    internal static unsafe TestModeFormRoot* a(TestModeFormRoot* handle)
     {
         System.IntPtr value = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
         *(int*)handle = value.ToInt32();
         return handle;
     }
 
-    internal static unsafe g7* a(g7* handle, WD_ZS10_FORM.FormTestMode form)
+    internal static unsafe TestModeFormRoot* a(TestModeFormRoot* handle, WD_ZS10_FORM.FormTestMode form)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
         gCHandle.Target = form;
@@ -644,14 +644,14 @@ internal partial class Module1
     /// <summary>
     /// Frees the handle in the slot and zeroes it, so the slot must not be freed twice.
     /// </summary>
-    internal static unsafe void b(g7* handle)
+    internal static unsafe void b(TestModeFormRoot* handle)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
         gCHandle.Free();
         *(int*)handle = 0;
     }
 
-    internal static unsafe WD_ZS10_FORM.FormTestMode cul(g7* handle)
+    internal static unsafe WD_ZS10_FORM.FormTestMode cul(TestModeFormRoot* handle)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
         return (WD_ZS10_FORM.FormTestMode)gCHandle.Target;
@@ -660,62 +660,62 @@ internal partial class Module1
     /// <summary>
     /// Reads the model; 0 while the dialog opens, 1 when the user asks for it.
     /// </summary>
-    internal static unsafe void d(g1* dialog, int userRequest)
+    internal static unsafe void d(TestModeNativeDialog* dialog, int userRequest)
     {
         ReadModel(TestMode.FromDialog(dialog), userRequest);
     }
 
-    internal static unsafe void ai(g1* dialog)
+    internal static unsafe void ai(TestModeNativeDialog* dialog)
     {
         InitializeSettings(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ah(g1* dialog)
+    internal static unsafe void ah(TestModeNativeDialog* dialog)
     {
         InitializeControls(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ae(g1* dialog)
+    internal static unsafe void ae(TestModeNativeDialog* dialog)
     {
         SelectComboValues(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void r(g1* dialog)
+    internal static unsafe void r(TestModeNativeDialog* dialog)
     {
         UpdateModeGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void q(g1* dialog)
+    internal static unsafe void q(TestModeNativeDialog* dialog)
     {
         UpdateSlotGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void o(g1* dialog)
+    internal static unsafe void o(TestModeNativeDialog* dialog)
     {
         UpdateRfTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void l(g1* dialog)
+    internal static unsafe void l(TestModeNativeDialog* dialog)
     {
         UpdateMmTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void j(g1* dialog)
+    internal static unsafe void j(TestModeNativeDialog* dialog)
     {
         UpdateModelGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void h(g1* dialog)
+    internal static unsafe void h(TestModeNativeDialog* dialog)
     {
         UpdateMemTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void e(g1* dialog)
+    internal static unsafe void e(TestModeNativeDialog* dialog)
     {
         UpdateMemTestAddress(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void c(g1* dialog)
+    internal static unsafe void c(TestModeNativeDialog* dialog)
     {
         UpdateMemTestData(TestMode.FromDialog(dialog));
     }
@@ -723,52 +723,52 @@ internal partial class Module1
     /// <summary>
     /// Last step of InitTestModeDialog: init/reset, RFPI, IPEI and Close, after the other groups.
     /// </summary>
-    internal static unsafe void al(g1* dialog)
+    internal static unsafe void al(TestModeNativeDialog* dialog)
     {
         UpdateRemainingControls(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ax(g1* dialog)
+    internal static unsafe void ax(TestModeNativeDialog* dialog)
     {
         WriteModel(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void aw(g1* dialog)
+    internal static unsafe void aw(TestModeNativeDialog* dialog)
     {
         StartRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void @as(g1* dialog)
+    internal static unsafe void @as(TestModeNativeDialog* dialog)
     {
         StopRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ar(g1* dialog)
+    internal static unsafe void ar(TestModeNativeDialog* dialog)
     {
         ApplyRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void aq(g1* dialog)
+    internal static unsafe void aq(TestModeNativeDialog* dialog)
     {
         StartMmTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ap(g1* dialog)
+    internal static unsafe void ap(TestModeNativeDialog* dialog)
     {
         StopMmTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ao(g1* dialog)
+    internal static unsafe void ao(TestModeNativeDialog* dialog)
     {
         ReadMemTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void an(g1* dialog)
+    internal static unsafe void an(TestModeNativeDialog* dialog)
     {
         WriteMemTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void am(g1* dialog)
+    internal static unsafe void am(TestModeNativeDialog* dialog)
     {
         ExecuteInitReset(TestMode.FromDialog(dialog));
     }

@@ -28,7 +28,7 @@ internal partial class Module1
             ReleaseOwnedHandle(*(int*)((byte*)self + 24));
             *(int*)((byte*)self + 24) = 0;
         }
-        a(*(int*)((byte*)self + 20));
+        CloseHandle(*(int*)((byte*)self + 20));
     }
 
     internal static unsafe void f(e0* self)
@@ -43,14 +43,14 @@ internal partial class Module1
 
     internal static unsafe MessageMap* dn()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
     internal static unsafe void a(g2* self, DataExchange* other)
     {
     }
 
-    internal static unsafe ac* a(g2* self)
+    internal static unsafe ClassMessageMap* a(g2* self)
     {
         return dm();
     }
@@ -136,38 +136,38 @@ internal partial class Module1
 
     internal static unsafe void crd(g2* self)
     {
-        b(*(int*)((byte*)self + 32), 16u, 0u, 0);
+        SendMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
     }
 
-    internal static unsafe int a(ck* self, int arg1, int arg2, int arg3, int arg4, ck* other, int arg6, int arg7, uint arg8)
+    internal static unsafe int a(DeviceContext* self, int arg1, int arg2, int arg3, int arg4, DeviceContext* other, int arg6, int arg7, uint arg8)
     {
         // When other is null, null is passed on in place of its handle.
-        hb* otherHandle = other != null ? (hb*)*(int*)((byte*)other + 4) : null;
-        return a(*(int*)((byte*)self + 4), arg1, arg2, arg3, arg4, otherHandle, arg6, arg7, arg8);
+        DeviceContextHandle* otherHandle = other != null ? (DeviceContextHandle*)*(int*)((byte*)other + 4) : null;
+        return BitBlt(*(int*)((byte*)self + 4), arg1, arg2, arg3, arg4, otherHandle, arg6, arg7, arg8);
     }
 
     internal static unsafe MessageMap* dl()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(ho* self)
+    internal static unsafe void a(LanguageFrame* self)
     {
-        coh((DialogBase*)self);
+        DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(hm* self, DataExchange* other)
+    internal static unsafe void a(LanguageDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void crf(hm* self)
+    internal static unsafe void crf(LanguageDialog* self)
     {
-        int num = crj((hp*)((byte*)self + 264)).CbLanguage.Items.Count;
+        int num = crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items.Count;
         for (int i = 0; i < num; i++)
         {
-            if (((CbDataValue)crj((hp*)((byte*)self + 264)).CbLanguage.Items[i]).GetValue == (uint)(*(int*)((byte*)self + 268)))
+            if (((CbDataValue)crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items[i]).GetValue == (uint)(*(int*)((byte*)self + 268)))
             {
-                crj((hp*)((byte*)self + 264)).CbLanguage.SelectedIndex = i;
+                crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.SelectedIndex = i;
                 break;
             }
         }
@@ -175,7 +175,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void b(hp* self)
+    internal static unsafe void b(LanguageFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -187,7 +187,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe hr* b(hr* self)
+    internal static unsafe LanguageProxyRoot* b(LanguageProxyRoot* self)
     {
         // Allocates an empty handle and stores its address in the first four bytes of self; a
         // later call sets the target, and the matching free must run exactly once, after which the
@@ -199,7 +199,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void a(hr* self)
+    internal static unsafe void a(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -209,7 +209,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe hr* a(hr* self, hm.a target)
+    internal static unsafe LanguageProxyRoot* a(LanguageProxyRoot* self, LanguageDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -218,24 +218,24 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe hm.a crg(hr* self)
+    internal static unsafe LanguageDialog.DelegateProxy crg(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (hm.a)gCHandle.Target;
+        return (LanguageDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe hm.a crh(hr* self)
+    internal static unsafe LanguageDialog.DelegateProxy crh(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (hm.a)gCHandle.Target;
+        return (LanguageDialog.DelegateProxy)gCHandle.Target;
     }
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe hp* a(hp* self)
+    internal static unsafe LanguageFormRoot* a(LanguageFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -244,7 +244,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe hp* a(hp* self, FormLanguage target)
+    internal static unsafe LanguageFormRoot* a(LanguageFormRoot* self, FormLanguage target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -253,7 +253,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormLanguage crj(hp* self)
+    internal static unsafe FormLanguage crj(LanguageFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -262,64 +262,64 @@ internal partial class Module1
 
     internal static unsafe MessageMap* di()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(hw* self)
+    internal static unsafe void a(LogDisplayFrame* self)
     {
-        coh((DialogBase*)self);
+        DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(hu* self, DataExchange* other)
+    internal static unsafe void a(LogDisplayDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void j(hu* self)
+    internal static unsafe void j(LogDisplayDialog* self)
     {
         i(self);
         h(self);
-        hx* logForm = (hx*)((byte*)self + 264);
+        LogDisplayFormRoot* logForm = (LogDisplayFormRoot*)((byte*)self + 264);
         crp(logForm).LvLogList.Columns.Clear();
         crp(logForm).LvLogList.Columns.Add("", 30, HorizontalAlignment.Center);
         // The text column takes the list width minus the 30-pixel first column, twice cuo(45) and
         // cuo(2), so the two columns together fit inside the list.
-        int num = crp(logForm).LvLogList.Width - (cuo(45) * 2) - crp(logForm).LvLogList.Columns[0].Width - cuo(2);
+        int num = crp(logForm).LvLogList.Width - (GetSystemMetrics(45) * 2) - crp(logForm).LvLogList.Columns[0].Width - GetSystemMetrics(2);
         crp(logForm).LvLogList.Columns.Add("", num, HorizontalAlignment.Left);
     }
 
-    internal static unsafe void f(hu* self)
+    internal static unsafe void f(LogDisplayDialog* self)
     {
-        crp((hx*)((byte*)self + 264)).BtnLogSave.Enabled = false;
+        crp((LogDisplayFormRoot*)((byte*)self + 264)).BtnLogSave.Enabled = false;
     }
 
-    internal static unsafe void f(hu* self, object sender, EventArgs args)
+    internal static unsafe void f(LogDisplayDialog* self, object sender, EventArgs args)
     {
         e(self);
     }
 
-    internal static unsafe void e(hu* self, object sender, EventArgs args)
+    internal static unsafe void e(LogDisplayDialog* self, object sender, EventArgs args)
     {
         d(self);
     }
 
-    internal static unsafe void d(hu* self, object sender, EventArgs args)
+    internal static unsafe void d(LogDisplayDialog* self, object sender, EventArgs args)
     {
         c(self);
     }
 
-    internal static unsafe void c(hu* self, object sender, EventArgs args)
+    internal static unsafe void c(LogDisplayDialog* self, object sender, EventArgs args)
     {
         crk(self);
     }
 
-    internal static unsafe void b(hu* self, object sender, EventArgs args)
+    internal static unsafe void b(LogDisplayDialog* self, object sender, EventArgs args)
     {
         crl(self);
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void b(hx* self)
+    internal static unsafe void b(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -329,7 +329,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe hz* b(hz* self)
+    internal static unsafe LogDisplayProxyRoot* b(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -338,7 +338,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void a(hz* self)
+    internal static unsafe void a(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -348,7 +348,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe hz* a(hz* self, hu.a target)
+    internal static unsafe LogDisplayProxyRoot* a(LogDisplayProxyRoot* self, LogDisplayDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -357,24 +357,24 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe hu.a crm(hz* self)
+    internal static unsafe LogDisplayDialog.DelegateProxy crm(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (hu.a)gCHandle.Target;
+        return (LogDisplayDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe hu.a crn(hz* self)
+    internal static unsafe LogDisplayDialog.DelegateProxy crn(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (hu.a)gCHandle.Target;
+        return (LogDisplayDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe hx* a(hx* self)
+    internal static unsafe LogDisplayFormRoot* a(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -383,7 +383,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe hx* a(hx* self, FormLogDisplay target)
+    internal static unsafe LogDisplayFormRoot* a(LogDisplayFormRoot* self, FormLogDisplay target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -392,7 +392,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormLogDisplay crp(hx* self)
+    internal static unsafe FormLogDisplay crp(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -401,26 +401,26 @@ internal partial class Module1
 
     internal static unsafe MessageMap* df()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(h3* self)
+    internal static unsafe void a(ModelInfoFrame* self)
     {
-        coh((DialogBase*)self);
+        DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(h1* self, DataExchange* other)
+    internal static unsafe void a(ModelInfoDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void b(h1* self, object sender, EventArgs args)
+    internal static unsafe void b(ModelInfoDialog* self, object sender, EventArgs args)
     {
         crq(self);
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void b(h4* self)
+    internal static unsafe void b(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -430,7 +430,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe h6* b(h6* self)
+    internal static unsafe ModelInfoProxyRoot* b(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -439,7 +439,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void a(h6* self)
+    internal static unsafe void a(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -449,7 +449,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe h6* a(h6* self, h1.a target)
+    internal static unsafe ModelInfoProxyRoot* a(ModelInfoProxyRoot* self, ModelInfoDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -458,24 +458,24 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe h1.a crs(h6* self)
+    internal static unsafe ModelInfoDialog.DelegateProxy crs(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (h1.a)gCHandle.Target;
+        return (ModelInfoDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe h1.a crt(h6* self)
+    internal static unsafe ModelInfoDialog.DelegateProxy crt(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (h1.a)gCHandle.Target;
+        return (ModelInfoDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe h4* a(h4* self)
+    internal static unsafe ModelInfoFormRoot* a(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -484,7 +484,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe h4* a(h4* self, FormModelInfo target)
+    internal static unsafe ModelInfoFormRoot* a(ModelInfoFormRoot* self, FormModelInfo target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -493,7 +493,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormModelInfo crv(h4* self)
+    internal static unsafe FormModelInfo crv(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -507,29 +507,29 @@ internal partial class Module1
 
     internal static unsafe MessageMap* dc()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(aw* self)
+    internal static unsafe void a(OtapSuotaFrame* self)
     {
-        coh((DialogBase*)self);
+        DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(t* self, DataExchange* other)
+    internal static unsafe void a(OtapSuotaDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe ac* a(t* self)
+    internal static unsafe ClassMessageMap* a(OtapSuotaDialog* self)
     {
-        return db();
+        return GetOtapSuotaClassMessageMap();
     }
 
-    internal static unsafe void b(t* self, byte value)
+    internal static unsafe void b(OtapSuotaDialog* self, byte value)
     {
         *((byte*)self + 275) = value;
     }
 
-    internal static unsafe int a(t* self, WindowMessage* message)
+    internal static unsafe int a(OtapSuotaDialog* self, WindowMessage* message)
     {
         bool flag = false;
         // Handles only messages whose code field equals 256; every other message, and any key that
@@ -549,7 +549,7 @@ internal partial class Module1
                 ((Control)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).SelectNextControl(((ContainerControl)GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264))).ActiveControl, flag, true, true, true);
                 return 1;
             case 1:
-                return a((ManagedDialogBase*)self, message);
+                return BasePreTranslateMessage((ManagedDialogBase*)self, message);
             case 4:
                 // The default button action is routed to whichever of the four buttons has focus;
                 // with none focused, focus moves on just as for case 0.
@@ -647,10 +647,10 @@ internal partial class Module1
                 break;
             }
         }
-        return a((ManagedDialogBase*)self, message);
+        return BasePreTranslateMessage((ManagedDialogBase*)self, message);
     }
 
-    internal static unsafe void m(t* self)
+    internal static unsafe void m(OtapSuotaDialog* self)
     {
         // Resets all 12 terminal entries (29 bytes apart, starting at +447): the status byte is
         // set to -15 and both the selected flag (+468) and the selectable flag (+472) are cleared.
@@ -663,11 +663,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void a(t* self, uint value)
+    internal static unsafe void a(OtapSuotaDialog* self, uint value)
     {
     }
 
-    internal static unsafe void i(t* self, object sender, EventArgs args)
+    internal static unsafe void i(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         bool flag = true;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -699,17 +699,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void h(t* self, object sender, EventArgs args)
+    internal static unsafe void h(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         e(self);
     }
 
-    internal static unsafe void g(t* self, object sender, EventArgs args)
+    internal static unsafe void g(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         d(self);
     }
 
-    internal static unsafe void d(t* self)
+    internal static unsafe void d(OtapSuotaDialog* self)
     {
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         GetOtapSuotaForm(form).BtnListReload.Enabled = false;
@@ -728,12 +728,12 @@ internal partial class Module1
         crw(self);
     }
 
-    internal static unsafe void f(t* self, object sender, EventArgs args)
+    internal static unsafe void f(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         c(self);
     }
 
-    internal static unsafe void crw(t* self)
+    internal static unsafe void crw(OtapSuotaDialog* self)
     {
         int num = 1;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -759,16 +759,16 @@ internal partial class Module1
         GetOtapSuotaForm(form).BtnOtapWrite.Enabled = enabled;
     }
 
-    internal static unsafe void e(t* self, object sender, EventArgs args)
+    internal static unsafe void e(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         PostMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
     }
 
-    internal static unsafe void d(t* self, object sender, EventArgs args)
+    internal static unsafe void d(OtapSuotaDialog* self, object sender, EventArgs args)
     {
     }
 
-    internal static unsafe void c(t* self, object sender, EventArgs args)
+    internal static unsafe void c(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         Point currentCellAddress = GetOtapSuotaForm(form).DgvTerminalList.CurrentCellAddress;
@@ -781,7 +781,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void a(t* self, object sender, DataGridViewCellEventArgs args)
+    internal static unsafe void a(OtapSuotaDialog* self, object sender, DataGridViewCellEventArgs args)
     {
         bool flag = true;
         if (4 == args.ColumnIndex)
@@ -807,7 +807,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void b(t* self, object sender, EventArgs args)
+    internal static unsafe void b(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         Color highlight = SystemColors.Highlight;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -817,7 +817,7 @@ internal partial class Module1
         GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
-    internal static unsafe void a(t* self, object sender, EventArgs args)
+    internal static unsafe void a(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         Color window = SystemColors.Window;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -827,12 +827,12 @@ internal partial class Module1
         GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
-    internal static unsafe ushort cry(t* self)
+    internal static unsafe ushort cry(OtapSuotaDialog* self)
     {
         return *(ushort*)((byte*)self + 297);
     }
 
-    internal static unsafe byte a(t* self, byte position)
+    internal static unsafe byte a(OtapSuotaDialog* self, byte position)
     {
         byte selected = 0;
         byte index = 0;
@@ -873,7 +873,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe am* b(am* self)
+    internal static unsafe OtapSuotaProxyHandle* b(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -882,7 +882,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void a(am* self)
+    internal static unsafe void a(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -892,7 +892,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe am* a(am* self, t.a target)
+    internal static unsafe OtapSuotaProxyHandle* a(OtapSuotaProxyHandle* self, OtapSuotaDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -901,22 +901,22 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe t.a crz(am* self)
+    internal static unsafe OtapSuotaDialog.DelegateProxy crz(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (t.a)gCHandle.Target;
+        return (OtapSuotaDialog.DelegateProxy)gCHandle.Target;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe t.a csa(am* self)
+    internal static unsafe OtapSuotaDialog.DelegateProxy csa(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
-        return (t.a)gCHandle.Target;
+        return (OtapSuotaDialog.DelegateProxy)gCHandle.Target;
     }
 
-    internal static unsafe FormOtapSuota crx(av* self)
+    internal static unsafe FormOtapSuota crx(OtapSuotaFormHost* self)
     {
         return GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264));
     }

@@ -77,7 +77,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyMainLaunchView(MainLaunchView* view, uint flags)
     {
-        c((NativeObject*)view);
+        CallDefault((NativeObject*)view);
     }
 
     [SecurityCritical]
@@ -180,7 +180,7 @@ internal partial class Module1
 
     internal static unsafe ResourceTable* GetHostResources(MainLaunchHost* host)
     {
-        return ci();
+        return GetMainLaunchResourceTable();
     }
 
     [SecuritySafeCritical]
@@ -210,12 +210,12 @@ internal partial class Module1
 
     internal static unsafe ModuleState* GetSplashState()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
     internal static unsafe void DestroySplashView(SplashView* view)
     {
-        coh((NativeObject*)view);
+        DestroyDialog((NativeObject*)view);
     }
 
     internal static unsafe void ReleaseSplashResource(SplashResourceScope* scope, ResourceItem* item)
@@ -224,7 +224,7 @@ internal partial class Module1
 
     internal static unsafe ResourceTable* GetSplashResources(SplashResourceScope* scope)
     {
-        return cg();
+        return GetSplashResourceTable();
     }
 
     [DebuggerStepThrough]
@@ -263,12 +263,12 @@ internal partial class Module1
 
     internal static unsafe ModuleState* GetSplashEngState()
     {
-        return i();
+        return GetDialogMessageMap();
     }
 
     internal static unsafe void DestroySplashEngView(SplashEngView* view)
     {
-        coh((NativeObject*)view);
+        DestroyDialog((NativeObject*)view);
     }
 
     internal static unsafe void ReleaseSplashEngResource(SplashEngResourceScope* scope, ResourceItem* item)
@@ -277,7 +277,7 @@ internal partial class Module1
 
     internal static unsafe ResourceTable* GetSplashEngResources(SplashEngResourceScope* scope)
     {
-        return cd();
+        return GetSplashEngResourceTable();
     }
 
     [DebuggerStepThrough]
@@ -316,7 +316,7 @@ internal partial class Module1
 
     internal static unsafe void RegisterModuleCallback()
     {
-        a((delegate*<void>)(&be));
+        AtExit((delegate*<void>)(&OnModuleExit));
     }
 
     internal static unsafe clsUIProperty_Def_Upd_Mode* InitUiProperty(clsUIProperty_Def_Upd_Mode* property)
@@ -331,7 +331,7 @@ internal partial class Module1
         data[17] = 0;
         hb(property);
         // The 4-char buffer at 2607 comes right after the aux int at 2603.
-        a(1024u, 14u, (char*)(data + 2607), 4);
+        GetLocaleInfo(1024u, 14u, (char*)(data + 2607), 4);
         return property;
     }
 

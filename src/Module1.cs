@@ -51,19 +51,19 @@ internal partial class Module1
 
 	internal static unsafe MessageMap* GetTermRegistMenuMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void DestroyTermRegistMenuWindow(aa* window)
+	internal static unsafe void DestroyTermRegistMenuWindow(TermRegistMenuFrame* window)
 	{
-		coh((DialogBase*)window);
+		DestroyDialog((DialogBase*)window);
 	}
 
-	internal static unsafe void TermRegistMenu_DoDataExchange(u* dialog, DataExchange* exchange)
+	internal static unsafe void TermRegistMenu_DoDataExchange(TermRegistMenuDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe int TermRegistMenu_PreTranslateMessage(u* dialog, WindowMessage* message)
+	internal static unsafe int TermRegistMenu_PreTranslateMessage(TermRegistMenuDialog* dialog, WindowMessage* message)
 	{
 		// SelectNextControl's forward flag stays false when Shift is held, so Shift+Enter moves
 		// focus backwards.
@@ -73,7 +73,7 @@ internal partial class Module1
 		{
 			// The form handle slot sits 264 bytes into the dialog; every TermRegistMenu form
 			// lookup uses this offset and it must match where the slot was allocated.
-			FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+			FormTermRegistMenu form = GetTermRegistMenuForm((TermRegistMenuFormRoot*)((byte*)dialog + 264));
 			// Enter on a focused button acts as that button's click, which keeps it the same as
 			// clicking with the mouse.
 			if (form.BtnRegistRadio.Focused)
@@ -98,41 +98,41 @@ internal partial class Module1
 			return 1;
 		}
 		// Every other message goes to the base dialog's translation.
-		return a((ManagedDialogBase*)dialog, message);
+		return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
 	}
 
-	internal static unsafe void TermRegistMenu_FocusRadioButton(u* dialog, object sender, EventArgs e)
+	internal static unsafe void TermRegistMenu_FocusRadioButton(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
-		FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+		FormTermRegistMenu form = GetTermRegistMenuForm((TermRegistMenuFormRoot*)((byte*)dialog + 264));
 		form.ActiveControl = form.BtnRegistRadio;
 	}
 
-	internal static unsafe void TermRegistMenu_RadioButtonClick(u* dialog, object sender, EventArgs e)
+	internal static unsafe void TermRegistMenu_RadioButtonClick(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
 		cob(dialog);
 	}
 
-	internal static unsafe void TermRegistMenu_FocusLineButton(u* dialog, object sender, EventArgs e)
+	internal static unsafe void TermRegistMenu_FocusLineButton(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
-		FormTermRegistMenu form = GetTermRegistMenuForm((ah*)((byte*)dialog + 264));
+		FormTermRegistMenu form = GetTermRegistMenuForm((TermRegistMenuFormRoot*)((byte*)dialog + 264));
 		form.ActiveControl = form.BtnRegistLine;
 	}
 
-	internal static unsafe void TermRegistMenu_LineButtonClick(u* dialog, object sender, EventArgs e)
+	internal static unsafe void TermRegistMenu_LineButtonClick(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
 		coc(dialog);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeTermRegistMenuForm(ah* slot)
+	internal static unsafe void FreeTermRegistMenuForm(TermRegistMenuFormRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe an* AllocTermRegistMenuHandler(an* slot)
+	internal static unsafe TermRegistMenuProxyRoot* AllocTermRegistMenuHandler(TermRegistMenuProxyRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -140,34 +140,34 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeTermRegistMenuHandler(an* slot)
+	internal static unsafe void FreeTermRegistMenuHandler(TermRegistMenuProxyRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe an* SetTermRegistMenuHandler(an* slot, u.a handler)
+	internal static unsafe TermRegistMenuProxyRoot* SetTermRegistMenuHandler(TermRegistMenuProxyRoot* slot, TermRegistMenuDialog.DelegateProxy handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe u.a GetTermRegistMenuHandler(an* slot)
+	internal static unsafe TermRegistMenuDialog.DelegateProxy GetTermRegistMenuHandler(TermRegistMenuProxyRoot* slot)
 	{
-		return (u.a)HandleAt(slot).Target;
+		return (TermRegistMenuDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe u.a GetTermRegistMenuHandlerTarget(an* slot)
+	internal static unsafe TermRegistMenuDialog.DelegateProxy GetTermRegistMenuHandlerTarget(TermRegistMenuProxyRoot* slot)
 	{
-		return (u.a)HandleAt(slot).Target;
+		return (TermRegistMenuDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ah* AllocTermRegistMenuForm(ah* slot)
+	internal static unsafe TermRegistMenuFormRoot* AllocTermRegistMenuForm(TermRegistMenuFormRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -175,14 +175,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ah* SetTermRegistMenuForm(ah* slot, FormTermRegistMenu form)
+	internal static unsafe TermRegistMenuFormRoot* SetTermRegistMenuForm(TermRegistMenuFormRoot* slot, FormTermRegistMenu form)
 	{
 		SetHandleTarget(slot, form);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe FormTermRegistMenu GetTermRegistMenuForm(ah* slot)
+	internal static unsafe FormTermRegistMenu GetTermRegistMenuForm(TermRegistMenuFormRoot* slot)
 	{
 		return (FormTermRegistMenu)HandleAt(slot).Target;
 	}
@@ -191,19 +191,19 @@ internal partial class Module1
 
 	internal static unsafe int SubclassDialogItem(ManagedDialogBase* dialog, uint itemId, DialogBase* window)
 	{
-		return a(dialog, (ushort)itemId, window);
+		return SubclassDialogItem(dialog, (ushort)itemId, window);
 	}
 
 	internal static unsafe void EnableControl(DialogBase* window)
 	{
 		// Offset 32 holds the native window handle; the second argument 1 enables and 0 disables
 		// the window.
-		b(*(int*)((byte*)window + 32), 1);
+		EnableWindow(*(int*)((byte*)window + 32), 1);
 	}
 
 	internal static unsafe void DisableControl(DialogBase* window)
 	{
-		b(*(int*)((byte*)window + 32), 0);
+		EnableWindow(*(int*)((byte*)window + 32), 0);
 	}
 
 	internal static unsafe void InitializeCsFromCr(cs* target, cr* source)
@@ -226,7 +226,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns a null handle for a null window instead of reading through it.
 	/// </summary>
-	internal static unsafe m* GetSafeWindowHandle(DialogBase* window)
+	internal static unsafe WindowHandle* GetSafeWindowHandle(DialogBase* window)
 	{
 		int handle;
 		if (window == null)
@@ -237,7 +237,7 @@ internal partial class Module1
 		{
 			handle = *(int*)((byte*)window + 32);
 		}
-		return (m*)handle;
+		return (WindowHandle*)handle;
 	}
 
 	internal static unsafe void Window_DoDataExchange(DialogBase* window, DataExchange* exchange)
@@ -246,31 +246,31 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseMemory(void* memory)
 	{
-		g(memory);
+		OperatorDelete(memory);
 	}
 
 	// Retry wait dialog
 
 	internal static unsafe MessageMap* GetRetryWaitDialogMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void RetryWaitDialog_DoDataExchange(dc* dialog, DataExchange* exchange)
+	internal static unsafe void RetryWaitDialog_DoDataExchange(RetryWaitDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe int RetryWaitDialog_OnInitDialog(dc* dialog)
+	internal static unsafe int RetryWaitDialog_OnInitDialog(RetryWaitDialog* dialog)
 	{
-		c((ManagedDialogBase*)dialog);
+		DialogOnInitDialog((ManagedDialogBase*)dialog);
 		d(dialog);
 		// Starts timer id 1 with a 50 ms period right after dialog setup; the timer handler does
 		// the dialog's work.
-		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
 
-	internal static unsafe int RetryWaitDialog_PreTranslateMessage(dc* dialog, WindowMessage* message)
+	internal static unsafe int RetryWaitDialog_PreTranslateMessage(RetryWaitDialog* dialog, WindowMessage* message)
 	{
 		// 256 is WM_KEYDOWN and offset 8 is the key code; Enter (13) and Escape (27) are swallowed
 		// so the keyboard cannot close this dialog. The wait, comm update and progress wait
@@ -283,10 +283,10 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((ManagedDialogBase*)dialog, message);
+		return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
 	}
 
-	internal static unsafe void RetryWaitDialog_SetMode(dc* dialog, byte mode)
+	internal static unsafe void RetryWaitDialog_SetMode(RetryWaitDialog* dialog, byte mode)
 	{
 		*((byte*)dialog + 152) = mode;
 	}
@@ -296,7 +296,7 @@ internal partial class Module1
 	/// example, the 10th call starts timer 5 for 1000 ms and returns 1, and the 11th call returns
 	/// 0.
 	/// </summary>
-	internal static unsafe int RetryWaitDialog_Retry(dc* dialog)
+	internal static unsafe int RetryWaitDialog_Retry(RetryWaitDialog* dialog)
 	{
 		int retried = 0;
 		*(int*)((byte*)dialog + 148) = *(int*)((byte*)dialog + 148) + 1;
@@ -304,38 +304,38 @@ internal partial class Module1
 		if (10 >= count)
 		{
 			retried = 1;
-			a(*(int*)((byte*)dialog + 32), 5u, 1000u, 0);
+			SetTimer(*(int*)((byte*)dialog + 32), 5u, 1000u, 0);
 		}
 		return retried;
 	}
 
 	internal static unsafe int KillWindowTimer(DialogBase* window, uint timerId)
 	{
-		return a(*(int*)((byte*)window + 32), timerId);
+		return KillTimer(*(int*)((byte*)window + 32), timerId);
 	}
 
 	// Wait dialog
 
 	internal static unsafe MessageMap* GetWaitDialogMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void WaitDialog_DoDataExchange(dd* dialog, DataExchange* exchange)
+	internal static unsafe void WaitDialog_DoDataExchange(WaitDialog* dialog, DataExchange* exchange)
 	{
 		// Binds control id 1322 to the control object that starts 165 bytes into the dialog.
-		a(exchange, 1322, (DialogBase*)((byte*)dialog + 165));
+		DdxControl(exchange, 1322, (DialogBase*)((byte*)dialog + 165));
 	}
 
-	internal static unsafe int WaitDialog_OnInitDialog(dd* dialog)
+	internal static unsafe int WaitDialog_OnInitDialog(WaitDialog* dialog)
 	{
-		c((ManagedDialogBase*)dialog);
+		DialogOnInitDialog((ManagedDialogBase*)dialog);
 		e(dialog);
-		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
 
-	internal static unsafe int WaitDialog_PreTranslateMessage(dd* dialog, WindowMessage* message)
+	internal static unsafe int WaitDialog_PreTranslateMessage(WaitDialog* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -345,52 +345,52 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((ManagedDialogBase*)dialog, message);
+		return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
 	}
 
-	internal static unsafe void WaitDialog_SetMode(dd* dialog, byte mode)
+	internal static unsafe void WaitDialog_SetMode(WaitDialog* dialog, byte mode)
 	{
 		*((byte*)dialog + 164) = mode;
 	}
 
 	// Progress bar control
 
-	internal static unsafe int ProgressSetPosition(df* progress, int position)
+	internal static unsafe int ProgressSetPosition(ProgressControl* progress, int position)
 	{
 		// 1026 is PBM_SETPOS; the previous position is returned.
-		return b(*(int*)((byte*)progress + 32), 1026u, (uint)position, 0);
+		return SendMessage(*(int*)((byte*)progress + 32), 1026u, (uint)position, 0);
 	}
 
-	internal static unsafe void ProgressSetRange(df* progress, short lower, short upper)
+	internal static unsafe void ProgressSetRange(ProgressControl* progress, short lower, short upper)
 	{
 		// 1025 is PBM_SETRANGE, which packs both limits into lParam: the upper limit in the high
 		// word and the lower limit in the low word. For example, lower 0 and upper 100 give
 		// 0x00640000. Both limits are treated as 16-bit values.
-		b(*(int*)((byte*)progress + 32), 1025u, 0u, (ushort)upper << 16 | (ushort)lower);
+		SendMessage(*(int*)((byte*)progress + 32), 1025u, 0u, (ushort)upper << 16 | (ushort)lower);
 	}
 
 	internal static unsafe int ShowMessageBox(DialogBase* window, char* text, char* caption, uint type)
 	{
-		return a(window, text, caption, type);
+		return WindowMessageBox(window, text, caption, type);
 	}
 
 	// Communication update dialog
 
 	internal static unsafe MessageMap* GetCommUpdateMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void DestroyCommUpdateWindow(dj* window)
+	internal static unsafe void DestroyCommUpdateWindow(CommUpdateFrame* window)
 	{
-		coh((DialogBase*)window);
+		DestroyDialog((DialogBase*)window);
 	}
 
-	internal static unsafe void CommUpdate_DoDataExchange(dh* dialog, DataExchange* exchange)
+	internal static unsafe void CommUpdate_DoDataExchange(CommUpdateDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe int CommUpdate_PreTranslateMessage(dh* dialog, WindowMessage* message)
+	internal static unsafe int CommUpdate_PreTranslateMessage(CommUpdateDialog* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -400,13 +400,13 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((ManagedDialogBase*)dialog, message);
+		return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
 	}
 
-	internal static unsafe void CommUpdate_ProcCodeChanged(dh* dialog, object sender, EventArgs e)
+	internal static unsafe void CommUpdate_ProcCodeChanged(CommUpdateDialog* dialog, object sender, EventArgs e)
 	{
 		int procCode;
-		FormCommUpdate form = GetCommUpdateForm((dl*)((byte*)dialog + 264));
+		FormCommUpdate form = GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
 		if (int.TryParse(form.TxtProcCode.Text, out procCode))
 		{
 			byte mode;
@@ -490,10 +490,10 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CommUpdate_ExitCodeChanged(dh* dialog, object sender, EventArgs e)
+	internal static unsafe void CommUpdate_ExitCodeChanged(CommUpdateDialog* dialog, object sender, EventArgs e)
 	{
 		int exitCode;
-		dl* formSlot = (dl*)((byte*)dialog + 264);
+		CommUpdateFormRoot* formSlot = (CommUpdateFormRoot*)((byte*)dialog + 264);
 		FormCommUpdate form = GetCommUpdateForm(formSlot);
 		// -1 is ignored, so the exit code field can be reset without recording a result.
 		if (int.TryParse(form.TxtExitCode.Text, out exitCode) && exitCode != -1)
@@ -521,9 +521,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CommUpdate_DoneChanged(dh* dialog, object sender, EventArgs e)
+	internal static unsafe void CommUpdate_DoneChanged(CommUpdateDialog* dialog, object sender, EventArgs e)
 	{
-		dl* formSlot = (dl*)((byte*)dialog + 264);
+		CommUpdateFormRoot* formSlot = (CommUpdateFormRoot*)((byte*)dialog + 264);
 		int exitCode;
 		FormCommUpdate form = GetCommUpdateForm(formSlot);
 		if (form.ChkDone.Checked)
@@ -544,7 +544,7 @@ internal partial class Module1
 			// Unchecking first lets the next unit set Done again; a handler on the CheckedChanged
 			// event re-enters this method, but the Checked test stops it there.
 			GetCommUpdateForm(formSlot).ChkDone.Checked = false;
-			a(100u);
+			Sleep(100u);
 			*(short*)((byte*)dialog + 2383) = (short)(*(ushort*)((byte*)dialog + 2383) + 1);
 			com(dialog);
 		}
@@ -552,14 +552,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeCommUpdateForm(dl* slot)
+	internal static unsafe void FreeCommUpdateForm(CommUpdateFormRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe dn* AllocCommUpdateEventSlot(dn* slot)
+	internal static unsafe RadioUpdateRunRoot* AllocCommUpdateEventSlot(RadioUpdateRunRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -567,14 +567,14 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeCommUpdateEventSlot(dn* slot)
+	internal static unsafe void FreeCommUpdateEventSlot(RadioUpdateRunRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe @do* AllocCommUpdateHandler(@do* slot)
+	internal static unsafe CommUpdateProxyRoot* AllocCommUpdateHandler(CommUpdateProxyRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -582,39 +582,39 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeCommUpdateHandler(@do* slot)
+	internal static unsafe void FreeCommUpdateHandler(CommUpdateProxyRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe @do* SetCommUpdateHandler(@do* slot, dh.a handler)
+	internal static unsafe CommUpdateProxyRoot* SetCommUpdateHandler(CommUpdateProxyRoot* slot, CommUpdateDialog.DelegateProxy handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe dh.a GetCommUpdateHandler(@do* slot)
+	internal static unsafe CommUpdateDialog.DelegateProxy GetCommUpdateHandler(CommUpdateProxyRoot* slot)
 	{
-		return (dh.a)HandleAt(slot).Target;
+		return (CommUpdateDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe dh.a GetCommUpdateHandlerTarget(@do* slot)
+	internal static unsafe CommUpdateDialog.DelegateProxy GetCommUpdateHandlerTarget(CommUpdateProxyRoot* slot)
 	{
-		return (dh.a)HandleAt(slot).Target;
+		return (CommUpdateDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
-	internal static unsafe FormCommUpdate GetCommUpdateFormOf(di* dialog)
+	internal static unsafe FormCommUpdate GetCommUpdateFormOf(CommUpdateFormHost* dialog)
 	{
-		return GetCommUpdateForm((dl*)((byte*)dialog + 264));
+		return GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe dl* AllocCommUpdateForm(dl* slot)
+	internal static unsafe CommUpdateFormRoot* AllocCommUpdateForm(CommUpdateFormRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -622,45 +622,45 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe dl* SetCommUpdateForm(dl* slot, FormCommUpdate form)
+	internal static unsafe CommUpdateFormRoot* SetCommUpdateForm(CommUpdateFormRoot* slot, FormCommUpdate form)
 	{
 		SetHandleTarget(slot, form);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe FormCommUpdate GetCommUpdateForm(dl* slot)
+	internal static unsafe FormCommUpdate GetCommUpdateForm(CommUpdateFormRoot* slot)
 	{
 		return (FormCommUpdate)HandleAt(slot).Target;
 	}
 
 	internal static unsafe DialogBase* GetParentWindow(DialogBase* window)
 	{
-		return d(c(*(int*)((byte*)window + 32)));
+		return WindowFromHandle(GetParent(*(int*)((byte*)window + 32)));
 	}
 
 	// Progress wait dialog
 
 	internal static unsafe MessageMap* GetProgressWaitDialogMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void ProgressWaitDialog_DoDataExchange(c1* dialog, DataExchange* exchange)
+	internal static unsafe void ProgressWaitDialog_DoDataExchange(ProgressWaitDialog* dialog, DataExchange* exchange)
 	{
 		// Binds control id 1322 to the control object at offset 153 of this dialog.
-		a(exchange, 1322, (DialogBase*)((byte*)dialog + 153));
+		DdxControl(exchange, 1322, (DialogBase*)((byte*)dialog + 153));
 	}
 
-	internal static unsafe int ProgressWaitDialog_OnInitDialog(c1* dialog)
+	internal static unsafe int ProgressWaitDialog_OnInitDialog(ProgressWaitDialog* dialog)
 	{
-		c((ManagedDialogBase*)dialog);
+		DialogOnInitDialog((ManagedDialogBase*)dialog);
 		i(dialog);
-		a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
 
-	internal static unsafe int ProgressWaitDialog_PreTranslateMessage(c1* dialog, WindowMessage* message)
+	internal static unsafe int ProgressWaitDialog_PreTranslateMessage(ProgressWaitDialog* dialog, WindowMessage* message)
 	{
 		if (256 == *(int*)((byte*)message + 4))
 		{
@@ -670,10 +670,10 @@ internal partial class Module1
 				return 1;
 			}
 		}
-		return a((ManagedDialogBase*)dialog, message);
+		return BasePreTranslateMessage((ManagedDialogBase*)dialog, message);
 	}
 
-	internal static unsafe void ProgressWaitDialog_SetMode(c1* dialog, byte mode)
+	internal static unsafe void ProgressWaitDialog_SetMode(ProgressWaitDialog* dialog, byte mode)
 	{
 		*((byte*)dialog + 148) = mode;
 	}
@@ -682,49 +682,49 @@ internal partial class Module1
 
 	internal static unsafe MessageMap* GetConnectStatusBlfpMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void DestroyConnectStatusBlfpWindow(d4* window)
+	internal static unsafe void DestroyConnectStatusBlfpWindow(ConnectStatusBlfpFrame* window)
 	{
-		coh((DialogBase*)window);
+		DestroyDialog((DialogBase*)window);
 	}
 
-	internal static unsafe void ConnectStatusBlfp_DoDataExchange(d2* dialog, DataExchange* exchange)
+	internal static unsafe void ConnectStatusBlfp_DoDataExchange(ConnectStatusBlfpDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe void ConnectStatusBlfp_OnTimer(d2* dialog, uint timerId)
+	internal static unsafe void ConnectStatusBlfp_OnTimer(ConnectStatusBlfpDialog* dialog, uint timerId)
 	{
 		if (1u == timerId)
 		{
 			// Timer 1 is killed before the poll and started again only when the poll returns 1, so
 			// polls never overlap and any other result stops the polling.
-			a(*(int*)((byte*)dialog + 32), 1u);
+			KillTimer(*(int*)((byte*)dialog + 32), 1u);
 			if (1 == coy(dialog))
 			{
 				// When the byte at offset 269 is 255, polling runs every 200 ms; otherwise it runs
 				// every 1000 ms.
 				if (255 == *((byte*)dialog + 269))
 				{
-					a(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
+					SetTimer(*(int*)((byte*)dialog + 32), 1u, 200u, 0);
 				}
 				else
 				{
-					a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+					SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 				}
 			}
 		}
 		// Called for every timer id, including ones other than 1.
-		c((DialogBase*)dialog);
+		CallDefault((DialogBase*)dialog);
 	}
 
 	/// <summary>
 	/// Units 1–3 pick slave grids; 0 and any value above 3 fall back to the master grid.
 	/// </summary>
-	internal static unsafe DataGridView GetStatusGrid(d2* dialog, byte unit)
+	internal static unsafe DataGridView GetStatusGrid(ConnectStatusBlfpDialog* dialog, byte unit)
 	{
-		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((ConnectStatusBlfpFormRoot*)((byte*)dialog + 264));
 		switch (unit)
 		{
 		case 1:
@@ -742,9 +742,9 @@ internal partial class Module1
 	/// Uses the same unit numbering as GetStatusGrid, with unknown units falling back to the
 	/// master.
 	/// </summary>
-	internal static unsafe Label GetSoftVersionLabel(d2* dialog, byte unit)
+	internal static unsafe Label GetSoftVersionLabel(ConnectStatusBlfpDialog* dialog, byte unit)
 	{
-		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((ConnectStatusBlfpFormRoot*)((byte*)dialog + 264));
 		switch (unit)
 		{
 		case 1:
@@ -762,9 +762,9 @@ internal partial class Module1
 	/// Uses the same unit numbering as GetStatusGrid, with unknown units falling back to the
 	/// master.
 	/// </summary>
-	internal static unsafe Label GetTecVersionLabel(d2* dialog, byte unit)
+	internal static unsafe Label GetTecVersionLabel(ConnectStatusBlfpDialog* dialog, byte unit)
 	{
-		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		FormConnectStatusBlfp form = GetConnectStatusBlfpForm((ConnectStatusBlfpFormRoot*)((byte*)dialog + 264));
 		switch (unit)
 		{
 		case 1:
@@ -780,14 +780,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeConnectStatusBlfpForm(d5* slot)
+	internal static unsafe void FreeConnectStatusBlfpForm(ConnectStatusBlfpFormRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe d7* AllocConnectStatusBlfpHandler(d7* slot)
+	internal static unsafe ConnectStatusBlfpProxyRoot* AllocConnectStatusBlfpHandler(ConnectStatusBlfpProxyRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -795,39 +795,39 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeConnectStatusBlfpHandler(d7* slot)
+	internal static unsafe void FreeConnectStatusBlfpHandler(ConnectStatusBlfpProxyRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe d7* SetConnectStatusBlfpHandler(d7* slot, d2.a handler)
+	internal static unsafe ConnectStatusBlfpProxyRoot* SetConnectStatusBlfpHandler(ConnectStatusBlfpProxyRoot* slot, ConnectStatusBlfpDialog.DelegateProxy handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe d2.a GetConnectStatusBlfpHandler(d7* slot)
+	internal static unsafe ConnectStatusBlfpDialog.DelegateProxy GetConnectStatusBlfpHandler(ConnectStatusBlfpProxyRoot* slot)
 	{
-		return (d2.a)HandleAt(slot).Target;
+		return (ConnectStatusBlfpDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe d2.a GetConnectStatusBlfpHandlerTarget(d7* slot)
+	internal static unsafe ConnectStatusBlfpDialog.DelegateProxy GetConnectStatusBlfpHandlerTarget(ConnectStatusBlfpProxyRoot* slot)
 	{
-		return (d2.a)HandleAt(slot).Target;
+		return (ConnectStatusBlfpDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
-	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpFormOf(d3* dialog)
+	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpFormOf(ConnectStatusBlfpFormHost* dialog)
 	{
-		return GetConnectStatusBlfpForm((d5*)((byte*)dialog + 264));
+		return GetConnectStatusBlfpForm((ConnectStatusBlfpFormRoot*)((byte*)dialog + 264));
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe d5* AllocConnectStatusBlfpForm(d5* slot)
+	internal static unsafe ConnectStatusBlfpFormRoot* AllocConnectStatusBlfpForm(ConnectStatusBlfpFormRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -835,14 +835,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe d5* SetConnectStatusBlfpForm(d5* slot, FormConnectStatusBlfp form)
+	internal static unsafe ConnectStatusBlfpFormRoot* SetConnectStatusBlfpForm(ConnectStatusBlfpFormRoot* slot, FormConnectStatusBlfp form)
 	{
 		SetHandleTarget(slot, form);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpForm(d5* slot)
+	internal static unsafe FormConnectStatusBlfp GetConnectStatusBlfpForm(ConnectStatusBlfpFormRoot* slot)
 	{
 		return (FormConnectStatusBlfp)HandleAt(slot).Target;
 	}
@@ -851,43 +851,43 @@ internal partial class Module1
 
 	internal static unsafe MessageMap* GetConnectStatusPfpMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void DestroyConnectStatusPfpWindow(ee* window)
+	internal static unsafe void DestroyConnectStatusPfpWindow(ConnectStatusPfpFrame* window)
 	{
-		coh((DialogBase*)window);
+		DestroyDialog((DialogBase*)window);
 	}
 
-	internal static unsafe void ConnectStatusPfp_DoDataExchange(ec* dialog, DataExchange* exchange)
+	internal static unsafe void ConnectStatusPfp_DoDataExchange(ConnectStatusPfpDialog* dialog, DataExchange* exchange)
 	{
 	}
 
-	internal static unsafe void ConnectStatusPfp_OnTimer(ec* dialog, uint timerId)
+	internal static unsafe void ConnectStatusPfp_OnTimer(ConnectStatusPfpDialog* dialog, uint timerId)
 	{
 		if (1u == timerId)
 		{
 			// Uses the same poll-then-restart rule as the BLFP timer, but always with a 1000 ms
 			// period.
-			a(*(int*)((byte*)dialog + 32), 1u);
+			KillTimer(*(int*)((byte*)dialog + 32), 1u);
 			if (1 == cpf(dialog))
 			{
-				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+				SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}
 		}
-		c((DialogBase*)dialog);
+		CallDefault((DialogBase*)dialog);
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeConnectStatusPfpForm(ef* slot)
+	internal static unsafe void FreeConnectStatusPfpForm(ConnectStatusPfpFormRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe eh* AllocConnectStatusPfpHandler(eh* slot)
+	internal static unsafe ConnectStatusPfpProxyRoot* AllocConnectStatusPfpHandler(ConnectStatusPfpProxyRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -895,34 +895,34 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeConnectStatusPfpHandler(eh* slot)
+	internal static unsafe void FreeConnectStatusPfpHandler(ConnectStatusPfpProxyRoot* slot)
 	{
 		FreeHandleAt(slot);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe eh* SetConnectStatusPfpHandler(eh* slot, ec.a handler)
+	internal static unsafe ConnectStatusPfpProxyRoot* SetConnectStatusPfpHandler(ConnectStatusPfpProxyRoot* slot, ConnectStatusPfpDialog.DelegateProxy handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ec.a GetConnectStatusPfpHandler(eh* slot)
+	internal static unsafe ConnectStatusPfpDialog.DelegateProxy GetConnectStatusPfpHandler(ConnectStatusPfpProxyRoot* slot)
 	{
-		return (ec.a)HandleAt(slot).Target;
+		return (ConnectStatusPfpDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ec.a GetConnectStatusPfpHandlerTarget(eh* slot)
+	internal static unsafe ConnectStatusPfpDialog.DelegateProxy GetConnectStatusPfpHandlerTarget(ConnectStatusPfpProxyRoot* slot)
 	{
-		return (ec.a)HandleAt(slot).Target;
+		return (ConnectStatusPfpDialog.DelegateProxy)HandleAt(slot).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe ef* AllocConnectStatusPfpForm(ef* slot)
+	internal static unsafe ConnectStatusPfpFormRoot* AllocConnectStatusPfpForm(ConnectStatusPfpFormRoot* slot)
 	{
 		AllocHandleAt(slot);
 		return slot;
@@ -930,14 +930,14 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe ef* SetConnectStatusPfpForm(ef* slot, FormConnectStatusPfp form)
+	internal static unsafe ConnectStatusPfpFormRoot* SetConnectStatusPfpForm(ConnectStatusPfpFormRoot* slot, FormConnectStatusPfp form)
 	{
 		SetHandleTarget(slot, form);
 		return slot;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe FormConnectStatusPfp GetConnectStatusPfpForm(ef* slot)
+	internal static unsafe FormConnectStatusPfp GetConnectStatusPfpForm(ConnectStatusPfpFormRoot* slot)
 	{
 		return (FormConnectStatusPfp)HandleAt(slot).Target;
 	}
@@ -946,12 +946,12 @@ internal partial class Module1
 
 	internal static unsafe MessageMap* GetStatusMonitorMessageMap()
 	{
-		return i();
+		return GetDialogMessageMap();
 	}
 
-	internal static unsafe void DestroyStatusMonitorWindow(em* window)
+	internal static unsafe void DestroyStatusMonitorWindow(ConnectStatusFrame* window)
 	{
-		coh((DialogBase*)window);
+		DestroyDialog((DialogBase*)window);
 	}
 
 	internal static unsafe void StatusMonitor_DoDataExchange(ConnectStatusDialog* dialog, DataExchange* exchange)
@@ -963,13 +963,13 @@ internal partial class Module1
 		if (1u == timerId)
 		{
 			// Uses the same poll-then-restart rule, with a 1000 ms period.
-			a(*(int*)((byte*)dialog + 32), 1u);
+			KillTimer(*(int*)((byte*)dialog + 32), 1u);
 			if (1 == c(dialog))
 			{
-				a(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
+				SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}
 		}
-		c((DialogBase*)dialog);
+		CallDefault((DialogBase*)dialog);
 	}
 
 	[DebuggerStepThrough]
@@ -996,7 +996,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe ConnectStatusProxyRoot* SetStatusMonitorHandler(ConnectStatusProxyRoot* slot, ConnectStatusDialog.a handler)
+	internal static unsafe ConnectStatusProxyRoot* SetStatusMonitorHandler(ConnectStatusProxyRoot* slot, ConnectStatusDialog.DelegateProxyBase handler)
 	{
 		SetHandleTarget(slot, handler);
 		return slot;

@@ -42,18 +42,18 @@ internal unsafe partial struct CommandInvoker
 [StructLayout(LayoutKind.Sequential, Size = 288)]
 internal unsafe partial struct ConnectStatusDialog
 {
-    internal partial class a
+    internal partial class DelegateProxyBase
     {
         internal readonly ConnectStatusDialog* Dialog;
 
-        internal a(ConnectStatusDialog* dialog)
+        internal DelegateProxyBase(ConnectStatusDialog* dialog)
         {
             Dialog = dialog;
         }
     }
 
     // ConnectStatusDialog.a and DelegateProxy are one handler under two names; the derived one is always created.
-    internal sealed partial class DelegateProxy : a
+    internal sealed partial class DelegateProxy : DelegateProxyBase
     {
 
         internal DelegateProxy(ConnectStatusDialog* dialog) : base(dialog)
@@ -445,42 +445,42 @@ internal unsafe partial struct WindowMessage
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct aa
+internal unsafe partial struct TermRegistMenuFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ac
+internal unsafe partial struct ClassMessageMap
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ah
+internal unsafe partial struct TermRegistMenuFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct am
+internal unsafe partial struct OtapSuotaProxyHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct an
+internal unsafe partial struct TermRegistMenuProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct av
+internal unsafe partial struct OtapSuotaFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct aw
+internal unsafe partial struct OtapSuotaFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 192)]
-internal unsafe partial struct c1
+internal unsafe partial struct ProgressWaitDialog
 {
 }
 
@@ -490,7 +490,7 @@ internal unsafe partial struct c2
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ck
+internal unsafe partial struct DeviceContext
 {
 }
 
@@ -525,13 +525,13 @@ internal unsafe partial struct d0
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe partial struct d2
+internal unsafe partial struct ConnectStatusBlfpDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly d2* Dialog;
+        internal readonly ConnectStatusBlfpDialog* Dialog;
 
-        internal a(d2* dialog)
+        internal DelegateProxy(ConnectStatusBlfpDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -539,48 +539,48 @@ internal unsafe partial struct d2
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct d3
+internal unsafe partial struct ConnectStatusBlfpFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct d4
+internal unsafe partial struct ConnectStatusBlfpFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct d5
+internal unsafe partial struct ConnectStatusBlfpFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct d7
+internal unsafe partial struct ConnectStatusBlfpProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 160)]
-internal unsafe partial struct dc
+internal unsafe partial struct RetryWaitDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 208)]
-internal unsafe partial struct dd
+internal unsafe partial struct WaitDialog
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 48)]
-internal unsafe partial struct df
+internal unsafe partial struct ProgressControl
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 2400)]
-internal unsafe partial struct dh
+internal unsafe partial struct CommUpdateDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly dh* Dialog;
+        internal readonly CommUpdateDialog* Dialog;
 
-        internal a(dh* dialog)
+        internal DelegateProxy(CommUpdateDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -588,27 +588,27 @@ internal unsafe partial struct dh
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct di
+internal unsafe partial struct CommUpdateFormHost
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct dj
+internal unsafe partial struct CommUpdateFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct dl
+internal unsafe partial struct CommUpdateFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct dn
+internal unsafe partial struct RadioUpdateRunRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct @do
+internal unsafe partial struct CommUpdateProxyRoot
 {
 }
 
@@ -618,13 +618,13 @@ internal unsafe partial struct e0
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe partial struct ec
+internal unsafe partial struct ConnectStatusPfpDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly ec* Dialog;
+        internal readonly ConnectStatusPfpDialog* Dialog;
 
-        internal a(ec* dialog)
+        internal DelegateProxy(ConnectStatusPfpDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -632,27 +632,27 @@ internal unsafe partial struct ec
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ee
+internal unsafe partial struct ConnectStatusPfpFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ef
+internal unsafe partial struct ConnectStatusPfpFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct eh
+internal unsafe partial struct ConnectStatusPfpProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct em
+internal unsafe partial struct ConnectStatusFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 368)]
-internal unsafe partial struct g1
+internal unsafe partial struct TestModeNativeDialog
 {
 }
 
@@ -667,7 +667,7 @@ internal unsafe partial struct g3
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct g9
+internal unsafe partial struct TestModeFrame
 {
 }
 
@@ -677,13 +677,13 @@ internal unsafe partial struct gs
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct h1
+internal unsafe partial struct ModelInfoDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly h1* Dialog;
+        internal readonly ModelInfoDialog* Dialog;
 
-        internal a(h1* dialog)
+        internal DelegateProxy(ModelInfoDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -691,28 +691,28 @@ internal unsafe partial struct h1
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct h3
+internal unsafe partial struct ModelInfoFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct h4
+internal unsafe partial struct ModelInfoFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct h6
+internal unsafe partial struct ModelInfoProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 288)]
-internal unsafe partial struct hm
+internal unsafe partial struct LanguageDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly hm* Dialog;
+        internal readonly LanguageDialog* Dialog;
 
-        internal a(hm* dialog)
+        internal DelegateProxy(LanguageDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -720,28 +720,28 @@ internal unsafe partial struct hm
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct ho
+internal unsafe partial struct LanguageFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct hp
+internal unsafe partial struct LanguageFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct hr
+internal unsafe partial struct LanguageProxyRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct hu
+internal unsafe partial struct LogDisplayDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly hu* Dialog;
+        internal readonly LogDisplayDialog* Dialog;
 
-        internal a(hu* dialog)
+        internal DelegateProxy(LogDisplayDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -749,17 +749,17 @@ internal unsafe partial struct hu
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct hw
+internal unsafe partial struct LogDisplayFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct hx
+internal unsafe partial struct LogDisplayFormRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct hz
+internal unsafe partial struct LogDisplayProxyRoot
 {
 }
 
@@ -818,18 +818,18 @@ internal unsafe partial struct kw
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct m
+internal unsafe partial struct WindowHandle
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 992)]
-internal unsafe partial struct t
+internal unsafe partial struct OtapSuotaDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly t* Dialog;
+        internal readonly OtapSuotaDialog* Dialog;
 
-        internal a(t* dialog)
+        internal DelegateProxy(OtapSuotaDialog* dialog)
         {
             Dialog = dialog;
         }
@@ -852,13 +852,13 @@ internal unsafe partial struct tagDISP_MODE
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 272)]
-internal unsafe partial struct u
+internal unsafe partial struct TermRegistMenuDialog
 {
-    internal sealed partial class a
+    internal sealed partial class DelegateProxy
     {
-        internal readonly u* Dialog;
+        internal readonly TermRegistMenuDialog* Dialog;
 
-        internal a(u* dialog)
+        internal DelegateProxy(TermRegistMenuDialog* dialog)
         {
             Dialog = dialog;
         }

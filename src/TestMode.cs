@@ -10,9 +10,9 @@ internal sealed unsafe class TestMode
 {
     private static readonly Dictionary<IntPtr, TestMode> testModesByDialog = new Dictionary<IntPtr, TestMode>();
 
-    internal readonly g1* Dialog;
+    internal readonly TestModeNativeDialog* Dialog;
 
-    private TestMode(g1* dialog)
+    private TestMode(TestModeNativeDialog* dialog)
     {
         Dialog = dialog;
     }
@@ -20,7 +20,7 @@ internal sealed unsafe class TestMode
     /// <summary>
     /// Returns the TestMode of the dialog, creating it on first use.
     /// </summary>
-    internal static TestMode FromDialog(g1* dialog)
+    internal static TestMode FromDialog(TestModeNativeDialog* dialog)
     {
         IntPtr key = (IntPtr)dialog;
         TestMode testMode;
@@ -35,13 +35,13 @@ internal sealed unsafe class TestMode
     /// <summary>
     /// Forgets the dialog's TestMode; called when the dialog object is freed.
     /// </summary>
-    internal static void Detach(g1* dialog)
+    internal static void Detach(TestModeNativeDialog* dialog)
     {
         testModesByDialog.Remove((IntPtr)dialog);
     }
 
     /// <summary>The form held by the GCHandle slot at +264.</summary>
-    internal FormTestMode Form => Module1.cul((g7*)((nint)Dialog + 264));
+    internal FormTestMode Form => Module1.cul((TestModeFormRoot*)((nint)Dialog + 264));
 
     /// <summary>The window handle at +32.</summary>
     internal IntPtr WindowHandle => new IntPtr(*(int*)((nint)Dialog + 32));

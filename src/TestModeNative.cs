@@ -1,11 +1,11 @@
 // Native types of the test mode dialog.
 
 /// <summary>GCHandle slot at +264 of the test mode dialog (`g1`), holding its FormTestMode.</summary>
-internal unsafe partial struct g7
+internal unsafe partial struct TestModeFormRoot
 {
 }
 
 /// <summary>Base-class view of the test mode dialog, used for its base initialisation.</summary>
-internal unsafe partial struct g8
+internal unsafe partial struct TestModeBaseDialog
 {
 }

@@ -9,8 +9,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void n(MainLaunchView* view)
     {
-        g1* dialog = AllocNativeObject<g1>();
-        g7* formRoot = (g7*)((nint)dialog + 264);
+        TestModeNativeDialog* dialog = AllocNativeObject<TestModeNativeDialog>();
+        TestModeFormRoot* formRoot = (TestModeFormRoot*)((nint)dialog + 264);
         a(formRoot);
         a(formRoot, new FormTestMode());
         FormTestMode form = cul(formRoot);
@@ -21,7 +21,7 @@ internal partial class Module1
         ShowModal(form);
         b(formRoot);
         TestMode.Detach(dialog);
-        ReleaseDialog((g9*)dialog);
+        ReleaseDialog((TestModeFrame*)dialog);
         form.Dispose();
         FreeNativeObject(dialog);
     }

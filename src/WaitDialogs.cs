@@ -35,7 +35,7 @@ internal partial class Module1
 
     internal static unsafe int RunWithRetryWaitDialog(Func<int> step, byte mode = 0)
     {
-        dc* dialog = AllocNativeObject<dc>();
+        RetryWaitDialog* dialog = AllocNativeObject<RetryWaitDialog>();
         Form form = CreateWaitForm("RetryWaitDialog", null);
         RegisterWindow(dialog, form, timerId => RetryWaitDialog_OnTimer(dialog, timerId), message => RetryWaitDialog_PreTranslateMessage(dialog, message), null, exchange => RetryWaitDialog_DoDataExchange(dialog, exchange));
         RetryWaitDialog_SetMode(dialog, mode);
@@ -44,7 +44,7 @@ internal partial class Module1
 
     internal static unsafe int RunWithWaitDialog(Func<int> step, short total = 100, byte mode = 0)
     {
-        dd* dialog = AllocNativeObject<dd>();
+        WaitDialog* dialog = AllocNativeObject<WaitDialog>();
         ProgressBar progressBar = new ProgressBar();
         Form form = CreateWaitForm("WaitDialog", progressBar);
         RegisterWindow(dialog, form, timerId => WaitDialog_OnTimer(dialog, timerId), message => WaitDialog_PreTranslateMessage(dialog, message), null, exchange => WaitDialog_DoDataExchange(dialog, exchange));
@@ -55,7 +55,7 @@ internal partial class Module1
 
     internal static unsafe int RunWithProgressWaitDialog(Func<int> step, short total = 100, byte mode = 0)
     {
-        c1* dialog = AllocNativeObject<c1>();
+        ProgressWaitDialog* dialog = AllocNativeObject<ProgressWaitDialog>();
         ProgressBar progressBar = new ProgressBar();
         Form form = CreateWaitForm("ProgressWaitDialog", progressBar);
         RegisterWindow(dialog, form, timerId => ProgressWaitDialog_OnTimer(dialog, timerId), message => ProgressWaitDialog_PreTranslateMessage(dialog, message), null, exchange => ProgressWaitDialog_DoDataExchange(dialog, exchange));
@@ -64,13 +64,13 @@ internal partial class Module1
         return RunWaitDialog((DialogBase*)dialog, form, step, total, () => ProgressWaitDialog_OnInitDialog(dialog));
     }
 
-    internal static unsafe void RetryWaitDialog_OnTimer(dc* dialog, uint timerId)
+    internal static unsafe void RetryWaitDialog_OnTimer(RetryWaitDialog* dialog, uint timerId)
     {
         if (timerId == 5u)
         {
             // The retry: the transfer starts again on timer 1.
             KillWindowTimer((DialogBase*)dialog, 5u);
-            a(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
+            SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
             return;
         }
         if (!TryRunWaitStep((DialogBase*)dialog, out int position))
@@ -91,14 +91,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void WaitDialog_OnTimer(dd* dialog, uint timerId)
+    internal static unsafe void WaitDialog_OnTimer(WaitDialog* dialog, uint timerId)
     {
-        RunWaitStep((DialogBase*)dialog, (df*)((byte*)dialog + 165));
+        RunWaitStep((DialogBase*)dialog, (ProgressControl*)((byte*)dialog + 165));
     }
 
-    internal static unsafe void ProgressWaitDialog_OnTimer(c1* dialog, uint timerId)
+    internal static unsafe void ProgressWaitDialog_OnTimer(ProgressWaitDialog* dialog, uint timerId)
     {
-        RunWaitStep((DialogBase*)dialog, (df*)((byte*)dialog + 153));
+        RunWaitStep((DialogBase*)dialog, (ProgressControl*)((byte*)dialog + 153));
     }
 
     /// <summary>Runs the step unless it is still running: a step that shows a modal window lets
@@ -117,7 +117,7 @@ internal partial class Module1
         return true;
     }
 
-    private static unsafe void RunWaitStep(DialogBase* dialog, df* progress)
+    private static unsafe void RunWaitStep(DialogBase* dialog, ProgressControl* progress)
     {
         if (!TryRunWaitStep(dialog, out int position))
         {
@@ -134,21 +134,21 @@ internal partial class Module1
     }
 
     /// <summary>The retry-wait dialog's init step: the transfer starts with no retries counted.</summary>
-    internal static unsafe void d(dc* dialog)
+    internal static unsafe void d(RetryWaitDialog* dialog)
     {
         *(int*)((byte*)dialog + 148) = 0;
     }
 
     /// <summary>The wait dialog's init step: the progress bar spans the transfer.</summary>
-    internal static unsafe void e(dd* dialog)
+    internal static unsafe void e(WaitDialog* dialog)
     {
-        ProgressSetRange((df*)((byte*)dialog + 165), 0, WaitTransfers[(IntPtr)dialog].Total);
+        ProgressSetRange((ProgressControl*)((byte*)dialog + 165), 0, WaitTransfers[(IntPtr)dialog].Total);
     }
 
     /// <summary>The progress-wait dialog's init step, the same.</summary>
-    internal static unsafe void i(c1* dialog)
+    internal static unsafe void i(ProgressWaitDialog* dialog)
     {
-        ProgressSetRange((df*)((byte*)dialog + 153), 0, WaitTransfers[(IntPtr)dialog].Total);
+        ProgressSetRange((ProgressControl*)((byte*)dialog + 153), 0, WaitTransfers[(IntPtr)dialog].Total);
     }
 
     private static unsafe void EndWaitDialog(DialogBase* dialog, int result)
@@ -166,7 +166,7 @@ internal partial class Module1
         initDialog();
         ShowModal(form);
         WaitTransfers.Remove((IntPtr)dialog);
-        coh(dialog);
+        DestroyDialog(dialog);
         form.Dispose();
         FreeNativeObject(dialog);
         return transfer.Result;

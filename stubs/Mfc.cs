@@ -28,14 +28,9 @@ internal partial class Module1
 
     /// <summary>CDialog's message map: the dialogs' messages are wired to WinForms events, so
     /// the map itself is empty.</summary>
-    internal static unsafe MessageMap* i()
-    {
-        return (MessageMap*)BaseMessageMapBlock;
-    }
-
     internal static unsafe MessageMap* GetDialogMessageMap()
     {
-        return i();
+        return (MessageMap*)BaseMessageMapBlock;
     }
 
     /// <summary>AfxGetApp.</summary>
@@ -51,36 +46,36 @@ internal partial class Module1
 
     // The own message maps of g2 and the OTAP dialog t; one empty table serves both.
 
-    internal static unsafe ac* dm()
+    internal static unsafe ClassMessageMap* dm()
     {
-        return (ac*)ClassMessageMapBlock;
+        return (ClassMessageMap*)ClassMessageMapBlock;
     }
 
-    internal static unsafe ac* db()
+    internal static unsafe ClassMessageMap* GetOtapSuotaClassMessageMap()
     {
-        return (ac*)ClassMessageMapBlock;
+        return (ClassMessageMap*)ClassMessageMapBlock;
     }
 
     // The message maps of the main view, the splash and the English splash.
 
-    internal static unsafe ResourceTable* ci()
+    internal static unsafe ResourceTable* GetMainLaunchResourceTable()
     {
         return (ResourceTable*)ClassResourceTableBlock;
     }
 
-    internal static unsafe ResourceTable* cg()
+    internal static unsafe ResourceTable* GetSplashResourceTable()
     {
         return (ResourceTable*)ClassResourceTableBlock;
     }
 
-    internal static unsafe ResourceTable* cd()
+    internal static unsafe ResourceTable* GetSplashEngResourceTable()
     {
         return (ResourceTable*)ClassResourceTableBlock;
     }
 
     /// <summary>CWnd/CDialog destructor: drops the window's entry from the handle table and
     /// clears the handle at +32. The memory itself belongs to whoever allocated the dialog.</summary>
-    internal static unsafe void coh(DialogBase* window)
+    internal static unsafe void DestroyDialog(DialogBase* window)
     {
         if (window == null)
         {
@@ -95,14 +90,9 @@ internal partial class Module1
         *(int*)((byte*)window + 32) = 0;
     }
 
-    internal static unsafe void DestroyDialog(DialogBase* dialog)
-    {
-        coh(dialog);
-    }
-
     internal static unsafe void DestroyDialogBase(DialogBase* dialog)
     {
-        coh(dialog);
+        DestroyDialog(dialog);
     }
 
     /// <summary>CCommonDialog destructor: a common dialog has no entry in the handle table.</summary>
@@ -112,30 +102,20 @@ internal partial class Module1
 
     /// <summary>CWnd::Default: WinForms does the default processing of the current message
     /// itself, so there is nothing left to pass on.</summary>
-    internal static unsafe void c(DialogBase* window)
+    internal static unsafe void CallDefault(DialogBase* window)
     {
-    }
-
-    internal static unsafe void CallDefault(DialogBase* dialog)
-    {
-        c(dialog);
     }
 
     /// <summary>CDialog::PreTranslateMessage: 0 leaves the key to WinForms, whose own dialog
     /// handling (Tab between controls) stands in for IsDialogMessage.</summary>
-    internal static unsafe int a(ManagedDialogBase* dialog, WindowMessage* message)
+    internal static unsafe int BasePreTranslateMessage(ManagedDialogBase* dialog, WindowMessage* message)
     {
         return 0;
     }
 
-    internal static unsafe int BasePreTranslateMessage(ManagedDialogBase* dialog, WindowMessage* message)
-    {
-        return a((ManagedDialogBase*)dialog, message);
-    }
-
     /// <summary>CDialog::OnInitDialog: runs the dialog's DoDataExchange (registered with
     /// RegisterWindow) with a CDataExchange that carries the dialog's handle at +4.</summary>
-    internal static unsafe int c(ManagedDialogBase* dialog)
+    internal static unsafe int DialogOnInitDialog(ManagedDialogBase* dialog)
     {
         int handle = *(int*)((byte*)dialog + 32);
         WindowEntry entry = FindWindowEntry(handle);
@@ -149,13 +129,13 @@ internal partial class Module1
     }
 
     /// <summary>DDX_Control: binds dialog item id to the native control object.</summary>
-    internal static unsafe void a(DataExchange* exchange, int itemId, DialogBase* window)
+    internal static unsafe void DdxControl(DataExchange* exchange, int itemId, DialogBase* window)
     {
         AttachDialogItem(*(int*)((byte*)exchange + 4), itemId, window);
     }
 
     /// <summary>SubclassDlgItem: binds item id of the dialog to the native control object.</summary>
-    internal static unsafe int a(ManagedDialogBase* dialog, ushort itemId, DialogBase* window)
+    internal static unsafe int SubclassDialogItem(ManagedDialogBase* dialog, ushort itemId, DialogBase* window)
     {
         return AttachDialogItem(*(int*)((byte*)dialog + 32), itemId, window);
     }
@@ -167,7 +147,7 @@ internal partial class Module1
 
     /// <summary>The module's exit callback that RegisterModuleCallback hands to atexit: the
     /// native module state it tore down does not exist here.</summary>
-    internal static void be()
+    internal static void OnModuleExit()
     {
     }
 

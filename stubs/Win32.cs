@@ -11,7 +11,7 @@ internal partial class Module1
 {
     /// <summary>SetTimer(hwnd, id, ms, NULL): a WinForms timer calling the dialog's timer
     /// handler with id; the same id replaces the running timer.</summary>
-    internal static unsafe int a(int window, uint timerId, uint elapse, int timerProc)
+    internal static unsafe int SetTimer(int window, uint timerId, uint elapse, int timerProc)
     {
         WindowEntry entry = FindWindowEntry(window);
         if (entry == null)
@@ -32,7 +32,7 @@ internal partial class Module1
     }
 
     /// <summary>KillTimer(hwnd, id).</summary>
-    internal static unsafe int a(int window, uint timerId)
+    internal static unsafe int KillTimer(int window, uint timerId)
     {
         WindowEntry entry = FindWindowEntry(window);
         if (entry == null || !entry.Timers.TryGetValue(timerId, out Timer timer))
@@ -54,13 +54,13 @@ internal partial class Module1
 
     /// <summary>SendMessage: WM_CLOSE, WM_SETICON (ignored), PBM_SETRANGE and PBM_SETPOS to a
     /// progress bar, others to the dialog's message handler.</summary>
-    internal static unsafe int b(int window, uint message, uint wParam, int lParam)
+    internal static unsafe int SendMessage(int window, uint message, uint wParam, int lParam)
     {
         return DeliverWindowMessage(window, message, wParam, lParam);
     }
 
     /// <summary>EnableWindow(hwnd, enable).</summary>
-    internal static unsafe void b(int window, int enable)
+    internal static unsafe void EnableWindow(int window, int enable)
     {
         Control control = ControlOfWindow(window);
         if (control != null)
@@ -92,7 +92,7 @@ internal partial class Module1
     }
 
     /// <summary>GetParent(hwnd): the handle of the nearest registered window above it.</summary>
-    internal static int c(int window)
+    internal static int GetParent(int window)
     {
         WindowEntry entry = FindWindowEntry(window);
         if (entry == null)
@@ -109,7 +109,7 @@ internal partial class Module1
     }
 
     /// <summary>CWnd::FromHandle: the native window object registered under the handle.</summary>
-    internal static unsafe DialogBase* d(int window)
+    internal static unsafe DialogBase* WindowFromHandle(int window)
     {
         WindowEntry entry = FindWindowEntry(window);
         return entry != null ? (DialogBase*)entry.Dialog : null;
@@ -117,7 +117,7 @@ internal partial class Module1
 
     /// <summary>CWnd::MessageBox: returns IDOK 1, IDCANCEL 2, IDABORT 3, IDRETRY 4, IDIGNORE 5,
     /// IDYES 6, IDNO 7.</summary>
-    internal static unsafe int a(DialogBase* window, char* text, char* caption, uint type)
+    internal static unsafe int WindowMessageBox(DialogBase* window, char* text, char* caption, uint type)
     {
         IWin32Window owner = window != null ? ControlOfWindow(*(int*)((byte*)window + 32))?.FindForm() : null;
         MessageBoxButtons buttons = (MessageBoxButtons)(type & 0xF);
@@ -130,14 +130,14 @@ internal partial class Module1
     }
 
     /// <summary>Sleep(ms).</summary>
-    internal static void a(uint milliseconds)
+    internal static void Sleep(uint milliseconds)
     {
         System.Threading.Thread.Sleep((int)Math.Min(milliseconds, int.MaxValue));
     }
 
     /// <summary>Releases a native handle held by a gs object; no stand-in call hands out such
     /// handles, so there is nothing to release.</summary>
-    internal static void a(int handle)
+    internal static void CloseHandle(int handle)
     {
     }
 
@@ -147,7 +147,7 @@ internal partial class Module1
     }
 
     /// <summary>operator delete: the native objects are allocated with Marshal.AllocHGlobal.</summary>
-    internal static unsafe void g(void* memory)
+    internal static unsafe void OperatorDelete(void* memory)
     {
         if (memory != null)
         {
@@ -156,7 +156,7 @@ internal partial class Module1
     }
 
     /// <summary>atexit: runs the function when the program ends.</summary>
-    internal static unsafe int a(delegate*<void> function)
+    internal static unsafe int AtExit(delegate*<void> function)
     {
         IntPtr address = (IntPtr)function;
         AppDomain.CurrentDomain.ProcessExit += (sender, e) => ((delegate*<void>)address)();
@@ -164,7 +164,7 @@ internal partial class Module1
     }
 
     /// <summary>GetSystemMetrics: SM_CXVSCROLL 2 and SM_CXEDGE 45, the two the code asks for.</summary>
-    internal static int cuo(int index)
+    internal static int GetSystemMetrics(int index)
     {
         switch (index)
         {
@@ -179,7 +179,7 @@ internal partial class Module1
 
     /// <summary>GetLocaleInfoA(locale, LOCALE_SDECIMAL 14, buffer, count): the user's decimal
     /// separator as single-byte characters with the terminating zero; returns the count written.</summary>
-    internal static unsafe int a(uint locale, uint type, char* buffer, int count)
+    internal static unsafe int GetLocaleInfo(uint locale, uint type, char* buffer, int count)
     {
         if (type != 14)
         {
@@ -201,7 +201,7 @@ internal partial class Module1
 
     /// <summary>BitBlt: there are no native device contexts under WinForms, so nothing is
     /// copied and 0 (failure) is returned.</summary>
-    internal static unsafe int a(int destination, int left, int top, int width, int height, hb* source, int sourceX, int sourceY, uint rasterOperation)
+    internal static unsafe int BitBlt(int destination, int left, int top, int width, int height, DeviceContextHandle* source, int sourceX, int sourceY, uint rasterOperation)
     {
         return 0;
     }

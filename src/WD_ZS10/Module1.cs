@@ -661,7 +661,7 @@ using System.Windows.Forms;
 
         internal static unsafe MessageMap* bd()
         {
-            return i();
+            return GetDialogMessageMap();
         }
 
 #endregion Date_function
@@ -670,7 +670,7 @@ using System.Windows.Forms;
 
         internal static unsafe void a(jn* owner)
         {
-            coh((DialogBase*)owner);
+            DestroyDialog((DialogBase*)owner);
             return;
         }
 
@@ -681,7 +681,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe ac* a(ja* dialog)
+        internal static unsafe ClassMessageMap* a(ja* dialog)
         {
             return bc();
         }
@@ -712,7 +712,7 @@ using System.Windows.Forms;
             else
             {
                 ((ContainerControl)cue(formHandle)).ActiveControl = form.tabControl1;
-                c((DialogBase*)dialog);
+                CallDefault((DialogBase*)dialog);
                 jc* focusHandle = (jc*)((byte*)dialog + 276);
                 if (ctg(focusHandle) != null)
                 {
@@ -985,10 +985,10 @@ using System.Windows.Forms;
         }
 
         // Message map of the System Set dialog, returned by a(ja*).
-        internal static unsafe ac* bc()
+        internal static unsafe ClassMessageMap* bc()
         {
             // Its messages are wired to the form's events (see the opener), as in the other dialogs.
-            return (ac*)ClassMessageMapBlock;
+            return (ClassMessageMap*)ClassMessageMapBlock;
         }
 
 #endregion Setup_and_refresh

@@ -132,11 +132,11 @@ public unsafe class FirmwareTests : DialogTest
     [Fact]
     public void ProcessAndExitCodesShowTheirMessagesAndRecordTheCurrentUnitsResult()
     {
-        dh* dialog = Module1.AllocNativeObject<dh>();
+        CommUpdateDialog* dialog = Module1.AllocNativeObject<CommUpdateDialog>();
         FormCommUpdate form = new FormCommUpdate();
-        Module1.AllocCommUpdateForm((dl*)((byte*)dialog + 264));
-        Module1.SetCommUpdateForm((dl*)((byte*)dialog + 264), form);
-        Module1.AllocCommUpdateEventSlot((dn*)((byte*)dialog + 2392));
+        Module1.AllocCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
+        Module1.SetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264), form);
+        Module1.AllocCommUpdateEventSlot((RadioUpdateRunRoot*)((byte*)dialog + 2392));
         Module1.SetRadioUpdateRun(dialog, new Module1.RadioUpdateRun { Firmware = firmware, Units = new byte[] { 5, 6 } });
         byte[] results = new byte[256];
         GCHandle store = GCHandle.Alloc(results);

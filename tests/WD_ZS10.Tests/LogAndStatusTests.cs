@@ -42,7 +42,7 @@ public unsafe class LogAndStatusTests : DialogTest
             {
                 FormLogDisplay form = Open<FormLogDisplay>();
                 Assert.Equal(log, form.LvLogList.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
-                Assert.Equal(new[] { 30, form.LvLogList.Width - 2 * Module1.cuo(45) - 30 - Module1.cuo(2) }, form.LvLogList.Columns.Cast<ColumnHeader>().Select(column => column.Width));
+                Assert.Equal(new[] { 30, form.LvLogList.Width - 2 * Module1.GetSystemMetrics(45) - 30 - Module1.GetSystemMetrics(2) }, form.LvLogList.Columns.Cast<ColumnHeader>().Select(column => column.Width));
                 Assert.True(form.BtnLogSave.Enabled);
                 return Click(form.BtnLogSave);
             },
