@@ -22,7 +22,7 @@ internal partial class Module1
 	/// Each channel owns a 7-byte record whose type byte sits at index*7+106. This getter reads the
 	/// byte two past the type. For example, index 2 reads offset 122.
 	/// </summary>
-	internal unsafe static byte ao(stck* state, byte index)
+	internal unsafe static byte GetFunctionRowExtRadio(stck* state, byte index)
 	{
 		return ((byte*)state)[index * 7 + 108];
 	}
@@ -31,7 +31,7 @@ internal partial class Module1
 	/// The dirty flag (int at 2595) is set only when the stored byte actually changes, so writing
 	/// back the same value leaves the settings unmodified.
 	/// </summary>
-	internal unsafe static void e(stck* state, byte index, byte value)
+	internal unsafe static void SetFunctionRowExtRadio(stck* state, byte index, byte value)
 	{
 		byte* field = (byte*)state + index * 7 + 108;
 		if (*field != value)
@@ -45,7 +45,7 @@ internal partial class Module1
 	/// Applies only when byte 15 equals 1 and the channel type is 2 or 11. Every other combination
 	/// returns 0.
 	/// </summary>
-	internal unsafe static int an(stck* state, byte index)
+	internal unsafe static int FunctionRowExtRadioEnableState(stck* state, byte index)
 	{
 		if (1 == ((byte*)state)[15])
 		{
@@ -75,7 +75,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reads the third byte past the channel type, so index 2 reads offset 123.
 	/// </summary>
-	internal unsafe static byte al(stck* state, byte index)
+	internal unsafe static byte GetFunctionRowBroad(stck* state, byte index)
 	{
 		return ((byte*)state)[index * 7 + 109];
 	}
@@ -84,7 +84,7 @@ internal partial class Module1
 	/// Same change-only rule as the other setters. The dirty flag at 2595 is raised only on a real
 	/// change.
 	/// </summary>
-	internal unsafe static void d(stck* state, byte index, byte value)
+	internal unsafe static void SetFunctionRowBroad(stck* state, byte index, byte value)
 	{
 		byte* field = (byte*)state + index * 7 + 109;
 		if (*field != value)
@@ -97,7 +97,7 @@ internal partial class Module1
 	/// <summary>
 	/// Applies only when byte 15 equals 1 and the channel type is 3 or 12.
 	/// </summary>
-	internal unsafe static int ak(stck* state, byte index)
+	internal unsafe static int FunctionRowBroadEnableState(stck* state, byte index)
 	{
 		if (1 == ((byte*)state)[15])
 		{
@@ -127,12 +127,12 @@ internal partial class Module1
 	/// <summary>
 	/// Reads the fourth byte past the channel type, so index 2 reads offset 124.
 	/// </summary>
-	internal unsafe static byte ai(stck* state, byte index)
+	internal unsafe static byte GetFunctionRowBroadRecv(stck* state, byte index)
 	{
 		return ((byte*)state)[index * 7 + 110];
 	}
 
-	internal unsafe static void c(stck* state, byte index, byte value)
+	internal unsafe static void SetFunctionRowBroadRecv(stck* state, byte index, byte value)
 	{
 		byte* field = (byte*)state + index * 7 + 110;
 		if (*field != value)
@@ -145,7 +145,7 @@ internal partial class Module1
 	/// <summary>
 	/// Uses the same type test as ak(state, index): type 3 or 12, with byte 15 equal to 1.
 	/// </summary>
-	internal unsafe static int ah(stck* state, byte index)
+	internal unsafe static int FunctionRowBroadRecvEnableState(stck* state, byte index)
 	{
 		if (1 == ((byte*)state)[15])
 		{
@@ -175,7 +175,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reads the fifth byte past the channel type, so index 2 reads offset 125.
 	/// </summary>
-	internal unsafe static byte af(stck* state, byte index)
+	internal unsafe static byte GetFunctionRowPtt(stck* state, byte index)
 	{
 		return ((byte*)state)[index * 7 + 111];
 	}
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// On a change to 2, g8 runs before the dirty flag is raised. Writing the same value twice
 	/// never triggers g8 a second time.
 	/// </summary>
-	internal unsafe static void b(stck* state, byte index, byte value)
+	internal unsafe static void SetFunctionRowPtt(stck* state, byte index, byte value)
 	{
 		byte* field = (byte*)state + index * 7 + 111;
 		if (*field != value)
@@ -202,7 +202,7 @@ internal partial class Module1
 	/// <summary>
 	/// Applies when byte 15 is anything but 2 and the channel type is 5.
 	/// </summary>
-	internal unsafe static int ae(stck* state, byte index)
+	internal unsafe static int FunctionRowPttEnableState(stck* state, byte index)
 	{
 		if (2 != ((byte*)state)[15] && 5 == ((byte*)state)[index * 7 + 106])
 		{
@@ -229,7 +229,7 @@ internal partial class Module1
 	/// (index+16)*7 equals index*7+112, which is the last byte of the channel's 7-byte record and
 	/// holds bit flags. This getter tests bit 0, so index 1 reads offset 119.
 	/// </summary>
-	internal unsafe static int ac(stck* state, byte index)
+	internal unsafe static int GetFunctionRowGroup1(stck* state, byte index)
 	{
 		return (1 == (((byte*)state)[(index + 16) * 7] & 1)) ? 1 : 0;
 	}
@@ -237,7 +237,7 @@ internal partial class Module1
 	/// <summary>
 	/// Any enabled value other than 1 counts as off.
 	/// </summary>
-	internal unsafe static void d(stck* state, byte index, int enabled)
+	internal unsafe static void SetFunctionRowGroup1(stck* state, byte index, int enabled)
 	{
 		byte bit = (byte)((1 == enabled) ? 1 : 0);
 		byte* field = (byte*)state + (index + 16) * 7;
@@ -252,7 +252,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns 1 only when the channel type is 8, independent of byte 15.
 	/// </summary>
-	internal unsafe static int ab(stck* state, byte index)
+	internal unsafe static int FunctionRowGroup1EnableState(stck* state, byte index)
 	{
 		return (8 == ((byte*)state)[index * 7 + 106]) ? 1 : 0;
 	}
@@ -265,12 +265,12 @@ internal partial class Module1
 	/// <summary>
 	/// Tests bit 1 of the channel's flag byte at index*7+112.
 	/// </summary>
-	internal unsafe static int z(stck* state, byte index)
+	internal unsafe static int GetFunctionRowGroup2(stck* state, byte index)
 	{
 		return (2 == (((byte*)state)[(index + 16) * 7] & 2)) ? 1 : 0;
 	}
 
-	internal unsafe static void c(stck* state, byte index, int enabled)
+	internal unsafe static void SetFunctionRowGroup2(stck* state, byte index, int enabled)
 	{
 		byte bit = (byte)((1 == enabled) ? 1 : 0);
 		byte* field = (byte*)state + (index + 16) * 7;
@@ -287,7 +287,7 @@ internal partial class Module1
 	/// <summary>
 	/// Needs channel type 8 and a g7 result of at least 2.
 	/// </summary>
-	internal unsafe static int y(stck* state, byte index)
+	internal unsafe static int FunctionRowGroup2EnableState(stck* state, byte index)
 	{
 		if (8 != ((byte*)state)[index * 7 + 106])
 		{
@@ -305,13 +305,13 @@ internal partial class Module1
 		return 5;
 	}
 
-	internal unsafe static int w(stck* state, byte index)
+	internal unsafe static int GetFunctionRowGroup3(stck* state, byte index)
 	{
 		// Tests bit 2 of the channel's flag byte.
 		return (4 == (((byte*)state)[(index + 16) * 7] & 4)) ? 1 : 0;
 	}
 
-	internal unsafe static void b(stck* state, byte index, int enabled)
+	internal unsafe static void SetFunctionRowGroup3(stck* state, byte index, int enabled)
 	{
 		byte bit = (byte)((1 == enabled) ? 1 : 0);
 		byte* field = (byte*)state + (index + 16) * 7;
@@ -327,7 +327,7 @@ internal partial class Module1
 	/// <summary>
 	/// Needs channel type 8 and a g7 result of at least 3.
 	/// </summary>
-	internal unsafe static int v(stck* state, byte index)
+	internal unsafe static int FunctionRowGroup3EnableState(stck* state, byte index)
 	{
 		if (8 != ((byte*)state)[index * 7 + 106])
 		{
@@ -345,13 +345,13 @@ internal partial class Module1
 		return 5;
 	}
 
-	internal unsafe static int t(stck* state, byte index)
+	internal unsafe static int GetFunctionRowGroup4(stck* state, byte index)
 	{
 		// Tests bit 3 of the channel's flag byte.
 		return (8 == (((byte*)state)[(index + 16) * 7] & 8)) ? 1 : 0;
 	}
 
-	internal unsafe static void a(stck* state, byte index, int enabled)
+	internal unsafe static void SetFunctionRowGroup4(stck* state, byte index, int enabled)
 	{
 		byte bit = (byte)((1 == enabled) ? 1 : 0);
 		byte* field = (byte*)state + (index + 16) * 7;
@@ -367,7 +367,7 @@ internal partial class Module1
 	/// <summary>
 	/// Needs channel type 8 and a g7 result of at least 4.
 	/// </summary>
-	internal unsafe static int s(stck* state, byte index)
+	internal unsafe static int FunctionRowGroup4EnableState(stck* state, byte index)
 	{
 		if (8 != ((byte*)state)[index * 7 + 106])
 		{
@@ -385,14 +385,14 @@ internal partial class Module1
 		return 5;
 	}
 
-	internal unsafe static void t(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupMicGainNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// Sets up the numeric control for this option with the limits 4, 0, 1 and 1. The matching
 		// setter s clamps to the same upper bound.
 		Module1.a(state, control, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void s(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteMicGainNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// The control shows the value one higher than the stored byte. For example, a displayed 3
 		// is stored as 2.
@@ -411,17 +411,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int c3(stck* state)
+	internal unsafe static int MicGainEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int c2(stck* state)
+	internal unsafe static int MicGainVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void q(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteSidetoneGainNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// This value is stored without the minus-one offset and is capped at 5.
 		ushort num = (ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)((object)control)).Value);
@@ -437,22 +437,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int c1(stck* state)
+	internal unsafe static int SidetoneGainEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int c0(stck* state)
+	internal unsafe static int SidetoneGainVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void p(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupVolumeLevelNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		Module1.a(state, control, (short)14, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void o(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteVolumeLevelNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// The displayed value minus one is stored, capped at 14. For example, a displayed 15 is
 		// stored as 14.
@@ -473,7 +473,7 @@ internal partial class Module1
 	/// Reports enabled when byte 158 is nonzero. That is the same byte the p(state, byte) setter
 	/// writes.
 	/// </summary>
-	internal unsafe static int cz(stck* state)
+	internal unsafe static int VolumeLevelEnableState(stck* state)
 	{
 		if (0 != ((byte*)state)[158])
 		{
@@ -482,12 +482,12 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int cy(stck* state)
+	internal unsafe static int VolumeLevelVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void q(stck* state, byte value)
+	internal unsafe static void SetVoiceDelay(stck* state, byte value)
 	{
 		if (((byte*)state)[151] != value)
 		{
@@ -496,17 +496,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int cw(stck* state)
+	internal unsafe static int VoiceDelayEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int cv(stck* state)
+	internal unsafe static int VoiceDelayVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void p(stck* state, byte value)
+	internal unsafe static void SetReceptVolume(stck* state, byte value)
 	{
 		if (((byte*)state)[158] != value)
 		{
@@ -515,22 +515,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ct(stck* state)
+	internal unsafe static int ReceptVolumeEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int cs(stck* state)
+	internal unsafe static int ReceptVolumeVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void n(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupVolumeAttenuatorNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		Module1.a(state, control, (short)14, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void m(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteVolumeAttenuatorNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// Same offset-by-one rule as o(state, control), but written to byte 152.
 		ushort num = (ushort)((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)((object)control)).Value) - 1);
@@ -546,12 +546,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int cr(stck* state)
+	internal unsafe static int VolumeAttenuatorEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int cq(stck* state)
+	internal unsafe static int VolumeAttenuatorVisibleState(stck* state)
 	{
 		return 5;
 	}
@@ -559,7 +559,7 @@ internal partial class Module1
 	/// <summary>
 	/// Any stored value above 2 is reset to 1 when read. This reset does not raise the dirty flag.
 	/// </summary>
-	internal unsafe static byte cp(stck* state)
+	internal unsafe static byte GetVolumeResume(stck* state)
 	{
 		int current = ((byte*)state)[159];
 		if (current < 0 || current > 2)
@@ -569,7 +569,7 @@ internal partial class Module1
 		return ((byte*)state)[159];
 	}
 
-	internal unsafe static void o(stck* state, byte value)
+	internal unsafe static void SetVolumeResume(stck* state, byte value)
 	{
 		if (((byte*)state)[159] != value)
 		{
@@ -578,7 +578,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int co(stck* state)
+	internal unsafe static int VolumeResumeEnableState(stck* state)
 	{
 		return 1;
 	}
@@ -586,7 +586,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores strictly 0 or 1, so only an enabled value of exactly 1 turns the option on.
 	/// </summary>
-	internal unsafe static void x(stck* state, int enabled)
+	internal unsafe static void SetNoiseCancel(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[153] != value)
@@ -596,12 +596,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int cl(stck* state)
+	internal unsafe static int NoiseCancelEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static void w(stck* state, int enabled)
+	internal unsafe static void SetEchoCancel(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[154] != value)
@@ -611,12 +611,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ci(stck* state)
+	internal unsafe static int EchoCancelEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int cg(stck* state)
+	internal unsafe static int EchoCancelVisibleState(stck* state)
 	{
 		return 5;
 	}
@@ -625,7 +625,7 @@ internal partial class Module1
 	/// Returns 1 only when byte 155 is exactly 1. Several related options (cc, ca) also depend on
 	/// this byte.
 	/// </summary>
-	internal unsafe static int cf(stck* state)
+	internal unsafe static int GetBNFunction(stck* state)
 	{
 		if (1 != ((byte*)state)[155])
 		{
@@ -634,7 +634,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void v(stck* state, int enabled)
+	internal unsafe static void SetBNFunction(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[155] != value)
@@ -644,22 +644,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ce(stck* state)
+	internal unsafe static int BNFunctionEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int cd(stck* state)
+	internal unsafe static int BNFunctionVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void l(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupBNSenseAdjustNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		Module1.a(state, control, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void k(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteBNSenseAdjustNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// The displayed value minus one is stored, capped at 4, in byte 156.
 		ushort num = (ushort)((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)((object)control)).Value) - 1);
@@ -675,7 +675,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int cc(stck* state)
+	internal unsafe static int BNSenseAdjustEnableState(stck* state)
 	{
 		if (1 != ((byte*)state)[155])
 		{
@@ -684,18 +684,18 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int cb(stck* state)
+	internal unsafe static int BNSenseAdjustVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void j(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupBNJudgeTimeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// The limits 10 and 1 match the clamp range 1 to 10 used by i.
 		Module1.a(state, control, (short)10, (short)1, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void i(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteBNJudgeTimeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// Stored without an offset and kept within 1 to 10. For example, 0 becomes 1 and 12
 		// becomes 10.
@@ -716,7 +716,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ca(stck* state)
+	internal unsafe static int BNJudgeTimeEnableState(stck* state)
 	{
 		if (1 != ((byte*)state)[155])
 		{
@@ -725,17 +725,17 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static int b9(stck* state)
+	internal unsafe static int BNJudgeTimeVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static byte b8(stck* state)
+	internal unsafe static byte GetVoxSense(stck* state)
 	{
 		return ((byte*)state)[160];
 	}
 
-	internal unsafe static void n(stck* state, byte value)
+	internal unsafe static void SetVoxSense(stck* state, byte value)
 	{
 		if (((byte*)state)[160] != value)
 		{
@@ -744,22 +744,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int b6(stck* state)
+	internal unsafe static int VoxSenseEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int b5(stck* state)
+	internal unsafe static int VoxSenseVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static byte b4(stck* state)
+	internal unsafe static byte GetChargeMountAction(stck* state)
 	{
 		return ((byte*)state)[161];
 	}
 
-	internal unsafe static void m(stck* state, byte value)
+	internal unsafe static void SetChargeMountAction(stck* state, byte value)
 	{
 		if (((byte*)state)[161] != value)
 		{
@@ -768,34 +768,34 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int b3(stck* state)
+	internal unsafe static int ChargeMountActionEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int b2(stck* state)
+	internal unsafe static int ChargeMountActionVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void h(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupRfPinCodeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// This option's numeric control uses an upper limit of 9999. No matching setter for this
 		// control appears alongside it.
 		Module1.a(state, control, (short)9999, (short)0, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static int b1(stck* state)
+	internal unsafe static int RfPinCodeEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int b0(stck* state)
+	internal unsafe static int RfPinCodeVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static void e(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteExtRadioReleaseTimeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// The control holds the value with its sign flipped. It is negated back and clamped to 30
 		// to 100. For example, a control value of -45 is stored as 45, and -20 is stored as 30.
@@ -817,12 +817,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int bz(stck* state)
+	internal unsafe static int ExtRadioReleaseTimeEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int by(stck* state)
+	internal unsafe static int ExtRadioReleaseTimeVisibleState(stck* state)
 	{
 		return 0;
 	}
@@ -832,12 +832,12 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void b(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void SetupToneVolumeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		Module1.a(state, control, (short)10, (short)1, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
 	}
 
-	internal unsafe static void a(stck* state, WD_ZS10_FORM.NudCustom control)
+	internal unsafe static void WriteToneVolumeNud(stck* state, WD_ZS10_FORM.NudCustom control)
 	{
 		// Clamped to 1 to 10 and stored in byte 168, but only while the lock flag at 2599 is 0.
 		ushort num = (ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)((object)control)).Value);
@@ -860,7 +860,7 @@ internal partial class Module1
 	/// <summary>
 	/// Depends on byte 167, which none of the setters here write.
 	/// </summary>
-	internal unsafe static int bv(stck* state)
+	internal unsafe static int ToneVolumeEnableState(stck* state)
 	{
 		if (0 != ((byte*)state)[167])
 		{
@@ -869,12 +869,12 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static byte bt(stck* state)
+	internal unsafe static byte GetDataTermAction(stck* state)
 	{
 		return ((byte*)state)[169];
 	}
 
-	internal unsafe static void l(stck* state, byte value)
+	internal unsafe static void SetDataTermAction(stck* state, byte value)
 	{
 		if (((byte*)state)[169] != value)
 		{
@@ -883,17 +883,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int bs(stck* state)
+	internal unsafe static int DataTermActionEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static byte bq(stck* state)
+	internal unsafe static byte GetEarphoneType(stck* state)
 	{
 		return ((byte*)state)[171];
 	}
 
-	internal unsafe static void k(stck* state, byte value)
+	internal unsafe static void SetEarphoneType(stck* state, byte value)
 	{
 		if (((byte*)state)[171] != value)
 		{
@@ -902,7 +902,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int bp(stck* state)
+	internal unsafe static int EarphoneTypeEnableState(stck* state)
 	{
 		return 1;
 	}
@@ -911,7 +911,7 @@ internal partial class Module1
 	/// Returns 5 when the model byte 14 is 17, or when it is 16 and byte 15 is 1. All other cases
 	/// return 0.
 	/// </summary>
-	internal unsafe static int bo(stck* state)
+	internal unsafe static int EarphoneTypeVisibleState(stck* state)
 	{
 		byte model = ((byte*)state)[14];
 		if (17 != model)
@@ -924,7 +924,7 @@ internal partial class Module1
 		return 5;
 	}
 
-	internal unsafe static byte bn(stck* state)
+	internal unsafe static byte GetOutsideAnnounce(stck* state)
 	{
 		return ((byte*)state)[170];
 	}
@@ -983,7 +983,7 @@ internal partial class Module1
 	/// <summary>
 	/// Uses a strict test: a stored byte other than 0 or 1 also reads as off.
 	/// </summary>
-	internal unsafe static int be(stck* state)
+	internal unsafe static int GetVoiceGuideConnectFpNumber(stck* state)
 	{
 		if (1 != ((byte*)state)[172])
 		{
@@ -992,7 +992,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void u(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideConnectFpNumber(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[172] != value)
@@ -1002,17 +1002,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int bd(stck* state)
+	internal unsafe static int VoiceGuideConnectFpNumberEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int bc(stck* state)
+	internal unsafe static int VoiceGuideConnectFpNumberVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int bb(stck* state)
+	internal unsafe static int GetVoiceGuideConnectGroupNumber(stck* state)
 	{
 		if (1 != ((byte*)state)[173])
 		{
@@ -1021,7 +1021,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void t(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideConnectGroupNumber(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[173] != value)
@@ -1031,17 +1031,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ba(stck* state)
+	internal unsafe static int VoiceGuideConnectGroupNumberEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int a9(stck* state)
+	internal unsafe static int VoiceGuideConnectGroupNumberVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int a8(stck* state)
+	internal unsafe static int GetVoiceGuideListeningModeStart(stck* state)
 	{
 		if (1 != ((byte*)state)[174])
 		{
@@ -1050,7 +1050,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void s(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideListeningModeStart(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[174] != value)
@@ -1060,17 +1060,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int a7(stck* state)
+	internal unsafe static int VoiceGuideListeningModeStartEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int a6(stck* state)
+	internal unsafe static int VoiceGuideListeningModeStartVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int a5(stck* state)
+	internal unsafe static int GetVoiceGuideTestModeStart(stck* state)
 	{
 		if (1 != ((byte*)state)[175])
 		{
@@ -1079,7 +1079,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void r(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideTestModeStart(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[175] != value)
@@ -1089,17 +1089,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int a4(stck* state)
+	internal unsafe static int VoiceGuideTestModeStartEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int a3(stck* state)
+	internal unsafe static int VoiceGuideTestModeStartVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int a2(stck* state)
+	internal unsafe static int GetVoiceGuideTermRegistModeStart(stck* state)
 	{
 		if (1 != ((byte*)state)[176])
 		{
@@ -1108,7 +1108,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void q(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideTermRegistModeStart(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[176] != value)
@@ -1118,17 +1118,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int a1(stck* state)
+	internal unsafe static int VoiceGuideTermRegistModeStartEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int a0(stck* state)
+	internal unsafe static int VoiceGuideTermRegistModeStartVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int az(stck* state)
+	internal unsafe static int GetVoiceGuideModelCheck(stck* state)
 	{
 		if (1 != ((byte*)state)[177])
 		{
@@ -1137,7 +1137,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void p(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideModelCheck(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[177] != value)
@@ -1147,17 +1147,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ay(stck* state)
+	internal unsafe static int VoiceGuideModelCheckEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int ax(stck* state)
+	internal unsafe static int VoiceGuideModelCheckVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int aw(stck* state)
+	internal unsafe static int GetVoiceGuideBatteryRemain(stck* state)
 	{
 		if (1 != ((byte*)state)[178])
 		{
@@ -1166,7 +1166,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void o(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideBatteryRemain(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[178] != value)
@@ -1176,17 +1176,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int av(stck* state)
+	internal unsafe static int VoiceGuideBatteryRemainEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int au(stck* state)
+	internal unsafe static int VoiceGuideBatteryRemainVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int at(stck* state)
+	internal unsafe static int GetVoiceGuideErrorContent(stck* state)
 	{
 		if (1 != ((byte*)state)[179])
 		{
@@ -1195,7 +1195,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void n(stck* state, int enabled)
+	internal unsafe static void SetVoiceGuideErrorContent(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[179] != value)
@@ -1205,17 +1205,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int @as(stck* state)
+	internal unsafe static int VoiceGuideErrorContentEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int ar(stck* state)
+	internal unsafe static int VoiceGuideErrorContentVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int aq(stck* state)
+	internal unsafe static int GetInvalidTone(stck* state)
 	{
 		if (1 != ((byte*)state)[180])
 		{
@@ -1224,7 +1224,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void m(stck* state, int enabled)
+	internal unsafe static void SetInvalidTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[180] != value)
@@ -1234,12 +1234,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ap(stck* state)
+	internal unsafe static int InvalidToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int ao(stck* state)
+	internal unsafe static int InvalidToneVisibleState(stck* state)
 	{
 		return 5;
 	}
@@ -1247,7 +1247,7 @@ internal partial class Module1
 	/// <summary>
 	/// Byte 181 has a setter but no matching getter here.
 	/// </summary>
-	internal unsafe static void l(stck* state, int enabled)
+	internal unsafe static void SetPfpBatteryAlarmTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[181] != value)
@@ -1257,17 +1257,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int am(stck* state)
+	internal unsafe static int PfpBatteryAlarmToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int al(stck* state)
+	internal unsafe static int PfpBatteryAlarmToneVisibleState(stck* state)
 	{
 		return 0;
 	}
 
-	internal unsafe static int ak(stck* state)
+	internal unsafe static int GetPpBatteryAlarmTone(stck* state)
 	{
 		if (1 != ((byte*)state)[182])
 		{
@@ -1276,7 +1276,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void k(stck* state, int enabled)
+	internal unsafe static void SetPpBatteryAlarmTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[182] != value)
@@ -1286,17 +1286,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int aj(stck* state)
+	internal unsafe static int PpBatteryAlarmToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int ai(stck* state)
+	internal unsafe static int PpBatteryAlarmToneVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int ah(stck* state)
+	internal unsafe static int GetPTerminalErrorTone(stck* state)
 	{
 		if (1 != ((byte*)state)[183])
 		{
@@ -1305,7 +1305,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void j(stck* state, int enabled)
+	internal unsafe static void SetPTerminalErrorTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[183] != value)
@@ -1315,17 +1315,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ag(stck* state)
+	internal unsafe static int PTerminalErrorToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int af(stck* state)
+	internal unsafe static int PTerminalErrorToneVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int ae(stck* state)
+	internal unsafe static int GetKeyTone(stck* state)
 	{
 		if (1 != ((byte*)state)[184])
 		{
@@ -1334,7 +1334,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void i(stck* state, int enabled)
+	internal unsafe static void SetKeyTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[184] != value)
@@ -1344,12 +1344,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int ad(stck* state)
+	internal unsafe static int KeyToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int ac(stck* state)
+	internal unsafe static int KeyToneVisibleState(stck* state)
 	{
 		return 5;
 	}
@@ -1368,7 +1368,7 @@ internal partial class Module1
 	/// Byte 185 has a setter but no matching getter here. Its neighbours ab and aa return
 	/// constants.
 	/// </summary>
-	internal unsafe static void h(stck* state, int enabled)
+	internal unsafe static void SetListeningTalkTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[185] != value)
@@ -1378,12 +1378,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int y(stck* state)
+	internal unsafe static int ListeningTalkToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int w(stck* state)
+	internal unsafe static int GetEmergencyStartTone(stck* state)
 	{
 		if (1 != ((byte*)state)[186])
 		{
@@ -1392,7 +1392,7 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal unsafe static void g(stck* state, int enabled)
+	internal unsafe static void SetEmergencyStartTone(stck* state, int enabled)
 	{
 		byte value = (byte)((1 == enabled) ? 1 : 0);
 		if (((byte*)state)[186] != value)
@@ -1402,17 +1402,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int v(stck* state)
+	internal unsafe static int EmergencyStartToneEnableState(stck* state)
 	{
 		return 1;
 	}
 
-	internal unsafe static int u(stck* state)
+	internal unsafe static int EmergencyStartToneVisibleState(stck* state)
 	{
 		return 5;
 	}
 
-	internal unsafe static int t(stck* state)
+	internal unsafe static int GetExtControlTone(stck* state)
 	{
 		if (1 != ((byte*)state)[187])
 		{

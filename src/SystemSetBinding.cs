@@ -110,7 +110,7 @@ internal unsafe partial class Module1
         list.Add(Choice(PageSystem, form.CbVoiceQuality, 4, blk => gx(blk), (blk, value) => cj(blk, (byte)value), blk => gw(blk), Shown));
         list.Add(Choice(PageSystem, form.CbTermOwnVoiceInput, 4, blk => gu(blk), (blk, value) => ci(blk, (byte)value), blk => gt(blk), blk => gs(blk)));
         list.Add(Choice(PageSystem, form.CbPowerOnGroup, 5, blk => gn(blk), (blk, value) => ch(blk, (byte)value), blk => gm(blk), blk => gl(blk)));
-        list.Add(Choice(PageSystem, form.CbVoxSense, 4, blk => b8(blk), (blk, value) => n(blk, (byte)value), blk => b6(blk), blk => b5(blk)));
+        list.Add(Choice(PageSystem, form.CbVoxSense, 4, blk => GetVoxSense(blk), (blk, value) => SetVoxSense(blk, (byte)value), blk => VoxSenseEnableState(blk), blk => VoxSenseVisibleState(blk)));
         list.Add(Flag(PageSystem, form.ChkListningTransA, blk => gc(blk), (blk, value) => a1(blk, value), blk => gb(blk), blk => ga(blk)));
         list.Add(Flag(PageSystem, form.ChkListningTransB, blk => f9(blk), (blk, value) => a0(blk, value), blk => f8(blk), Shown));
         list.Add(Flag(PageSystem, form.ChkListningTransC, blk => f7(blk), (blk, value) => az(blk, value), blk => f6(blk), Shown));
@@ -121,8 +121,8 @@ internal unsafe partial class Module1
         list.Add(Spin(PageSystem, form.NudBroadReleaseTime, (blk, box) => b(blk, (byte)0, box), (blk, box) => a(blk, (byte)0, box), blk => Raw(blk, 200), blk => d(blk, (byte)0), Shown));
         list.Add(Spin(PageSystem, form.NudEmergencyReleaseTime, (blk, box) => b(blk, (byte)1, box), (blk, box) => a(blk, (byte)1, box), blk => Raw(blk, 201), blk => d(blk, (byte)1), Shown));
         list.Add(Spin(PageSystem, form.NudExtControlReleaseTime, (blk, box) => b(blk, (byte)2, box), (blk, box) => a(blk, (byte)2, box), blk => Raw(blk, 202), blk => d(blk, (byte)2), Shown));
-        list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => e(blk, box), blk => Raw(blk, 166), blk => bz(blk), blk => by(blk)));
-        list.Add(Spin(PageSystem, form.NudToneVolume, (blk, box) => b(blk, box), (blk, box) => a(blk, box), blk => Raw(blk, 168), blk => bv(blk), Shown));
+        list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => WriteExtRadioReleaseTimeNud(blk, box), blk => Raw(blk, 166), blk => ExtRadioReleaseTimeEnableState(blk), blk => ExtRadioReleaseTimeVisibleState(blk)));
+        list.Add(Spin(PageSystem, form.NudToneVolume, (blk, box) => SetupToneVolumeNud(blk, box), (blk, box) => WriteToneVolumeNud(blk, box), blk => Raw(blk, 168), blk => ToneVolumeEnableState(blk), Shown));
 
         // Button tab.
         list.Add(Flag(PageButton, form.ChkButtonTalkButtun, blk => e2(blk), (blk, value) => ah(blk, value), blk => e1(blk), blk => e0(blk)));
@@ -159,31 +159,31 @@ internal unsafe partial class Module1
         }
 
         // Volume tab.
-        list.Add(Spin(PageVolume, form.NudVolumeMicGain, (blk, box) => t(blk, box), (blk, box) => s(blk, box), blk => Raw(blk, 148), blk => c3(blk), blk => c2(blk)));
-        list.Add(Spin(PageVolume, form.NudVolumeSidetoneGain, (blk, box) => r(blk, box), (blk, box) => q(blk, box), blk => Raw(blk, 149), blk => c1(blk), blk => c0(blk)));
-        list.Add(Spin(PageVolume, form.NudVolumeVolumeLevel, (blk, box) => p(blk, box), (blk, box) => o(blk, box), blk => Raw(blk, 150), blk => cz(blk), blk => cy(blk)));
-        list.Add(Spin(PageVolume, form.NudVolumeVolumeAttenuator, (blk, box) => n(blk, box), (blk, box) => m(blk, box), blk => Raw(blk, 152), blk => cr(blk), blk => cq(blk)));
-        list.Add(Spin(PageVolume, form.NudVolumeBNSenseAdjust, (blk, box) => l(blk, box), (blk, box) => k(blk, box), blk => Raw(blk, 156), blk => cc(blk), blk => cb(blk)));
-        list.Add(Spin(PageVolume, form.NudVolumeBNJudgeTime, (blk, box) => j(blk, box), (blk, box) => i(blk, box), blk => Raw(blk, 157), blk => ca(blk), blk => b9(blk)));
-        list.Add(Choice(PageVolume, form.CbVolumeVoiceDelay, 4, blk => Raw(blk, 151), (blk, value) => q(blk, (byte)value), blk => cw(blk), blk => cv(blk)));
-        list.Add(Choice(PageVolume, form.CbVolumeReceptVolume, 2, blk => Raw(blk, 158), (blk, value) => p(blk, (byte)value), blk => ct(blk), blk => cs(blk)));
-        list.Add(Choice(PageVolume, form.CbVolumeVolumeResume, 3, blk => cp(blk), (blk, value) => o(blk, (byte)value), blk => co(blk), Shown));
-        list.Add(Flag(PageVolume, form.ChkVolumeNoiseCancel, blk => Raw(blk, 153) == 1 ? 1 : 0, (blk, value) => x(blk, value), blk => cl(blk), Shown));
-        list.Add(Flag(PageVolume, form.ChkVolumeEchoCancel, blk => Raw(blk, 154) == 1 ? 1 : 0, (blk, value) => w(blk, value), blk => ci(blk), blk => cg(blk)));
-        list.Add(Flag(PageVolume, form.ChkVolumeBNFunction, blk => cf(blk), (blk, value) => v(blk, value), blk => ce(blk), blk => cd(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeMicGain, (blk, box) => SetupMicGainNud(blk, box), (blk, box) => WriteMicGainNud(blk, box), blk => Raw(blk, 148), blk => MicGainEnableState(blk), blk => MicGainVisibleState(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeSidetoneGain, (blk, box) => r(blk, box), (blk, box) => WriteSidetoneGainNud(blk, box), blk => Raw(blk, 149), blk => SidetoneGainEnableState(blk), blk => SidetoneGainVisibleState(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeVolumeLevel, (blk, box) => SetupVolumeLevelNud(blk, box), (blk, box) => WriteVolumeLevelNud(blk, box), blk => Raw(blk, 150), blk => VolumeLevelEnableState(blk), blk => VolumeLevelVisibleState(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeVolumeAttenuator, (blk, box) => SetupVolumeAttenuatorNud(blk, box), (blk, box) => WriteVolumeAttenuatorNud(blk, box), blk => Raw(blk, 152), blk => VolumeAttenuatorEnableState(blk), blk => VolumeAttenuatorVisibleState(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeBNSenseAdjust, (blk, box) => SetupBNSenseAdjustNud(blk, box), (blk, box) => WriteBNSenseAdjustNud(blk, box), blk => Raw(blk, 156), blk => BNSenseAdjustEnableState(blk), blk => BNSenseAdjustVisibleState(blk)));
+        list.Add(Spin(PageVolume, form.NudVolumeBNJudgeTime, (blk, box) => SetupBNJudgeTimeNud(blk, box), (blk, box) => WriteBNJudgeTimeNud(blk, box), blk => Raw(blk, 157), blk => BNJudgeTimeEnableState(blk), blk => BNJudgeTimeVisibleState(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeVoiceDelay, 4, blk => Raw(blk, 151), (blk, value) => SetVoiceDelay(blk, (byte)value), blk => VoiceDelayEnableState(blk), blk => VoiceDelayVisibleState(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeReceptVolume, 2, blk => Raw(blk, 158), (blk, value) => SetReceptVolume(blk, (byte)value), blk => ReceptVolumeEnableState(blk), blk => ReceptVolumeVisibleState(blk)));
+        list.Add(Choice(PageVolume, form.CbVolumeVolumeResume, 3, blk => GetVolumeResume(blk), (blk, value) => SetVolumeResume(blk, (byte)value), blk => VolumeResumeEnableState(blk), Shown));
+        list.Add(Flag(PageVolume, form.ChkVolumeNoiseCancel, blk => Raw(blk, 153) == 1 ? 1 : 0, (blk, value) => SetNoiseCancel(blk, value), blk => NoiseCancelEnableState(blk), Shown));
+        list.Add(Flag(PageVolume, form.ChkVolumeEchoCancel, blk => Raw(blk, 154) == 1 ? 1 : 0, (blk, value) => SetEchoCancel(blk, value), blk => EchoCancelEnableState(blk), blk => EchoCancelVisibleState(blk)));
+        list.Add(Flag(PageVolume, form.ChkVolumeBNFunction, blk => GetBNFunction(blk), (blk, value) => SetBNFunction(blk, value), blk => BNFunctionEnableState(blk), blk => BNFunctionVisibleState(blk)));
 
         // Other tab.
-        list.Add(Choice(PageOther, form.CbOtherChargeMountAction, 4, blk => b4(blk), (blk, value) => m(blk, (byte)value), blk => b3(blk), blk => b2(blk)));
-        list.Add(Choice(PageOther, form.CbOtherDataTermAction, 4, blk => bt(blk), (blk, value) => l(blk, (byte)value), blk => bs(blk), Shown));
-        list.Add(Choice(PageOther, form.CbOtherEarphoneType, 4, blk => bq(blk), (blk, value) => k(blk, (byte)value), blk => bp(blk), blk => bo(blk)));
-        list.Add(Spin(PageOther, form.CbOtherOutsideAnnounce, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 170), blk => bn(blk), Enabled, Shown));
+        list.Add(Choice(PageOther, form.CbOtherChargeMountAction, 4, blk => GetChargeMountAction(blk), (blk, value) => SetChargeMountAction(blk, (byte)value), blk => ChargeMountActionEnableState(blk), blk => ChargeMountActionVisibleState(blk)));
+        list.Add(Choice(PageOther, form.CbOtherDataTermAction, 4, blk => GetDataTermAction(blk), (blk, value) => SetDataTermAction(blk, (byte)value), blk => DataTermActionEnableState(blk), Shown));
+        list.Add(Choice(PageOther, form.CbOtherEarphoneType, 4, blk => GetEarphoneType(blk), (blk, value) => SetEarphoneType(blk, (byte)value), blk => EarphoneTypeEnableState(blk), blk => EarphoneTypeVisibleState(blk)));
+        list.Add(Spin(PageOther, form.CbOtherOutsideAnnounce, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 170), blk => GetOutsideAnnounce(blk), Enabled, Shown));
 
         // Voice guide tab: flags 172..179.
         CheckBox[] guides = { form.ChkOtherVGConnectFpNum, form.ChkOtherVGConnectGroupNum, form.ChkOtherVGListningModeStart, form.ChkOtherVGTestModeStart, form.ChkOtherVGTermRegistModeStart, form.ChkOtherVGModelCheck, form.ChkOtherVGBatteryRemain, form.ChkOtherVGErrorContent };
-        SettingGetter[] guideGet = { blk => be(blk), blk => bb(blk), blk => a8(blk), blk => a5(blk), blk => a2(blk), blk => az(blk), blk => aw(blk), blk => at(blk) };
-        SettingSetter[] guideSet = { (blk, value) => u(blk, value), (blk, value) => t(blk, value), (blk, value) => s(blk, value), (blk, value) => r(blk, value), (blk, value) => q(blk, value), (blk, value) => p(blk, value), (blk, value) => o(blk, value), (blk, value) => n(blk, value) };
-        SettingGetter[] guideEnable = { blk => bd(blk), blk => ba(blk), blk => a7(blk), blk => a4(blk), blk => a1(blk), blk => ay(blk), blk => av(blk), blk => @as(blk) };
-        SettingGetter[] guideVisible = { blk => bc(blk), blk => a9(blk), blk => a6(blk), blk => a3(blk), blk => a0(blk), blk => ax(blk), blk => au(blk), blk => ar(blk) };
+        SettingGetter[] guideGet = { blk => GetVoiceGuideConnectFpNumber(blk), blk => GetVoiceGuideConnectGroupNumber(blk), blk => GetVoiceGuideListeningModeStart(blk), blk => GetVoiceGuideTestModeStart(blk), blk => GetVoiceGuideTermRegistModeStart(blk), blk => GetVoiceGuideModelCheck(blk), blk => GetVoiceGuideBatteryRemain(blk), blk => GetVoiceGuideErrorContent(blk) };
+        SettingSetter[] guideSet = { (blk, value) => SetVoiceGuideConnectFpNumber(blk, value), (blk, value) => SetVoiceGuideConnectGroupNumber(blk, value), (blk, value) => SetVoiceGuideListeningModeStart(blk, value), (blk, value) => SetVoiceGuideTestModeStart(blk, value), (blk, value) => SetVoiceGuideTermRegistModeStart(blk, value), (blk, value) => SetVoiceGuideModelCheck(blk, value), (blk, value) => SetVoiceGuideBatteryRemain(blk, value), (blk, value) => SetVoiceGuideErrorContent(blk, value) };
+        SettingGetter[] guideEnable = { blk => VoiceGuideConnectFpNumberEnableState(blk), blk => VoiceGuideConnectGroupNumberEnableState(blk), blk => VoiceGuideListeningModeStartEnableState(blk), blk => VoiceGuideTestModeStartEnableState(blk), blk => VoiceGuideTermRegistModeStartEnableState(blk), blk => VoiceGuideModelCheckEnableState(blk), blk => VoiceGuideBatteryRemainEnableState(blk), blk => VoiceGuideErrorContentEnableState(blk) };
+        SettingGetter[] guideVisible = { blk => VoiceGuideConnectFpNumberVisibleState(blk), blk => VoiceGuideConnectGroupNumberVisibleState(blk), blk => VoiceGuideListeningModeStartVisibleState(blk), blk => VoiceGuideTestModeStartVisibleState(blk), blk => VoiceGuideTermRegistModeStartVisibleState(blk), blk => VoiceGuideModelCheckVisibleState(blk), blk => VoiceGuideBatteryRemainVisibleState(blk), blk => VoiceGuideErrorContentVisibleState(blk) };
         for (int k = 0; k < guides.Length; k++)
         {
             list.Add(Flag(PageVg, guides[k], guideGet[k], guideSet[k], guideEnable[k], guideVisible[k]));
@@ -191,10 +191,10 @@ internal unsafe partial class Module1
 
         // Tone tab: flags 180..192.
         CheckBox[] tones = { form.ChkOtherTNInvalidTone, form.ChkOtherTNPfpBatteryAlermTone, form.ChkOtherTNPpBatteryAlermTone, form.ChkOtherTNPTerminalErrorTone, form.ChkOtherTNKeyTone, form.ChkOtherTNListningTalk, form.ChkOtherTNEmergencyStartTone, form.ChkOtherTNExtControlTone, form.ChkOtherTNKeyLockTone, form.ChkOtherTNNoiseCancelTone, form.ChkOtherTNModeChangeTone, form.ChkOtherTNVolumeChangeTone, form.ChkOtherTNEndTone };
-        SettingGetter[] toneGet = { blk => aq(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => ak(blk), blk => ah(blk), blk => ae(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => w(blk), blk => t(blk), blk => q(blk), blk => n(blk), blk => k(blk), blk => h(blk), blk => e(blk) };
-        SettingSetter[] toneSet = { (blk, value) => m(blk, value), (blk, value) => l(blk, value), (blk, value) => k(blk, value), (blk, value) => j(blk, value), (blk, value) => i(blk, value), (blk, value) => h(blk, value), (blk, value) => g(blk, value), (blk, value) => f(blk, value), (blk, value) => e(blk, value), (blk, value) => d(blk, value), (blk, value) => c(blk, value), (blk, value) => b(blk, value), (blk, value) => a(blk, value) };
-        SettingGetter[] toneEnable = { blk => ap(blk), blk => am(blk), blk => aj(blk), blk => ag(blk), blk => ad(blk), blk => y(blk), blk => v(blk), blk => s(blk), blk => p(blk), blk => m(blk), blk => j(blk), blk => g(blk), blk => d(blk) };
-        SettingGetter[] toneVisible = { blk => ao(blk), blk => al(blk), blk => ai(blk), blk => af(blk), blk => ac(blk), Shown, blk => u(blk), blk => r(blk), blk => o(blk), blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
+        SettingGetter[] toneGet = { blk => GetInvalidTone(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => GetPpBatteryAlarmTone(blk), blk => GetPTerminalErrorTone(blk), blk => GetKeyTone(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => GetEmergencyStartTone(blk), blk => GetExtControlTone(blk), blk => q(blk), blk => n(blk), blk => k(blk), blk => h(blk), blk => e(blk) };
+        SettingSetter[] toneSet = { (blk, value) => SetInvalidTone(blk, value), (blk, value) => SetPfpBatteryAlarmTone(blk, value), (blk, value) => SetPpBatteryAlarmTone(blk, value), (blk, value) => SetPTerminalErrorTone(blk, value), (blk, value) => SetKeyTone(blk, value), (blk, value) => SetListeningTalkTone(blk, value), (blk, value) => SetEmergencyStartTone(blk, value), (blk, value) => f(blk, value), (blk, value) => e(blk, value), (blk, value) => d(blk, value), (blk, value) => c(blk, value), (blk, value) => b(blk, value), (blk, value) => a(blk, value) };
+        SettingGetter[] toneEnable = { blk => InvalidToneEnableState(blk), blk => PfpBatteryAlarmToneEnableState(blk), blk => PpBatteryAlarmToneEnableState(blk), blk => PTerminalErrorToneEnableState(blk), blk => KeyToneEnableState(blk), blk => ListeningTalkToneEnableState(blk), blk => EmergencyStartToneEnableState(blk), blk => s(blk), blk => p(blk), blk => m(blk), blk => j(blk), blk => g(blk), blk => d(blk) };
+        SettingGetter[] toneVisible = { blk => InvalidToneVisibleState(blk), blk => PfpBatteryAlarmToneVisibleState(blk), blk => PpBatteryAlarmToneVisibleState(blk), blk => PTerminalErrorToneVisibleState(blk), blk => KeyToneVisibleState(blk), Shown, blk => EmergencyStartToneVisibleState(blk), blk => r(blk), blk => o(blk), blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
         for (int k = 0; k < tones.Length; k++)
         {
             list.Add(Flag(PageTn, tones[k], toneGet[k], toneSet[k], toneEnable[k], toneVisible[k]));
@@ -204,7 +204,7 @@ internal unsafe partial class Module1
         // the four units' rows (enable rule h(c5*, row)) at 204 + 3 * row.
         list.Add(Choice(PageRf, form.CbRfDectMode, 4, blk => GetSubMode(blk), (blk, value) => SetSubModeAndMark(blk, (byte)value), Enabled, Shown));
         list.Add(Choice(PageRf, form.CbRfTransmitPower, 4, blk => GetLevel(blk), (blk, value) => SetLevelAndMark(blk, (byte)value), blk => IsSubModeActive(blk) != 0 ? 1 : 0, blk => GetTypeOffsetAlt(blk)));
-        list.Add(Spin(PageRf, form.NudRfPinCode, (blk, box) => h(blk, box), (blk, box) => g(blk, box), blk => *(ushort*)((byte*)blk + 162), blk => b1(blk), blk => b0(blk)));
+        list.Add(Spin(PageRf, form.NudRfPinCode, (blk, box) => SetupRfPinCodeNud(blk, box), (blk, box) => g(blk, box), blk => *(ushort*)((byte*)blk + 162), blk => RfPinCodeEnableState(blk), blk => RfPinCodeVisibleState(blk)));
         list.Add(Spin(PageRf, form.NudRfIdleZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 42), blk => Raw(blk, 42), blk => gk(blk), blk => gj(blk)));
         list.Add(Spin(PageRf, form.NudRfDiscZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 44), blk => Raw(blk, 44), blk => gi(blk), Shown));
         list.Add(Spin(PageRf, form.NudRfDiscJudgeTime, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 46), blk => Raw(blk, 46), blk => gg(blk), blk => gf(blk)));

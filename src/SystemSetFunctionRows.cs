@@ -113,10 +113,10 @@ internal partial class Module1
         {
             case FunctionRowColumn.Func: g(block, row, value); break;
             case FunctionRowColumn.CtrlPoint: f(block, row, value); break;
-            case FunctionRowColumn.ExtRadio: e(block, row, value); break;
-            case FunctionRowColumn.Broad: d(block, row, value); break;
-            case FunctionRowColumn.BroadRecv: c(block, row, value); break;
-            default: b(block, row, value); break;
+            case FunctionRowColumn.ExtRadio: SetFunctionRowExtRadio(block, row, value); break;
+            case FunctionRowColumn.Broad: SetFunctionRowBroad(block, row, value); break;
+            case FunctionRowColumn.BroadRecv: SetFunctionRowBroadRecv(block, row, value); break;
+            default: SetFunctionRowPtt(block, row, value); break;
         }
     }
 
@@ -127,10 +127,10 @@ internal partial class Module1
         {
             case FunctionRowColumn.Func: return at(block, row);
             case FunctionRowColumn.CtrlPoint: return aq(block, row);
-            case FunctionRowColumn.ExtRadio: return an(block, row);
-            case FunctionRowColumn.Broad: return ak(block, row);
-            case FunctionRowColumn.BroadRecv: return ah(block, row);
-            default: return ae(block, row);
+            case FunctionRowColumn.ExtRadio: return FunctionRowExtRadioEnableState(block, row);
+            case FunctionRowColumn.Broad: return FunctionRowBroadEnableState(block, row);
+            case FunctionRowColumn.BroadRecv: return FunctionRowBroadRecvEnableState(block, row);
+            default: return FunctionRowPttEnableState(block, row);
         }
     }
 
@@ -138,10 +138,10 @@ internal partial class Module1
     {
         switch (group)
         {
-            case 0: return ac(block, row);
-            case 1: return z(block, row);
-            case 2: return w(block, row);
-            default: return t(block, row);
+            case 0: return GetFunctionRowGroup1(block, row);
+            case 1: return GetFunctionRowGroup2(block, row);
+            case 2: return GetFunctionRowGroup3(block, row);
+            default: return GetFunctionRowGroup4(block, row);
         }
     }
 
@@ -149,10 +149,10 @@ internal partial class Module1
     {
         switch (group)
         {
-            case 0: d(block, row, enabled); break;
-            case 1: c(block, row, enabled); break;
-            case 2: b(block, row, enabled); break;
-            default: a(block, row, enabled); break;
+            case 0: SetFunctionRowGroup1(block, row, enabled); break;
+            case 1: SetFunctionRowGroup2(block, row, enabled); break;
+            case 2: SetFunctionRowGroup3(block, row, enabled); break;
+            default: SetFunctionRowGroup4(block, row, enabled); break;
         }
     }
 
@@ -161,10 +161,10 @@ internal partial class Module1
     {
         switch (group)
         {
-            case 0: return ab(block, row);
-            case 1: return y(block, row);
-            case 2: return v(block, row);
-            default: return s(block, row);
+            case 0: return FunctionRowGroup1EnableState(block, row);
+            case 1: return FunctionRowGroup2EnableState(block, row);
+            case 2: return FunctionRowGroup3EnableState(block, row);
+            default: return FunctionRowGroup4EnableState(block, row);
         }
     }
 

@@ -221,8 +221,8 @@ internal partial class Module1
                     // flags 0x04 qualify and flags 0x02 do not.
                     if ((1 != (byte)(channelFlags & 1)) && (2 != (byte)(channelFlags & 2)))
                     {
-                        Module1.d(state, channelIndex, 1);
-                        Module1.c(state, channelIndex, 1);
+                        Module1.SetFunctionRowGroup1(state, channelIndex, 1);
+                        Module1.SetFunctionRowGroup2(state, channelIndex, 1);
                     }
                 }
             }

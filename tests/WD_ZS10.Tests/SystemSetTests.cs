@@ -112,7 +112,7 @@ public unsafe class SystemSetTests : DialogTest
         Assert.Equal(-100m, negated.Minimum);
         Assert.Equal(-30m, negated.Maximum);
         negated.Value = -40m;
-        Module1.e(block, negated);
+        Module1.WriteExtRadioReleaseTimeNud(block, negated);
         Assert.Equal(40, ((byte*)block)[166]);
         // Back to the raw value the result keeps its sign: a negated one, or one below the
         // offset, is held against the minimum.
