@@ -3,14 +3,14 @@ using WD_ZS10_FORM;
 
 internal unsafe partial class Module1
 {
-    internal static byte bw(c5* block, byte channel)
+    internal static byte GetExtVoiceExtRadioGroup(c5* block, byte channel)
     {
         // The stride is 3 bytes per channel; bt reads the next byte of the same entry, at offset
         // 68.
         return *(byte*)((ulong)block + (ulong)(channel * 3 + 67));
     }
 
-    internal static void l(c5* block, byte channel, byte value)
+    internal static void SetExtVoiceExtRadioGroup(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 3 + 67));
         if (*(byte*)field != value)
@@ -20,17 +20,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bv(c5* block, byte channel)
+    internal static int ExtVoiceExtRadioGroupEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static byte bt(c5* block, byte channel)
+    internal static byte GetExtVoiceExtRadioControlTermLink(c5* block, byte channel)
     {
         return *(byte*)((ulong)block + (ulong)(channel * 3 + 68));
     }
 
-    internal static void k(c5* block, byte channel, byte value)
+    internal static void SetExtVoiceExtRadioControlTermLink(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 3 + 68));
         if (*(byte*)field != value)
@@ -40,12 +40,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bs(c5* block, byte channel)
+    internal static int ExtVoiceExtRadioControlTermLinkEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int br(c5* block, byte channel)
+    internal static int ExtVoiceExtRadioControlTermLinkVisibleState(c5* block, byte channel)
     {
         int state;
         // The mode byte for each channel sits at 56 + 5n. Only value 4 gives 5 here; every other
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int bq(c5* block, byte channel)
+    internal static int ExtVoiceRecordCVisibleState(c5* block, byte channel)
     {
         int state;
         // The same test appears in bn, bk, bh, bf, bc and a9; only mode 3 gives 5.
@@ -78,14 +78,14 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int bp(c5* block, byte channel)
+    internal static int GetExtVoiceBroadInVoice(c5* block, byte channel)
     {
         // The field sits at (channel + 12) * 6, that is 72 + 6n. It shares the 6-byte stride of
         // the fields at 73 through 77. Any value other than 1 reads as off.
         return 1 == (ulong)(*(byte*)((ulong)block + (ulong)((channel + 12) * 6))) ? 1 : 0;
     }
 
-    internal static void g(c5* block, byte channel, int enabled)
+    internal static void SetExtVoiceBroadInVoice(c5* block, byte channel, int enabled)
     {
         c5* field;
         // Any enabled value other than exactly 1 is stored as 0, so the byte only ever holds 0 or
@@ -99,12 +99,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bo(c5* block, byte channel)
+    internal static int ExtVoiceBroadInVoiceEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int bn(c5* block, byte channel)
+    internal static int ExtVoiceBroadInVoiceVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -119,12 +119,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int bm(c5* block, byte channel)
+    internal static int GetExtVoiceBroadStartChime(c5* block, byte channel)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 6 + 73))) ? 1 : 0;
     }
 
-    internal static void f(c5* block, byte channel, int enabled)
+    internal static void SetExtVoiceBroadStartChime(c5* block, byte channel, int enabled)
     {
         c5* field;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -136,12 +136,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bl(c5* block, byte channel)
+    internal static int ExtVoiceBroadStartChimeEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int bk(c5* block, byte channel)
+    internal static int ExtVoiceBroadStartChimeVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -156,12 +156,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int bj(c5* block, byte channel)
+    internal static int GetExtVoiceBroadEndChime(c5* block, byte channel)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 6 + 74))) ? 1 : 0;
     }
 
-    internal static void e(c5* block, byte channel, int enabled)
+    internal static void SetExtVoiceBroadEndChime(c5* block, byte channel, int enabled)
     {
         c5* field;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -173,12 +173,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bi(c5* block, byte channel)
+    internal static int ExtVoiceBroadEndChimeEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int bh(c5* block, byte channel)
+    internal static int ExtVoiceBroadEndChimeVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -193,12 +193,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static void b(c5* block, NudCustom nud, byte channel)
+    internal static void SetupExtVoiceBroadChimeVolumeNud(c5* block, NudCustom nud, byte channel)
     {
         a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
     }
 
-    internal static void f(c5* block, byte channel, NudCustom nud)
+    internal static void WriteExtVoiceBroadChimeVolume(c5* block, byte channel, NudCustom nud)
     {
         // The box shows a 1-based number and the block stores it 0-based. A box value of 0 wraps
         // to 65535 in the ushort subtraction, and the clamp then turns it into 4, not 0.
@@ -226,12 +226,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bg(c5* block, byte channel)
+    internal static int ExtVoiceBroadChimeVolumeEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int bf(c5* block, byte channel)
+    internal static int ExtVoiceBroadChimeVolumeVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -246,12 +246,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte be(c5* block, byte channel)
+    internal static byte GetExtVoiceBroadGroup(c5* block, byte channel)
     {
         return *(byte*)((ulong)block + (ulong)(channel * 6 + 76));
     }
 
-    internal static void j(c5* block, byte channel, byte value)
+    internal static void SetExtVoiceBroadGroup(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 6 + 76));
         if (*(byte*)field != value)
@@ -261,12 +261,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int bd(c5* block, byte channel)
+    internal static int ExtVoiceBroadGroupEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int bc(c5* block, byte channel)
+    internal static int ExtVoiceBroadGroupVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -281,12 +281,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte bb(c5* block, byte channel)
+    internal static byte GetExtVoiceBroadControlTermLink(c5* block, byte channel)
     {
         return *(byte*)((ulong)block + (ulong)(channel * 6 + 77));
     }
 
-    internal static void i(c5* block, byte channel, byte value)
+    internal static void SetExtVoiceBroadControlTermLink(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 6 + 77));
         if (*(byte*)field != value)
@@ -296,12 +296,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int ba(c5* block, byte channel)
+    internal static int ExtVoiceBroadControlTermLinkEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int a9(c5* block, byte channel)
+    internal static int ExtVoiceBroadControlTermLinkVisibleState(c5* block, byte channel)
     {
         int state;
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int a8(c5* block, byte channel)
+    internal static int ExtVoiceRecordDVisibleState(c5* block, byte channel)
     {
         int state;
         // The check uses the global byte at offset 14, not the channel, so every channel gets the
@@ -333,12 +333,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte a7(c5* block, byte channel)
+    internal static byte GetExtVoiceExtRadioControlTermAction(c5* block, byte channel)
     {
         return *(byte*)((ulong)block + (ulong)(channel * 2 + 84));
     }
 
-    internal static void h(c5* block, byte channel, byte value)
+    internal static void SetExtVoiceExtRadioControlTermAction(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 2 + 84));
         if (*(byte*)field != value)
@@ -348,12 +348,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int a6(c5* block, byte channel)
+    internal static int ExtVoiceExtRadioControlTermActionEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int a5(c5* block, byte channel)
+    internal static int ExtVoiceExtRadioControlTermActionVisibleState(c5* block, byte channel)
     {
         int state;
         if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static void e(c5* block, byte channel, NudCustom nud)
+    internal static void WriteExtVoiceControlTermControlTime(c5* block, byte channel, NudCustom nud)
     {
         double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
         // The box value is scaled down by 100 and rounded half up. Example: 1250 gives 12.5 + 0.5
@@ -394,12 +394,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int a4(c5* block, byte channel)
+    internal static int ExtVoiceControlTermControlTimeEnableState(c5* block, byte channel)
     {
         return 1;
     }
 
-    internal static int a3(c5* block, byte channel)
+    internal static int ExtVoiceControlTermControlTimeVisibleState(c5* block, byte channel)
     {
         int state;
         if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
@@ -414,14 +414,14 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static void af(c5* block, NudCustom nud)
+    internal static void SetupButtonLongPressTimeNud(c5* block, NudCustom nud)
     {
         // Parameters appear to match the clamp in ae: 50 and 5 agree with its upper and lower
         // limits, and 10 with its scale factor.
         a(block, nud, (short)50, (short)5, (short)1, (short)0, (ushort)10, 0, 1, 0, 0);
     }
 
-    internal static void ae(c5* block, NudCustom nud)
+    internal static void WriteButtonLongPressTime(c5* block, NudCustom nud)
     {
         double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
         // Tenths are stored as an integer. Example: 2.34 gives 23.4 + 0.5 = 23, and the result is
@@ -444,22 +444,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int e4(c5* block)
+    internal static int ButtonLongPressTimeEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int e3(c5* block)
+    internal static int ButtonLongPressTimeVisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int e2(c5* block)
+    internal static int GetButtonTalkButton(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 89UL)) ? 1 : 0;
     }
 
-    internal static void ah(c5* block, int enabled)
+    internal static void SetButtonTalkButton(c5* block, int enabled)
     {
         byte flag = (byte)(1 == enabled ? 1 : 0);
         if (*(byte*)((ulong)block + 89UL) != flag)
@@ -469,12 +469,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int e1(c5* block)
+    internal static int ButtonTalkButtonEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int e0(c5* block)
+    internal static int ButtonTalkButtonVisibleState(c5* block)
     {
         return 5;
     }
@@ -489,12 +489,12 @@ internal unsafe partial class Module1
         return 5;
     }
 
-    internal static byte ex(c5* block)
+    internal static byte GetButtonTBTalkButtonAction(c5* block)
     {
         return *(byte*)((ulong)block + 90UL);
     }
 
-    internal static void a2(c5* block, byte value)
+    internal static void SetButtonTBTalkButtonAction(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 90UL) != value)
         {
@@ -509,22 +509,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int ew(c5* block)
+    internal static int ButtonTBTalkButtonActionEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int ev(c5* block)
+    internal static int ButtonTBTalkButtonActionVisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int eu(c5* block)
+    internal static int GetButtonTBHoldAnnounceTone(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 91UL)) ? 1 : 0;
     }
 
-    internal static void ag(c5* block, int enabled)
+    internal static void SetButtonTBHoldAnnounceTone(c5* block, int enabled)
     {
         byte flag = (byte)(1 == enabled ? 1 : 0);
         if (*(byte*)((ulong)block + 91UL) != flag)
@@ -534,12 +534,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int et(c5* block)
+    internal static int ButtonTBHoldAnnounceToneEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int es(c5* block)
+    internal static int ButtonTBHoldAnnounceToneVisibleState(c5* block)
     {
         return 5;
     }
@@ -554,12 +554,12 @@ internal unsafe partial class Module1
         return 5;
     }
 
-    internal static void ab(c5* block, NudCustom nud)
+    internal static void SetupButtonTBVoxSenseAdjustNud(c5* block, NudCustom nud)
     {
         a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
     }
 
-    internal static void aa(c5* block, NudCustom nud)
+    internal static void WriteButtonTBVoxSenseAdjust(c5* block, NudCustom nud)
     {
         // 1-based box value stored 0-based; a 0 in the box wraps and is clamped to 4, as in the
         // per-channel version.
@@ -577,7 +577,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int ep(c5* block)
+    internal static int ButtonTBVoxSenseAdjustEnableState(c5* block)
     {
         int state;
         // The result is inverted relative to most checks here: 1 when the byte at offset 36 is not
@@ -594,7 +594,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int eo(c5* block)
+    internal static int ButtonTBVoxSenseAdjustVisibleState(c5* block)
     {
         return 5;
     }
@@ -643,12 +643,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static void z(c5* block, NudCustom nud)
+    internal static void SetupButtonTBHoldOffTimeNud(c5* block, NudCustom nud)
     {
         a(block, nud, (short)100, (short)0, (short)1, (short)0, (ushort)10, 0, 0, 0, 0);
     }
 
-    internal static void y(c5* block, NudCustom nud)
+    internal static void WriteButtonTBHoldOffTime(c5* block, NudCustom nud)
     {
         double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
         // Example: 456 / 10 = 45.6, plus 0.5 gives 46. Inputs of 1005 and above end up as 100.
@@ -666,22 +666,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int ek(c5* block)
+    internal static int ButtonTBHoldOffTimeEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int ej(c5* block)
+    internal static int ButtonTBHoldOffTimeVisibleState(c5* block)
     {
         return 0;
     }
 
-    internal static void x(c5* block, NudCustom nud)
+    internal static void SetupButtonTBVoxJudgeTimeNud(c5* block, NudCustom nud)
     {
         a(block, nud, (short)10, (short)0, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
     }
 
-    internal static void w(c5* block, NudCustom nud)
+    internal static void WriteButtonTBVoxJudgeTime(c5* block, NudCustom nud)
     {
         // No offset is subtracted, so the box value is stored as is, from 0 to 10. Negative input
         // becomes a large ushort and is clamped to 10.
@@ -699,7 +699,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int ei(c5* block)
+    internal static int ButtonTBVoxJudgeTimeEnableState(c5* block)
     {
         int state;
         if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
@@ -714,17 +714,17 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int eh(c5* block)
+    internal static int ButtonTBVoxJudgeTimeVisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static void v(c5* block, NudCustom nud)
+    internal static void SetupButtonTBVoxDelayTimeNud(c5* block, NudCustom nud)
     {
         a(block, nud, (short)4, (short)0, (short)1, (short)1, (ushort)1, 0, 0, 0, 0);
     }
 
-    internal static void u(c5* block, NudCustom nud)
+    internal static void WriteButtonTBVoxDelayTime(c5* block, NudCustom nud)
     {
         // The box is read only when the byte at offset 14 is 18; otherwise the call leaves the
         // block untouched. The field at offset 96 is the same one w writes.
@@ -745,7 +745,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int eg(c5* block)
+    internal static int ButtonTBVoxDelayTimeEnableState(c5* block)
     {
         int state;
         if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
@@ -760,7 +760,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int ef(c5* block)
+    internal static int ButtonTBVoxDelayTimeVisibleState(c5* block)
     {
         int state;
         if (18UL != (ulong)(*(byte*)((ulong)block + 14UL)))
@@ -785,12 +785,12 @@ internal unsafe partial class Module1
         return 5;
     }
 
-    internal static int ec(c5* block)
+    internal static int GetButtonKLKeyLockFunction(c5* block)
     {
         return 1 == (*(byte*)((ulong)block + 97UL) & 1) ? 1 : 0;
     }
 
-    internal static void af(c5* block, int enabled)
+    internal static void SetButtonKLKeyLockFunction(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -802,12 +802,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int eb(c5* block)
+    internal static int ButtonKLKeyLockFunctionEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int ea(c5* block)
+    internal static int ButtonKLKeyLockFunctionVisibleState(c5* block)
     {
         int state;
         // Any nonzero byte at offset 15 counts; elsewhere that byte is compared with exactly 1.
@@ -823,12 +823,12 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int d9(c5* block)
+    internal static int GetButtonKLButton1(c5* block)
     {
         return 2 == (*(byte*)((ulong)block + 97UL) & 2) ? 1 : 0;
     }
 
-    internal static void ae(c5* block, int enabled)
+    internal static void SetButtonKLButton1(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -840,22 +840,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int d8(c5* block)
+    internal static int ButtonKLButton1EnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int d7(c5* block)
+    internal static int ButtonKLButton1VisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int d6(c5* block)
+    internal static int GetButtonKLButton2(c5* block)
     {
         return 4 == (*(byte*)((ulong)block + 97UL) & 4) ? 1 : 0;
     }
 
-    internal static void ad(c5* block, int enabled)
+    internal static void SetButtonKLButton2(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -867,7 +867,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int d5(c5* block)
+    internal static int ButtonKLButton2EnableState(c5* block)
     {
         int state;
         if (1UL != (ulong)(*(byte*)((ulong)block + 36UL)))
@@ -882,17 +882,17 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int d4(c5* block)
+    internal static int ButtonKLButton2VisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int d3(c5* block)
+    internal static int GetButtonKLButtonEmergency(c5* block)
     {
         return 8 == (*(byte*)((ulong)block + 97UL) & 8) ? 1 : 0;
     }
 
-    internal static void ac(c5* block, int enabled)
+    internal static void SetButtonKLButtonEmergency(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -904,12 +904,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int d2(c5* block)
+    internal static int ButtonKLButtonEmergencyEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int d1(c5* block)
+    internal static int ButtonKLButtonEmergencyVisibleState(c5* block)
     {
         return 5;
     }
@@ -924,12 +924,12 @@ internal unsafe partial class Module1
         return 5;
     }
 
-    internal static int dy(c5* block)
+    internal static int GetButtonMABaseSelect(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
     }
 
-    internal static void ab(c5* block, int enabled)
+    internal static void SetButtonMABaseSelect(c5* block, int enabled)
     {
         byte flag = (byte)(1 == enabled ? 1 : 0);
         if (*(byte*)((ulong)block + 98UL) != flag)
@@ -939,12 +939,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dx(c5* block)
+    internal static int ButtonMABaseSelectEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int dw(c5* block)
+    internal static int ButtonMABaseSelectVisibleState(c5* block)
     {
         return 5;
     }
@@ -954,12 +954,12 @@ internal unsafe partial class Module1
         return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
     }
 
-    internal static int du(c5* block)
+    internal static int GetButtonMATalkButtonAction(c5* block)
     {
         return 1 == (*(byte*)((ulong)block + 99UL) & 1) ? 1 : 0;
     }
 
-    internal static void aa(c5* block, int enabled)
+    internal static void SetButtonMATalkButtonAction(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -971,22 +971,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dt(c5* block)
+    internal static int ButtonMATalkButtonActionEnableState(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
     }
 
-    internal static int ds(c5* block)
+    internal static int ButtonMATalkButtonActionVisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int dr(c5* block)
+    internal static int GetButtonMAVoxSenseAdjust(c5* block)
     {
         return 2 == (*(byte*)((ulong)block + 99UL) & 2) ? 1 : 0;
     }
 
-    internal static void z(c5* block, int enabled)
+    internal static void SetButtonMAVoxSenseAdjust(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -998,22 +998,22 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dq(c5* block)
+    internal static int ButtonMAVoxSenseAdjustEnableState(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
     }
 
-    internal static int dp(c5* block)
+    internal static int ButtonMAVoxSenseAdjustVisibleState(c5* block)
     {
         return 5;
     }
 
-    internal static int @do(c5* block)
+    internal static int GetButtonMAMicGain(c5* block)
     {
         return 4 == (*(byte*)((ulong)block + 99UL) & 4) ? 1 : 0;
     }
 
-    internal static void y(c5* block, int enabled)
+    internal static void SetButtonMAMicGain(c5* block, int enabled)
     {
         byte bits;
         byte flag = (byte)(1 == enabled ? 1 : 0);
@@ -1025,12 +1025,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dn(c5* block)
+    internal static int ButtonMAMicGainEnableState(c5* block)
     {
         return 1 == (ulong)(*(byte*)((ulong)block + 98UL)) ? 1 : 0;
     }
 
-    internal static int dm(c5* block)
+    internal static int ButtonMAMicGainVisibleState(c5* block)
     {
         return 5;
     }
@@ -1040,7 +1040,7 @@ internal unsafe partial class Module1
     /// flag at offset 2595. Values 0 and 1 are always kept; 2 is kept only when the byte at offset
     /// 14 is 17, or it is 16 and the byte at offset 15 is 1.
     /// </summary>
-    internal static byte dl(c5* block)
+    internal static byte GetButtonTBFunctionLinkage(c5* block)
     {
         int mode = *(byte*)((ulong)block + 100UL);
         bool valid = mode <= 1;
@@ -1060,7 +1060,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 100UL);
     }
 
-    internal static void a0(c5* block, byte value)
+    internal static void SetButtonTBFunctionLinkage(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 100UL) != value)
         {
@@ -1069,12 +1069,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dk(c5* block)
+    internal static int ButtonTBFunctionLinkageEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int dj(c5* block)
+    internal static int ButtonTBFunctionLinkageVisibleState(c5* block)
     {
         // When the byte at offset 14 is 18, the result is 0 without calling g9.
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
@@ -1099,7 +1099,7 @@ internal unsafe partial class Module1
     /// Same read-and-repair rule: anything above 1 becomes 0, silently, without marking the block
     /// changed.
     /// </summary>
-    internal static byte di(c5* block)
+    internal static byte GetButtonTBExtRadio(c5* block)
     {
         if ((uint)(*(byte*)((ulong)block + 101UL)) > 1U)
         {
@@ -1109,7 +1109,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 101UL);
     }
 
-    internal static void az(c5* block, byte value)
+    internal static void SetButtonTBExtRadio(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 101UL) != value)
         {
@@ -1118,12 +1118,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int dh(c5* block)
+    internal static int ButtonTBExtRadioEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int dg(c5* block)
+    internal static int ButtonTBExtRadioVisibleState(c5* block)
     {
         byte kind = *(byte*)((ulong)block + 14UL);
         // This passes the same kind test as the value-2 case in dl: 17, or 16 together with the
@@ -1143,7 +1143,7 @@ internal unsafe partial class Module1
 
         int state;
         // Calling dl here may also rewrite an invalid mode to 0.
-        if (1UL == (ulong)dl(block))
+        if (1UL == (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
         }
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
     /// Unlike its neighbours, this field falls back to 1, not 0, when it holds more than 2, so the
     /// range kept is 0 to 2.
     /// </summary>
-    internal static byte df(c5* block)
+    internal static byte GetButtonTBBroad(c5* block)
     {
         if ((uint)(*(byte*)((ulong)block + 102UL)) > 2U)
         {
@@ -1169,7 +1169,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 102UL);
     }
 
-    internal static void ay(c5* block, byte value)
+    internal static void SetButtonTBBroad(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 102UL) != value)
         {
@@ -1178,12 +1178,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int de(c5* block)
+    internal static int ButtonTBBroadEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int dd(c5* block)
+    internal static int ButtonTBBroadVisibleState(c5* block)
     {
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
@@ -1196,7 +1196,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        if (2UL == (ulong)dl(block))
+        if (2UL == (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
         }
@@ -1208,7 +1208,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte dc(c5* block)
+    internal static byte GetButtonTBBroadRecept(c5* block)
     {
         if ((uint)(*(byte*)((ulong)block + 103UL)) > 1U)
         {
@@ -1218,7 +1218,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 103UL);
     }
 
-    internal static void ax(c5* block, byte value)
+    internal static void SetButtonTBBroadRecept(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 103UL) != value)
         {
@@ -1227,7 +1227,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int db(c5* block)
+    internal static int ButtonTBBroadReceptEnableState(c5* block)
     {
         int state;
         // This tests the raw byte without the range repair that c9 applies, so a stored 2 or more
@@ -1244,7 +1244,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static int da(c5* block)
+    internal static int ButtonTBBroadReceptVisibleState(c5* block)
     {
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
@@ -1257,7 +1257,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        if (2UL == (ulong)dl(block))
+        if (2UL == (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
         }
@@ -1269,7 +1269,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte c9(c5* block)
+    internal static byte GetButtonTBStartLink(c5* block)
     {
         if ((uint)(*(byte*)((ulong)block + 104UL)) > 1U)
         {
@@ -1279,7 +1279,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 104UL);
     }
 
-    internal static void aw(c5* block, byte value)
+    internal static void SetButtonTBStartLink(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 104UL) != value)
         {
@@ -1288,12 +1288,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int c8(c5* block)
+    internal static int ButtonTBStartLinkEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int c7(c5* block)
+    internal static int ButtonTBStartLinkVisibleState(c5* block)
     {
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
@@ -1306,7 +1306,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        if (0UL != (ulong)dl(block))
+        if (0UL != (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
         }
@@ -1318,7 +1318,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static byte c6(c5* block)
+    internal static byte GetButtonTBEndLink(c5* block)
     {
         if ((uint)(*(byte*)((ulong)block + 105UL)) > 1U)
         {
@@ -1328,7 +1328,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + 105UL);
     }
 
-    internal static void av(c5* block, byte value)
+    internal static void SetButtonTBEndLink(c5* block, byte value)
     {
         if (*(byte*)((ulong)block + 105UL) != value)
         {
@@ -1337,12 +1337,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int c5(c5* block)
+    internal static int ButtonTBEndLinkEnableState(c5* block)
     {
         return 1;
     }
 
-    internal static int c4(c5* block)
+    internal static int ButtonTBEndLinkVisibleState(c5* block)
     {
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
@@ -1355,7 +1355,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        if (0UL != (ulong)dl(block))
+        if (0UL != (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
         }
@@ -1367,7 +1367,7 @@ internal unsafe partial class Module1
         return state;
     }
 
-    internal static void g(c5* block, byte channel, byte value)
+    internal static void SetFunctionRowType(c5* block, byte channel, byte value)
     {
         // Entries are 7 bytes apart, so channel n's byte at 106 sits at 106 + 7n. The same layout
         // is used by ar, f and aq.
@@ -1385,7 +1385,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int at(c5* block, byte channel)
+    internal static int FunctionRowTypeEnableState(c5* block, byte channel)
     {
         return 1;
     }
@@ -1400,7 +1400,7 @@ internal unsafe partial class Module1
         return *(byte*)((ulong)block + (ulong)(channel * 7 + 107));
     }
 
-    internal static void f(c5* block, byte channel, byte value)
+    internal static void SetFunctionRowControlPoint(c5* block, byte channel, byte value)
     {
         c5* field = (c5*)((ulong)block + (ulong)(channel * 7 + 107));
         if (*(byte*)field != value)
@@ -1410,7 +1410,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static int aq(c5* block, byte channel)
+    internal static int FunctionRowControlPointEnableState(c5* block, byte channel)
     {
         // Both the global byte at offset 15 and the channel's byte at 106 + 7n must be exactly 1.
         if (1UL == (ulong)(*(byte*)((ulong)block + 15UL)) && 1UL == (ulong)(*(byte*)((ulong)block + (ulong)(channel * 7 + 106))))

@@ -688,12 +688,12 @@ internal partial class Module1
     internal static unsafe void SetupChannelBlockC19(SystemSetWindow self, byte channel)
     {
         // Record C (record mode 3).
-        ApplyExtVoiceGroupRule(self, channel, bq(SettingsOf(self.Dialog), channel), 5, 6, 10, 13, 14, 15);
+        ApplyExtVoiceGroupRule(self, channel, ExtVoiceRecordCVisibleState(SettingsOf(self.Dialog), channel), 5, 6, 10, 13, 14, 15);
     }
 
     internal static unsafe void SetupChannelBlockC20(SystemSetWindow self, byte channel)
     {
         // Record D (type 18).
-        ApplyExtVoiceGroupRule(self, channel, a8(SettingsOf(self.Dialog), channel), 7, 11);
+        ApplyExtVoiceGroupRule(self, channel, ExtVoiceRecordDVisibleState(SettingsOf(self.Dialog), channel), 7, 11);
     }
 }

@@ -111,8 +111,8 @@ internal partial class Module1
     {
         switch (column)
         {
-            case FunctionRowColumn.Func: g(block, row, value); break;
-            case FunctionRowColumn.CtrlPoint: f(block, row, value); break;
+            case FunctionRowColumn.Func: SetFunctionRowType(block, row, value); break;
+            case FunctionRowColumn.CtrlPoint: SetFunctionRowControlPoint(block, row, value); break;
             case FunctionRowColumn.ExtRadio: SetFunctionRowExtRadio(block, row, value); break;
             case FunctionRowColumn.Broad: SetFunctionRowBroad(block, row, value); break;
             case FunctionRowColumn.BroadRecv: SetFunctionRowBroadRecv(block, row, value); break;
@@ -125,8 +125,8 @@ internal partial class Module1
     {
         switch (column)
         {
-            case FunctionRowColumn.Func: return at(block, row);
-            case FunctionRowColumn.CtrlPoint: return aq(block, row);
+            case FunctionRowColumn.Func: return FunctionRowTypeEnableState(block, row);
+            case FunctionRowColumn.CtrlPoint: return FunctionRowControlPointEnableState(block, row);
             case FunctionRowColumn.ExtRadio: return FunctionRowExtRadioEnableState(block, row);
             case FunctionRowColumn.Broad: return FunctionRowBroadEnableState(block, row);
             case FunctionRowColumn.BroadRecv: return FunctionRowBroadRecvEnableState(block, row);

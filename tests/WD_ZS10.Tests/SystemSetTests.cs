@@ -78,13 +78,13 @@ public unsafe class SystemSetTests : DialogTest
         Module1.cj(block, 3);
         Assert.Equal(1, Module1.IsModified(block));
         // ck: 37 becoming 1 clears 77 values 1..3 and sets both slot bits of every record E.
-        Module1.i(block, (byte)0, (byte)2);
+        Module1.SetExtVoiceBroadControlTermLink(block, (byte)0, (byte)2);
         Module1.ck(block, 1);
         Assert.Equal(0, ((byte*)block)[77]);
         Assert.Equal(3, ((byte*)block)[112] & 3);
         Assert.Equal(2, Module1.g7(block));
         // SetRestrictMode(1) clears pending entries.
-        Module1.a2(block, (byte)2);
+        Module1.SetButtonTBTalkButtonAction(block, (byte)2);
         Module1.SetRestrictMode(block, 1);
         Assert.Equal(0, ((byte*)block)[90]);
         Module1.FreeNativeObject(block);
@@ -95,11 +95,11 @@ public unsafe class SystemSetTests : DialogTest
     {
         clsUIProperty_Def_Upd_Mode* block = NewBlock();
         NudCustom tenths = new NudCustom();
-        Module1.af(block, tenths);
+        Module1.SetupButtonLongPressTimeNud(block, tenths);
         Assert.Equal(0.5m, tenths.Minimum);
         Assert.Equal(5.0m, tenths.Maximum);
         tenths.Value = 2.5m;
-        Module1.ae(block, tenths);
+        Module1.WriteButtonLongPressTime(block, tenths);
         Assert.Equal(25, ((byte*)block)[88]);
         NudCustom signed = new NudCustom();
         Module1.at(block, signed);
