@@ -226,44 +226,44 @@ internal partial class Module1 {
     internal static unsafe void h0(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         jd* handlerSlot;
-        ja.a handler;
+        ja.GetOrCreateDialogEvents handler;
         FormSystemSet form = cue((jh*)formPtr);
-        cty((kv*)((nint)self + 268)).Text = form.CbFuncCommon.Text;
+        GetEditedCellLabel((kv*)((nint)self + 268)).Text = form.CbFuncCommon.Text;
         handlerSlot = (jd*)((nint)self + 358 + 4);
-        if (cub((je*)handlerSlot) == null) {
-            a((je*)handlerSlot, new ja.a(self));
+        if (GetDialogEvents((je*)handlerSlot) == null) {
+            SetDialogEvents((je*)handlerSlot, new ja.GetOrCreateDialogEvents(self));
         }
-        handler = cub((je*)handlerSlot);
+        handler = GetDialogEvents((je*)handlerSlot);
         cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged -= new EventHandler(handler.d3);
         cue((jh*)formPtr).CbFuncCommon.Visible = false;
-        cua((kw*)((nint)self + 272)).Visible = true;
+        GetEditedCellTextBox((kw*)((nint)self + 272)).Visible = true;
         cue((jh*)formPtr).CbFuncCommon.TabIndex = *(int*)((nint)self + 285);
     }
     internal static unsafe void kn(ja* self) {
         ja* formPtr, labelPtr;
         jd* handlerSlot = (jd*)((nint)self + 358 + 4);
-        if (cub((je*)handlerSlot) == null) {
-            a((je*)handlerSlot, new ja.a(self));
+        if (GetDialogEvents((je*)handlerSlot) == null) {
+            SetDialogEvents((je*)handlerSlot, new ja.GetOrCreateDialogEvents(self));
         }
         ja* textPtr;
         FormSystemSet formForSavedTab;
-        ja.a handler = cub((je*)handlerSlot);
+        ja.GetOrCreateDialogEvents handler = GetDialogEvents((je*)handlerSlot);
         formPtr = (ja*)((nint)self + 264);
         cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged += new EventHandler(handler.d3);
         FormSystemSet formForTop = cue((jh*)formPtr);
         labelPtr = (ja*)((nint)self + 268);
-        formForTop.CbFuncCommon.Top = cty((kv*)labelPtr).Top;
-        cue((jh*)formPtr).CbFuncCommon.Left = cty((kv*)labelPtr).Left;
-        cue((jh*)formPtr).CbFuncCommon.Width = cty((kv*)labelPtr).Width;
-        cue((jh*)formPtr).CbFuncCommon.Height = cty((kv*)labelPtr).Height;
+        formForTop.CbFuncCommon.Top = GetEditedCellLabel((kv*)labelPtr).Top;
+        cue((jh*)formPtr).CbFuncCommon.Left = GetEditedCellLabel((kv*)labelPtr).Left;
+        cue((jh*)formPtr).CbFuncCommon.Width = GetEditedCellLabel((kv*)labelPtr).Width;
+        cue((jh*)formPtr).CbFuncCommon.Height = GetEditedCellLabel((kv*)labelPtr).Height;
         cue((jh*)formPtr).CbFuncCommon.Visible = true;
         formForSavedTab = cue((jh*)formPtr);
         *(int*)((nint)self + 285) = formForSavedTab.CbFuncCommon.TabIndex;
         FormSystemSet formForTabIndex = cue((jh*)formPtr);
         textPtr = (ja*)((nint)self + 272);
-        formForTabIndex.CbFuncCommon.TabIndex = cua((kw*)textPtr).TabIndex;
+        formForTabIndex.CbFuncCommon.TabIndex = GetEditedCellTextBox((kw*)textPtr).TabIndex;
         cue((jh*)formPtr).CbFuncCommon.Focus();
-        cua((kw*)textPtr).Visible = false;
+        GetEditedCellTextBox((kw*)textPtr).Visible = false;
     }
     internal static unsafe void a(ja* self, int state, Label label, TextBox textBox) {
         bool textEnabled;
@@ -308,9 +308,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
         l(self, (byte)0);
     }
     internal static unsafe void hx(ja* self, object sender, EventArgs e) {
@@ -320,9 +320,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
         l(self, (byte)1);
     }
     internal static unsafe void hv(ja* self, object sender, EventArgs e) {
@@ -332,9 +332,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
         l(self, (byte)2);
     }
     internal static unsafe void ht(ja* self, object sender, EventArgs e) {
@@ -344,9 +344,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
         l(self, (byte)3);
     }
     internal static unsafe void hr(ja* self, object sender, EventArgs e) {
@@ -356,9 +356,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
         l(self, (byte)4);
     }
     internal static unsafe void hp(ja* self, object sender, EventArgs e) {
@@ -368,9 +368,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
         l(self, (byte)5);
     }
     internal static unsafe void hn(ja* self, object sender, EventArgs e) {
@@ -380,9 +380,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
         j(self, (byte)0);
     }
     internal static unsafe void hl(ja* self, object sender, EventArgs e) {
@@ -392,9 +392,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
         j(self, (byte)1);
     }
     internal static unsafe void hj(ja* self, object sender, EventArgs e) {
@@ -404,9 +404,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
         j(self, (byte)2);
     }
     internal static unsafe void hh(ja* self, object sender, EventArgs e) {
@@ -416,9 +416,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
         j(self, (byte)3);
     }
     internal static unsafe void hf(ja* self, object sender, EventArgs e) {
@@ -428,9 +428,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        a((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
+        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
         textForm = cue((jh*)formPtr);
-        a((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
+        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
         j(self, (byte)4);
     }
     internal static unsafe void hd(ja* self, object sender, EventArgs e) {

@@ -766,11 +766,11 @@ internal unsafe partial struct LogDisplayProxyRoot
 [StructLayout(LayoutKind.Sequential, Size = 368)]
 internal unsafe partial struct ja
 {
-    internal sealed partial class a
+    internal sealed partial class GetOrCreateDialogEvents
     {
         internal readonly ja* Dialog;
 
-        internal a(ja* dialog)
+        internal GetOrCreateDialogEvents(ja* dialog)
         {
             Dialog = dialog;
         }

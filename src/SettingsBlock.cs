@@ -32,7 +32,7 @@ internal partial class Module1
             {
                 step = (decimal)increment / scale;
                 // Scale 10 has 2 digits and gives 1 decimal place.
-                decimalPlaces = a(setting, (short)scale, 0, 0, 0) - 1;
+                decimalPlaces = CountDisplayCharacters(setting, (short)scale, 0, 0, 0) - 1;
             }
             else
             {

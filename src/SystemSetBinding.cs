@@ -26,7 +26,7 @@ internal sealed class SettingBinding
 
 internal unsafe partial struct ja
 {
-    internal sealed partial class a
+    internal sealed partial class GetOrCreateDialogEvents
     {
         // Settings block of this dialog (2624 bytes), allocated and freed by the opener.
         internal c5* Settings;
@@ -118,9 +118,9 @@ internal unsafe partial class Module1
         list.Add(Spin(PageSystem, form.NudVoiceGuideVolume, (blk, box) => ah(blk, box), (blk, box) => ag(blk, box), blk => Raw(blk, 51), blk => f3(blk), blk => f2(blk)));
         list.Add(Spin(PageSystem, form.NudVoxEndDelayTime, (blk, box) => at(blk, box), (blk, box) => @as(blk, box), blk => Raw(blk, 39), blk => gr(blk), blk => gq(blk)));
         list.Add(Spin(PageSystem, form.NudListningReleaseTime, (blk, box) => ar(blk, box), (blk, box) => aq(blk, box), blk => Raw(blk, 40), blk => gp(blk), blk => go(blk)));
-        list.Add(Spin(PageSystem, form.NudBroadReleaseTime, (blk, box) => b(blk, (byte)0, box), (blk, box) => a(blk, (byte)0, box), blk => Raw(blk, 200), blk => d(blk, (byte)0), Shown));
-        list.Add(Spin(PageSystem, form.NudEmergencyReleaseTime, (blk, box) => b(blk, (byte)1, box), (blk, box) => a(blk, (byte)1, box), blk => Raw(blk, 201), blk => d(blk, (byte)1), Shown));
-        list.Add(Spin(PageSystem, form.NudExtControlReleaseTime, (blk, box) => b(blk, (byte)2, box), (blk, box) => a(blk, (byte)2, box), blk => Raw(blk, 202), blk => d(blk, (byte)2), Shown));
+        list.Add(Spin(PageSystem, form.NudBroadReleaseTime, (blk, box) => SetupReleaseTimeNud(blk, (byte)0, box), (blk, box) => WriteReleaseTimeNud(blk, (byte)0, box), blk => Raw(blk, 200), blk => ReleaseTimeEnableState(blk, (byte)0), Shown));
+        list.Add(Spin(PageSystem, form.NudEmergencyReleaseTime, (blk, box) => SetupReleaseTimeNud(blk, (byte)1, box), (blk, box) => WriteReleaseTimeNud(blk, (byte)1, box), blk => Raw(blk, 201), blk => ReleaseTimeEnableState(blk, (byte)1), Shown));
+        list.Add(Spin(PageSystem, form.NudExtControlReleaseTime, (blk, box) => SetupReleaseTimeNud(blk, (byte)2, box), (blk, box) => WriteReleaseTimeNud(blk, (byte)2, box), blk => Raw(blk, 202), blk => ReleaseTimeEnableState(blk, (byte)2), Shown));
         list.Add(Spin(PageSystem, form.NudExtRadioReleaseTime, (blk, box) => f(blk, box), (blk, box) => WriteExtRadioReleaseTimeNud(blk, box), blk => Raw(blk, 166), blk => ExtRadioReleaseTimeEnableState(blk), blk => ExtRadioReleaseTimeVisibleState(blk)));
         list.Add(Spin(PageSystem, form.NudToneVolume, (blk, box) => SetupToneVolumeNud(blk, box), (blk, box) => WriteToneVolumeNud(blk, box), blk => Raw(blk, 168), blk => ToneVolumeEnableState(blk), Shown));
 
@@ -191,10 +191,10 @@ internal unsafe partial class Module1
 
         // Tone tab: flags 180..192.
         CheckBox[] tones = { form.ChkOtherTNInvalidTone, form.ChkOtherTNPfpBatteryAlermTone, form.ChkOtherTNPpBatteryAlermTone, form.ChkOtherTNPTerminalErrorTone, form.ChkOtherTNKeyTone, form.ChkOtherTNListningTalk, form.ChkOtherTNEmergencyStartTone, form.ChkOtherTNExtControlTone, form.ChkOtherTNKeyLockTone, form.ChkOtherTNNoiseCancelTone, form.ChkOtherTNModeChangeTone, form.ChkOtherTNVolumeChangeTone, form.ChkOtherTNEndTone };
-        SettingGetter[] toneGet = { blk => GetInvalidTone(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => GetPpBatteryAlarmTone(blk), blk => GetPTerminalErrorTone(blk), blk => GetKeyTone(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => GetEmergencyStartTone(blk), blk => GetExtControlTone(blk), blk => q(blk), blk => n(blk), blk => k(blk), blk => h(blk), blk => e(blk) };
-        SettingSetter[] toneSet = { (blk, value) => SetInvalidTone(blk, value), (blk, value) => SetPfpBatteryAlarmTone(blk, value), (blk, value) => SetPpBatteryAlarmTone(blk, value), (blk, value) => SetPTerminalErrorTone(blk, value), (blk, value) => SetKeyTone(blk, value), (blk, value) => SetListeningTalkTone(blk, value), (blk, value) => SetEmergencyStartTone(blk, value), (blk, value) => f(blk, value), (blk, value) => e(blk, value), (blk, value) => d(blk, value), (blk, value) => c(blk, value), (blk, value) => b(blk, value), (blk, value) => a(blk, value) };
-        SettingGetter[] toneEnable = { blk => InvalidToneEnableState(blk), blk => PfpBatteryAlarmToneEnableState(blk), blk => PpBatteryAlarmToneEnableState(blk), blk => PTerminalErrorToneEnableState(blk), blk => KeyToneEnableState(blk), blk => ListeningTalkToneEnableState(blk), blk => EmergencyStartToneEnableState(blk), blk => s(blk), blk => p(blk), blk => m(blk), blk => j(blk), blk => g(blk), blk => d(blk) };
-        SettingGetter[] toneVisible = { blk => InvalidToneVisibleState(blk), blk => PfpBatteryAlarmToneVisibleState(blk), blk => PpBatteryAlarmToneVisibleState(blk), blk => PTerminalErrorToneVisibleState(blk), blk => KeyToneVisibleState(blk), Shown, blk => EmergencyStartToneVisibleState(blk), blk => r(blk), blk => o(blk), blk => l(blk), blk => i(blk), blk => f(blk), blk => c(blk) };
+        SettingGetter[] toneGet = { blk => GetInvalidTone(blk), blk => Raw(blk, 181) == 1 ? 1 : 0, blk => GetPpBatteryAlarmTone(blk), blk => GetPTerminalErrorTone(blk), blk => GetKeyTone(blk), blk => Raw(blk, 185) == 1 ? 1 : 0, blk => GetEmergencyStartTone(blk), blk => GetExtControlTone(blk), blk => GetKeyLockTone(blk), blk => GetNoiseCancelTone(blk), blk => GetModeChangeTone(blk), blk => GetVolumeChangeTone(blk), blk => GetEndTone(blk) };
+        SettingSetter[] toneSet = { (blk, value) => SetInvalidTone(blk, value), (blk, value) => SetPfpBatteryAlarmTone(blk, value), (blk, value) => SetPpBatteryAlarmTone(blk, value), (blk, value) => SetPTerminalErrorTone(blk, value), (blk, value) => SetKeyTone(blk, value), (blk, value) => SetListeningTalkTone(blk, value), (blk, value) => SetEmergencyStartTone(blk, value), (blk, value) => SetExtControlTone(blk, value), (blk, value) => SetKeyLockTone(blk, value), (blk, value) => SetNoiseCancelTone(blk, value), (blk, value) => SetModeChangeTone(blk, value), (blk, value) => SetVolumeChangeTone(blk, value), (blk, value) => SetEndTone(blk, value) };
+        SettingGetter[] toneEnable = { blk => InvalidToneEnableState(blk), blk => PfpBatteryAlarmToneEnableState(blk), blk => PpBatteryAlarmToneEnableState(blk), blk => PTerminalErrorToneEnableState(blk), blk => KeyToneEnableState(blk), blk => ListeningTalkToneEnableState(blk), blk => EmergencyStartToneEnableState(blk), blk => ExtControlToneEnableState(blk), blk => KeyLockToneEnableState(blk), blk => NoiseCancelToneEnableState(blk), blk => ModeChangeToneEnableState(blk), blk => VolumeChangeToneEnableState(blk), blk => EndToneEnableState(blk) };
+        SettingGetter[] toneVisible = { blk => InvalidToneVisibleState(blk), blk => PfpBatteryAlarmToneVisibleState(blk), blk => PpBatteryAlarmToneVisibleState(blk), blk => PTerminalErrorToneVisibleState(blk), blk => KeyToneVisibleState(blk), Shown, blk => EmergencyStartToneVisibleState(blk), blk => ExtControlToneVisibleState(blk), blk => KeyLockToneVisibleState(blk), blk => NoiseCancelToneVisibleState(blk), blk => ModeChangeToneVisibleState(blk), blk => VolumeChangeToneVisibleState(blk), blk => EndToneVisibleState(blk) };
         for (int k = 0; k < tones.Length; k++)
         {
             list.Add(Flag(PageTn, tones[k], toneGet[k], toneSet[k], toneEnable[k], toneVisible[k]));
@@ -208,7 +208,7 @@ internal unsafe partial class Module1
         list.Add(Spin(PageRf, form.NudRfIdleZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 42), blk => Raw(blk, 42), blk => gk(blk), blk => gj(blk)));
         list.Add(Spin(PageRf, form.NudRfDiscZoneLevel, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 44), blk => Raw(blk, 44), blk => gi(blk), Shown));
         list.Add(Spin(PageRf, form.NudRfDiscJudgeTime, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 46), blk => Raw(blk, 46), blk => gg(blk), blk => gf(blk)));
-        list.Add(Choice(PageRfComn, form.CbRfComnDectMode, 4, blk => g(blk, (byte)0), (blk, value) => a(blk, (byte)0, (byte)value), blk => f(blk, (byte)0), blk => e(blk, (byte)0)));
+        list.Add(Choice(PageRfComn, form.CbRfComnDectMode, 4, blk => GetRfComnDectMode(blk, (byte)0), (blk, value) => SetRfComnDectMode(blk, (byte)0, (byte)value), blk => RfComnDectModeEnableState(blk, (byte)0), blk => RfComnDectModeVisibleState(blk, (byte)0)));
         list.Add(Spin(PageRfComn, form.NudRfComnPinCode, (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, 48), blk => Raw(blk, 48), blk => ge(blk), blk => gd(blk)));
         ComboBox[] powers = { form.CbRfMainTransmitPower, form.CbRfSub1TransmitPower, form.CbRfSub2TransmitPower, form.CbRfSub3TransmitPower };
         NudCustom[] zones = { form.NudRfMainDiscZoneLevel, form.NudRfSub1DiscZoneLevel, form.NudRfSub2DiscZoneLevel, form.NudRfSub3DiscZoneLevel };
@@ -217,9 +217,9 @@ internal unsafe partial class Module1
         {
             byte unit = row;
             int offset = 204 + 3 * unit;
-            list.Add(Choice(PageRfMain + unit, powers[unit], 4, blk => Raw(blk, offset), (blk, value) => SetRaw(blk, offset, (byte)value), blk => h(blk, unit), Shown));
-            list.Add(Spin(PageRfMain + unit, zones[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 1), blk => Raw(blk, offset + 1), blk => h(blk, unit), Shown));
-            list.Add(Spin(PageRfMain + unit, judges[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 2), blk => Raw(blk, offset + 2), blk => h(blk, unit), Shown));
+            list.Add(Choice(PageRfMain + unit, powers[unit], 4, blk => Raw(blk, offset), (blk, value) => SetRaw(blk, offset, (byte)value), blk => RfUnitEnableState(blk, unit), Shown));
+            list.Add(Spin(PageRfMain + unit, zones[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 1), blk => Raw(blk, offset + 1), blk => RfUnitEnableState(blk, unit), Shown));
+            list.Add(Spin(PageRfMain + unit, judges[unit], (blk, box) => a(blk, box, 255, 0, 1, 0, 1, 0, 0, 0, 0), (blk, box) => WriteRawNud(blk, box, offset + 2), blk => Raw(blk, offset + 2), blk => RfUnitEnableState(blk, unit), Shown));
         }
         return list;
     }

@@ -30,7 +30,7 @@ internal partial class Module1
         return EventsOf(dialog).Settings;
     }
 
-    internal static unsafe ja.a EventsOf(ja* dialog)
+    internal static unsafe ja.GetOrCreateDialogEvents EventsOf(ja* dialog)
     {
         return a((jd*)((byte*)dialog + 358), dialog);
     }
@@ -171,7 +171,7 @@ internal partial class Module1
             {
                 FillSettingItems(binding);
                 // Only a real change fires SelectedIndexChanged, whose handlers move the remembered focus.
-                a(dialog, combo, (ushort)value);
+                SelectComboBoxValue(dialog, combo, (ushort)value);
                 if (!(combo.SelectedItem is CbDataValue item) || item.GetValue != (ushort)value)
                 {
                     combo.SelectedIndex = -1;
@@ -213,7 +213,7 @@ internal partial class Module1
         {
             binding.Set(block, (int)item.GetValue);
         }
-        b(dialog, 1);
+        RefreshSettingDisplays(dialog, 1);
     }
 
     internal static unsafe void WireSettingBinding(ja* dialog, SettingBinding binding)
@@ -280,8 +280,8 @@ internal partial class Module1
     internal static unsafe void WireSystemSetButtons(ja* dialog)
     {
         FormSystemSet form = cue((jh*)((byte*)dialog + 264));
-        form.BtnRead.Click += (sender, e) => ll(dialog, sender, e);
-        form.BtnExecute.Click += (sender, e) => k7(dialog, sender, e);
+        form.BtnRead.Click += (sender, e) => OnReadButtonClick(dialog, sender, e);
+        form.BtnExecute.Click += (sender, e) => OnExecuteButtonClick(dialog, sender, e);
         form.BtnSave.Click += (sender, e) => ShowSettingsPreview(dialog);
         form.BtnClose.Click += (sender, e) => PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
     }

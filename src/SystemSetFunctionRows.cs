@@ -20,7 +20,7 @@ internal enum FunctionRowColumn
 
 internal unsafe partial struct ja
 {
-    internal sealed partial class a
+    internal sealed partial class GetOrCreateDialogEvents
     {
         // Cell whose choices CbFuncCommon offers (set by Module1.OfferFunctionRowChoices).
         internal FunctionRowColumn EditedFunctionColumn;
@@ -37,7 +37,7 @@ internal unsafe partial struct ja
                 return;
             }
             Module1.WriteFunctionRowValue(Module1.FunctionRowsBlock(Dialog), EditedFunctionColumn, EditedFunctionRow, (byte)picked.GetValue);
-            Module1.b(Dialog, 0);
+            Module1.RefreshSettingDisplays(Dialog, 0);
         }
 
         // Leaving CbFuncCommon without a pick puts the row's text box back (h0).
@@ -55,7 +55,7 @@ internal unsafe partial struct ja
             CheckBox box = (CheckBox)sender;
             int index = (int)box.Tag;
             Module1.WriteFunctionRowGroup(Module1.FunctionRowsBlock(Dialog), (byte)(index / 4), index % 4, box.Checked ? 1 : 0);
-            Module1.ep(Dialog);
+            Module1.RefreshWriteButton(Dialog);
         }
     }
 }
@@ -203,7 +203,7 @@ internal partial class Module1
     internal static unsafe void OfferFunctionRowChoices(ja* self, FunctionRowColumn column, byte row)
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
-        ja.a handler = EventsOf(self);
+        ja.GetOrCreateDialogEvents handler = EventsOf(self);
         handler.EditedFunctionColumn = column;
         handler.EditedFunctionRow = row;
         byte current = ReadFunctionRowValue(FunctionRowsBlock(self), column, row);
@@ -214,7 +214,7 @@ internal partial class Module1
             form.CbFuncCommon.Items.Add(new CbDataValue(current.ToString(), current));
         }
         *(int*)((nint)self + 350) = 0;
-        a(self, form.CbFuncCommon, (ushort)current);
+        SelectComboBoxValue(self, form.CbFuncCommon, (ushort)current);
         kn(self);
         // The form's active control must be the box too, or leaving it raises no Leave.
         form.ActiveControl = form.CbFuncCommon;
@@ -228,7 +228,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WireFunctionRows(ja* self)
     {
-        ja.a handler = EventsOf(self);
+        ja.GetOrCreateDialogEvents handler = EventsOf(self);
         if (handler.FunctionRowsWired)
         {
             return;

@@ -7,7 +7,7 @@ internal unsafe partial struct ja
     /// Its methods are the event handlers the form's controls subscribe; each forwards to the
     /// Module1 handler of this dialog.
     /// </summary>
-    internal sealed partial class a
+    internal sealed partial class GetOrCreateDialogEvents
     {
         private SystemSetWindow window;
         private Module1 instanceStyle;
@@ -359,112 +359,112 @@ internal unsafe partial struct ja
 
         internal void FocusBtnSave(object sender, EventArgs e)
         {
-            Module1.ls(Dialog, sender, e);
+            Module1.FocusSaveButton(Dialog, sender, e);
         }
 
         internal void InitSettingsThenFocusBtnInit(object sender, EventArgs e)
         {
-            Module1.lr(Dialog, sender, e);
+            Module1.OnInitButtonClick(Dialog, sender, e);
         }
 
         internal void FocusBtnInit(object sender, EventArgs e)
         {
-            Module1.lq(Dialog, sender, e);
+            Module1.FocusInitButton(Dialog, sender, e);
         }
 
         internal void WriteSettingsThenFocusBtnWrite(object sender, EventArgs e)
         {
-            Module1.lp(Dialog, sender, e);
+            Module1.OnWriteButtonClick(Dialog, sender, e);
         }
 
         internal void FocusBtnWrite(object sender, EventArgs e)
         {
-            Module1.lo(Dialog, sender, e);
+            Module1.FocusWriteButton(Dialog, sender, e);
         }
 
         internal void FocusBtnRead(object sender, EventArgs e)
         {
-            Module1.lm(Dialog, sender, e);
+            Module1.FocusReadButton(Dialog, sender, e);
         }
 
         internal void FocusBtnExecute(object sender, EventArgs e)
         {
-            Module1.lk(Dialog, sender, e);
+            Module1.FocusExecuteButton(Dialog, sender, e);
         }
 
         internal void FocusBtnClose(object sender, EventArgs e)
         {
-            Module1.li(Dialog, sender, e);
+            Module1.FocusCloseButton(Dialog, sender, e);
         }
 
         internal void FocusCbRepTerm(object sender, EventArgs e)
         {
-            Module1.k2(Dialog, sender, e);
+            Module1.FocusRepTerm(Dialog, sender, e);
         }
 
         internal void FocusNudButtonLongPressTime(object sender, EventArgs e)
         {
-            Module1.k0(Dialog, sender, e);
+            Module1.FocusLongPressTime(Dialog, sender, e);
         }
 
         internal void FocusChkButtonTalkButtun(object sender, EventArgs e)
         {
-            Module1.ky(Dialog, sender, e);
+            Module1.FocusTalkButton(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBTalkButtonAction(object sender, EventArgs e)
         {
-            Module1.kw(Dialog, sender, e);
+            Module1.FocusTBTalkButtonAction(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBFuncLinkage(object sender, EventArgs e)
         {
-            Module1.ku(Dialog, sender, e);
+            Module1.FocusTBFunctionLinkage(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBExtRadio(object sender, EventArgs e)
         {
-            Module1.ks(Dialog, sender, e);
+            Module1.FocusTBExtRadio(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBBroad(object sender, EventArgs e)
         {
-            Module1.kq(Dialog, sender, e);
+            Module1.FocusTBBroad(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBBroadRecept(object sender, EventArgs e)
         {
-            Module1.ko(Dialog, sender, e);
+            Module1.FocusTBBroadRecept(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBStartLink(object sender, EventArgs e)
         {
-            Module1.km(Dialog, sender, e);
+            Module1.FocusTBStartLink(Dialog, sender, e);
         }
 
         internal void FocusCbButtonTBEndLink(object sender, EventArgs e)
         {
-            Module1.kk(Dialog, sender, e);
+            Module1.FocusTBEndLink(Dialog, sender, e);
         }
 
         internal void FocusChkButtonTBHoldAnnounceTone(object sender, EventArgs e)
         {
-            Module1.ki(Dialog, sender, e);
+            Module1.FocusTBHoldAnnounceTone(Dialog, sender, e);
         }
 
         internal void FocusNudButtonTBHoldOffTime(object sender, EventArgs e)
         {
-            Module1.kg(Dialog, sender, e);
+            Module1.FocusTBHoldOffTime(Dialog, sender, e);
         }
 
         internal void FocusNudButtonTBVoxSenseAdjust(object sender, EventArgs e)
         {
-            Module1.ke(Dialog, sender, e);
+            Module1.FocusTBVoxSenseAdjust(Dialog, sender, e);
         }
 
         internal void FocusNudButtonTBVoxJudgeTime(object sender, EventArgs e)
         {
-            Module1.kc(Dialog, sender, e);
+            Module1.FocusTBVoxJudgeTime(Dialog, sender, e);
         }
     }
 }

@@ -46,14 +46,14 @@ internal partial class Module1
     // Label of the function-button cell being edited, slot +268.
     internal unsafe Label m_label
     {
-        get { return cty((kv*)((byte*)SystemSetDialog + 268)); }
-        set { a((kv*)((byte*)SystemSetDialog + 268), value); }
+        get { return GetEditedCellLabel((kv*)((byte*)SystemSetDialog + 268)); }
+        set { SetEditedCellLabel((kv*)((byte*)SystemSetDialog + 268), value); }
     }
 
     // Text box of that cell, slot +272.
     internal unsafe TextBox m_textBox
     {
-        get { return cua((kw*)((byte*)SystemSetDialog + 272)); }
-        set { a((kw*)((byte*)SystemSetDialog + 272), value); }
+        get { return GetEditedCellTextBox((kw*)((byte*)SystemSetDialog + 272)); }
+        set { SetEditedCellTextBox((kw*)((byte*)SystemSetDialog + 272), value); }
     }
 }

@@ -7,27 +7,27 @@ internal partial class Module1
     internal static unsafe void h(MainLaunchView* view)
     {
         ja* d = AllocNativeObject<ja>();
-        a((jh*)((byte*)d + 264));
-        b((kv*)((byte*)d + 268));
-        b((kw*)((byte*)d + 272));
-        b((jc*)((byte*)d + 276));
-        b((je*)((byte*)d + 362));
+        AllocSystemSetFormHandle((jh*)((byte*)d + 264));
+        AllocEditedCellLabelHandle((kv*)((byte*)d + 268));
+        AllocEditedCellTextBoxHandle((kw*)((byte*)d + 272));
+        AllocRememberedFocusHandle((jc*)((byte*)d + 276));
+        AllocDialogEventsHandle((je*)((byte*)d + 362));
         FormSystemSet form = new FormSystemSet();
-        a((jh*)((byte*)d + 264), form);
-        ja.a ev = a((jd*)((byte*)d + 358), d);
+        SetSystemSetForm((jh*)((byte*)d + 264), form);
+        ja.GetOrCreateDialogEvents ev = a((jd*)((byte*)d + 358), d);
         // The dialog's settings block: zeroed, then the code's own init.
         ev.Settings = InitUiProperty(AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
-        RegisterWindow(d, form, null, null, null, exchange => a(ev.Dialog, exchange));
+        RegisterWindow(d, form, null, null, null, exchange => SystemSet_DoDataExchange(ev.Dialog, exchange));
         WireSystemSetEvents(form, ev);
         form.Load += (sender, e) =>
         {
-            n2(ev.Dialog);
+            InitSystemSetDialog(ev.Dialog);
             kq(ev.Dialog);
             AlignSystemGroupRows(ev.Dialog);
-            b(ev.Dialog, 1);
+            RefreshSettingDisplays(ev.Dialog, 1);
         };
-        form.Activated += (sender, e) => a(ev.Dialog, 1u, null, 0);
-        form.Deactivate += (sender, e) => a(ev.Dialog, 0u, null, 0);
+        form.Activated += (sender, e) => SystemSet_OnActivate(ev.Dialog, 1u, null, 0);
+        form.Deactivate += (sender, e) => SystemSet_OnActivate(ev.Dialog, 0u, null, 0);
         try
         {
             ShowModal(form);
@@ -38,11 +38,11 @@ internal partial class Module1
             DestroySettingsPreview(ev.Preview);
             DestroyUiProperty(ev.Settings);
             FreeNativeObject(ev.Settings);
-            b((jh*)((byte*)d + 264));
-            a((kv*)((byte*)d + 268));
-            a((kw*)((byte*)d + 272));
-            a((jc*)((byte*)d + 276));
-            a((je*)((byte*)d + 362));
+            FreeSystemSetFormHandle((jh*)((byte*)d + 264));
+            FreeEditedCellLabelHandle((kv*)((byte*)d + 268));
+            FreeEditedCellTextBoxHandle((kw*)((byte*)d + 272));
+            FreeRememberedFocusHandle((jc*)((byte*)d + 276));
+            FreeDialogEventsHandle((je*)((byte*)d + 362));
             FreeNativeObject(d);
         }
     }
@@ -53,7 +53,7 @@ internal partial class Module1
     /// Focus handlers run on their control's Enter; a cell's text box focuses on Click and edits on
     /// DoubleClick. CbFuncCommon.SelectedIndexChanged is left to kn/h0.
     /// </summary>
-    private static void WireSystemSetEvents(FormSystemSet form, ja.a ev)
+    private static void WireSystemSetEvents(FormSystemSet form, ja.GetOrCreateDialogEvents ev)
     {
         SystemSetWindow window = ev.Window;
         Module1 style = ev.InstanceStyle;

@@ -13,7 +13,7 @@ using System.Windows.Forms;
         /// 0. The changed flag at offset 2595 is raised only when the byte actually changes, never
         /// cleared here.
         /// </summary>
-        internal static unsafe void f(c5* setting, int enable)
+        internal static unsafe void SetExtControlTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -34,13 +34,13 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int s(c5* setting)
+        internal static unsafe int ExtControlToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int r(c5* setting)
+        internal static unsafe int ExtControlToneVisibleState(c5* setting)
         {
             int val = 5;
             return val;
@@ -49,7 +49,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Reads the flag at offset 188 as 0 or 1; any stored byte other than 1 reads as 0.
         /// </summary>
-        internal static unsafe int q(c5* setting)
+        internal static unsafe int GetKeyLockTone(c5* setting)
         {
             byte* setting_ptr = (byte*)setting;
             int val;
@@ -67,7 +67,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Same 0/1 write rule as the other flag setters, for offset 188.
         /// </summary>
-        internal static unsafe void e(c5* setting, int enable)
+        internal static unsafe void SetKeyLockTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -88,19 +88,19 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int p(c5* setting)
+        internal static unsafe int KeyLockToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int o(c5* setting)
+        internal static unsafe int KeyLockToneVisibleState(c5* setting)
         {
             int val = 0;
             return val;
         }
 
-        internal static unsafe int n(c5* setting)
+        internal static unsafe int GetNoiseCancelTone(c5* setting)
         {
             byte* setting_ptr = (byte*)setting;
             int val;
@@ -118,7 +118,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Same 0/1 write rule, for offset 189.
         /// </summary>
-        internal static unsafe void d(c5* setting, int enable)
+        internal static unsafe void SetNoiseCancelTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -139,19 +139,19 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int m(c5* setting)
+        internal static unsafe int NoiseCancelToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int l(c5* setting)
+        internal static unsafe int NoiseCancelToneVisibleState(c5* setting)
         {
             int val = 5;
             return val;
         }
 
-        internal static unsafe int k(c5* setting)
+        internal static unsafe int GetModeChangeTone(c5* setting)
         {
             byte* setting_ptr = (byte*)setting;
             int val;
@@ -169,7 +169,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Same 0/1 write rule, for offset 190.
         /// </summary>
-        internal static unsafe void c(c5* setting, int enable)
+        internal static unsafe void SetModeChangeTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -190,19 +190,19 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int j(c5* setting)
+        internal static unsafe int ModeChangeToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int i(c5* setting)
+        internal static unsafe int ModeChangeToneVisibleState(c5* setting)
         {
             int val = 5;
             return val;
         }
 
-        internal static unsafe int h(c5* setting)
+        internal static unsafe int GetVolumeChangeTone(c5* setting)
         {
             byte* setting_ptr = (byte*)setting;
             int val;
@@ -220,7 +220,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Same 0/1 write rule, for offset 191.
         /// </summary>
-        internal static unsafe void b(c5* setting, int enable)
+        internal static unsafe void SetVolumeChangeTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -241,19 +241,19 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int g(c5* setting)
+        internal static unsafe int VolumeChangeToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int f(c5* setting)
+        internal static unsafe int VolumeChangeToneVisibleState(c5* setting)
         {
             int val = 5;
             return val;
         }
 
-        internal static unsafe int e(c5* setting)
+        internal static unsafe int GetEndTone(c5* setting)
         {
             byte* setting_ptr = (byte*)setting;
             int val;
@@ -271,7 +271,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Same 0/1 write rule, for offset 192.
         /// </summary>
-        internal static unsafe void a(c5* setting, int enable)
+        internal static unsafe void SetEndTone(c5* setting, int enable)
         {
             byte flag;
             if (1 == enable)
@@ -292,13 +292,13 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe int d(c5* setting)
+        internal static unsafe int EndToneEnableState(c5* setting)
         {
             int val = 1;
             return val;
         }
 
-        internal static unsafe int c(c5* setting)
+        internal static unsafe int EndToneVisibleState(c5* setting)
         {
             int val = 5;
             return val;
@@ -308,7 +308,7 @@ using System.Windows.Forms;
         /// Returns 1 when the row with this index should be enabled, based on the receiver kind at
         /// offset 16 and the receiver count at offset 17; any index above 3 is always disabled.
         /// </summary>
-        internal static unsafe int h(c5* setting, byte index)
+        internal static unsafe int RfUnitEnableState(c5* setting, byte index)
         {
             int val = 1;
             byte* setting_ptr = (byte*)setting;
@@ -398,7 +398,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Reads one byte of the array starting at offset 194; the index is used unchecked.
         /// </summary>
-        internal static unsafe byte g(c5* setting, byte index)
+        internal static unsafe byte GetRfComnDectMode(c5* setting, byte index)
         {
             return ((byte*)setting)[index + 194];
         }
@@ -407,7 +407,7 @@ using System.Windows.Forms;
         /// Writes one byte of the array at offset 194 and raises the changed flag only if the value
         /// differs.
         /// </summary>
-        internal static unsafe void a(c5* setting, byte index, byte value)
+        internal static unsafe void SetRfComnDectMode(c5* setting, byte index, byte value)
         {
             byte* value_ptr = (byte*)setting + index + 194;
             if (value_ptr[0] != value)
@@ -418,17 +418,17 @@ using System.Windows.Forms;
             }
         }
 
-        internal static unsafe int f(c5* setting, byte index)
+        internal static unsafe int RfComnDectModeEnableState(c5* setting, byte index)
         {
             return 1;
         }
 
-        internal static unsafe int e(c5* setting, byte index)
+        internal static unsafe int RfComnDectModeVisibleState(c5* setting, byte index)
         {
             return 5;
         }
 
-        internal static unsafe int d(c5* setting, byte index)
+        internal static unsafe int ReleaseTimeEnableState(c5* setting, byte index)
         {
             return 1;
         }
@@ -437,13 +437,13 @@ using System.Windows.Forms;
         /// Reapplies fixed limits to the spin box: maximum 10, minimum 1, increment 1, no offset,
         /// scale 1.
         /// </summary>
-        internal static unsafe void b(c5* setting, byte index, WD_ZS10_FORM.NudCustom control)
+        internal static unsafe void SetupReleaseTimeNud(c5* setting, byte index, WD_ZS10_FORM.NudCustom control)
         {
             a(setting, control, (short)10, (short)1, (short)1, (short)0, (ushort)1, 0, 0, 0, 0);
             return;
         }
 
-        internal static unsafe void a(c5* setting, byte index, WD_ZS10_FORM.NudCustom control)
+        internal static unsafe void WriteReleaseTimeNud(c5* setting, byte index, WD_ZS10_FORM.NudCustom control)
         {
             ushort count = (ushort)decimal.ToInt16(((NumericUpDown)control).Value);
             // The spin box value is forced into 1..10 before it is narrowed to a byte, so the
@@ -510,7 +510,7 @@ using System.Windows.Forms;
         /// <summary>
         /// Returns 5 only when the byte at offset 14 is 16, otherwise 0.
         /// </summary>
-        internal static unsafe int a(c5* setting)
+        internal static unsafe int MemberListVisibleState(c5* setting)
         {
             int val;
             if (16 != ((byte*)setting)[14])
@@ -528,7 +528,7 @@ using System.Windows.Forms;
         /// Counts the characters needed to show a value: decimal digits, or hex digits when isHex
         /// is set, plus one for a sign and one for a decimal point. Zero yields 0 digits, not 1.
         /// </summary>
-        internal static unsafe int a(c5* setting, short value, int withSign, int withPoint, int isHex)
+        internal static unsafe int CountDisplayCharacters(c5* setting, short value, int withSign, int withPoint, int isHex)
         {
             int num = 0;
             int val;
@@ -572,7 +572,7 @@ using System.Windows.Forms;
         /// subtracts the offset, otherwise the value is multiplied or divided by scale and rounded
         /// half up before the offset is subtracted.
         /// </summary>
-        internal static unsafe short a(c5* setting, ValueType value, short maximum, short minimum, short offset, ushort scale, int negate, int multiply)
+        internal static unsafe short ConvertDisplayToRawValue(c5* setting, ValueType value, short maximum, short minimum, short offset, ushort scale, int negate, int multiply)
         {
             ushort result;
             if (1 == scale)
@@ -676,14 +676,14 @@ using System.Windows.Forms;
 
 #endregion For_overall_processing
 
-        internal static unsafe void a(ja* dialog, DataExchange* param)
+        internal static unsafe void SystemSet_DoDataExchange(ja* dialog, DataExchange* param)
         {
             return;
         }
 
-        internal static unsafe ClassMessageMap* a(ja* dialog)
+        internal static unsafe ClassMessageMap* GetSystemSetMessageMap(ja* dialog)
         {
-            return bc();
+            return GetSystemSetClassMessageMap();
         }
 
         //------------------------------------------------------------------------------
@@ -697,7 +697,7 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void a(ja* dialog, uint state, DialogBase* otherWindow, int minimized)
+        internal static unsafe void SystemSet_OnActivate(ja* dialog, uint state, DialogBase* otherWindow, int minimized)
         {
             // The form handle lives at offset 264 of the dialog and the remembered focus control
             // handle at offset 276; all handlers below use the same offsets.
@@ -716,7 +716,7 @@ using System.Windows.Forms;
                 jc* focusHandle = (jc*)((byte*)dialog + 276);
                 if (ctg(focusHandle) != null)
                 {
-                    cth(focusHandle).Focus();
+                    GetRememberedFocusTarget(focusHandle).Focus();
                 }
                 else
                 {
@@ -734,7 +734,7 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void n2(ja* dialog)
+        internal static unsafe void InitSystemSetDialog(ja* dialog)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -743,20 +743,20 @@ using System.Windows.Forms;
 
             // The setup calls run in this fixed order; each may rely on controls prepared by the
             // earlier ones.
-            n0(dialog);
-            nz(dialog);
-            ny(dialog);
-            nw(dialog);
-            nx(dialog);
-            n1(dialog);
-            ch(dialog);
-            li(dialog);
-            nk(dialog);
-            kr(dialog);
-            al(dialog);
-            er(dialog);
-            d1(dialog);
-            go(dialog);
+            SetupSettingBindings(dialog);
+            RememberTabControlFocus(dialog);
+            RefreshSystemPage(dialog);
+            RefreshExtVoicePage(dialog);
+            RefreshSystemGroupPage(dialog);
+            RefreshInstanceStyleUi(dialog);
+            SetupWindowControls(dialog);
+            SetupWindowChannels(dialog);
+            SetupMemberList(dialog);
+            SetupGroupData(dialog);
+            SetupSettingsPreview(dialog);
+            SetupSystemSetButtons(dialog);
+            ClearSettingsModified(dialog);
+            SelectFirstTab(dialog);
             return;
         }
 
@@ -774,218 +774,218 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void b(ja* dialog, int update)
+        internal static unsafe void RefreshSettingDisplays(ja* dialog, int update)
         {
-            ny(dialog);
+            RefreshSystemPage(dialog);
             // The extra refresh call runs only when update is exactly 1.
             if (1 == update)
             {
-                nw(dialog);
+                RefreshExtVoicePage(dialog);
             }
-            cg(dialog);
-            lh(dialog);
-            nj(dialog);
-            ak(dialog);
-            eq(dialog);
-            d0(dialog);
-            gn(dialog);
-            nx(dialog);
-            nv(dialog);
-            nu(dialog);
-            cf(dialog);
-            lc(dialog);
-            nh(dialog);
+            RefreshButtonPage(dialog);
+            RefreshVolumePage(dialog);
+            RefreshOtherPage(dialog);
+            RefreshVoiceGuidePage(dialog);
+            RefreshTonePage(dialog);
+            RefreshRfPage(dialog);
+            RefreshRfComnPage(dialog);
+            RefreshSystemGroupPage(dialog);
+            RefreshRfMainPage(dialog);
+            RefreshRfSub1Page(dialog);
+            RefreshRfSub2Page(dialog);
+            RefreshRfSub3Page(dialog);
+            RefreshMemberList(dialog);
             kp(dialog);
-            aj(dialog);
-            ep(dialog);
-            dz(dialog);
-            gm(dialog);
+            RefreshGroupData(dialog);
+            RefreshWriteButton(dialog);
+            RefreshChannelGroupRules(dialog);
+            RefreshRememberedFocus(dialog);
             return;
         }
 
 #region Setup_and_refresh
 
         // Setup steps called by n2 (initialise the dialog), in n2's order.
-        internal static unsafe void n0(ja* dialog)
+        internal static unsafe void SetupSettingBindings(ja* dialog)
         {
             EventsOf(dialog).Bindings = BuildSettingBindings(cue((jh*)((byte*)dialog + 264)));
         }
 
-        internal static unsafe void nz(ja* dialog)
+        internal static unsafe void RememberTabControlFocus(ja* dialog)
         {
             a((jc*)((byte*)dialog + 276), (Control)cue((jh*)((byte*)dialog + 264)).tabControl1);
         }
 
-        internal static unsafe void ny(ja* dialog)
+        internal static unsafe void RefreshSystemPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageSystem);
         }
 
-        internal static unsafe void nw(ja* dialog)
+        internal static unsafe void RefreshExtVoicePage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageExt);
         }
 
-        internal static unsafe void nx(ja* dialog)
+        internal static unsafe void RefreshSystemGroupPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageSystemGroup);
         }
 
-        internal static unsafe void n1(ja* dialog)
+        internal static unsafe void RefreshInstanceStyleUi(ja* dialog)
         {
             EventsOf(dialog).InstanceStyle.m_RefreshUi();
         }
 
-        internal static unsafe void ch(ja* dialog)
+        internal static unsafe void SetupWindowControls(ja* dialog)
         {
             SetupControls(EventsOf(dialog).Window);
         }
 
-        internal static unsafe void li(ja* dialog)
+        internal static unsafe void SetupWindowChannels(ja* dialog)
         {
             SetupChannels(EventsOf(dialog).Window);
         }
 
-        internal static unsafe void nk(ja* dialog)
+        internal static unsafe void SetupMemberList(ja* dialog)
         {
-            nh(dialog);
+            RefreshMemberList(dialog);
         }
 
-        internal static unsafe void kr(ja* dialog)
+        internal static unsafe void SetupGroupData(ja* dialog)
         {
-            aj(dialog);
+            RefreshGroupData(dialog);
         }
 
-        internal static unsafe void al(ja* dialog)
+        internal static unsafe void SetupSettingsPreview(ja* dialog)
         {
             EventsOf(dialog).Preview = CreateSettingsPreview(dialog);
         }
 
-        internal static unsafe void er(ja* dialog)
+        internal static unsafe void SetupSystemSetButtons(ja* dialog)
         {
             WireSystemSetButtons(dialog);
         }
 
-        internal static unsafe void d1(ja* dialog)
+        internal static unsafe void ClearSettingsModified(ja* dialog)
         {
             ClearModified(SettingsOf(dialog));
         }
 
-        internal static unsafe void go(ja* dialog)
+        internal static unsafe void SelectFirstTab(ja* dialog)
         {
             cue((jh*)((byte*)dialog + 264)).tabControl1.SelectedIndex = 0;
         }
 
         // Display updates called by b(ja*, int) after a setting changes; ny, nw and nx are above.
-        internal static unsafe void cg(ja* dialog)
+        internal static unsafe void RefreshButtonPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageButton);
         }
 
-        internal static unsafe void lh(ja* dialog)
+        internal static unsafe void RefreshVolumePage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageVolume);
         }
 
-        internal static unsafe void nj(ja* dialog)
+        internal static unsafe void RefreshOtherPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageOther);
         }
 
-        internal static unsafe void ak(ja* dialog)
+        internal static unsafe void RefreshVoiceGuidePage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageVg);
         }
 
-        internal static unsafe void eq(ja* dialog)
+        internal static unsafe void RefreshTonePage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageTn);
         }
 
-        internal static unsafe void d0(ja* dialog)
+        internal static unsafe void RefreshRfPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRf);
         }
 
-        internal static unsafe void gn(ja* dialog)
+        internal static unsafe void RefreshRfComnPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRfComn);
         }
 
-        internal static unsafe void nv(ja* dialog)
+        internal static unsafe void RefreshRfMainPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRfMain);
         }
 
-        internal static unsafe void nu(ja* dialog)
+        internal static unsafe void RefreshRfSub1Page(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRfSub1);
         }
 
-        internal static unsafe void cf(ja* dialog)
+        internal static unsafe void RefreshRfSub2Page(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRfSub2);
         }
 
-        internal static unsafe void lc(ja* dialog)
+        internal static unsafe void RefreshRfSub3Page(ja* dialog)
         {
             RefreshSettingPage(dialog, PageRfSub3);
         }
 
-        internal static unsafe void nh(ja* dialog)
+        internal static unsafe void RefreshMemberList(ja* dialog)
         {
             // The member list shows for the type a(c5*) gives 5.
-            EventsOf(dialog).InstanceStyle.m_DispMemberList(a(SettingsOf(dialog)));
+            EventsOf(dialog).InstanceStyle.m_DispMemberList(MemberListVisibleState(SettingsOf(dialog)));
         }
 
-        internal static unsafe void aj(ja* dialog)
+        internal static unsafe void RefreshGroupData(ja* dialog)
         {
             ShowGroupData(dialog);
         }
 
-        internal static unsafe void ep(ja* dialog)
+        internal static unsafe void RefreshWriteButton(ja* dialog)
         {
             cue((jh*)((byte*)dialog + 264)).BtnWrite.Enabled = IsModified(SettingsOf(dialog)) != 0;
         }
 
-        internal static unsafe void dz(ja* dialog)
+        internal static unsafe void RefreshChannelGroupRules(ja* dialog)
         {
             ApplyChannelGroupRules(dialog);
         }
 
-        internal static unsafe void gm(ja* dialog)
+        internal static unsafe void RefreshRememberedFocus(ja* dialog)
         {
             RestoreRememberedFocus(dialog);
         }
 
         // Action behind BtnInit: reads or initialises the settings (see nt, lr, k6).
-        internal static unsafe void nm(ja* dialog)
+        internal static unsafe void InitializeDialogSettings(ja* dialog)
         {
             // Init: the defaults InitUiProperty sets; they differ from the device until written.
             c5* block = SettingsOf(dialog);
             InitUiProperty(block);
             *(int*)((byte*)block + 2595) = 1;
-            b(dialog, 1);
+            RefreshSettingDisplays(dialog, 1);
         }
 
         // Action behind BtnWrite: writes the settings to the device (see ns, lp, k7).
-        internal static unsafe void nn(ja* dialog)
+        internal static unsafe void WriteDialogSettings(ja* dialog)
         {
             // Write: the block goes to the device.
             WriteSettingsToDevice(SettingsOf(dialog));
-            b(dialog, 0);
+            RefreshSettingDisplays(dialog, 0);
         }
 
         // Action of the button handled by ll.
-        internal static unsafe void nq(ja* dialog)
+        internal static unsafe void ReadDialogSettings(ja* dialog)
         {
             // Read: the device's settings image replaces the block.
             ReadSettingsFromDevice(SettingsOf(dialog));
-            b(dialog, 1);
+            RefreshSettingDisplays(dialog, 1);
         }
 
         // Message map of the System Set dialog, returned by a(ja*).
-        internal static unsafe ClassMessageMap* bc()
+        internal static unsafe ClassMessageMap* GetSystemSetClassMessageMap()
         {
             // Its messages are wired to the form's events (see the opener), as in the other dialogs.
             return (ClassMessageMap*)ClassMessageMapBlock;
@@ -1059,7 +1059,7 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void ls(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusSaveButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1072,20 +1072,20 @@ using System.Windows.Forms;
 
         internal static unsafe void nt(ja* dialog)
         {
-            nm(dialog);
+            InitializeDialogSettings(dialog);
             // Focus is moved to the init button after the settings are read.
             cue((jh*)((byte*)dialog + 264)).BtnInit.Focus();
             return;
         }
 
-        internal static unsafe void lr(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void OnInitButtonClick(ja* dialog, object sender, EventArgs e)
         {
-            nm(dialog);
+            InitializeDialogSettings(dialog);
             cue((jh*)((byte*)dialog + 264)).BtnInit.Focus();
             return;
         }
 
-        internal static unsafe void lq(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusInitButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1097,20 +1097,20 @@ using System.Windows.Forms;
 
         internal static unsafe void ns(ja* dialog)
         {
-            nn(dialog);
+            WriteDialogSettings(dialog);
             // Focus is moved to the write button after the settings are written.
             cue((jh*)((byte*)dialog + 264)).BtnWrite.Focus();
             return;
         }
 
-        internal static unsafe void lp(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void OnWriteButtonClick(ja* dialog, object sender, EventArgs e)
         {
-            nn(dialog);
+            WriteDialogSettings(dialog);
             cue((jh*)((byte*)dialog + 264)).BtnWrite.Focus();
             return;
         }
 
-        internal static unsafe void lo(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusWriteButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1120,7 +1120,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void lm(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusReadButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1130,13 +1130,13 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ll(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void OnReadButtonClick(ja* dialog, object sender, EventArgs e)
         {
-            nq(dialog);
+            ReadDialogSettings(dialog);
             return;
         }
 
-        internal static unsafe void lk(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusExecuteButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1146,7 +1146,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void li(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusCloseButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1156,15 +1156,15 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void k7(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void OnExecuteButtonClick(ja* dialog, object sender, EventArgs e)
         {
-            nn(dialog);
+            WriteDialogSettings(dialog);
             return;
         }
 
         internal static unsafe void k6(ja* dialog, object sender, EventArgs e)
         {
-            nm(dialog);
+            InitializeDialogSettings(dialog);
             return;
         }
 
@@ -1178,7 +1178,7 @@ using System.Windows.Forms;
         //
         // 返値     なし
         //------------------------------------------------------------------------------
-        internal static unsafe void a(ja* dialog, ComboBox comboBox, ushort value)
+        internal static unsafe void SelectComboBoxValue(ja* dialog, ComboBox comboBox, ushort value)
         {
             *(int*)((byte*)dialog + 350) = 1;
             int num = comboBox.Items.Count;
@@ -1206,7 +1206,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void k2(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusRepTerm(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1222,7 +1222,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void b(jh* handle)
+        internal static unsafe void FreeSystemSetFormHandle(jh* handle)
         {
             // Frees the handle stored in the slot and zeroes it, so the slot must not be freed
             // twice.
@@ -1234,7 +1234,7 @@ using System.Windows.Forms;
 
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal static unsafe kv* b(kv* handle)
+        internal static unsafe kv* AllocEditedCellLabelHandle(kv* handle)
         {
             // Allocates an empty normal handle whose target is set later; the pointer is stored as
             // 32 bits, which fits only in a 32-bit process.
@@ -1245,7 +1245,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void a(kv* handle)
+        internal static unsafe void FreeEditedCellLabelHandle(kv* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1255,7 +1255,7 @@ using System.Windows.Forms;
 
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal static unsafe kw* b(kw* handle)
+        internal static unsafe kw* AllocEditedCellTextBoxHandle(kw* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1264,7 +1264,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void a(kw* handle)
+        internal static unsafe void FreeEditedCellTextBoxHandle(kw* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1288,26 +1288,26 @@ using System.Windows.Forms;
         }
 
         [SecuritySafeCritical]
-        internal static unsafe Control cth(jc* handle)
+        internal static unsafe Control GetRememberedFocusTarget(jc* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (Control)gCHandle.Target;
         }
 
-        internal static unsafe ja.a a(jd* holder, ja* dialog)
+        internal static unsafe ja.GetOrCreateDialogEvents a(jd* holder, ja* dialog)
         {
             je* handle = (je*)((byte*)holder + 4);
             // Creates the helper object on first use and returns the same instance on later calls.
-            if (cub(handle) == null)
+            if (GetDialogEvents(handle) == null)
             {
-                a(handle, new ja.a(dialog));
+                SetDialogEvents(handle, new ja.GetOrCreateDialogEvents(dialog));
             }
-            return cub(handle);
+            return GetDialogEvents(handle);
         }
 
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal static unsafe je* b(je* handle)
+        internal static unsafe je* AllocDialogEventsHandle(je* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1316,7 +1316,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void a(je* handle)
+        internal static unsafe void FreeDialogEventsHandle(je* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1326,7 +1326,7 @@ using System.Windows.Forms;
 
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal static unsafe je* a(je* handle, ja.a value)
+        internal static unsafe je* SetDialogEvents(je* handle, ja.GetOrCreateDialogEvents value)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             // Replaces the target of an existing handle; the slot must already hold an allocated
@@ -1336,17 +1336,17 @@ using System.Windows.Forms;
         }
 
         [SecuritySafeCritical]
-        internal static unsafe ja.a cub(je* handle)
+        internal static unsafe ja.GetOrCreateDialogEvents GetDialogEvents(je* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
-            return (ja.a)gCHandle.Target;
+            return (ja.GetOrCreateDialogEvents)gCHandle.Target;
         }
 
         [SecuritySafeCritical]
-        internal static unsafe ja.a cuc(je* handle)
+        internal static unsafe ja.GetOrCreateDialogEvents cuc(je* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
-            return (ja.a)gCHandle.Target;
+            return (ja.GetOrCreateDialogEvents)gCHandle.Target;
         }
 
         internal static unsafe WD_ZS10_FORM.FormSystemSet ctw(jm* owner)
@@ -1356,7 +1356,7 @@ using System.Windows.Forms;
 
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal static unsafe jh* a(jh* handle)
+        internal static unsafe jh* AllocSystemSetFormHandle(jh* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1365,7 +1365,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe jh* a(jh* handle, WD_ZS10_FORM.FormSystemSet form)
+        internal static unsafe jh* SetSystemSetForm(jh* handle, WD_ZS10_FORM.FormSystemSet form)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Target = form;
@@ -1382,7 +1382,7 @@ using System.Windows.Forms;
 
         // Returns the label of the function-button cell being edited (slot +268).
         [SecuritySafeCritical]
-        internal static unsafe Label cty(kv* handle)
+        internal static unsafe Label GetEditedCellLabel(kv* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (Label)gCHandle.Target;
@@ -1390,7 +1390,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe kv* a(kv* handle, Label label)
+        internal static unsafe kv* SetEditedCellLabel(kv* handle, Label label)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Target = label;
@@ -1399,7 +1399,7 @@ using System.Windows.Forms;
 
         // Returns the text box of the function-button cell being edited (slot +272).
         [SecuritySafeCritical]
-        internal static unsafe TextBox cua(kw* handle)
+        internal static unsafe TextBox GetEditedCellTextBox(kw* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (TextBox)gCHandle.Target;
@@ -1407,7 +1407,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe kw* a(kw* handle, TextBox textBox)
+        internal static unsafe kw* SetEditedCellTextBox(kw* handle, TextBox textBox)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Target = textBox;
@@ -1418,7 +1418,7 @@ using System.Windows.Forms;
         // ctg/cth and by the activation handler.
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal static unsafe jc* b(jc* handle)
+        internal static unsafe jc* AllocRememberedFocusHandle(jc* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1427,7 +1427,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void a(jc* handle)
+        internal static unsafe void FreeRememberedFocusHandle(jc* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1458,7 +1458,7 @@ using System.Windows.Forms;
         //
         // 返値
         //------------------------------------------------------------------------------
-        internal static unsafe void k0(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusLongPressTime(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1470,7 +1470,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ky(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTalkButton(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1480,7 +1480,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void kw(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBTalkButtonAction(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1490,7 +1490,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ku(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBFunctionLinkage(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1500,7 +1500,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ks(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBExtRadio(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1510,7 +1510,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void kq(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBBroad(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1520,7 +1520,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ko(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBBroadRecept(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1530,7 +1530,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void km(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBStartLink(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1540,7 +1540,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void kk(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBEndLink(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1550,7 +1550,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ki(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBHoldAnnounceTone(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1560,7 +1560,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void kg(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBHoldOffTime(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1570,7 +1570,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void ke(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBVoxSenseAdjust(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);
@@ -1580,7 +1580,7 @@ using System.Windows.Forms;
             return;
         }
 
-        internal static unsafe void kc(ja* dialog, object sender, EventArgs e)
+        internal static unsafe void FocusTBVoxJudgeTime(ja* dialog, object sender, EventArgs e)
         {
             jh* formHandle = (jh*)((byte*)dialog + 264);
             WD_ZS10_FORM.FormSystemSet form = cue(formHandle);

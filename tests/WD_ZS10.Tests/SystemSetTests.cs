@@ -116,8 +116,8 @@ public unsafe class SystemSetTests : DialogTest
         Assert.Equal(40, ((byte*)block)[166]);
         // Back to the raw value the result keeps its sign: a negated one, or one below the
         // offset, is held against the minimum.
-        Assert.Equal((short)30, Module1.a(block, 45m, (short)100, (short)30, (short)0, (ushort)1, 1, 0));
-        Assert.Equal((short)-5, Module1.a(block, -3m, (short)10, (short)-10, (short)2, (ushort)1, 0, 0));
+        Assert.Equal((short)30, Module1.ConvertDisplayToRawValue(block, 45m, (short)100, (short)30, (short)0, (ushort)1, 1, 0));
+        Assert.Equal((short)-5, Module1.ConvertDisplayToRawValue(block, -3m, (short)10, (short)-10, (short)2, (ushort)1, 0, 0));
         Module1.FreeNativeObject(block);
     }
 }
