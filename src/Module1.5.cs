@@ -719,12 +719,12 @@ internal partial class Module1
             else if (1 == data[37])
             {
                 count = 2;
-                if (0 != e5(property))
+                if (0 != CountExtVoiceChannelsInMode3Or4(property))
                     count = 1;
             }
             else
             {
-                count = 4 - e5(property);
+                count = 4 - CountExtVoiceChannelsInMode3Or4(property);
             }
         }
         return count;

@@ -676,13 +676,13 @@ internal partial class Module1
     internal static unsafe void SetupChannelBlockC17(SystemSetWindow self, byte channel)
     {
         // Record A (mode 2 only).
-        ApplyExtVoiceGroupRule(self, channel, cg(SettingsOf(self.Dialog), channel), 0, 1, 8, 9, 12);
+        ApplyExtVoiceGroupRule(self, channel, ExtVoiceChannelVisibleState(SettingsOf(self.Dialog), channel), 0, 1, 8, 9, 12);
     }
 
     internal static unsafe void SetupChannelBlockC18(SystemSetWindow self, byte channel)
     {
         // Record B shows with record A.
-        ApplyExtVoiceGroupRule(self, channel, cg(SettingsOf(self.Dialog), channel), 2, 3, 4);
+        ApplyExtVoiceGroupRule(self, channel, ExtVoiceChannelVisibleState(SettingsOf(self.Dialog), channel), 2, 3, 4);
     }
 
     internal static unsafe void SetupChannelBlockC19(SystemSetWindow self, byte channel)

@@ -7,7 +7,7 @@ internal partial class Module1
     /// Sets byte 37. Choosing 1 also turns off several dependent settings. Nothing happens, and the
     /// dirty flag stays clear, when the value is unchanged.
     /// </summary>
-    internal static unsafe void ck(c5* state, byte value)
+    internal static unsafe void SetBaseSelect(c5* state, byte value)
     {
         // Returning early on an equal value keeps the block from being marked for rebuilding when
         // nothing changed.
@@ -230,7 +230,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gz(c5* state)
+    internal static unsafe int BaseSelectEnableState(c5* state)
     {
         return 1;
     }
@@ -239,7 +239,7 @@ internal partial class Module1
     /// Returns 0 when byte 15 is 1 and 5 otherwise. The other state queries here use the same 0/5
     /// convention.
     /// </summary>
-    internal static unsafe int gy(c5* state)
+    internal static unsafe int BaseSelectVisibleState(c5* state)
     {
         int result = default;
         if (1 != ((byte*)state)[15])
@@ -253,7 +253,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe byte gx(c5* state)
+    internal static unsafe byte GetVoiceQuality(c5* state)
     {
         return ((byte*)state)[203];
     }
@@ -261,7 +261,7 @@ internal partial class Module1
     /// <summary>
     /// Stores byte 203 and sets the dirty flag only when the value differs.
     /// </summary>
-    internal static unsafe void cj(c5* state, byte value)
+    internal static unsafe void SetVoiceQuality(c5* state, byte value)
     {
         if (((byte*)state)[203] == value)
         {
@@ -273,17 +273,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gw(c5* state)
+    internal static unsafe int VoiceQualityEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe byte gu(c5* state)
+    internal static unsafe byte GetTermOwnVoiceInput(c5* state)
     {
         return ((byte*)state)[38];
     }
 
-    internal static unsafe void ci(c5* state, byte value)
+    internal static unsafe void SetTermOwnVoiceInput(c5* state, byte value)
     {
         if (((byte*)state)[38] == value)
         {
@@ -295,7 +295,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gt(c5* state)
+    internal static unsafe int TermOwnVoiceInputEnableState(c5* state)
     {
         return 1;
     }
@@ -303,7 +303,7 @@ internal partial class Module1
     /// <summary>
     /// Byte 15 at 0 or 2 gives 0, and any other value gives 5.
     /// </summary>
-    internal static unsafe int gs(c5* state)
+    internal static unsafe int TermOwnVoiceInputVisibleState(c5* state)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -322,7 +322,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void at(c5* state, NudCustom control)
+    internal static unsafe void SetupVoxEndDelayTimeNud(c5* state, NudCustom control)
     {
         control.AddSign = true;
         Module1.a(state, control, 4, 0, 1, -2, 1, 0, 0, 0, 0);
@@ -333,7 +333,7 @@ internal partial class Module1
     /// 0 and 1 as 3. Values below -2 wrap through ushort to large numbers and end up clamped to 4;
     /// for example, -3 becomes 65535, then 4.
     /// </summary>
-    internal static unsafe void @as(c5* state, NudCustom control)
+    internal static unsafe void WriteVoxEndDelayTimeNud(c5* state, NudCustom control)
     {
         ushort number = (ushort)(((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)control).Value)) + 2);
         if (4 < number)
@@ -350,12 +350,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gr(c5* state)
+    internal static unsafe int VoxEndDelayTimeEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int gq(c5* state)
+    internal static unsafe int VoxEndDelayTimeVisibleState(c5* state)
     {
         int result = default;
         if (2 != ((byte*)state)[15])
@@ -369,13 +369,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ar(c5* state, NudCustom control)
+    internal static unsafe void SetupListeningReleaseTimeNud(c5* state, NudCustom control)
     {
         control.AddSign = true;
         Module1.a(state, control, 4, 0, 1, -2, 1, 0, 0, 0, 0);
     }
 
-    internal static unsafe void aq(c5* state, NudCustom control)
+    internal static unsafe void WriteListeningReleaseTimeNud(c5* state, NudCustom control)
     {
         ushort number = (ushort)(((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)control).Value)) + 2);
         if (4 < number)
@@ -390,12 +390,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gp(c5* state)
+    internal static unsafe int ListeningReleaseTimeEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int go(c5* state)
+    internal static unsafe int ListeningReleaseTimeVisibleState(c5* state)
     {
         int result = default;
         if (2 != ((byte*)state)[15])
@@ -409,12 +409,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe byte gn(c5* state)
+    internal static unsafe byte GetPowerOnGroup(c5* state)
     {
         return ((byte*)state)[41];
     }
 
-    internal static unsafe void ch(c5* state, byte value)
+    internal static unsafe void SetPowerOnGroup(c5* state, byte value)
     {
         if (((byte*)state)[41] == value)
         {
@@ -426,12 +426,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gm(c5* state)
+    internal static unsafe int PowerOnGroupEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int gl(c5* state)
+    internal static unsafe int PowerOnGroupVisibleState(c5* state)
     {
         int result = default;
         if (1 != ((byte*)state)[15])
@@ -445,12 +445,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int gk(c5* state)
+    internal static unsafe int RfIdleZoneLevelEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int gj(c5* state)
+    internal static unsafe int RfIdleZoneLevelVisibleState(c5* state)
     {
         int result = default;
         if (1 != ((byte*)state)[15])
@@ -464,12 +464,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int gi(c5* state)
+    internal static unsafe int RfDiscZoneLevelEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int gg(c5* state)
+    internal static unsafe int RfDiscJudgeTimeEnableState(c5* state)
     {
         return 1;
     }
@@ -477,7 +477,7 @@ internal partial class Module1
     /// <summary>
     /// Byte 15 at 0 or 1 gives 0, and any other value gives 5.
     /// </summary>
-    internal static unsafe int gf(c5* state)
+    internal static unsafe int RfDiscJudgeTimeVisibleState(c5* state)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -496,12 +496,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int ge(c5* state)
+    internal static unsafe int RfCommonPinCodeEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int gd(c5* state)
+    internal static unsafe int RfCommonPinCodeVisibleState(c5* state)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -520,7 +520,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int gc(c5* state)
+    internal static unsafe int GetListeningTransA(c5* state)
     {
         return (1 == ((byte)(((byte*)state)[50] & 1))) ? 1 : 0;
     }
@@ -529,7 +529,7 @@ internal partial class Module1
     /// Sets bit 0 of byte 50 to (value == 1) and leaves the other bits as they are. Any value other
     /// than 1 clears the bit.
     /// </summary>
-    internal static unsafe void a1(c5* state, int value)
+    internal static unsafe void SetListeningTransA(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -541,12 +541,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int gb(c5* state)
+    internal static unsafe int ListeningTransAEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int ga(c5* state)
+    internal static unsafe int ListeningTransAVisibleState(c5* state)
     {
         int result = default;
         if (1 != ((byte*)state)[15])
@@ -560,7 +560,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int f9(c5* state)
+    internal static unsafe int GetListeningTransB(c5* state)
     {
         return (2 == ((byte)(((byte*)state)[50] & 2))) ? 1 : 0;
     }
@@ -569,7 +569,7 @@ internal partial class Module1
     /// Same pattern for bit 1 of byte 50. The flag is shifted into position before masking, so (1
     /// &lt;&lt; 1 ^ 0b0000) &amp; 2 ^ 0 = 0b0010.
     /// </summary>
-    internal static unsafe void a0(c5* state, int value)
+    internal static unsafe void SetListeningTransB(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -585,7 +585,7 @@ internal partial class Module1
     /// Returns 1 only when g7 is at least 2. The neighbouring queries use thresholds of 3 and 4, so
     /// each higher bit becomes available only with a larger g7.
     /// </summary>
-    internal static unsafe int f8(c5* state)
+    internal static unsafe int ListeningTransBEnableState(c5* state)
     {
         int result = default;
         if (2 <= Module1.g7(state))
@@ -599,12 +599,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int f7(c5* state)
+    internal static unsafe int GetListeningTransC(c5* state)
     {
         return (4 == ((byte)(((byte*)state)[50] & 4))) ? 1 : 0;
     }
 
-    internal static unsafe void az(c5* state, int value)
+    internal static unsafe void SetListeningTransC(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -616,7 +616,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int f6(c5* state)
+    internal static unsafe int ListeningTransCEnableState(c5* state)
     {
         int result = default;
         if (3 <= Module1.g7(state))
@@ -630,12 +630,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int f5(c5* state)
+    internal static unsafe int GetListeningTransD(c5* state)
     {
         return (8 == ((byte)(((byte*)state)[50] & 8))) ? 1 : 0;
     }
 
-    internal static unsafe void ay(c5* state, int value)
+    internal static unsafe void SetListeningTransD(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -647,7 +647,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int f4(c5* state)
+    internal static unsafe int ListeningTransDEnableState(c5* state)
     {
         int result = default;
         if (4 <= Module1.g7(state))
@@ -664,7 +664,7 @@ internal partial class Module1
     /// <summary>
     /// Byte 51 is set from a control with an upper limit of 10.
     /// </summary>
-    internal static unsafe void ah(c5* state, NudCustom control)
+    internal static unsafe void SetupVoiceGuideVolumeNud(c5* state, NudCustom control)
     {
         Module1.a(state, control, 10, 0, 1, 0, 1, 0, 0, 0, 0);
     }
@@ -673,7 +673,7 @@ internal partial class Module1
     /// Clamped to 10 before narrowing to a byte. A negative control value wraps to a large ushort
     /// and is stored as 10.
     /// </summary>
-    internal static unsafe void ag(c5* state, NudCustom control)
+    internal static unsafe void WriteVoiceGuideVolumeNud(c5* state, NudCustom control)
     {
         ushort number = (ushort)(decimal.ToInt16(((System.Windows.Forms.NumericUpDown)control).Value));
         if (10 < number)
@@ -688,12 +688,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int f3(c5* state)
+    internal static unsafe int VoiceGuideVolumeEnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int f2(c5* state)
+    internal static unsafe int VoiceGuideVolumeVisibleState(c5* state)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -712,7 +712,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int f1(c5* state)
+    internal static unsafe int GetSystemGroupAChannel1(c5* state)
     {
         return (1 == ((byte)(((byte*)state)[52] & 1))) ? 1 : 0;
     }
@@ -721,7 +721,7 @@ internal partial class Module1
     /// Byte 52 holds four independent bits, each written with the same mask-replace step, and the
     /// dirty flag is set only when the bit changes.
     /// </summary>
-    internal static unsafe void ax(c5* state, int value)
+    internal static unsafe void SetSystemGroupAChannel1(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -733,17 +733,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int f0(c5* state)
+    internal static unsafe int SystemGroupAChannel1EnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int fz(c5* state)
+    internal static unsafe int GetSystemGroupAChannel2(c5* state)
     {
         return (2 == ((byte)(((byte*)state)[52] & 2))) ? 1 : 0;
     }
 
-    internal static unsafe void aw(c5* state, int value)
+    internal static unsafe void SetSystemGroupAChannel2(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -755,17 +755,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fy(c5* state)
+    internal static unsafe int SystemGroupAChannel2EnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int fx(c5* state)
+    internal static unsafe int GetSystemGroupAChannel3(c5* state)
     {
         return (4 == ((byte)(((byte*)state)[52] & 4))) ? 1 : 0;
     }
 
-    internal static unsafe void av(c5* state, int value)
+    internal static unsafe void SetSystemGroupAChannel3(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -777,17 +777,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fw(c5* state)
+    internal static unsafe int SystemGroupAChannel3EnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int fv(c5* state)
+    internal static unsafe int GetSystemGroupAChannel4(c5* state)
     {
         return (8 == ((byte)(((byte*)state)[52] & 8))) ? 1 : 0;
     }
 
-    internal static unsafe void au(c5* state, int value)
+    internal static unsafe void SetSystemGroupAChannel4(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -799,12 +799,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fu(c5* state)
+    internal static unsafe int SystemGroupAChannel4EnableState(c5* state)
     {
         return 1;
     }
 
-    internal static unsafe int ft(c5* state)
+    internal static unsafe int GetSystemGroupBChannel1(c5* state)
     {
         return (1 == ((byte)(((byte*)state)[53] & 1))) ? 1 : 0;
     }
@@ -813,7 +813,7 @@ internal partial class Module1
     /// Byte 53 bits 0 to 3 follow the same pattern as bytes 50, 52 and 54. Setters here take an
     /// int, and only 1 counts as on.
     /// </summary>
-    internal static unsafe void at(c5* state, int value)
+    internal static unsafe void SetSystemGroupBChannel1(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -825,7 +825,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fs(c5* state)
+    internal static unsafe int SystemGroupBChannel1EnableState(c5* state)
     {
         int result = default;
         if (2 <= Module1.g7(state))
@@ -839,12 +839,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fr(c5* state)
+    internal static unsafe int GetSystemGroupBChannel2(c5* state)
     {
         return (2 == ((byte)(((byte*)state)[53] & 2))) ? 1 : 0;
     }
 
-    internal static unsafe void @as(c5* state, int value)
+    internal static unsafe void SetSystemGroupBChannel2(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -856,7 +856,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fq(c5* state)
+    internal static unsafe int SystemGroupBChannel2EnableState(c5* state)
     {
         int result = default;
         if (2 <= Module1.g7(state))
@@ -870,12 +870,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fp(c5* state)
+    internal static unsafe int GetSystemGroupBChannel3(c5* state)
     {
         return (4 == ((byte)(((byte*)state)[53] & 4))) ? 1 : 0;
     }
 
-    internal static unsafe void ar(c5* state, int value)
+    internal static unsafe void SetSystemGroupBChannel3(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -887,7 +887,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fo(c5* state)
+    internal static unsafe int SystemGroupBChannel3EnableState(c5* state)
     {
         int result = default;
         if (2 <= Module1.g7(state))
@@ -901,12 +901,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fn(c5* state)
+    internal static unsafe int GetSystemGroupBChannel4(c5* state)
     {
         return (8 == ((byte)(((byte*)state)[53] & 8))) ? 1 : 0;
     }
 
-    internal static unsafe void aq(c5* state, int value)
+    internal static unsafe void SetSystemGroupBChannel4(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -918,7 +918,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fm(c5* state)
+    internal static unsafe int SystemGroupBChannel4EnableState(c5* state)
     {
         int result = default;
         if (2 <= Module1.g7(state))
@@ -932,12 +932,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fl(c5* state)
+    internal static unsafe int GetSystemGroupCChannel1(c5* state)
     {
         return (1 == ((byte)(((byte*)state)[54] & 1))) ? 1 : 0;
     }
 
-    internal static unsafe void ap(c5* state, int value)
+    internal static unsafe void SetSystemGroupCChannel1(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -949,7 +949,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fk(c5* state)
+    internal static unsafe int SystemGroupCChannel1EnableState(c5* state)
     {
         int result = default;
         if (3 <= Module1.g7(state))
@@ -963,12 +963,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fj(c5* state)
+    internal static unsafe int GetSystemGroupCChannel2(c5* state)
     {
         return (2 == ((byte)(((byte*)state)[54] & 2))) ? 1 : 0;
     }
 
-    internal static unsafe void ao(c5* state, int value)
+    internal static unsafe void SetSystemGroupCChannel2(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -980,7 +980,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fi(c5* state)
+    internal static unsafe int SystemGroupCChannel2EnableState(c5* state)
     {
         int result = default;
         if (3 <= Module1.g7(state))
@@ -994,12 +994,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fh(c5* state)
+    internal static unsafe int GetSystemGroupCChannel3(c5* state)
     {
         return (4 == ((byte)(((byte*)state)[54] & 4))) ? 1 : 0;
     }
 
-    internal static unsafe void an(c5* state, int value)
+    internal static unsafe void SetSystemGroupCChannel3(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1011,7 +1011,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fg(c5* state)
+    internal static unsafe int SystemGroupCChannel3EnableState(c5* state)
     {
         int result = default;
         if (3 <= Module1.g7(state))
@@ -1025,12 +1025,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int ff(c5* state)
+    internal static unsafe int GetSystemGroupCChannel4(c5* state)
     {
         return (8 == ((byte)(((byte*)state)[54] & 8))) ? 1 : 0;
     }
 
-    internal static unsafe void am(c5* state, int value)
+    internal static unsafe void SetSystemGroupCChannel4(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1042,7 +1042,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fe(c5* state)
+    internal static unsafe int SystemGroupCChannel4EnableState(c5* state)
     {
         int result = default;
         if (3 <= Module1.g7(state))
@@ -1056,7 +1056,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fd(c5* state)
+    internal static unsafe int GetSystemGroupDChannel1(c5* state)
     {
         return (1 == ((byte)(((byte*)state)[55] & 1))) ? 1 : 0;
     }
@@ -1064,7 +1064,7 @@ internal partial class Module1
     /// <summary>
     /// Byte 55 bits 0 to 3 are enabled only when g7 is at least 4.
     /// </summary>
-    internal static unsafe void al(c5* state, int value)
+    internal static unsafe void SetSystemGroupDChannel1(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1076,7 +1076,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fc(c5* state)
+    internal static unsafe int SystemGroupDChannel1EnableState(c5* state)
     {
         int result = default;
         if (4 <= Module1.g7(state))
@@ -1090,12 +1090,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int fb(c5* state)
+    internal static unsafe int GetSystemGroupDChannel2(c5* state)
     {
         return (2 == ((byte)(((byte*)state)[55] & 2))) ? 1 : 0;
     }
 
-    internal static unsafe void ak(c5* state, int value)
+    internal static unsafe void SetSystemGroupDChannel2(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1107,7 +1107,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int fa(c5* state)
+    internal static unsafe int SystemGroupDChannel2EnableState(c5* state)
     {
         int result = default;
         if (4 <= Module1.g7(state))
@@ -1121,12 +1121,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int e9(c5* state)
+    internal static unsafe int GetSystemGroupDChannel3(c5* state)
     {
         return (4 == ((byte)(((byte*)state)[55] & 4))) ? 1 : 0;
     }
 
-    internal static unsafe void aj(c5* state, int value)
+    internal static unsafe void SetSystemGroupDChannel3(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1138,7 +1138,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int e8(c5* state)
+    internal static unsafe int SystemGroupDChannel3EnableState(c5* state)
     {
         int result = default;
         if (4 <= Module1.g7(state))
@@ -1152,12 +1152,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int e7(c5* state)
+    internal static unsafe int GetSystemGroupDChannel4(c5* state)
     {
         return (8 == ((byte)(((byte*)state)[55] & 8))) ? 1 : 0;
     }
 
-    internal static unsafe void ai(c5* state, int value)
+    internal static unsafe void SetSystemGroupDChannel4(c5* state, int value)
     {
         byte current;
         byte flag = (byte)(1 == value ? 1 : 0);
@@ -1169,7 +1169,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int e6(c5* state)
+    internal static unsafe int SystemGroupDChannel4EnableState(c5* state)
     {
         int result = default;
         if (4 <= Module1.g7(state))
@@ -1183,7 +1183,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int cg(c5* state, byte index)
+    internal static unsafe int ExtVoiceChannelVisibleState(c5* state, byte index)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -1202,7 +1202,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe int ce(c5* state, byte index)
+    internal static unsafe int ExtVoiceModeEnableState(c5* state, byte index)
     {
         return 1;
     }
@@ -1210,7 +1210,7 @@ internal partial class Module1
     /// <summary>
     /// In mode 0 only index 1 gets 0, and in mode 1 every index gets 0. All other cases give 5.
     /// </summary>
-    internal static unsafe int cd(c5* state, byte index)
+    internal static unsafe int ExtVoiceModeVisibleState(c5* state, byte index)
     {
         byte mode = ((byte*)state)[15];
         if (0 == mode)
@@ -1230,7 +1230,7 @@ internal partial class Module1
     /// <summary>
     /// Counts the records at 56 and 61 whose mode is 3 or 4, giving a result of 0 to 2.
     /// </summary>
-    internal static unsafe int e5(c5* state)
+    internal static unsafe int CountExtVoiceChannelsInMode3Or4(c5* state)
     {
         int count = 0;
         byte secondMode, firstMode;
@@ -1280,7 +1280,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void d(c5* state, NudCustom control, byte index)
+    internal static unsafe void SetupExtVoiceInputVolumeNud(c5* state, NudCustom control, byte index)
     {
         Module1.a(state, control, 14, 0, 1, 1, 1, 0, 0, 0, 0);
     }
@@ -1290,7 +1290,7 @@ internal partial class Module1
     /// It is clamped to 14: a control value of 5 is stored as 4, and 0 wraps to 65535 and is stored
     /// as 14.
     /// </summary>
-    internal static unsafe void h(c5* state, byte index, NudCustom control)
+    internal static unsafe void WriteExtVoiceInputVolumeNud(c5* state, byte index, NudCustom control)
     {
         ushort number = (ushort)(((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)control).Value)) - 1);
         if (14 < number)
@@ -1312,12 +1312,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int cb(c5* state, byte index)
+    internal static unsafe int ExtVoiceInputVolumeEnableState(c5* state, byte index)
     {
         return 1;
     }
 
-    internal static unsafe void c(c5* state, NudCustom control, byte index)
+    internal static unsafe void SetupExtVoiceOutputVolumeNud(c5* state, NudCustom control, byte index)
     {
         Module1.a(state, control, 14, 0, 1, 1, 1, 0, 0, 0, 0);
     }
@@ -1326,7 +1326,7 @@ internal partial class Module1
     /// Same as h, but writes the third byte of the record (58 + index * 5), with the same minus 1
     /// and clamp to 14.
     /// </summary>
-    internal static unsafe void g(c5* state, byte index, NudCustom control)
+    internal static unsafe void WriteExtVoiceOutputVolumeNud(c5* state, byte index, NudCustom control)
     {
         ushort number = (ushort)(((ushort)decimal.ToInt16(((System.Windows.Forms.NumericUpDown)control).Value)) - 1);
         if (14 < number)
@@ -1346,7 +1346,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int b8(c5* state, byte index)
+    internal static unsafe int ExtVoiceOutputVolumeEnableState(c5* state, byte index)
     {
         return 1;
     }
@@ -1355,12 +1355,12 @@ internal partial class Module1
     /// Reads the fourth byte of the record, which is 59 for index 0 and 64 for index 1, the same
     /// bytes ck clears.
     /// </summary>
-    internal static unsafe byte b5(c5* state, byte index)
+    internal static unsafe byte GetExtVoiceGroup(c5* state, byte index)
     {
         return ((byte*)state)[index * 5 + 59];
     }
 
-    internal static unsafe void n(c5* state, byte index, byte value)
+    internal static unsafe void SetExtVoiceGroup(c5* state, byte index, byte value)
     {
         byte* target = (byte*)state + (index * 5 + 59);
         if (*target != value)
@@ -1370,7 +1370,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int b4(c5* state, byte index)
+    internal static unsafe int ExtVoiceGroupEnableState(c5* state, byte index)
     {
         return 1;
     }
@@ -1378,7 +1378,7 @@ internal partial class Module1
     /// <summary>
     /// Returns 5 only when the record mode is 1 or 2, and 0 otherwise.
     /// </summary>
-    internal static unsafe int b3(c5* state, byte index)
+    internal static unsafe int ExtVoiceGroupVisibleState(c5* state, byte index)
     {
         byte mode = ((byte*)state)[index * 5 + 56];
         if ((1 != mode) && (2 != mode))
@@ -1388,7 +1388,7 @@ internal partial class Module1
         return 5;
     }
 
-    internal static unsafe int b2(c5* state, byte index)
+    internal static unsafe int GetExtVoiceOwnVoiceInput(c5* state, byte index)
     {
         // Offset (index + 12) * 5 is 60 for index 0 and 65 for index 1, the fifth byte of each
         // record. Only a stored 1 reads as on.
@@ -1398,7 +1398,7 @@ internal partial class Module1
     /// <summary>
     /// Stores 1 for value == 1 and 0 for anything else, setting the dirty flag only on change.
     /// </summary>
-    internal static unsafe void h(c5* state, byte index, int value)
+    internal static unsafe void SetExtVoiceOwnVoiceInput(c5* state, byte index, int value)
     {
         byte flag = (byte)(1 == value ? 1 : 0);
         byte* target;
@@ -1410,7 +1410,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int b1(c5* state, byte index)
+    internal static unsafe int ExtVoiceOwnVoiceInputEnableState(c5* state, byte index)
     {
         return 1;
     }
@@ -1418,7 +1418,7 @@ internal partial class Module1
     /// <summary>
     /// Returns 5 only when byte 14 is 18 and this record's mode is 1.
     /// </summary>
-    internal static unsafe int b0(c5* state, byte index)
+    internal static unsafe int ExtVoiceOwnVoiceInputVisibleState(c5* state, byte index)
     {
         if ((18 == ((byte*)state)[14]) && (1 == ((byte*)state)[index * 5 + 56]))
         {
@@ -1427,14 +1427,14 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe byte by(c5* state, byte index)
+    internal static unsafe byte GetExtVoiceControlTermPoint(c5* state, byte index)
     {
         // Offset (index + 22) * 3 is 66 for index 0 and 69 for index 1, a 3-byte stride that
         // differs from the 5-byte records.
         return ((byte*)state)[(index + 22) * 3];
     }
 
-    internal static unsafe void m(c5* state, byte index, byte value)
+    internal static unsafe void SetExtVoiceControlTermPoint(c5* state, byte index, byte value)
     {
         byte* target = (byte*)state + ((index + 22) * 3);
         if (*target != value)
@@ -1444,7 +1444,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int bx(c5* state, byte index)
+    internal static unsafe int ExtVoiceControlTermPointEnableState(c5* state, byte index)
     {
         return 0;
     }

@@ -73,13 +73,13 @@ public unsafe class SystemSetTests : DialogTest
     public void DirtyFlagOnlyOnARealChangeAndDependentResets()
     {
         clsUIProperty_Def_Upd_Mode* block = NewBlock();
-        Module1.cj(block, 0);
+        Module1.SetVoiceQuality(block, 0);
         Assert.Equal(0, Module1.IsModified(block));
-        Module1.cj(block, 3);
+        Module1.SetVoiceQuality(block, 3);
         Assert.Equal(1, Module1.IsModified(block));
         // ck: 37 becoming 1 clears 77 values 1..3 and sets both slot bits of every record E.
         Module1.SetExtVoiceBroadControlTermLink(block, (byte)0, (byte)2);
-        Module1.ck(block, 1);
+        Module1.SetBaseSelect(block, 1);
         Assert.Equal(0, ((byte*)block)[77]);
         Assert.Equal(3, ((byte*)block)[112] & 3);
         Assert.Equal(2, Module1.g7(block));
@@ -102,10 +102,10 @@ public unsafe class SystemSetTests : DialogTest
         Module1.WriteButtonLongPressTime(block, tenths);
         Assert.Equal(25, ((byte*)block)[88]);
         NudCustom signed = new NudCustom();
-        Module1.at(block, signed);
+        Module1.SetupVoxEndDelayTimeNud(block, signed);
         Assert.Equal(-2m, signed.Minimum);
         signed.Value = -1m;
-        Module1.@as(block, signed);
+        Module1.WriteVoxEndDelayTimeNud(block, signed);
         Assert.Equal(1, ((byte*)block)[39]);
         NudCustom negated = new NudCustom();
         Module1.f(block, negated);
