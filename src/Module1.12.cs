@@ -456,31 +456,31 @@ internal partial class Module1
 
     internal static unsafe ClassMessageMap* GetMessageMap(TestModeNativeDialog* dialog)
     {
-        return a8();
+        return GetTestModeMessageMap();
     }
 
     internal static unsafe int InitTestModeDialog(TestModeNativeDialog* dialog)
     {
-        a((TestModeBaseDialog*)dialog);
+        BaseInitTestModeDialog((TestModeBaseDialog*)dialog);
         // This call is made twice with the same arguments except the third, 1 and then 0. The
         // order matters, because the 0 call runs last and leaves that state in place.
         SendMessage(*(int*)((nint)dialog + 32), 128u, 1u, *(int*)((nint)dialog + 356));
         SendMessage(*(int*)((nint)dialog + 32), 128u, 0u, *(int*)((nint)dialog + 356));
         // Passing 0 here, where ReadModel and the Enter handler pass 1, separates the call made
         // while the dialog opens from a read the user asks for.
-        d(dialog, 0);
-        ai(dialog);
-        ah(dialog);
-        ae(dialog);
-        r(dialog);
-        q(dialog);
-        o(dialog);
-        l(dialog);
-        j(dialog);
-        h(dialog);
-        e(dialog);
-        c(dialog);
-        al(dialog);
+        ReadTestModeModel(dialog, 0);
+        InitializeTestModeSettings(dialog);
+        InitializeTestModeControls(dialog);
+        SelectTestModeComboValues(dialog);
+        UpdateTestModeModeGroup(dialog);
+        UpdateTestModeSlotGroup(dialog);
+        UpdateTestModeRfTestGroup(dialog);
+        UpdateTestModeMmTestGroup(dialog);
+        UpdateTestModeModelGroup(dialog);
+        UpdateTestModeMemTestGroup(dialog);
+        UpdateTestModeMemTestAddress(dialog);
+        UpdateTestModeMemTestData(dialog);
+        UpdateTestModeRemainingControls(dialog);
         *(int*)((nint)dialog + 272) = 0;
         // Returning 1 accepts the dialog's default focus handling.
         return 1;
@@ -528,43 +528,43 @@ internal partial class Module1
                 }
                 else if (cul(formRoot).BtnModelRead.Focused)
                 {
-                    d(dialog, 1);
+                    ReadTestModeModel(dialog, 1);
                 }
                 else if (cul(formRoot).BtnModelWrite.Focused)
                 {
-                    ax(dialog);
+                    WriteTestModeModel(dialog);
                 }
                 else if (cul(formRoot).BtnRfTestStart.Focused)
                 {
-                    aw(dialog);
+                    StartTestModeRfTest(dialog);
                 }
                 else if (cul(formRoot).BtnRfTestStop.Focused)
                 {
-                    @as(dialog);
+                    StopTestModeRfTest(dialog);
                 }
                 else if (cul(formRoot).BtnRfTestApply.Focused)
                 {
-                    ar(dialog);
+                    ApplyTestModeRfTest(dialog);
                 }
                 else if (cul(formRoot).BtnMmTestStart.Focused)
                 {
-                    aq(dialog);
+                    StartTestModeMmTest(dialog);
                 }
                 else if (cul(formRoot).BtnMmTestStop.Focused)
                 {
-                    ap(dialog);
+                    StopTestModeMmTest(dialog);
                 }
                 else if (cul(formRoot).BtnMemTestRead.Focused)
                 {
-                    ao(dialog);
+                    ReadTestModeMemTest(dialog);
                 }
                 else if (cul(formRoot).BtnMemTestWrite.Focused)
                 {
-                    an(dialog);
+                    WriteTestModeMemTest(dialog);
                 }
                 else if (cul(formRoot).BtnInitResetExecute.Focused)
                 {
-                    am(dialog);
+                    ExecuteTestModeInitReset(dialog);
                 }
                 else
                 {
@@ -599,19 +599,19 @@ internal partial class Module1
     {
         // Passing 1 marks this as a read the user asked for, in contrast to the 0 passed during
         // dialog setup.
-        d(dialog, 1);
+        ReadTestModeModel(dialog, 1);
     }
 
     internal static unsafe void WriteModel(TestModeNativeDialog* dialog, object sender, System.EventArgs e)
     {
-        ax(dialog);
+        WriteTestModeModel(dialog);
     }
 
     /// <summary>
     /// The test mode dialog's own message map: its messages are wired to WinForms events, so it
     /// is the same empty table as the other dialogs' maps.
     /// </summary>
-    internal static unsafe ClassMessageMap* a8()
+    internal static unsafe ClassMessageMap* GetTestModeMessageMap()
     {
         return (ClassMessageMap*)ClassMessageMapBlock;
     }
@@ -619,7 +619,7 @@ internal partial class Module1
     /// <summary>
     /// Base-class initialisation of the test mode dialog, run first by InitTestModeDialog.
     /// </summary>
-    internal static unsafe int a(TestModeBaseDialog* dialog)
+    internal static unsafe int BaseInitTestModeDialog(TestModeBaseDialog* dialog)
     {
         return DialogOnInitDialog((ManagedDialogBase*)dialog);
     }
@@ -627,14 +627,14 @@ internal partial class Module1
     /// <summary>
     /// Allocates an empty GCHandle in the form slot; the form is set later with a(g7*, form).
     /// </summary>
-    internal static unsafe TestModeFormRoot* a(TestModeFormRoot* handle)
+    internal static unsafe TestModeFormRoot* AllocTestModeFormHandle(TestModeFormRoot* handle)
     {
         System.IntPtr value = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null));
         *(int*)handle = value.ToInt32();
         return handle;
     }
 
-    internal static unsafe TestModeFormRoot* a(TestModeFormRoot* handle, WD_ZS10_FORM.FormTestMode form)
+    internal static unsafe TestModeFormRoot* SetTestModeForm(TestModeFormRoot* handle, WD_ZS10_FORM.FormTestMode form)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
         gCHandle.Target = form;
@@ -644,7 +644,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the handle in the slot and zeroes it, so the slot must not be freed twice.
     /// </summary>
-    internal static unsafe void b(TestModeFormRoot* handle)
+    internal static unsafe void FreeTestModeFormHandle(TestModeFormRoot* handle)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
         gCHandle.Free();
@@ -660,62 +660,62 @@ internal partial class Module1
     /// <summary>
     /// Reads the model; 0 while the dialog opens, 1 when the user asks for it.
     /// </summary>
-    internal static unsafe void d(TestModeNativeDialog* dialog, int userRequest)
+    internal static unsafe void ReadTestModeModel(TestModeNativeDialog* dialog, int userRequest)
     {
         ReadModel(TestMode.FromDialog(dialog), userRequest);
     }
 
-    internal static unsafe void ai(TestModeNativeDialog* dialog)
+    internal static unsafe void InitializeTestModeSettings(TestModeNativeDialog* dialog)
     {
         InitializeSettings(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ah(TestModeNativeDialog* dialog)
+    internal static unsafe void InitializeTestModeControls(TestModeNativeDialog* dialog)
     {
         InitializeControls(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ae(TestModeNativeDialog* dialog)
+    internal static unsafe void SelectTestModeComboValues(TestModeNativeDialog* dialog)
     {
         SelectComboValues(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void r(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeModeGroup(TestModeNativeDialog* dialog)
     {
         UpdateModeGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void q(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeSlotGroup(TestModeNativeDialog* dialog)
     {
         UpdateSlotGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void o(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeRfTestGroup(TestModeNativeDialog* dialog)
     {
         UpdateRfTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void l(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeMmTestGroup(TestModeNativeDialog* dialog)
     {
         UpdateMmTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void j(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeModelGroup(TestModeNativeDialog* dialog)
     {
         UpdateModelGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void h(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeMemTestGroup(TestModeNativeDialog* dialog)
     {
         UpdateMemTestGroup(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void e(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeMemTestAddress(TestModeNativeDialog* dialog)
     {
         UpdateMemTestAddress(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void c(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeMemTestData(TestModeNativeDialog* dialog)
     {
         UpdateMemTestData(TestMode.FromDialog(dialog));
     }
@@ -723,52 +723,52 @@ internal partial class Module1
     /// <summary>
     /// Last step of InitTestModeDialog: init/reset, RFPI, IPEI and Close, after the other groups.
     /// </summary>
-    internal static unsafe void al(TestModeNativeDialog* dialog)
+    internal static unsafe void UpdateTestModeRemainingControls(TestModeNativeDialog* dialog)
     {
         UpdateRemainingControls(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ax(TestModeNativeDialog* dialog)
+    internal static unsafe void WriteTestModeModel(TestModeNativeDialog* dialog)
     {
         WriteModel(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void aw(TestModeNativeDialog* dialog)
+    internal static unsafe void StartTestModeRfTest(TestModeNativeDialog* dialog)
     {
         StartRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void @as(TestModeNativeDialog* dialog)
+    internal static unsafe void StopTestModeRfTest(TestModeNativeDialog* dialog)
     {
         StopRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ar(TestModeNativeDialog* dialog)
+    internal static unsafe void ApplyTestModeRfTest(TestModeNativeDialog* dialog)
     {
         ApplyRfTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void aq(TestModeNativeDialog* dialog)
+    internal static unsafe void StartTestModeMmTest(TestModeNativeDialog* dialog)
     {
         StartMmTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ap(TestModeNativeDialog* dialog)
+    internal static unsafe void StopTestModeMmTest(TestModeNativeDialog* dialog)
     {
         StopMmTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void ao(TestModeNativeDialog* dialog)
+    internal static unsafe void ReadTestModeMemTest(TestModeNativeDialog* dialog)
     {
         ReadMemTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void an(TestModeNativeDialog* dialog)
+    internal static unsafe void WriteTestModeMemTest(TestModeNativeDialog* dialog)
     {
         WriteMemTest(TestMode.FromDialog(dialog));
     }
 
-    internal static unsafe void am(TestModeNativeDialog* dialog)
+    internal static unsafe void ExecuteTestModeInitReset(TestModeNativeDialog* dialog)
     {
         ExecuteInitReset(TestMode.FromDialog(dialog));
     }

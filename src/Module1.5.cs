@@ -329,7 +329,7 @@ internal partial class Module1
         data[15] = 0;
         data[16] = 0;
         data[17] = 0;
-        hb(property);
+        ResetSettingsToDefaults(property);
         // The 4-char buffer at 2607 comes right after the aux int at 2603.
         GetLocaleInfo(1024u, 14u, (char*)(data + 2607), 4);
         return property;
@@ -812,12 +812,12 @@ internal partial class Module1
         return GetSlotCount(property);
     }
 
-    internal static unsafe void g8(clsUIProperty_Def_Upd_Mode* property)
+    internal static unsafe void NormalizeSettingsBlock(clsUIProperty_Def_Upd_Mode* property)
     {
         NormalizeSettings(property);
     }
 
-    internal static unsafe int g9(clsUIProperty_Def_Upd_Mode* property)
+    internal static unsafe int CheckNoPendingEntry(clsUIProperty_Def_Upd_Mode* property)
     {
         return HasNoPendingEntry(property);
     }
@@ -825,7 +825,7 @@ internal partial class Module1
     // Defaults after the header: every setting 0, except the fields whose repairing getters or
     // clamps name another default (102 -> 1 by df, 159 -> 1 by cp, 193 -> 1 by bj, 157/168/200+i
     // have minimum 1, 88 minimum 5 by ae, 166 minimum 30 by e); not modified, aux value 0.
-    internal static unsafe void hb(clsUIProperty_Def_Upd_Mode* property)
+    internal static unsafe void ResetSettingsToDefaults(clsUIProperty_Def_Upd_Mode* property)
     {
         byte* data = (byte*)property;
         for (int offset = 18; offset < 2595; offset++)

@@ -502,7 +502,7 @@ internal unsafe partial class Module1
             // Selecting value 2 also calls g8 before the block is marked changed.
             if (2 == value)
             {
-                g8(block);
+                NormalizeSettingsBlock(block);
             }
 
             *(int*)((ulong)block + 2595UL) = 1;
@@ -1083,7 +1083,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        if (0L != g9(block))
+        if (0L != CheckNoPendingEntry(block))
         {
             state = 5;
         }
@@ -1136,7 +1136,7 @@ internal unsafe partial class Module1
             }
         }
 
-        if (0L == g9(block))
+        if (0L == CheckNoPendingEntry(block))
         {
             return 0;
         }
@@ -1190,7 +1190,7 @@ internal unsafe partial class Module1
             return 0;
         }
 
-        if (0L == g9(block))
+        if (0L == CheckNoPendingEntry(block))
         {
             return 0;
         }
@@ -1251,7 +1251,7 @@ internal unsafe partial class Module1
             return 0;
         }
 
-        if (0L == g9(block))
+        if (0L == CheckNoPendingEntry(block))
         {
             return 0;
         }
@@ -1300,7 +1300,7 @@ internal unsafe partial class Module1
             return 0;
         }
 
-        if (0L == g9(block))
+        if (0L == CheckNoPendingEntry(block))
         {
             return 0;
         }
@@ -1349,7 +1349,7 @@ internal unsafe partial class Module1
             return 0;
         }
 
-        if (0L == g9(block))
+        if (0L == CheckNoPendingEntry(block))
         {
             return 0;
         }
@@ -1378,7 +1378,7 @@ internal unsafe partial class Module1
             // g8 runs only when the new value is 5 and this entry's byte at offset 111 is 2.
             if (5UL == (ulong)value && 2 == (ulong)(*(byte*)((ulong)entry + 111UL)))
             {
-                g8(block);
+                NormalizeSettingsBlock(block);
             }
 
             *(int*)((ulong)block + 2595UL) = 1;

@@ -193,7 +193,7 @@ internal partial class Module1
 			// Only a change into 2 triggers g8. Changing from 2 to another value does not call it.
 			if (2 == value)
 			{
-				Module1.g8(state);
+				Module1.NormalizeSettingsBlock(state);
 			}
 			*(int*)((byte*)state + 2595) = 1;
 		}

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using WD_ZS10_FORM;
 
 internal partial class Module1 {
-    internal static unsafe void kq(ja* self) {
+    internal static unsafe void AlignFunctionRows(ja* self) {
         int broadRecvTop, broadTop, extRadioTop, ctrlPointTop, groupTop, pttTop, funcTop;
         int keyTop = cue((jh*)((nint)self + 264)).LblFuncBtn1Short_Key.Top;
         int chk3LongTop, chk3ShortTop, chk2LongTop, chk2ShortTop, chk1LongTop, chk1ShortTop;
@@ -161,69 +161,69 @@ internal partial class Module1 {
         a(self, ctw((jm*)self).LblFuncBtn3Long_Broad, ctw((jm*)self).TxtFuncBtn3Long_Broad);
         a(self, ctw((jm*)self).LblFuncBtn3Long_BroadRecv, ctw((jm*)self).TxtFuncBtn3Long_BroadRecv);
     }
-    internal static unsafe void kp(ja* self) {
-        km(self);
-        kg(self);
-        jz(self);
-        jx(self);
-        jv(self);
-        jt(self);
-        h8(self);
-        hu(self);
-        hg(self);
-        g2(self);
-        kl(self);
-        ke(self);
-        jo(self);
-        jm(self);
-        jk(self);
-        ji(self);
-        h6(self);
-        hs(self);
-        he(self);
-        g0(self);
-        kk(self);
-        kc(self);
-        jd(self);
-        jb(self);
-        i9(self);
-        i7(self);
-        h4(self);
-        hq(self);
-        hc(self);
-        gy(self);
-        kj(self);
-        ka(self);
-        i2(self);
-        i0(self);
-        iy(self);
-        iw(self);
-        h2(self);
-        ho(self);
-        ha(self);
-        gw(self);
-        ki(self);
-        j8(self);
-        ir(self);
-        ip(self);
-        @in(self);
-        il(self);
-        h0(self);
-        hm(self);
-        g8(self);
-        gt(self);
-        kh(self);
-        j5(self);
-        ig(self);
-        ie(self);
-        ic(self);
-        ia(self);
-        hx(self);
-        hj(self);
-        g5(self);
-        gq(self);
+    internal static unsafe void RefreshFunctionRows(ja* self) {
+        RefreshFunctionButton1ShortFunc(self);
+        RefreshFunctionButton1ShortPtt(self);
+        RefreshFunctionButton1ShortGroup1(self);
+        RefreshFunctionButton1ShortGroup2(self);
+        RefreshFunctionButton1ShortGroup3(self);
+        RefreshFunctionButton1ShortGroup4(self);
+        RefreshFunctionButton1ShortCtrlPoint(self);
+        RefreshFunctionButton1ShortExtRadio(self);
+        RefreshFunctionButton1ShortBroad(self);
+        RefreshFunctionButton1ShortBroadRecv(self);
+        RefreshFunctionButton1LongFunc(self);
+        RefreshFunctionButton1LongPtt(self);
+        RefreshFunctionButton1LongGroup1(self);
+        RefreshFunctionButton1LongGroup2(self);
+        RefreshFunctionButton1LongGroup3(self);
+        RefreshFunctionButton1LongGroup4(self);
+        RefreshFunctionButton1LongCtrlPoint(self);
+        RefreshFunctionButton1LongExtRadio(self);
+        RefreshFunctionButton1LongBroad(self);
+        RefreshFunctionButton1LongBroadRecv(self);
+        RefreshFunctionButton2ShortFunc(self);
+        RefreshFunctionButton2ShortPtt(self);
+        RefreshFunctionButton2ShortGroup1(self);
+        RefreshFunctionButton2ShortGroup2(self);
+        RefreshFunctionButton2ShortGroup3(self);
+        RefreshFunctionButton2ShortGroup4(self);
+        RefreshFunctionButton2ShortCtrlPoint(self);
+        RefreshFunctionButton2ShortExtRadio(self);
+        RefreshFunctionButton2ShortBroad(self);
+        RefreshFunctionButton2ShortBroadRecv(self);
+        RefreshFunctionButton2LongFunc(self);
+        RefreshFunctionButton2LongPtt(self);
+        RefreshFunctionButton2LongGroup1(self);
+        RefreshFunctionButton2LongGroup2(self);
+        RefreshFunctionButton2LongGroup3(self);
+        RefreshFunctionButton2LongGroup4(self);
+        RefreshFunctionButton2LongCtrlPoint(self);
+        RefreshFunctionButton2LongExtRadio(self);
+        RefreshFunctionButton2LongBroad(self);
+        RefreshFunctionButton2LongBroadRecv(self);
+        RefreshFunctionButton3ShortFunc(self);
+        RefreshFunctionButton3ShortPtt(self);
+        RefreshFunctionButton3ShortGroup1(self);
+        RefreshFunctionButton3ShortGroup2(self);
+        RefreshFunctionButton3ShortGroup3(self);
+        RefreshFunctionButton3ShortGroup4(self);
+        RefreshFunctionButton3ShortCtrlPoint(self);
+        RefreshFunctionButton3ShortExtRadio(self);
+        RefreshFunctionButton3ShortBroad(self);
+        RefreshFunctionButton3ShortBroadRecv(self);
+        RefreshFunctionButton3LongFunc(self);
+        RefreshFunctionButton3LongPtt(self);
+        RefreshFunctionButton3LongGroup1(self);
+        RefreshFunctionButton3LongGroup2(self);
+        RefreshFunctionButton3LongGroup3(self);
+        RefreshFunctionButton3LongGroup4(self);
+        RefreshFunctionButton3LongCtrlPoint(self);
+        RefreshFunctionButton3LongExtRadio(self);
+        RefreshFunctionButton3LongBroad(self);
+        RefreshFunctionButton3LongBroadRecv(self);
     }
-    internal static unsafe void h0(ja* self, object sender, EventArgs e) {
+    internal static unsafe void CloseFunctionRowChoiceBox(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         jd* handlerSlot;
         ja.GetOrCreateDialogEvents handler;
@@ -239,7 +239,7 @@ internal partial class Module1 {
         GetEditedCellTextBox((kw*)((nint)self + 272)).Visible = true;
         cue((jh*)formPtr).CbFuncCommon.TabIndex = *(int*)((nint)self + 285);
     }
-    internal static unsafe void kn(ja* self) {
+    internal static unsafe void ShowFunctionRowChoiceBox(ja* self) {
         ja* formPtr, labelPtr;
         jd* handlerSlot = (jd*)((nint)self + 358 + 4);
         if (GetDialogEvents((je*)handlerSlot) == null) {
@@ -265,7 +265,7 @@ internal partial class Module1 {
         cue((jh*)formPtr).CbFuncCommon.Focus();
         GetEditedCellTextBox((kw*)textPtr).Visible = false;
     }
-    internal static unsafe void a(ja* self, int state, Label label, TextBox textBox) {
+    internal static unsafe void ApplyLabelAndTextBoxState(ja* self, int state, Label label, TextBox textBox) {
         bool textEnabled;
         Color disabledColor, enabledColor;
         bool labelEnabled = state == 1;
@@ -281,7 +281,7 @@ internal partial class Module1 {
         }
         textBox.Enabled = textEnabled;
     }
-    internal static unsafe void a(ja* self, int state, CheckBox checkBox, Label label) {
+    internal static unsafe void ApplyCheckBoxAndLabelState(ja* self, int state, CheckBox checkBox, Label label) {
         Color labelDisabledColor, checkDisabledColor, labelEnabledColor, checkEnabledColor;
         bool checkEnabled = state == 1;
         checkBox.Enabled = checkEnabled;
@@ -301,139 +301,139 @@ internal partial class Module1 {
             }
         }
     }
-    internal static unsafe void hz(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton1ShortFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn1Short_Func.Focus();
     }
-    internal static unsafe void hy(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton1ShortFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
-        l(self, (byte)0);
+        OfferFuncColumnChoices(self, (byte)0);
     }
-    internal static unsafe void hx(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton1LongFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn1Long_Func.Focus();
     }
-    internal static unsafe void hw(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton1LongFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
-        l(self, (byte)1);
+        OfferFuncColumnChoices(self, (byte)1);
     }
-    internal static unsafe void hv(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton2ShortFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn2Short_Func.Focus();
     }
-    internal static unsafe void hu(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton2ShortFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
-        l(self, (byte)2);
+        OfferFuncColumnChoices(self, (byte)2);
     }
-    internal static unsafe void ht(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton2LongFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn2Long_Func.Focus();
     }
-    internal static unsafe void hs(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton2LongFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
-        l(self, (byte)3);
+        OfferFuncColumnChoices(self, (byte)3);
     }
-    internal static unsafe void hr(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton3ShortFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn3Short_Func.Focus();
     }
-    internal static unsafe void hq(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton3ShortFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
-        l(self, (byte)4);
+        OfferFuncColumnChoices(self, (byte)4);
     }
-    internal static unsafe void hp(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton3LongFunc(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn3Long_Func.Focus();
     }
-    internal static unsafe void ho(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton3LongFunc(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
-        l(self, (byte)5);
+        OfferFuncColumnChoices(self, (byte)5);
     }
-    internal static unsafe void hn(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton1ShortPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn1Short_Ptt.Focus();
     }
-    internal static unsafe void hm(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton1ShortPtt(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
-        j(self, (byte)0);
+        OfferPttColumnChoices(self, (byte)0);
     }
-    internal static unsafe void hl(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton1LongPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn1Long_Ptt.Focus();
     }
-    internal static unsafe void hk(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton1LongPtt(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
-        j(self, (byte)1);
+        OfferPttColumnChoices(self, (byte)1);
     }
-    internal static unsafe void hj(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton2ShortPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn2Short_Ptt.Focus();
     }
-    internal static unsafe void hi(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton2ShortPtt(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
-        j(self, (byte)2);
+        OfferPttColumnChoices(self, (byte)2);
     }
-    internal static unsafe void hh(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton2LongPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn2Long_Ptt.Focus();
     }
-    internal static unsafe void hg(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton2LongPtt(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
-        j(self, (byte)3);
+        OfferPttColumnChoices(self, (byte)3);
     }
-    internal static unsafe void hf(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton3ShortPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn3Short_Ptt.Focus();
     }
-    internal static unsafe void he(ja* self, object sender, EventArgs e) {
+    internal static unsafe void EditFunctionButton3ShortPtt(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
         SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
         textForm = cue((jh*)formPtr);
         SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
-        j(self, (byte)4);
+        OfferPttColumnChoices(self, (byte)4);
     }
-    internal static unsafe void hd(ja* self, object sender, EventArgs e) {
+    internal static unsafe void FocusFunctionButton3LongPtt(ja* self, object sender, EventArgs e) {
         cue((jh*)((nint)self + 264)).TxtFuncBtn3Long_Ptt.Focus();
     }
     // Same as PlaceLabel on the named view of this dialog: places the label at top and returns the next top.
@@ -446,193 +446,193 @@ internal partial class Module1 {
         HideTextBoxAtLabel(new SystemSetWindow(self), label, textBox);
     }
     // Func-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
-    internal static unsafe void l(ja* self, byte index) {
+    internal static unsafe void OfferFuncColumnChoices(ja* self, byte index) {
         OfferFunctionRowChoices(self, FunctionRowColumn.Func, index);
     }
     // PTT-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
-    internal static unsafe void j(ja* self, byte index) {
+    internal static unsafe void OfferPttColumnChoices(ja* self, byte index) {
         OfferFunctionRowChoices(self, FunctionRowColumn.Ptt, index);
     }
     // Cell updates of the function-button grid, called by kp in its order: per row (1 short ...
     // 3 long) Func, Ptt, groups 1 to 4, CtrlPoint, ExtRadio, Broad, BroadRecv.
-    internal static unsafe void km(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortFunc(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.Func);
     }
-    internal static unsafe void kg(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortPtt(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void jz(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 0, 0);
     }
-    internal static unsafe void jx(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 0, 1);
     }
-    internal static unsafe void jv(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 0, 2);
     }
-    internal static unsafe void jt(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 0, 3);
     }
-    internal static unsafe void h8(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void hu(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void hg(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortBroad(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.Broad);
     }
-    internal static unsafe void g2(ja* self) {
+    internal static unsafe void RefreshFunctionButton1ShortBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.BroadRecv);
     }
-    internal static unsafe void kl(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongFunc(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.Func);
     }
-    internal static unsafe void ke(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongPtt(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void jo(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 1, 0);
     }
-    internal static unsafe void jm(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 1, 1);
     }
-    internal static unsafe void jk(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 1, 2);
     }
-    internal static unsafe void ji(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 1, 3);
     }
-    internal static unsafe void h6(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void hs(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void he(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongBroad(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.Broad);
     }
-    internal static unsafe void g0(ja* self) {
+    internal static unsafe void RefreshFunctionButton1LongBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 1, FunctionRowColumn.BroadRecv);
     }
-    internal static unsafe void kk(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortFunc(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.Func);
     }
-    internal static unsafe void kc(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortPtt(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void jd(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 2, 0);
     }
-    internal static unsafe void jb(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 2, 1);
     }
-    internal static unsafe void i9(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 2, 2);
     }
-    internal static unsafe void i7(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 2, 3);
     }
-    internal static unsafe void h4(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void hq(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void hc(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortBroad(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.Broad);
     }
-    internal static unsafe void gy(ja* self) {
+    internal static unsafe void RefreshFunctionButton2ShortBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 2, FunctionRowColumn.BroadRecv);
     }
-    internal static unsafe void kj(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongFunc(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.Func);
     }
-    internal static unsafe void ka(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongPtt(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void i2(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 3, 0);
     }
-    internal static unsafe void i0(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 3, 1);
     }
-    internal static unsafe void iy(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 3, 2);
     }
-    internal static unsafe void iw(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 3, 3);
     }
-    internal static unsafe void h2(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void ho(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void ha(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongBroad(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.Broad);
     }
-    internal static unsafe void gw(ja* self) {
+    internal static unsafe void RefreshFunctionButton2LongBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 3, FunctionRowColumn.BroadRecv);
     }
-    internal static unsafe void ki(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortFunc(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.Func);
     }
-    internal static unsafe void j8(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortPtt(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void ir(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 4, 0);
     }
-    internal static unsafe void ip(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 4, 1);
     }
-    internal static unsafe void @in(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 4, 2);
     }
-    internal static unsafe void il(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 4, 3);
     }
-    internal static unsafe void h0(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void hm(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void g8(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortBroad(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.Broad);
     }
-    internal static unsafe void gt(ja* self) {
+    internal static unsafe void RefreshFunctionButton3ShortBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 4, FunctionRowColumn.BroadRecv);
     }
-    internal static unsafe void kh(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongFunc(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.Func);
     }
-    internal static unsafe void j5(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongPtt(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.Ptt);
     }
-    internal static unsafe void ig(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongGroup1(ja* self) {
         RefreshFunctionRowGroup(self, 5, 0);
     }
-    internal static unsafe void ie(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongGroup2(ja* self) {
         RefreshFunctionRowGroup(self, 5, 1);
     }
-    internal static unsafe void ic(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongGroup3(ja* self) {
         RefreshFunctionRowGroup(self, 5, 2);
     }
-    internal static unsafe void ia(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongGroup4(ja* self) {
         RefreshFunctionRowGroup(self, 5, 3);
     }
-    internal static unsafe void hx(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongCtrlPoint(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.CtrlPoint);
     }
-    internal static unsafe void hj(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongExtRadio(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.ExtRadio);
     }
-    internal static unsafe void g5(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongBroad(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.Broad);
     }
-    internal static unsafe void gq(ja* self) {
+    internal static unsafe void RefreshFunctionButton3LongBroadRecv(ja* self) {
         RefreshFunctionRowCell(self, 5, FunctionRowColumn.BroadRecv);
     }
 }

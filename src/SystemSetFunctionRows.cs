@@ -45,7 +45,7 @@ internal unsafe partial struct ja
         {
             if (Module1.cue((jh*)((byte*)Dialog + 264)).CbFuncCommon.Visible)
             {
-                Module1.h0(Dialog, sender, e);
+                Module1.CloseFunctionRowChoiceBox(Dialog, sender, e);
             }
         }
 
@@ -180,7 +180,7 @@ internal partial class Module1
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
         string suffix = column.ToString();
-        a(self, state, FunctionRowControl<Label>(form, "LblFuncBtn", row, suffix), FunctionRowControl<TextBox>(form, "TxtFuncBtn", row, suffix));
+        ApplyLabelAndTextBoxState(self, state, FunctionRowControl<Label>(form, "LblFuncBtn", row, suffix), FunctionRowControl<TextBox>(form, "TxtFuncBtn", row, suffix));
     }
 
     /// <summary>Shows a group bit in its check box and greys the box as its rule says.</summary>
@@ -193,7 +193,7 @@ internal partial class Module1
 
     internal static unsafe void ApplyFunctionRowGroupState(ja* self, byte row, int group, int state)
     {
-        a(self, state, FunctionRowControl<CheckBox>(cue((jh*)((nint)self + 264)), "ChkFuncBtn", row, "Group" + (group + 1)), null);
+        ApplyCheckBoxAndLabelState(self, state, FunctionRowControl<CheckBox>(cue((jh*)((nint)self + 264)), "ChkFuncBtn", row, "Group" + (group + 1)), null);
     }
 
     /// <summary>
@@ -215,7 +215,7 @@ internal partial class Module1
         }
         *(int*)((nint)self + 350) = 0;
         SelectComboBoxValue(self, form.CbFuncCommon, (ushort)current);
-        kn(self);
+        ShowFunctionRowChoiceBox(self);
         // The form's active control must be the box too, or leaving it raises no Leave.
         form.ActiveControl = form.CbFuncCommon;
     }

@@ -33,123 +33,123 @@ internal unsafe partial struct ja
             {
                 return;
             }
-            Module1.h0(Dialog, sender, e);
+            Module1.CloseFunctionRowChoiceBox(Dialog, sender, e);
         }
 
         // Event handlers of the pointer-style members; each forwards to the Module1 handler named.
         internal void FocusTxtFuncBtn1Short_Func(object sender, EventArgs e)
         {
-            Module1.hz(Dialog, sender, e);
+            Module1.FocusFunctionButton1ShortFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn1Short_Func(object sender, EventArgs e)
         {
-            Module1.hy(Dialog, sender, e);
+            Module1.EditFunctionButton1ShortFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn1Long_Func(object sender, EventArgs e)
         {
-            Module1.hx(Dialog, sender, e);
+            Module1.FocusFunctionButton1LongFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn1Long_Func(object sender, EventArgs e)
         {
-            Module1.hw(Dialog, sender, e);
+            Module1.EditFunctionButton1LongFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn2Short_Func(object sender, EventArgs e)
         {
-            Module1.hv(Dialog, sender, e);
+            Module1.FocusFunctionButton2ShortFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn2Short_Func(object sender, EventArgs e)
         {
-            Module1.hu(Dialog, sender, e);
+            Module1.EditFunctionButton2ShortFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn2Long_Func(object sender, EventArgs e)
         {
-            Module1.ht(Dialog, sender, e);
+            Module1.FocusFunctionButton2LongFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn2Long_Func(object sender, EventArgs e)
         {
-            Module1.hs(Dialog, sender, e);
+            Module1.EditFunctionButton2LongFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn3Short_Func(object sender, EventArgs e)
         {
-            Module1.hr(Dialog, sender, e);
+            Module1.FocusFunctionButton3ShortFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn3Short_Func(object sender, EventArgs e)
         {
-            Module1.hq(Dialog, sender, e);
+            Module1.EditFunctionButton3ShortFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn3Long_Func(object sender, EventArgs e)
         {
-            Module1.hp(Dialog, sender, e);
+            Module1.FocusFunctionButton3LongFunc(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn3Long_Func(object sender, EventArgs e)
         {
-            Module1.ho(Dialog, sender, e);
+            Module1.EditFunctionButton3LongFunc(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn1Short_Ptt(object sender, EventArgs e)
         {
-            Module1.hn(Dialog, sender, e);
+            Module1.FocusFunctionButton1ShortPtt(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn1Short_Ptt(object sender, EventArgs e)
         {
-            Module1.hm(Dialog, sender, e);
+            Module1.EditFunctionButton1ShortPtt(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn1Long_Ptt(object sender, EventArgs e)
         {
-            Module1.hl(Dialog, sender, e);
+            Module1.FocusFunctionButton1LongPtt(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn1Long_Ptt(object sender, EventArgs e)
         {
-            Module1.hk(Dialog, sender, e);
+            Module1.EditFunctionButton1LongPtt(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn2Short_Ptt(object sender, EventArgs e)
         {
-            Module1.hj(Dialog, sender, e);
+            Module1.FocusFunctionButton2ShortPtt(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn2Short_Ptt(object sender, EventArgs e)
         {
-            Module1.hi(Dialog, sender, e);
+            Module1.EditFunctionButton2ShortPtt(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn2Long_Ptt(object sender, EventArgs e)
         {
-            Module1.hh(Dialog, sender, e);
+            Module1.FocusFunctionButton2LongPtt(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn2Long_Ptt(object sender, EventArgs e)
         {
-            Module1.hg(Dialog, sender, e);
+            Module1.EditFunctionButton2LongPtt(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn3Short_Ptt(object sender, EventArgs e)
         {
-            Module1.hf(Dialog, sender, e);
+            Module1.FocusFunctionButton3ShortPtt(Dialog, sender, e);
         }
 
         internal void EditTxtFuncBtn3Short_Ptt(object sender, EventArgs e)
         {
-            Module1.he(Dialog, sender, e);
+            Module1.EditFunctionButton3ShortPtt(Dialog, sender, e);
         }
 
         internal void FocusTxtFuncBtn3Long_Ptt(object sender, EventArgs e)
         {
-            Module1.hd(Dialog, sender, e);
+            Module1.FocusFunctionButton3LongPtt(Dialog, sender, e);
         }
 
         internal void FocusNudVoiceGuideVolume(object sender, EventArgs e)

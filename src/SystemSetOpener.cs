@@ -22,7 +22,7 @@ internal partial class Module1
         form.Load += (sender, e) =>
         {
             InitSystemSetDialog(ev.Dialog);
-            kq(ev.Dialog);
+            AlignFunctionRows(ev.Dialog);
             AlignSystemGroupRows(ev.Dialog);
             RefreshSettingDisplays(ev.Dialog, 1);
         };

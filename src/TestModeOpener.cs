@@ -11,15 +11,15 @@ internal partial class Module1
     {
         TestModeNativeDialog* dialog = AllocNativeObject<TestModeNativeDialog>();
         TestModeFormRoot* formRoot = (TestModeFormRoot*)((nint)dialog + 264);
-        a(formRoot);
-        a(formRoot, new FormTestMode());
+        AllocTestModeFormHandle(formRoot);
+        SetTestModeForm(formRoot, new FormTestMode());
         FormTestMode form = cul(formRoot);
         TestMode.FromDialog(dialog);
         RegisterWindow(dialog, form, null, message => PreTranslateTestModeMessage(dialog, message), null, exchange => ExchangeData(dialog, exchange));
         // OnInitDialog: the form has its handle when Load runs inside ShowDialog.
         form.Load += (sender, e) => InitTestModeDialog(dialog);
         ShowModal(form);
-        b(formRoot);
+        FreeTestModeFormHandle(formRoot);
         TestMode.Detach(dialog);
         ReleaseDialog((TestModeFrame*)dialog);
         form.Dispose();

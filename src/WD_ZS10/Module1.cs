@@ -795,7 +795,7 @@ using System.Windows.Forms;
             RefreshRfSub2Page(dialog);
             RefreshRfSub3Page(dialog);
             RefreshMemberList(dialog);
-            kp(dialog);
+            RefreshFunctionRows(dialog);
             RefreshGroupData(dialog);
             RefreshWriteButton(dialog);
             RefreshChannelGroupRules(dialog);
