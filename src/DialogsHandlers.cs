@@ -260,27 +260,27 @@ internal unsafe partial struct LogDisplayDialog
     {
         internal void OnLogSaveClick(object sender, EventArgs e)
         {
-            Module1.f(Dialog, sender, e);
+            Module1.OnLogSaveClick(Dialog, sender, e);
         }
 
         internal void OnLogReadClick(object sender, EventArgs e)
         {
-            Module1.e(Dialog, sender, e);
+            Module1.OnLogReadClick(Dialog, sender, e);
         }
 
         internal void OnLogClearClick(object sender, EventArgs e)
         {
-            Module1.d(Dialog, sender, e);
+            Module1.OnLogClearClick(Dialog, sender, e);
         }
 
         internal void OnModelInfoClick(object sender, EventArgs e)
         {
-            Module1.c(Dialog, sender, e);
+            Module1.OnModelInfoClick(Dialog, sender, e);
         }
 
         internal void OnLogCloseClick(object sender, EventArgs e)
         {
-            Module1.b(Dialog, sender, e);
+            Module1.OnLogCloseClick(Dialog, sender, e);
         }
     }
 }
@@ -291,7 +291,7 @@ internal unsafe partial struct ModelInfoDialog
     {
         internal void OnModelInfoReadClick(object sender, EventArgs e)
         {
-            Module1.b(Dialog, sender, e);
+            Module1.OnModelInfoReadClick(Dialog, sender, e);
         }
     }
 }
@@ -302,37 +302,37 @@ internal unsafe partial struct OtapSuotaDialog
     {
         internal void OnWriteAllCheckedChanged(object sender, EventArgs e)
         {
-            Module1.i(Dialog, sender, e);
+            Module1.OnWriteAllCheckedChanged(Dialog, sender, e);
         }
 
         internal void OnFileOpenClick(object sender, EventArgs e)
         {
-            Module1.h(Dialog, sender, e);
+            Module1.OnFileOpenClick(Dialog, sender, e);
         }
 
         internal void OnListReloadClick(object sender, EventArgs e)
         {
-            Module1.g(Dialog, sender, e);
+            Module1.OnListReloadClick(Dialog, sender, e);
         }
 
         internal void OnOtapWriteClick(object sender, EventArgs e)
         {
-            Module1.f(Dialog, sender, e);
+            Module1.OnOtapWriteClick(Dialog, sender, e);
         }
 
         internal void OnCloseClick(object sender, EventArgs e)
         {
-            Module1.e(Dialog, sender, e);
+            Module1.OnCloseClick(Dialog, sender, e);
         }
 
         internal void OnTerminalListCurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            Module1.c(Dialog, sender, e);
+            Module1.OnTerminalListCurrentCellDirtyStateChanged(Dialog, sender, e);
         }
 
         internal void OnTerminalListCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            Module1.a(Dialog, sender, e);
+            Module1.OnTerminalListCellValueChanged(Dialog, sender, e);
         }
 
         // Mono raises no CurrentCellDirtyStateChanged for a click on a check box and keeps the
@@ -349,12 +349,12 @@ internal unsafe partial struct OtapSuotaDialog
 
         internal void OnTerminalListEnter(object sender, EventArgs e)
         {
-            Module1.b(Dialog, sender, e);
+            Module1.OnTerminalListEnter(Dialog, sender, e);
         }
 
         internal void OnTerminalListLeave(object sender, EventArgs e)
         {
-            Module1.a(Dialog, sender, e);
+            Module1.OnTerminalListLeave(Dialog, sender, e);
         }
     }
 }

@@ -49,7 +49,7 @@ internal partial class Module1
 
     private static readonly Dictionary<int, IntPtr> MessageTextById = new Dictionary<int, IntPtr>();
 
-    internal static unsafe char* b(int id)
+    internal static unsafe char* GetMessageText(int id)
     {
         IntPtr text;
         if (!MessageTextById.TryGetValue(id, out text))

@@ -9,40 +9,40 @@ internal partial class Module1
 {
     internal static unsafe void HandleOptionCountryClick(MainLaunchView* view, object sender, EventArgs args)
     {
-        e(view);
+        OpenCountryDialog(view);
     }
 
     internal static unsafe void HandleHelpHelpClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        f(view);
+        OpenHelpDocument(view);
     }
 
     internal static unsafe void HandleHelpVersionClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        g(view);
+        OpenProductInfoDialog(view);
     }
 
     internal static unsafe void HandleTerminalSetClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        i(view);
+        OpenTermRegistMenu(view);
     }
 
     internal static unsafe void HandleRadioOtapClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        l(view);
+        OpenOtapSuota(view);
     }
 
     internal static unsafe void HandleFirmUpdateClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        m(view);
+        OpenFirmUpdateMenu(view);
     }
 
     internal static unsafe void HandleExitClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        ctd(view);
+        CloseMainWindow(view);
     }
 
-    internal static unsafe void f(MainLaunchView* view)
+    internal static unsafe void OpenHelpDocument(MainLaunchView* view)
     {
         string path = GetHelpDocumentPath();
         try
@@ -77,7 +77,7 @@ internal partial class Module1
         return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "WD_ZS10_Help.html");
     }
 
-    internal static unsafe void ctd(MainLaunchView* view)
+    internal static unsafe void CloseMainWindow(MainLaunchView* view)
     {
         PostMessage(*(int*)((nint)view + 32), 16u, 0u, 0);
     }

@@ -7,37 +7,37 @@ using WD_ZS10_FORM;
 internal partial class Module1
 {
     /// <summary>Log display (hu): form at +264, handler at +268.</summary>
-    internal static unsafe void j(MainLaunchView* view)
+    internal static unsafe void OpenLogDisplay(MainLaunchView* view)
     {
         LogDisplayDialog* dialog = AllocNativeObject<LogDisplayDialog>();
         LogDisplayFormRoot* formSlot = (LogDisplayFormRoot*)((byte*)dialog + 264);
         LogDisplayProxyRoot* handlerSlot = (LogDisplayProxyRoot*)((byte*)dialog + 268);
-        a(formSlot);
-        a(formSlot, new FormLogDisplay());
-        b(handlerSlot);
-        a(handlerSlot, new LogDisplayDialog.DelegateProxy(dialog));
-        FormLogDisplay form = crp(formSlot);
-        LogDisplayDialog.DelegateProxy handler = crm(handlerSlot);
+        AllocLogDisplayForm(formSlot);
+        SetLogDisplayForm(formSlot, new FormLogDisplay());
+        AllocLogDisplayHandler(handlerSlot);
+        SetLogDisplayHandler(handlerSlot, new LogDisplayDialog.DelegateProxy(dialog));
+        FormLogDisplay form = GetLogDisplayForm(formSlot);
+        LogDisplayDialog.DelegateProxy handler = GetLogDisplayHandler(handlerSlot);
         form.BtnLogSave.Click += handler.OnLogSaveClick;
         form.BtnLogRead.Click += handler.OnLogReadClick;
         form.BtnLogClear.Click += handler.OnLogClearClick;
         form.BtnModelInfo.Click += handler.OnModelInfoClick;
         form.BtnLogClose.Click += handler.OnLogCloseClick;
-        RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
+        RegisterWindow(dialog, form, null, null, null, exchange => LogDisplay_DoDataExchange(dialog, exchange));
         DialogOnInitDialog((ManagedDialogBase*)dialog);
-        j(dialog);
-        f(dialog);
+        InitLogDisplay(dialog);
+        DisableLogSave(dialog);
         ShowModal(form);
         form.Dispose();
-        a(handlerSlot);
-        b(formSlot);
-        a((LogDisplayFrame*)dialog);
+        FreeLogDisplayHandler(handlerSlot);
+        FreeLogDisplayForm(formSlot);
+        DestroyLogDisplayWindow((LogDisplayFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
     /// <summary>Connection status: the window of the connected system's kind (PFP, PP, or else
     /// the BLFP window d2: form at +264, handler at +272), polled on timer 1.</summary>
-    internal static unsafe void k(MainLaunchView* view)
+    internal static unsafe void OpenConnectStatus(MainLaunchView* view)
     {
         byte systemKind = ReadSystemKind();
         if (SystemKindPfp == systemKind)
@@ -79,17 +79,17 @@ internal partial class Module1
     }
 
     /// <summary>Radio OTAP (t): form at +264, handler at +984, mode at +275.</summary>
-    internal static unsafe void l(MainLaunchView* view)
+    internal static unsafe void OpenOtapSuota(MainLaunchView* view)
     {
         OtapSuotaDialog* dialog = AllocNativeObject<OtapSuotaDialog>();
         OtapSuotaFormHandle* formSlot = (OtapSuotaFormHandle*)((byte*)dialog + 264);
         OtapSuotaProxyHandle* handlerSlot = (OtapSuotaProxyHandle*)((byte*)dialog + 984);
-        a(formSlot);
+        AllocOtapSuotaForm(formSlot);
         SetOtapSuotaForm(formSlot, new FormOtapSuota());
-        b(handlerSlot);
-        a(handlerSlot, new OtapSuotaDialog.DelegateProxy(dialog));
+        AllocOtapSuotaHandler(handlerSlot);
+        SetOtapSuotaHandler(handlerSlot, new OtapSuotaDialog.DelegateProxy(dialog));
         FormOtapSuota form = GetOtapSuotaForm(formSlot);
-        OtapSuotaDialog.DelegateProxy handler = crz(handlerSlot);
+        OtapSuotaDialog.DelegateProxy handler = GetOtapSuotaHandler(handlerSlot);
         form.ChkWriteAll.CheckedChanged += handler.OnWriteAllCheckedChanged;
         form.BtnFileOpen.Click += handler.OnFileOpenClick;
         form.BtnListReload.Click += handler.OnListReloadClick;
@@ -100,27 +100,27 @@ internal partial class Module1
         form.DgvTerminalList.CellContentClick += handler.OnTerminalListCellContentClick;
         form.DgvTerminalList.Enter += handler.OnTerminalListEnter;
         form.DgvTerminalList.Leave += handler.OnTerminalListLeave;
-        RegisterWindow(dialog, form, timerId => a(dialog, timerId), message => a(dialog, message), null, exchange => a(dialog, exchange));
+        RegisterWindow(dialog, form, timerId => OtapSuota_OnTimer(dialog, timerId), message => OtapSuota_PreTranslateMessage(dialog, message), null, exchange => OtapSuota_DoDataExchange(dialog, exchange));
         DialogOnInitDialog((ManagedDialogBase*)dialog);
-        m(dialog);
+        ResetOtapTerminalEntries(dialog);
         // No row can be ticked before a reload has shown which are eligible.
         foreach (DataGridViewRow row in form.DgvTerminalList.Rows)
         {
             row.Cells[4].ReadOnly = true;
         }
         // Nothing reads the mode at +275; the plain OTAP button keeps the zeroed object's 0.
-        b(dialog, (byte)0);
-        crw(dialog);
+        OtapSuota_SetMode(dialog, (byte)0);
+        UpdateOtapWriteButton(dialog);
         ShowModal(form);
         form.Dispose();
-        a(handlerSlot);
-        b(formSlot);
-        a((OtapSuotaFrame*)dialog);
+        FreeOtapSuotaHandler(handlerSlot);
+        FreeOtapSuotaForm(formSlot);
+        DestroyOtapSuotaWindow((OtapSuotaFrame*)dialog);
         FreeNativeObject(dialog);
     }
 
     /// <summary>Firmware update menu: form root at +264, proxy root at +268.</summary>
-    internal static unsafe void m(MainLaunchView* view)
+    internal static unsafe void OpenFirmUpdateMenu(MainLaunchView* view)
     {
         FirmUpdateMenuDialog* dialog = AllocNativeObject<FirmUpdateMenuDialog>();
         FirmUpdateMenuFormRoot* formRoot = (FirmUpdateMenuFormRoot*)((byte*)dialog + 264);
@@ -129,7 +129,7 @@ internal partial class Module1
         SetRoot(formRoot, new FormFirmUpdateMenu());
         CreateRoot(proxyRoot);
         SetRoot(proxyRoot, new FirmUpdateMenuDialog.DelegateProxy(dialog));
-        FormFirmUpdateMenu form = crb(formRoot);
+        FormFirmUpdateMenu form = GetFirmUpdateMenuForm(formRoot);
         FirmUpdateMenuDialog.DelegateProxy proxy = GetProxy(proxyRoot);
         form.BtnUpdateLine.MouseEnter += proxy.OnUpdateLineHover;
         form.BtnUpdateLine.Click += proxy.OnUpdateLineClick;
@@ -149,7 +149,7 @@ internal partial class Module1
     /// +2392.</summary>
     internal static unsafe void OpenRadioUpdate(FirmUpdateMenuDialog* dialog)
     {
-        string file = ChooseFirmwareFile(crb((FirmUpdateMenuFormRoot*)((byte*)dialog + 264)));
+        string file = ChooseFirmwareFile(GetFirmUpdateMenuForm((FirmUpdateMenuFormRoot*)((byte*)dialog + 264)));
         if (file == null)
         {
             return;
@@ -180,7 +180,7 @@ internal partial class Module1
         // The per-unit result store (+268); the menu's radio update runs in mode 0, unrestricted
         // (+276 and +2357 stay 0). The first unit starts once the form shows.
         *(int*)((byte*)update + 268) = GCHandle.ToIntPtr(GCHandle.Alloc(new byte[256])).ToInt32();
-        form.Shown += (sender, e) => com(update);
+        form.Shown += (sender, e) => ContinueRadioUpdate(update);
         ShowModal(form);
         form.Dispose();
         FreeHandleAt((byte*)update + 268);

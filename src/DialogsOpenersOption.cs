@@ -9,24 +9,24 @@ internal partial class Module1
     /// Opens the language dialog (hm, FormLanguage) modally and frees it when it closes;
     /// BtnLanguageConfirm stores the chosen language.
     /// </summary>
-    internal static unsafe void c(MainLaunchView* view)
+    internal static unsafe void OpenLanguageDialog(MainLaunchView* view)
     {
         LanguageDialog* dialog = AllocNativeObject<LanguageDialog>();
         LanguageFormRoot* formSlot = (LanguageFormRoot*)((byte*)dialog + 264);
         LanguageProxyRoot* handlerSlot = (LanguageProxyRoot*)((byte*)dialog + 272);
-        a(formSlot);
-        a(formSlot, new FormLanguage());
-        b(handlerSlot);
-        a(handlerSlot, new LanguageDialog.DelegateProxy(dialog));
-        FormLanguage form = crj(formSlot);
-        RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
+        AllocLanguageForm(formSlot);
+        SetLanguageForm(formSlot, new FormLanguage());
+        AllocLanguageHandler(handlerSlot);
+        SetLanguageHandler(handlerSlot, new LanguageDialog.DelegateProxy(dialog));
+        FormLanguage form = GetLanguageForm(formSlot);
+        RegisterWindow(dialog, form, null, null, null, exchange => LanguageDialog_DoDataExchange(dialog, exchange));
         form.Load += (sender, e) => InitLanguageDialog(dialog);
         form.BtnLanguageConfirm.Click += (sender, e) => ConfirmLanguage(dialog);
         ShowModal(form);
-        a((LanguageFrame*)dialog);
+        DestroyLanguageDialogWindow((LanguageFrame*)dialog);
         form.Dispose();
-        a(handlerSlot);
-        b(formSlot);
+        FreeLanguageHandler(handlerSlot);
+        FreeLanguageForm(formSlot);
         FreeNativeObject(dialog);
     }
 
@@ -38,11 +38,11 @@ internal partial class Module1
     {
         DialogOnInitDialog((ManagedDialogBase*)dialog);
         *(int*)((byte*)dialog + 268) = GetLanguageSetting();
-        FormLanguage form = crj((LanguageFormRoot*)((byte*)dialog + 264));
+        FormLanguage form = GetLanguageForm((LanguageFormRoot*)((byte*)dialog + 264));
         form.CbLanguage.Items.Clear();
         form.CbLanguage.Items.Add(new CbDataValue("0", 0u));
         form.CbLanguage.Items.Add(new CbDataValue("1", 1u));
-        crf(dialog);
+        SelectCurrentLanguage(dialog);
     }
 
     /// <summary>
@@ -51,7 +51,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConfirmLanguage(LanguageDialog* dialog)
     {
-        FormLanguage form = crj((LanguageFormRoot*)((byte*)dialog + 264));
+        FormLanguage form = GetLanguageForm((LanguageFormRoot*)((byte*)dialog + 264));
         if (form.CbLanguage.SelectedItem is CbDataValue selected)
         {
             *(int*)((byte*)dialog + 268) = (int)selected.GetValue;
@@ -65,7 +65,7 @@ internal partial class Module1
     /// password set its flag (+272, GetPasswordDialogFlag) the test mode opens: the service
     /// function of the program.
     /// </summary>
-    internal static unsafe void d(MainLaunchView* view)
+    internal static unsafe void OpenServicePasswordDialog(MainLaunchView* view)
     {
         PasswordDialog* dialog = AllocNativeObject<PasswordDialog>();
         PasswordFormHandle* formHandle = (PasswordFormHandle*)((byte*)dialog + 264);
@@ -91,14 +91,14 @@ internal partial class Module1
         FreeNativeObject(dialog);
         if (accepted == 1)
         {
-            n(view);
+            OpenTestMode(view);
         }
     }
 
     /// <summary>
     /// Opens the country dialog (CountryDialog, FormCountry) modally.
     /// </summary>
-    internal static unsafe void e(MainLaunchView* view)
+    internal static unsafe void OpenCountryDialog(MainLaunchView* view)
     {
         CountryDialog* dialog = AllocNativeObject<CountryDialog>();
         CountryFormRoot* formRoot = (CountryFormRoot*)((byte*)dialog + 264);
@@ -149,7 +149,7 @@ internal partial class Module1
     /// Opens the product information dialog (ProductInfoDialog, FormProductInfo) modally; it
     /// shows the program's version.
     /// </summary>
-    internal static unsafe void g(MainLaunchView* view)
+    internal static unsafe void OpenProductInfoDialog(MainLaunchView* view)
     {
         ProductInfoDialog* dialog = AllocNativeObject<ProductInfoDialog>();
         ProductInfoFormHandle* formHandle = (ProductInfoFormHandle*)((byte*)dialog + 264);
@@ -183,7 +183,7 @@ internal partial class Module1
     /// Opens the terminal registration menu (u, FormTermRegistMenu) modally; its buttons open
     /// cob and coc.
     /// </summary>
-    internal static unsafe void i(MainLaunchView* view)
+    internal static unsafe void OpenTermRegistMenu(MainLaunchView* view)
     {
         TermRegistMenuDialog* dialog = AllocNativeObject<TermRegistMenuDialog>();
         TermRegistMenuFormRoot* formSlot = (TermRegistMenuFormRoot*)((byte*)dialog + 264);
@@ -212,7 +212,7 @@ internal partial class Module1
     /// Opens the radio terminal registration (TermRegistRadioDialog, FormTermRegistRadio) from
     /// the registration menu.
     /// </summary>
-    internal static unsafe void cob(TermRegistMenuDialog* dialog)
+    internal static unsafe void OpenTermRegistRadio(TermRegistMenuDialog* dialog)
     {
         TermRegistRadioDialog* radio = AllocNativeObject<TermRegistRadioDialog>();
         TermRegistRadioFormRoot* formRoot = (TermRegistRadioFormRoot*)((byte*)radio + 264);
@@ -251,7 +251,7 @@ internal partial class Module1
     /// Opens the line terminal registration (TermRegistLineDialog, FormTermRegistLine) from the
     /// registration menu. Showing it posts 1025, which reaches OnAfterShow.
     /// </summary>
-    internal static unsafe void coc(TermRegistMenuDialog* dialog)
+    internal static unsafe void OpenTermRegistLine(TermRegistMenuDialog* dialog)
     {
         TermRegistLineDialog* line = AllocNativeObject<TermRegistLineDialog>();
         TermRegistLineFormRoot* formRoot = (TermRegistLineFormRoot*)((byte*)line + 264);

@@ -106,7 +106,7 @@ internal partial class Module1
     // Radio OTAP
 
     /// <summary>Open: the chosen file's name goes to LblFileName, then crw.</summary>
-    internal static unsafe void e(OtapSuotaDialog* dialog)
+    internal static unsafe void BrowseOtapFirmware(OtapSuotaDialog* dialog)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         string file = ChooseFirmwareFile(form);
@@ -114,14 +114,14 @@ internal partial class Module1
         {
             form.LblFileName.Text = file;
         }
-        crw(dialog);
+        UpdateOtapWriteButton(dialog);
     }
 
     /// <summary>
     /// Write: sends the file to each selected terminal (cry of them, the k-th in slot
     /// a(dialog, k)); then the write stays disabled (+979 = 1) until the next reload.
     /// </summary>
-    internal static unsafe void c(OtapSuotaDialog* dialog)
+    internal static unsafe void WriteOtapFirmware(OtapSuotaDialog* dialog)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
         if (!File.Exists(form.LblFileName.Text))
@@ -130,15 +130,15 @@ internal partial class Module1
         }
         byte[] firmware = File.ReadAllBytes(form.LblFileName.Text);
         List<KeyValuePair<byte, byte[]>> requests = new List<KeyValuePair<byte, byte[]>>();
-        ushort count = cry(dialog);
+        ushort count = GetSelectedTerminalCount(dialog);
         for (ushort position = 0; position < count; position++)
         {
-            byte slot = a(dialog, (byte)position);
+            byte slot = GetSelectedTerminalSlot(dialog, (byte)position);
             requests.AddRange(FirmwareRequests(new[] { slot }, firmware, DeviceCommand.OtapWriteStart, DeviceCommand.OtapWriteBlock, DeviceCommand.OtapWriteEnd));
         }
         RunFirmwareRequests(requests, null);
         *(int*)((byte*)dialog + 979) = 1;
-        crw(dialog);
+        UpdateOtapWriteButton(dialog);
     }
 
     /// <summary>
@@ -146,10 +146,10 @@ internal partial class Module1
     /// bytes, selectable at +472; none selected) and the rows; only an eligible row (status 0,
     /// selectable 1) can be ticked. 1 means it succeeded.
     /// </summary>
-    internal static unsafe int a(OtapSuotaDialog* dialog, int option)
+    internal static unsafe int LoadOtapTerminals(OtapSuotaDialog* dialog, int option)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
-        m(dialog);
+        ResetOtapTerminalEntries(dialog);
         bool read = 1 == RequestDevice(DeviceCommand.OtapTerminals, new byte[0], out byte[] reply) && reply.Length >= 12 * OtapEntrySize;
         for (int row = 0; row < 12; row++)
         {
@@ -258,37 +258,37 @@ internal partial class Module1
     }
 
     /// <summary>Mode-4 step message: shown as any step message (con).</summary>
-    internal static unsafe void coq(CommUpdateDialog* dialog, uint messageId)
+    internal static unsafe void ShowModeFourStepMessage(CommUpdateDialog* dialog, uint messageId)
     {
-        con(dialog, messageId);
+        ShowStepMessage(dialog, messageId);
     }
 
     /// <summary>Step message.</summary>
-    internal static unsafe void con(CommUpdateDialog* dialog, uint messageId)
+    internal static unsafe void ShowStepMessage(CommUpdateDialog* dialog, uint messageId)
     {
         GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264)).LblStatus.Text = messageId.ToString();
     }
 
     /// <summary>Restricted-mode notice: a message box with the caption id, the text id and the
     /// notice id.</summary>
-    internal static unsafe void a(CommUpdateDialog* dialog, uint captionId, uint textId, uint noticeId)
+    internal static unsafe void ShowRestrictedNotice(CommUpdateDialog* dialog, uint captionId, uint textId, uint noticeId)
     {
         string text = textId + Environment.NewLine + noticeId;
         fixed (char* textChars = text)
         {
-            ShowMessageBox((DialogBase*)dialog, textChars, b((int)captionId), 0u);
+            ShowMessageBox((DialogBase*)dialog, textChars, GetMessageText((int)captionId), 0u);
         }
     }
 
     /// <summary>Records a unit's result (3 ok, 4 failed) in the store whose handle is dh+268.</summary>
-    internal static unsafe void a(int resultStore, byte unit, byte result)
+    internal static unsafe void RecordUnitResult(int resultStore, byte unit, byte result)
     {
         ((byte[])GCHandle.FromIntPtr(new IntPtr(resultStore)).Target)[unit] = result;
     }
 
     /// <summary>Exit code 500: the unit asks for its ID information; the ID code of the terminal
     /// parameters (ReadIdCode) goes to LblIdInfo.</summary>
-    internal static unsafe void cop(CommUpdateDialog* dialog)
+    internal static unsafe void ShowIdInformation(CommUpdateDialog* dialog)
     {
         _csParameters* settings = AllocNativeObject<_csParameters>();
         if (1 == ReadIdCode(settings))
@@ -302,7 +302,7 @@ internal partial class Module1
     /// Shows the results so far and starts the current unit's update (+2383) once the caller
     /// has returned; after the last unit nothing more is sent.
     /// </summary>
-    internal static unsafe void com(CommUpdateDialog* dialog)
+    internal static unsafe void ContinueRadioUpdate(CommUpdateDialog* dialog)
     {
         FormCommUpdate form = GetCommUpdateForm((CommUpdateFormRoot*)((byte*)dialog + 264));
         RadioUpdateRun run = GetRadioUpdateRun(dialog);

@@ -31,20 +31,20 @@ internal partial class Module1
 
     // Connection status polls: 1 keeps timer 1 running, anything else stops it
 
-    internal static unsafe int coy(ConnectStatusBlfpDialog* dialog)
+    internal static unsafe int PollConnectStatusBlfp(ConnectStatusBlfpDialog* dialog)
     {
         return PollConnectStatus((byte*)dialog + 269, 4, (unit, reply) =>
             ShowUnitStatus(reply, GetStatusGrid(dialog, unit), GetSoftVersionLabel(dialog, unit), GetTecVersionLabel(dialog, unit)));
     }
 
-    internal static unsafe int cpf(ConnectStatusPfpDialog* dialog)
+    internal static unsafe int PollConnectStatusPfp(ConnectStatusPfpDialog* dialog)
     {
         FormConnectStatusPfp form = GetConnectStatusPfpForm((ConnectStatusPfpFormRoot*)((byte*)dialog + 264));
         return PollConnectStatus(null, 1, (unit, reply) =>
             ShowUnitStatus(reply, form.DgvStatusPfp, form.LblSoftVerPfpDisp, form.LblTecVerPfpDisp));
     }
 
-    internal static unsafe int c(ConnectStatusDialog* dialog)
+    internal static unsafe int PollConnectStatusPp(ConnectStatusDialog* dialog)
     {
         FormConnectStatusPp form = GetConnectStatusForm((ConnectStatusFormRoot*)((byte*)dialog + 264));
         return PollConnectStatus(null, 1, (unit, reply) =>
@@ -148,23 +148,23 @@ internal partial class Module1
     // Log display
 
     /// <summary>Init: the list shows whole rows in details view.</summary>
-    internal static unsafe void i(LogDisplayDialog* dialog)
+    internal static unsafe void SetLogListDetailsView(LogDisplayDialog* dialog)
     {
-        ListView list = crp((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList;
+        ListView list = GetLogDisplayForm((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList;
         list.View = View.Details;
         list.FullRowSelect = true;
     }
 
     /// <summary>Init: no log shown yet.</summary>
-    internal static unsafe void h(LogDisplayDialog* dialog)
+    internal static unsafe void ClearLogList(LogDisplayDialog* dialog)
     {
-        crp((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList.Items.Clear();
+        GetLogDisplayForm((LogDisplayFormRoot*)((byte*)dialog + 264)).LvLogList.Items.Clear();
     }
 
     /// <summary>Save: writes the log's lines to a file the user names.</summary>
-    internal static unsafe void e(LogDisplayDialog* dialog)
+    internal static unsafe void SaveLog(LogDisplayDialog* dialog)
     {
-        FormLogDisplay form = crp((LogDisplayFormRoot*)((byte*)dialog + 264));
+        FormLogDisplay form = GetLogDisplayForm((LogDisplayFormRoot*)((byte*)dialog + 264));
         using (SaveFileDialog save = new SaveFileDialog())
         {
             if (DialogResult.OK != save.ShowDialog(form))
@@ -182,11 +182,11 @@ internal partial class Module1
 
     /// <summary>Read: the unit's log into the list, one row a line; Save is enabled when there is
     /// a log to save.</summary>
-    internal static unsafe void d(LogDisplayDialog* dialog)
+    internal static unsafe void ReadLog(LogDisplayDialog* dialog)
     {
-        FormLogDisplay form = crp((LogDisplayFormRoot*)((byte*)dialog + 264));
-        h(dialog);
-        f(dialog);
+        FormLogDisplay form = GetLogDisplayForm((LogDisplayFormRoot*)((byte*)dialog + 264));
+        ClearLogList(dialog);
+        DisableLogSave(dialog);
         if (1 != RequestDevice(DeviceCommand.LogRead, new byte[0], out byte[] log))
         {
             return;
@@ -199,23 +199,23 @@ internal partial class Module1
     }
 
     /// <summary>Clear: empties the unit's log, then the list.</summary>
-    internal static unsafe void c(LogDisplayDialog* dialog)
+    internal static unsafe void ClearLog(LogDisplayDialog* dialog)
     {
         if (1 == RequestDevice(DeviceCommand.LogClear, new byte[0], out byte[] reply))
         {
-            h(dialog);
-            f(dialog);
+            ClearLogList(dialog);
+            DisableLogSave(dialog);
         }
     }
 
     /// <summary>Model information: opens the model information window.</summary>
-    internal static unsafe void crk(LogDisplayDialog* dialog)
+    internal static unsafe void ShowModelInfo(LogDisplayDialog* dialog)
     {
         OpenModelInfo(dialog);
     }
 
     /// <summary>Close.</summary>
-    internal static unsafe void crl(LogDisplayDialog* dialog)
+    internal static unsafe void CloseLogDisplay(LogDisplayDialog* dialog)
     {
         PostMessage(*(int*)((byte*)dialog + 32), 16u, 0u, 0);
     }
@@ -228,9 +228,9 @@ internal partial class Module1
     // Model information
 
     /// <summary>Read: the unit's model information into the list.</summary>
-    internal static unsafe void crq(ModelInfoDialog* dialog)
+    internal static unsafe void ReadModelInfo(ModelInfoDialog* dialog)
     {
-        ListView list = crv((ModelInfoFormRoot*)((byte*)dialog + 264)).LvModelInfo;
+        ListView list = GetModelInfoForm((ModelInfoFormRoot*)((byte*)dialog + 264)).LvModelInfo;
         list.Items.Clear();
         if (1 == RequestDevice(DeviceCommand.ModelInfoRead, new byte[0], out byte[] model))
         {
@@ -248,20 +248,20 @@ internal partial class Module1
         ModelInfoDialog* dialog = AllocNativeObject<ModelInfoDialog>();
         ModelInfoFormRoot* formSlot = (ModelInfoFormRoot*)((byte*)dialog + 264);
         ModelInfoProxyRoot* handlerSlot = (ModelInfoProxyRoot*)((byte*)dialog + 268);
-        a(formSlot);
-        a(formSlot, new FormModelInfo());
-        b(handlerSlot);
-        a(handlerSlot, new ModelInfoDialog.DelegateProxy(dialog));
-        FormModelInfo form = crv(formSlot);
-        form.BtnModelInfoRead.Click += crs(handlerSlot).OnModelInfoReadClick;
-        RegisterWindow(dialog, form, null, null, null, exchange => a(dialog, exchange));
+        AllocModelInfoForm(formSlot);
+        SetModelInfoForm(formSlot, new FormModelInfo());
+        AllocModelInfoHandler(handlerSlot);
+        SetModelInfoHandler(handlerSlot, new ModelInfoDialog.DelegateProxy(dialog));
+        FormModelInfo form = GetModelInfoForm(formSlot);
+        form.BtnModelInfoRead.Click += GetModelInfoHandler(handlerSlot).OnModelInfoReadClick;
+        RegisterWindow(dialog, form, null, null, null, exchange => ModelInfo_DoDataExchange(dialog, exchange));
         DialogOnInitDialog((ManagedDialogBase*)dialog);
-        crq(dialog);
+        ReadModelInfo(dialog);
         ShowModal(form);
         form.Dispose();
-        a(handlerSlot);
-        b(formSlot);
-        a((ModelInfoFrame*)dialog);
+        FreeModelInfoHandler(handlerSlot);
+        FreeModelInfoForm(formSlot);
+        DestroyModelInfoWindow((ModelInfoFrame*)dialog);
         FreeNativeObject(dialog);
     }
 }

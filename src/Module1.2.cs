@@ -910,11 +910,11 @@ internal partial class Module1
             FirmUpdateMenuFormRoot* formRoot = (FirmUpdateMenuFormRoot*)((IntPtr)dialog + 264);
             // Enter on a focused update button opens that update directly, the same as clicking
             // it.
-            if (crb(formRoot).BtnUpdateRadio.Focused)
+            if (GetFirmUpdateMenuForm(formRoot).BtnUpdateRadio.Focused)
             {
                 OpenRadioUpdate(dialog);
             }
-            else if (crb(formRoot).BtnUpdateLine.Focused)
+            else if (GetFirmUpdateMenuForm(formRoot).BtnUpdateLine.Focused)
             {
                 OpenLineUpdate(dialog);
             }
@@ -929,8 +929,8 @@ internal partial class Module1
 
                 // SelectNextControl starts from the menu form's current active control. That
                 // control is the one the hover handlers set.
-                WD_ZS10_FORM.FormFirmUpdateMenu menuForm = crb(formRoot);
-                ((System.Windows.Forms.Control)crb(formRoot)).SelectNextControl(((System.Windows.Forms.ContainerControl)menuForm).ActiveControl, goNext, true, true, true);
+                WD_ZS10_FORM.FormFirmUpdateMenu menuForm = GetFirmUpdateMenuForm(formRoot);
+                ((System.Windows.Forms.Control)GetFirmUpdateMenuForm(formRoot)).SelectNextControl(((System.Windows.Forms.ContainerControl)menuForm).ActiveControl, goNext, true, true, true);
             }
 
             // Returning 1 marks Enter as consumed, so the dialog does not also treat it as its
@@ -948,15 +948,15 @@ internal partial class Module1
     internal static unsafe void OnUpdateLineHover(FirmUpdateMenuDialog* dialog, object sender, System.EventArgs e)
     {
         FirmUpdateMenuFormRoot* formRoot = (FirmUpdateMenuFormRoot*)((IntPtr)dialog + 264);
-        WD_ZS10_FORM.FormFirmUpdateMenu menuForm = crb(formRoot);
-        ((System.Windows.Forms.ContainerControl)crb(formRoot)).ActiveControl = (System.Windows.Forms.Control)menuForm.BtnUpdateLine;
+        WD_ZS10_FORM.FormFirmUpdateMenu menuForm = GetFirmUpdateMenuForm(formRoot);
+        ((System.Windows.Forms.ContainerControl)GetFirmUpdateMenuForm(formRoot)).ActiveControl = (System.Windows.Forms.Control)menuForm.BtnUpdateLine;
     }
 
     internal static unsafe void OnUpdateRadioHover(FirmUpdateMenuDialog* dialog, object sender, System.EventArgs e)
     {
         FirmUpdateMenuFormRoot* formRoot = (FirmUpdateMenuFormRoot*)((IntPtr)dialog + 264);
-        WD_ZS10_FORM.FormFirmUpdateMenu menuForm = crb(formRoot);
-        ((System.Windows.Forms.ContainerControl)crb(formRoot)).ActiveControl = (System.Windows.Forms.Control)menuForm.BtnUpdateRadio;
+        WD_ZS10_FORM.FormFirmUpdateMenu menuForm = GetFirmUpdateMenuForm(formRoot);
+        ((System.Windows.Forms.ContainerControl)GetFirmUpdateMenuForm(formRoot)).ActiveControl = (System.Windows.Forms.Control)menuForm.BtnUpdateRadio;
     }
 
     internal static unsafe void OnUpdateRadioClick(FirmUpdateMenuDialog* dialog, object sender, System.EventArgs e)

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 internal partial class Module1
 {
     [SecuritySafeCritical]
-    internal static unsafe FormFirmUpdateMenu crb(FirmUpdateMenuFormRoot* self)
+    internal static unsafe FormFirmUpdateMenu GetFirmUpdateMenuForm(FirmUpdateMenuFormRoot* self)
     {
         // The first four bytes of self hold a GCHandle address; the cast assumes that handle's
         // target is a FormFirmUpdateMenu.
@@ -18,7 +18,7 @@ internal partial class Module1
         return (FormFirmUpdateMenu)gCHandle.Target;
     }
 
-    internal static unsafe void a(gs* self)
+    internal static unsafe void ReleaseNativeHandles(gs* self)
     {
         // The resource at +24 is released only while the flag at +28 is set, and both are cleared
         // afterwards, so a second call does not release it again.
@@ -31,7 +31,7 @@ internal partial class Module1
         CloseHandle(*(int*)((byte*)self + 20));
     }
 
-    internal static unsafe void f(e0* self)
+    internal static unsafe void DestroyHelperObject(e0* self)
     {
         d((ae*)self);
     }
@@ -50,7 +50,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe ClassMessageMap* a(g2* self)
+    internal static unsafe ClassMessageMap* GetOwnMessageMap(g2* self)
     {
         return dm();
     }
@@ -104,7 +104,7 @@ internal partial class Module1
     /// Maps each bit number to one bit of the flag byte at +153. The order is not sequential, and
     /// any bit number outside 0..6 returns 0.
     /// </summary>
-    internal static unsafe int a(g2* self, int bit)
+    internal static unsafe int GetFlagBit(g2* self, int bit)
     {
         int result = 0;
         switch (bit)
@@ -134,40 +134,40 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void crd(g2* self)
+    internal static unsafe void SendCloseMessage(g2* self)
     {
         SendMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
     }
 
-    internal static unsafe int a(DeviceContext* self, int arg1, int arg2, int arg3, int arg4, DeviceContext* other, int arg6, int arg7, uint arg8)
+    internal static unsafe int BitBlt(DeviceContext* self, int arg1, int arg2, int arg3, int arg4, DeviceContext* other, int arg6, int arg7, uint arg8)
     {
         // When other is null, null is passed on in place of its handle.
         DeviceContextHandle* otherHandle = other != null ? (DeviceContextHandle*)*(int*)((byte*)other + 4) : null;
         return BitBlt(*(int*)((byte*)self + 4), arg1, arg2, arg3, arg4, otherHandle, arg6, arg7, arg8);
     }
 
-    internal static unsafe MessageMap* dl()
+    internal static unsafe MessageMap* GetLanguageDialogMessageMap()
     {
         return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(LanguageFrame* self)
+    internal static unsafe void DestroyLanguageDialogWindow(LanguageFrame* self)
     {
         DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(LanguageDialog* self, DataExchange* other)
+    internal static unsafe void LanguageDialog_DoDataExchange(LanguageDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void crf(LanguageDialog* self)
+    internal static unsafe void SelectCurrentLanguage(LanguageDialog* self)
     {
-        int num = crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items.Count;
+        int num = GetLanguageForm((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items.Count;
         for (int i = 0; i < num; i++)
         {
-            if (((CbDataValue)crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items[i]).GetValue == (uint)(*(int*)((byte*)self + 268)))
+            if (((CbDataValue)GetLanguageForm((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.Items[i]).GetValue == (uint)(*(int*)((byte*)self + 268)))
             {
-                crj((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.SelectedIndex = i;
+                GetLanguageForm((LanguageFormRoot*)((byte*)self + 264)).CbLanguage.SelectedIndex = i;
                 break;
             }
         }
@@ -175,7 +175,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void b(LanguageFormRoot* self)
+    internal static unsafe void FreeLanguageForm(LanguageFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -187,7 +187,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe LanguageProxyRoot* b(LanguageProxyRoot* self)
+    internal static unsafe LanguageProxyRoot* AllocLanguageHandler(LanguageProxyRoot* self)
     {
         // Allocates an empty handle and stores its address in the first four bytes of self; a
         // later call sets the target, and the matching free must run exactly once, after which the
@@ -199,7 +199,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void a(LanguageProxyRoot* self)
+    internal static unsafe void FreeLanguageHandler(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -209,7 +209,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe LanguageProxyRoot* a(LanguageProxyRoot* self, LanguageDialog.DelegateProxy target)
+    internal static unsafe LanguageProxyRoot* SetLanguageHandler(LanguageProxyRoot* self, LanguageDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -218,7 +218,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe LanguageDialog.DelegateProxy crg(LanguageProxyRoot* self)
+    internal static unsafe LanguageDialog.DelegateProxy GetLanguageHandler(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -226,7 +226,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe LanguageDialog.DelegateProxy crh(LanguageProxyRoot* self)
+    internal static unsafe LanguageDialog.DelegateProxy GetLanguageHandlerTarget(LanguageProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -235,7 +235,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe LanguageFormRoot* a(LanguageFormRoot* self)
+    internal static unsafe LanguageFormRoot* AllocLanguageForm(LanguageFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -244,7 +244,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe LanguageFormRoot* a(LanguageFormRoot* self, FormLanguage target)
+    internal static unsafe LanguageFormRoot* SetLanguageForm(LanguageFormRoot* self, FormLanguage target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -253,73 +253,73 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormLanguage crj(LanguageFormRoot* self)
+    internal static unsafe FormLanguage GetLanguageForm(LanguageFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
         return (FormLanguage)gCHandle.Target;
     }
 
-    internal static unsafe MessageMap* di()
+    internal static unsafe MessageMap* GetLogDisplayMessageMap()
     {
         return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(LogDisplayFrame* self)
+    internal static unsafe void DestroyLogDisplayWindow(LogDisplayFrame* self)
     {
         DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(LogDisplayDialog* self, DataExchange* other)
+    internal static unsafe void LogDisplay_DoDataExchange(LogDisplayDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void j(LogDisplayDialog* self)
+    internal static unsafe void InitLogDisplay(LogDisplayDialog* self)
     {
-        i(self);
-        h(self);
+        SetLogListDetailsView(self);
+        ClearLogList(self);
         LogDisplayFormRoot* logForm = (LogDisplayFormRoot*)((byte*)self + 264);
-        crp(logForm).LvLogList.Columns.Clear();
-        crp(logForm).LvLogList.Columns.Add("", 30, HorizontalAlignment.Center);
+        GetLogDisplayForm(logForm).LvLogList.Columns.Clear();
+        GetLogDisplayForm(logForm).LvLogList.Columns.Add("", 30, HorizontalAlignment.Center);
         // The text column takes the list width minus the 30-pixel first column, twice cuo(45) and
         // cuo(2), so the two columns together fit inside the list.
-        int num = crp(logForm).LvLogList.Width - (GetSystemMetrics(45) * 2) - crp(logForm).LvLogList.Columns[0].Width - GetSystemMetrics(2);
-        crp(logForm).LvLogList.Columns.Add("", num, HorizontalAlignment.Left);
+        int num = GetLogDisplayForm(logForm).LvLogList.Width - (GetSystemMetrics(45) * 2) - GetLogDisplayForm(logForm).LvLogList.Columns[0].Width - GetSystemMetrics(2);
+        GetLogDisplayForm(logForm).LvLogList.Columns.Add("", num, HorizontalAlignment.Left);
     }
 
-    internal static unsafe void f(LogDisplayDialog* self)
+    internal static unsafe void DisableLogSave(LogDisplayDialog* self)
     {
-        crp((LogDisplayFormRoot*)((byte*)self + 264)).BtnLogSave.Enabled = false;
+        GetLogDisplayForm((LogDisplayFormRoot*)((byte*)self + 264)).BtnLogSave.Enabled = false;
     }
 
-    internal static unsafe void f(LogDisplayDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnLogSaveClick(LogDisplayDialog* self, object sender, EventArgs args)
     {
-        e(self);
+        SaveLog(self);
     }
 
-    internal static unsafe void e(LogDisplayDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnLogReadClick(LogDisplayDialog* self, object sender, EventArgs args)
     {
-        d(self);
+        ReadLog(self);
     }
 
-    internal static unsafe void d(LogDisplayDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnLogClearClick(LogDisplayDialog* self, object sender, EventArgs args)
     {
-        c(self);
+        ClearLog(self);
     }
 
-    internal static unsafe void c(LogDisplayDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnModelInfoClick(LogDisplayDialog* self, object sender, EventArgs args)
     {
-        crk(self);
+        ShowModelInfo(self);
     }
 
-    internal static unsafe void b(LogDisplayDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnLogCloseClick(LogDisplayDialog* self, object sender, EventArgs args)
     {
-        crl(self);
+        CloseLogDisplay(self);
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void b(LogDisplayFormRoot* self)
+    internal static unsafe void FreeLogDisplayForm(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -329,7 +329,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe LogDisplayProxyRoot* b(LogDisplayProxyRoot* self)
+    internal static unsafe LogDisplayProxyRoot* AllocLogDisplayHandler(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -338,7 +338,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void a(LogDisplayProxyRoot* self)
+    internal static unsafe void FreeLogDisplayHandler(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -348,7 +348,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe LogDisplayProxyRoot* a(LogDisplayProxyRoot* self, LogDisplayDialog.DelegateProxy target)
+    internal static unsafe LogDisplayProxyRoot* SetLogDisplayHandler(LogDisplayProxyRoot* self, LogDisplayDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -357,7 +357,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe LogDisplayDialog.DelegateProxy crm(LogDisplayProxyRoot* self)
+    internal static unsafe LogDisplayDialog.DelegateProxy GetLogDisplayHandler(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -365,7 +365,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe LogDisplayDialog.DelegateProxy crn(LogDisplayProxyRoot* self)
+    internal static unsafe LogDisplayDialog.DelegateProxy GetLogDisplayHandlerTarget(LogDisplayProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -374,7 +374,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe LogDisplayFormRoot* a(LogDisplayFormRoot* self)
+    internal static unsafe LogDisplayFormRoot* AllocLogDisplayForm(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -383,7 +383,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe LogDisplayFormRoot* a(LogDisplayFormRoot* self, FormLogDisplay target)
+    internal static unsafe LogDisplayFormRoot* SetLogDisplayForm(LogDisplayFormRoot* self, FormLogDisplay target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -392,35 +392,35 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormLogDisplay crp(LogDisplayFormRoot* self)
+    internal static unsafe FormLogDisplay GetLogDisplayForm(LogDisplayFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
         return (FormLogDisplay)gCHandle.Target;
     }
 
-    internal static unsafe MessageMap* df()
+    internal static unsafe MessageMap* GetModelInfoMessageMap()
     {
         return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(ModelInfoFrame* self)
+    internal static unsafe void DestroyModelInfoWindow(ModelInfoFrame* self)
     {
         DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(ModelInfoDialog* self, DataExchange* other)
+    internal static unsafe void ModelInfo_DoDataExchange(ModelInfoDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe void b(ModelInfoDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnModelInfoReadClick(ModelInfoDialog* self, object sender, EventArgs args)
     {
-        crq(self);
+        ReadModelInfo(self);
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void b(ModelInfoFormRoot* self)
+    internal static unsafe void FreeModelInfoForm(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -430,7 +430,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe ModelInfoProxyRoot* b(ModelInfoProxyRoot* self)
+    internal static unsafe ModelInfoProxyRoot* AllocModelInfoHandler(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -439,7 +439,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void a(ModelInfoProxyRoot* self)
+    internal static unsafe void FreeModelInfoHandler(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -449,7 +449,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ModelInfoProxyRoot* a(ModelInfoProxyRoot* self, ModelInfoDialog.DelegateProxy target)
+    internal static unsafe ModelInfoProxyRoot* SetModelInfoHandler(ModelInfoProxyRoot* self, ModelInfoDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -458,7 +458,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ModelInfoDialog.DelegateProxy crs(ModelInfoProxyRoot* self)
+    internal static unsafe ModelInfoDialog.DelegateProxy GetModelInfoHandler(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -466,7 +466,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe ModelInfoDialog.DelegateProxy crt(ModelInfoProxyRoot* self)
+    internal static unsafe ModelInfoDialog.DelegateProxy GetModelInfoHandlerTarget(ModelInfoProxyRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -475,7 +475,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ModelInfoFormRoot* a(ModelInfoFormRoot* self)
+    internal static unsafe ModelInfoFormRoot* AllocModelInfoForm(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -484,7 +484,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe ModelInfoFormRoot* a(ModelInfoFormRoot* self, FormModelInfo target)
+    internal static unsafe ModelInfoFormRoot* SetModelInfoForm(ModelInfoFormRoot* self, FormModelInfo target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -493,43 +493,43 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe FormModelInfo crv(ModelInfoFormRoot* self)
+    internal static unsafe FormModelInfo GetModelInfoForm(ModelInfoFormRoot* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
         return (FormModelInfo)gCHandle.Target;
     }
 
-    internal static unsafe char* b(c2* self, int id)
+    internal static unsafe char* LoadMessageText(c2* self, int id)
     {
-        return b(id);
+        return GetMessageText(id);
     }
 
-    internal static unsafe MessageMap* dc()
+    internal static unsafe MessageMap* GetOtapSuotaMessageMap()
     {
         return GetDialogMessageMap();
     }
 
-    internal static unsafe void a(OtapSuotaFrame* self)
+    internal static unsafe void DestroyOtapSuotaWindow(OtapSuotaFrame* self)
     {
         DestroyDialog((DialogBase*)self);
     }
 
-    internal static unsafe void a(OtapSuotaDialog* self, DataExchange* other)
+    internal static unsafe void OtapSuota_DoDataExchange(OtapSuotaDialog* self, DataExchange* other)
     {
     }
 
-    internal static unsafe ClassMessageMap* a(OtapSuotaDialog* self)
+    internal static unsafe ClassMessageMap* GetOtapSuotaOwnMessageMap(OtapSuotaDialog* self)
     {
         return GetOtapSuotaClassMessageMap();
     }
 
-    internal static unsafe void b(OtapSuotaDialog* self, byte value)
+    internal static unsafe void OtapSuota_SetMode(OtapSuotaDialog* self, byte value)
     {
         *((byte*)self + 275) = value;
     }
 
-    internal static unsafe int a(OtapSuotaDialog* self, WindowMessage* message)
+    internal static unsafe int OtapSuota_PreTranslateMessage(OtapSuotaDialog* self, WindowMessage* message)
     {
         bool flag = false;
         // Handles only messages whose code field equals 256; every other message, and any key that
@@ -555,15 +555,15 @@ internal partial class Module1
                 // with none focused, focus moves on just as for case 0.
                 if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnListReload.Focused)
                 {
-                    d(self);
+                    ReloadOtapTerminals(self);
                 }
                 else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnFileOpen.Focused)
                 {
-                    e(self);
+                    BrowseOtapFirmware(self);
                 }
                 else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnOtapWrite.Focused)
                 {
-                    c(self);
+                    WriteOtapFirmware(self);
                 }
                 else if (GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264)).BtnClose.Focused)
                 {
@@ -650,7 +650,7 @@ internal partial class Module1
         return BasePreTranslateMessage((ManagedDialogBase*)self, message);
     }
 
-    internal static unsafe void m(OtapSuotaDialog* self)
+    internal static unsafe void ResetOtapTerminalEntries(OtapSuotaDialog* self)
     {
         // Resets all 12 terminal entries (29 bytes apart, starting at +447): the status byte is
         // set to -15 and both the selected flag (+468) and the selectable flag (+472) are cleared.
@@ -663,11 +663,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void a(OtapSuotaDialog* self, uint value)
+    internal static unsafe void OtapSuota_OnTimer(OtapSuotaDialog* self, uint value)
     {
     }
 
-    internal static unsafe void i(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnWriteAllCheckedChanged(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         bool flag = true;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -699,17 +699,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void h(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnFileOpenClick(OtapSuotaDialog* self, object sender, EventArgs args)
     {
-        e(self);
+        BrowseOtapFirmware(self);
     }
 
-    internal static unsafe void g(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnListReloadClick(OtapSuotaDialog* self, object sender, EventArgs args)
     {
-        d(self);
+        ReloadOtapTerminals(self);
     }
 
-    internal static unsafe void d(OtapSuotaDialog* self)
+    internal static unsafe void ReloadOtapTerminals(OtapSuotaDialog* self)
     {
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         GetOtapSuotaForm(form).BtnListReload.Enabled = false;
@@ -720,20 +720,20 @@ internal partial class Module1
         // When the reload call returns 1, the +979 flag is cleared and the reload button is
         // enabled again; otherwise the button stays disabled. The write button is re-evaluated in
         // either case.
-        if (1 == a(self, 0))
+        if (1 == LoadOtapTerminals(self, 0))
         {
             *(int*)((byte*)self + 979) = 0;
             GetOtapSuotaForm(form).BtnListReload.Enabled = true;
         }
-        crw(self);
+        UpdateOtapWriteButton(self);
     }
 
-    internal static unsafe void f(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnOtapWriteClick(OtapSuotaDialog* self, object sender, EventArgs args)
     {
-        c(self);
+        WriteOtapFirmware(self);
     }
 
-    internal static unsafe void crw(OtapSuotaDialog* self)
+    internal static unsafe void UpdateOtapWriteButton(OtapSuotaDialog* self)
     {
         int num = 1;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -759,7 +759,7 @@ internal partial class Module1
         GetOtapSuotaForm(form).BtnOtapWrite.Enabled = enabled;
     }
 
-    internal static unsafe void e(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnCloseClick(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         PostMessage(*(int*)((byte*)self + 32), 16u, 0u, 0);
     }
@@ -768,7 +768,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void c(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnTerminalListCurrentCellDirtyStateChanged(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
         Point currentCellAddress = GetOtapSuotaForm(form).DgvTerminalList.CurrentCellAddress;
@@ -781,7 +781,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void a(OtapSuotaDialog* self, object sender, DataGridViewCellEventArgs args)
+    internal static unsafe void OnTerminalListCellValueChanged(OtapSuotaDialog* self, object sender, DataGridViewCellEventArgs args)
     {
         bool flag = true;
         if (4 == args.ColumnIndex)
@@ -803,11 +803,11 @@ internal partial class Module1
                 *(int*)((byte*)self + args.RowIndex * 29 + 468) = 0;
                 *(short*)((byte*)self + 297) = (short)(*(ushort*)((byte*)self + 297) - 1);
             }
-            crw(self);
+            UpdateOtapWriteButton(self);
         }
     }
 
-    internal static unsafe void b(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnTerminalListEnter(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         Color highlight = SystemColors.Highlight;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -817,7 +817,7 @@ internal partial class Module1
         GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
-    internal static unsafe void a(OtapSuotaDialog* self, object sender, EventArgs args)
+    internal static unsafe void OnTerminalListLeave(OtapSuotaDialog* self, object sender, EventArgs args)
     {
         Color window = SystemColors.Window;
         OtapSuotaFormHandle* form = (OtapSuotaFormHandle*)((byte*)self + 264);
@@ -827,12 +827,12 @@ internal partial class Module1
         GetOtapSuotaForm(form).DgvTerminalList.Refresh();
     }
 
-    internal static unsafe ushort cry(OtapSuotaDialog* self)
+    internal static unsafe ushort GetSelectedTerminalCount(OtapSuotaDialog* self)
     {
         return *(ushort*)((byte*)self + 297);
     }
 
-    internal static unsafe byte a(OtapSuotaDialog* self, byte position)
+    internal static unsafe byte GetSelectedTerminalSlot(OtapSuotaDialog* self, byte position)
     {
         byte selected = 0;
         byte index = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void b(OtapSuotaFormHandle* self)
+    internal static unsafe void FreeOtapSuotaForm(OtapSuotaFormHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -873,7 +873,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe OtapSuotaProxyHandle* b(OtapSuotaProxyHandle* self)
+    internal static unsafe OtapSuotaProxyHandle* AllocOtapSuotaHandler(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();
@@ -882,7 +882,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void a(OtapSuotaProxyHandle* self)
+    internal static unsafe void FreeOtapSuotaHandler(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -892,7 +892,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe OtapSuotaProxyHandle* a(OtapSuotaProxyHandle* self, OtapSuotaDialog.DelegateProxy target)
+    internal static unsafe OtapSuotaProxyHandle* SetOtapSuotaHandler(OtapSuotaProxyHandle* self, OtapSuotaDialog.DelegateProxy target)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -901,7 +901,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe OtapSuotaDialog.DelegateProxy crz(OtapSuotaProxyHandle* self)
+    internal static unsafe OtapSuotaDialog.DelegateProxy GetOtapSuotaHandler(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
@@ -909,21 +909,21 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe OtapSuotaDialog.DelegateProxy csa(OtapSuotaProxyHandle* self)
+    internal static unsafe OtapSuotaDialog.DelegateProxy GetOtapSuotaHandlerTarget(OtapSuotaProxyHandle* self)
     {
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gCHandle = (GCHandle)intPtr;
         return (OtapSuotaDialog.DelegateProxy)gCHandle.Target;
     }
 
-    internal static unsafe FormOtapSuota crx(OtapSuotaFormHost* self)
+    internal static unsafe FormOtapSuota GetOtapSuotaFormOf(OtapSuotaFormHost* self)
     {
         return GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)self + 264));
     }
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe OtapSuotaFormHandle* a(OtapSuotaFormHandle* self)
+    internal static unsafe OtapSuotaFormHandle* AllocOtapSuotaForm(OtapSuotaFormHandle* self)
     {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(int*)self = (int)intPtr.ToPointer();

@@ -32,37 +32,37 @@ internal partial class Module1
 
     internal static unsafe void HandleTestModeClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        n(view);
+        OpenTestMode(view);
     }
 
     internal static unsafe void HandleConnectConfirmClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        k(view);
+        OpenConnectStatus(view);
     }
 
     internal static unsafe void HandleLogDisplayClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        j(view);
+        OpenLogDisplay(view);
     }
 
     internal static unsafe void HandleSystemSetClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        h(view);
+        OpenSystemSet(view);
     }
 
     internal static unsafe void HandleOptionServiceClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        d(view);
+        OpenServicePasswordDialog(view);
     }
 
     internal static unsafe void HandleOptionLanguageClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        c(view);
+        OpenLanguageDialog(view);
     }
 
     internal static unsafe void HandleFileExitClick(MainLaunchView* view, object sender, EventArgs e)
     {
-        ctd(view);
+        CloseMainWindow(view);
     }
 
     internal static unsafe void HandleFileDropDownClosed(MainLaunchView* view, object sender, EventArgs e)

@@ -234,7 +234,7 @@ internal partial class Module1 {
             SetDialogEvents((je*)handlerSlot, new ja.GetOrCreateDialogEvents(self));
         }
         handler = GetDialogEvents((je*)handlerSlot);
-        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged -= new EventHandler(handler.d3);
+        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged -= new EventHandler(handler.OnCbFuncCommonSelectedIndexChanged);
         cue((jh*)formPtr).CbFuncCommon.Visible = false;
         GetEditedCellTextBox((kw*)((nint)self + 272)).Visible = true;
         cue((jh*)formPtr).CbFuncCommon.TabIndex = *(int*)((nint)self + 285);
@@ -249,7 +249,7 @@ internal partial class Module1 {
         FormSystemSet formForSavedTab;
         ja.GetOrCreateDialogEvents handler = GetDialogEvents((je*)handlerSlot);
         formPtr = (ja*)((nint)self + 264);
-        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged += new EventHandler(handler.d3);
+        cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged += new EventHandler(handler.OnCbFuncCommonSelectedIndexChanged);
         FormSystemSet formForTop = cue((jh*)formPtr);
         labelPtr = (ja*)((nint)self + 268);
         formForTop.CbFuncCommon.Top = GetEditedCellLabel((kv*)labelPtr).Top;

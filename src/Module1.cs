@@ -78,11 +78,11 @@ internal partial class Module1
 			// clicking with the mouse.
 			if (form.BtnRegistRadio.Focused)
 			{
-				cob(dialog);
+				OpenTermRegistRadio(dialog);
 			}
 			else if (form.BtnRegistLine.Focused)
 			{
-				coc(dialog);
+				OpenTermRegistLine(dialog);
 			}
 			else
 			{
@@ -109,7 +109,7 @@ internal partial class Module1
 
 	internal static unsafe void TermRegistMenu_RadioButtonClick(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
-		cob(dialog);
+		OpenTermRegistRadio(dialog);
 	}
 
 	internal static unsafe void TermRegistMenu_FocusLineButton(TermRegistMenuDialog* dialog, object sender, EventArgs e)
@@ -120,7 +120,7 @@ internal partial class Module1
 
 	internal static unsafe void TermRegistMenu_LineButtonClick(TermRegistMenuDialog* dialog, object sender, EventArgs e)
 	{
-		coc(dialog);
+		OpenTermRegistLine(dialog);
 	}
 
 	[SecurityCritical]
@@ -263,7 +263,7 @@ internal partial class Module1
 	internal static unsafe int RetryWaitDialog_OnInitDialog(RetryWaitDialog* dialog)
 	{
 		DialogOnInitDialog((ManagedDialogBase*)dialog);
-		d(dialog);
+		RetryWaitDialog_ResetRetryCount(dialog);
 		// Starts timer id 1 with a 50 ms period right after dialog setup; the timer handler does
 		// the dialog's work.
 		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
@@ -330,7 +330,7 @@ internal partial class Module1
 	internal static unsafe int WaitDialog_OnInitDialog(WaitDialog* dialog)
 	{
 		DialogOnInitDialog((ManagedDialogBase*)dialog);
-		e(dialog);
+		WaitDialog_SetProgressRange(dialog);
 		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
@@ -421,67 +421,67 @@ internal partial class Module1
 				mode = *((byte*)dialog + 276);
 				if (4 == mode)
 				{
-					coq(dialog, 10000000u);
+					ShowModeFourStepMessage(dialog, 10000000u);
 				}
 				else if (!restricted || 2 == mode)
 				{
-					con(dialog, 20020019u);
+					ShowStepMessage(dialog, 20020019u);
 				}
 				break;
 			case 1:
 				mode = *((byte*)dialog + 276);
 				if (4 == mode)
 				{
-					coq(dialog, 20020072u);
+					ShowModeFourStepMessage(dialog, 20020072u);
 				}
 				else if (restricted && 2 != mode)
 				{
-					a(dialog, 20010127u, 20020011u, 20020004u);
+					ShowRestrictedNotice(dialog, 20010127u, 20020011u, 20020004u);
 				}
 				else
 				{
-					con(dialog, 20020015u);
+					ShowStepMessage(dialog, 20020015u);
 				}
 				break;
 			case 2:
 				mode = *((byte*)dialog + 276);
 				if (4 == mode)
 				{
-					coq(dialog, 20020073u);
+					ShowModeFourStepMessage(dialog, 20020073u);
 				}
 				else if (restricted && 2 != mode)
 				{
-					a(dialog, 20010127u, 20020003u, 20020004u);
+					ShowRestrictedNotice(dialog, 20010127u, 20020003u, 20020004u);
 				}
 				else
 				{
-					con(dialog, 20020016u);
+					ShowStepMessage(dialog, 20020016u);
 				}
 				break;
 			case 3:
 				mode = *((byte*)dialog + 276);
 				if (4 == mode)
 				{
-					coq(dialog, 20020074u);
+					ShowModeFourStepMessage(dialog, 20020074u);
 				}
 				else if (restricted && 2 != mode)
 				{
-					a(dialog, 20010127u, 20020013u, 20020004u);
+					ShowRestrictedNotice(dialog, 20010127u, 20020013u, 20020004u);
 				}
 				else
 				{
-					con(dialog, 20020017u);
+					ShowStepMessage(dialog, 20020017u);
 				}
 				break;
 			case 4:
 				mode = *((byte*)dialog + 276);
 				if (4 == mode)
 				{
-					coq(dialog, 20020075u);
+					ShowModeFourStepMessage(dialog, 20020075u);
 				}
 				else if (restricted && 2 != mode)
 				{
-					a(dialog, 20010127u, 20020005u, 20020004u);
+					ShowRestrictedNotice(dialog, 20010127u, 20020005u, 20020004u);
 				}
 				// Code 4 has no branch for the unrestricted case, so it does nothing outside mode
 				// 4 and the restricted path.
@@ -503,19 +503,19 @@ internal partial class Module1
 			case 0:
 				// Exit code 0 records result 3 for the current unit, whose index is the low byte
 				// of the counter at offset 2383, and adds one to the counter at offset 2385.
-				a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
+				RecordUnitResult(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
 				*(short*)((byte*)dialog + 2385) = (short)(*(ushort*)((byte*)dialog + 2385) + 1);
 				break;
 			// Code 500 zeroes the field at offset 2372 and shows the ID info label instead of
 			// recording a result.
 			case 500:
 				*(int*)((byte*)dialog + 2372) = 0;
-				cop(dialog);
+				ShowIdInformation(dialog);
 				GetCommUpdateForm(formSlot).LblIdInfo.Visible = true;
 				break;
 			// Any other code records result 4 for the current unit.
 			default:
-				a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
+				RecordUnitResult(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
 				break;
 			}
 		}
@@ -534,11 +534,11 @@ internal partial class Module1
 			{
 				if (exitCode != 0)
 				{
-					a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
+					RecordUnitResult(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)4);
 				}
 				else
 				{
-					a(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
+					RecordUnitResult(*(int*)((byte*)dialog + 268), (byte)(*(ushort*)((byte*)dialog + 2383)), (byte)3);
 				}
 			}
 			// Unchecking first lets the next unit set Done again; a handler on the CheckedChanged
@@ -546,7 +546,7 @@ internal partial class Module1
 			GetCommUpdateForm(formSlot).ChkDone.Checked = false;
 			Sleep(100u);
 			*(short*)((byte*)dialog + 2383) = (short)(*(ushort*)((byte*)dialog + 2383) + 1);
-			com(dialog);
+			ContinueRadioUpdate(dialog);
 		}
 	}
 
@@ -655,7 +655,7 @@ internal partial class Module1
 	internal static unsafe int ProgressWaitDialog_OnInitDialog(ProgressWaitDialog* dialog)
 	{
 		DialogOnInitDialog((ManagedDialogBase*)dialog);
-		i(dialog);
+		ProgressWaitDialog_SetProgressRange(dialog);
 		SetTimer(*(int*)((byte*)dialog + 32), 1u, 50u, 0);
 		return 1;
 	}
@@ -701,7 +701,7 @@ internal partial class Module1
 			// Timer 1 is killed before the poll and started again only when the poll returns 1, so
 			// polls never overlap and any other result stops the polling.
 			KillTimer(*(int*)((byte*)dialog + 32), 1u);
-			if (1 == coy(dialog))
+			if (1 == PollConnectStatusBlfp(dialog))
 			{
 				// When the byte at offset 269 is 255, polling runs every 200 ms; otherwise it runs
 				// every 1000 ms.
@@ -870,7 +870,7 @@ internal partial class Module1
 			// Uses the same poll-then-restart rule as the BLFP timer, but always with a 1000 ms
 			// period.
 			KillTimer(*(int*)((byte*)dialog + 32), 1u);
-			if (1 == cpf(dialog))
+			if (1 == PollConnectStatusPfp(dialog))
 			{
 				SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}
@@ -964,7 +964,7 @@ internal partial class Module1
 		{
 			// Uses the same poll-then-restart rule, with a 1000 ms period.
 			KillTimer(*(int*)((byte*)dialog + 32), 1u);
-			if (1 == c(dialog))
+			if (1 == PollConnectStatusPp(dialog))
 			{
 				SetTimer(*(int*)((byte*)dialog + 32), 1u, 1000u, 0);
 			}

@@ -38,7 +38,7 @@ internal partial class Module1
     // ---- block getters and setters by offset ----
 
     // Getter of the record-A mode 56+5n.
-    internal static unsafe byte cf(c5* block, byte channel)
+    internal static unsafe byte GetChannelMode(c5* block, byte channel)
     {
         return *((byte*)block + 56 + 5 * channel);
     }
@@ -77,25 +77,25 @@ internal partial class Module1
     }
 
     // Setup of 149: 0..5.
-    internal static unsafe void r(c5* block, NudCustom box)
+    internal static unsafe void SetupSidetoneGain(c5* block, NudCustom box)
     {
         a(block, box, 5, 0, 1, 0, 1, 0, 0, 0, 0);
     }
 
     // Setup of 166: the box shows the negated value, -100..-30; the writer e negates back.
-    internal static unsafe void f(c5* block, NudCustom box)
+    internal static unsafe void SetupExtRadioReleaseTime(c5* block, NudCustom box)
     {
         a(block, box, 100, 30, 1, 0, 1, 1, 0, 0, 0);
     }
 
     // Setup of 85+2n (end of the (U*, NudCustom, byte) series): the writer e divides by 100.
-    internal static unsafe void a(c5* block, NudCustom box, byte channel)
+    internal static unsafe void SetupExtVoiceControlTermControlTime(c5* block, NudCustom box, byte channel)
     {
         a(block, box, 100, 0, 1, 0, 100, 0, 0, 0, 0);
     }
 
     // Writer of the 0..9999 field at 162, same rule as the other writers.
-    internal static unsafe void g(c5* block, NudCustom box)
+    internal static unsafe void WriteRfPinCode(c5* block, NudCustom box)
     {
         if (*(int*)((byte*)block + 2599) != 0)
         {

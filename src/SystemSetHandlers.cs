@@ -26,7 +26,7 @@ internal unsafe partial struct ja
 
         // CbFuncCommon.SelectedIndexChanged while the combo box is shown over a cell (kn adds it,
         // h0 removes it): commits the choice into the cell.
-        internal void d3(object sender, EventArgs e)
+        internal void OnCbFuncCommonSelectedIndexChanged(object sender, EventArgs e)
         {
             // Selections made by Module1.a(ja*, ComboBox, ushort) raise the flag at +350.
             if (*(int*)((byte*)Dialog + 350) != 0)

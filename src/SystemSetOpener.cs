@@ -4,7 +4,7 @@ using WD_ZS10_FORM;
 
 internal partial class Module1
 {
-    internal static unsafe void h(MainLaunchView* view)
+    internal static unsafe void OpenSystemSet(MainLaunchView* view)
     {
         ja* d = AllocNativeObject<ja>();
         AllocSystemSetFormHandle((jh*)((byte*)d + 264));

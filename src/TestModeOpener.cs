@@ -7,7 +7,7 @@ internal partial class Module1
     /// <summary>
     /// Opens the test mode dialog (g1, FormTestMode) modally and frees it when it closes.
     /// </summary>
-    internal static unsafe void n(MainLaunchView* view)
+    internal static unsafe void OpenTestMode(MainLaunchView* view)
     {
         TestModeNativeDialog* dialog = AllocNativeObject<TestModeNativeDialog>();
         TestModeFormRoot* formRoot = (TestModeFormRoot*)((nint)dialog + 264);

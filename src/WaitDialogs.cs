@@ -134,19 +134,19 @@ internal partial class Module1
     }
 
     /// <summary>The retry-wait dialog's init step: the transfer starts with no retries counted.</summary>
-    internal static unsafe void d(RetryWaitDialog* dialog)
+    internal static unsafe void RetryWaitDialog_ResetRetryCount(RetryWaitDialog* dialog)
     {
         *(int*)((byte*)dialog + 148) = 0;
     }
 
     /// <summary>The wait dialog's init step: the progress bar spans the transfer.</summary>
-    internal static unsafe void e(WaitDialog* dialog)
+    internal static unsafe void WaitDialog_SetProgressRange(WaitDialog* dialog)
     {
         ProgressSetRange((ProgressControl*)((byte*)dialog + 165), 0, WaitTransfers[(IntPtr)dialog].Total);
     }
 
     /// <summary>The progress-wait dialog's init step, the same.</summary>
-    internal static unsafe void i(ProgressWaitDialog* dialog)
+    internal static unsafe void ProgressWaitDialog_SetProgressRange(ProgressWaitDialog* dialog)
     {
         ProgressSetRange((ProgressControl*)((byte*)dialog + 153), 0, WaitTransfers[(IntPtr)dialog].Total);
     }

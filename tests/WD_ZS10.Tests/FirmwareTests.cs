@@ -31,7 +31,7 @@ public unsafe class FirmwareTests : DialogTest
     [Fact]
     public void OtapWritesTheChosenFileToExactlyTheTwoTickedTerminals()
     {
-        OpenWith(() => Module1.l(view),
+        OpenWith(() => Module1.OpenOtapSuota(view),
             Step<FormOtapSuota>(form => form.BtnListReload.PerformClick()),
             Step<FormOtapSuota>(form => form.BtnFileOpen.PerformClick()),
             ChooseFile(firmwareFile),
@@ -60,7 +60,7 @@ public unsafe class FirmwareTests : DialogTest
     {
         bool[] ticked = null;
         List<bool> writeEnabled = new List<bool>();
-        OpenWith(() => Module1.l(view), Step<FormOtapSuota>(form =>
+        OpenWith(() => Module1.OpenOtapSuota(view), Step<FormOtapSuota>(form =>
         {
             form.BtnListReload.PerformClick();
             // Rows 0-2 are status 0 and selectable; 3 is not selectable, 4 has status 1.
@@ -93,7 +93,7 @@ public unsafe class FirmwareTests : DialogTest
         int[] lineResults = null;
         object[] radioResults = null;
         string idInfo = null;
-        OpenWith(() => Module1.m(view),
+        OpenWith(() => Module1.OpenFirmUpdateMenu(view),
             Step<FormFirmUpdateMenu>(form => form.BtnUpdateLine.PerformClick()),
             Step<FormFirmwareUpdateLine>(form => form.BtnLineBrowse.PerformClick()),
             ChooseFile(firmwareFile),

@@ -36,7 +36,7 @@ public unsafe class LogAndStatusTests : DialogTest
         string[] log = Lines(standIn.Region("log.lines", 0));
         string saved = Path.Combine(folder, "log.txt");
         string[] model = null;
-        OpenWith(() => Module1.j(view),
+        OpenWith(() => Module1.OpenLogDisplay(view),
             _ => Open<FormLogDisplay>() is FormLogDisplay form && !form.BtnLogSave.Enabled && Click(form.BtnLogRead),
             _ =>
             {
@@ -64,7 +64,7 @@ public unsafe class LogAndStatusTests : DialogTest
     public void ConnectConfirmShowsTheUnitsVersionsAndAStatusChangeAtTheNextPoll()
     {
         FormConnectStatusBlfp form = null;
-        OpenWith(() => Module1.k(view),
+        OpenWith(() => Module1.OpenConnectStatus(view),
             _ => (form = Open<FormConnectStatusBlfp>()) != null && form.LblSoftVerMasterDisp.Text == "V1.2",
             _ =>
             {
@@ -99,7 +99,7 @@ public unsafe class LogAndStatusTests : DialogTest
         });
         Form form = null;
         DateTime end = DateTime.MaxValue;
-        OpenWith(() => Module1.k(view),
+        OpenWith(() => Module1.OpenConnectStatus(view),
             _ =>
             {
                 form = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Name.StartsWith("FormConnectStatus"));

@@ -34,7 +34,7 @@ public unsafe class OptionDialogTests : DialogTest
     public void LanguageShowsTheCurrentOneAndTheChosenOneLeadsTheNextStart()
     {
         uint preselected = 99;
-        OpenWith(() => Module1.c(view), forms =>
+        OpenWith(() => Module1.OpenLanguageDialog(view), forms =>
         {
             FormLanguage form = forms.OfType<FormLanguage>().FirstOrDefault();
             if (form == null)
@@ -61,7 +61,7 @@ public unsafe class OptionDialogTests : DialogTest
     public void CountryShowsTheStoredOneAndConfirmStoresTheChoice()
     {
         uint preselected = 0;
-        OpenWith(() => Module1.e(view), forms =>
+        OpenWith(() => Module1.OpenCountryDialog(view), forms =>
         {
             FormCountry form = forms.OfType<FormCountry>().FirstOrDefault();
             if (form == null)
@@ -75,7 +75,7 @@ public unsafe class OptionDialogTests : DialogTest
         });
         Assert.Equal(17u, preselected);
         Assert.Equal(18, Module1.GetCountrySetting());
-        OpenWith(() => Module1.e(view), forms =>
+        OpenWith(() => Module1.OpenCountryDialog(view), forms =>
         {
             FormCountry form = forms.OfType<FormCountry>().FirstOrDefault();
             preselected = form == null ? 0u : SelectedValue(form.CbCountry);
@@ -88,7 +88,7 @@ public unsafe class OptionDialogTests : DialogTest
     [Fact]
     public void ServiceRefusesAWrongOrEmptyPasswordAndTheRightOneOpensTheTestMode()
     {
-        List<string> refused = OpenWith(() => Module1.d(view),
+        List<string> refused = OpenWith(() => Module1.OpenServicePasswordDialog(view),
             forms => TypePassword(forms, "wrong" + servicePassword),
             forms => TypePassword(forms, ""),
             forms =>
@@ -100,7 +100,7 @@ public unsafe class OptionDialogTests : DialogTest
             });
         Assert.DoesNotContain("FormTestMode", refused);
 
-        List<string> accepted = OpenWith(() => Module1.d(view),
+        List<string> accepted = OpenWith(() => Module1.OpenServicePasswordDialog(view),
             forms => TypePassword(forms, servicePassword),
             forms =>
             {
@@ -135,7 +135,7 @@ public unsafe class OptionDialogTests : DialogTest
         Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
         try
         {
-            OpenWith(() => Module1.f(view));
+            OpenWith(() => Module1.OpenHelpDocument(view));
             for (int wait = 0; wait < 50 && !File.Exists(opened); wait++)
             {
                 System.Threading.Thread.Sleep(100);
@@ -151,7 +151,7 @@ public unsafe class OptionDialogTests : DialogTest
         Assert.Contains("<h1>WD_ZS10</h1>", File.ReadAllText(document));
 
         string version = null;
-        OpenWith(() => Module1.g(view), forms =>
+        OpenWith(() => Module1.OpenProductInfoDialog(view), forms =>
         {
             FormProductInfo form = forms.OfType<FormProductInfo>().FirstOrDefault();
             version = form?.LblProductVersion.Text;

@@ -12,7 +12,7 @@ public unsafe class SystemSetTests : DialogTest
     {
         view = Module1.OpenMainLaunchView();
         Control edited = null;
-        OpenWith(() => Module1.h(view),
+        OpenWith(() => Module1.OpenSystemSet(view),
             Step<FormSystemSet>(form =>
             {
                 form.BtnRead.PerformClick();
@@ -108,7 +108,7 @@ public unsafe class SystemSetTests : DialogTest
         Module1.WriteVoxEndDelayTimeNud(block, signed);
         Assert.Equal(1, ((byte*)block)[39]);
         NudCustom negated = new NudCustom();
-        Module1.f(block, negated);
+        Module1.SetupExtRadioReleaseTime(block, negated);
         Assert.Equal(-100m, negated.Minimum);
         Assert.Equal(-30m, negated.Maximum);
         negated.Value = -40m;

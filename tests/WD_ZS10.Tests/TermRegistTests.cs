@@ -19,7 +19,7 @@ public unsafe class TermRegistTests : DialogTest
     {
         MainLaunchView* view = Module1.OpenMainLaunchView();
         int listed = 0;
-        OpenWith(() => Module1.i(view),
+        OpenWith(() => Module1.OpenTermRegistMenu(view),
             Step<FormTermRegistMenu>(menu => menu.BtnRegistLine.PerformClick()),
             Step<FormTermRegistLine>(line =>
             {
@@ -49,7 +49,7 @@ public unsafe class TermRegistTests : DialogTest
     private static void OnLineDialog(Action<FormTermRegistLine> step)
     {
         MainLaunchView* view = Module1.OpenMainLaunchView();
-        OpenWith(() => Module1.i(view),
+        OpenWith(() => Module1.OpenTermRegistMenu(view),
             Step<FormTermRegistMenu>(menu => menu.BtnRegistLine.PerformClick()),
             Step<FormTermRegistLine>(line =>
             {
