@@ -6,7 +6,7 @@ using WD_ZS10_FORM;
 
 internal partial class Module1
 {
-    /// <summary>Log display (hu): form at +264, handler at +268.</summary>
+    /// <summary>Log display (LogDisplayDialog): form at +264, handler at +268.</summary>
     internal static unsafe void OpenLogDisplay(MainLaunchView* view)
     {
         LogDisplayDialog* dialog = AllocNativeObject<LogDisplayDialog>();
@@ -36,7 +36,7 @@ internal partial class Module1
     }
 
     /// <summary>Connection status: the window of the connected system's kind (PFP, PP, or else
-    /// the BLFP window d2: form at +264, handler at +272), polled on timer 1.</summary>
+    /// the BLFP window ConnectStatusBlfpDialog: form at +264, handler at +272), polled on timer 1.</summary>
     internal static unsafe void OpenConnectStatus(MainLaunchView* view)
     {
         byte systemKind = ReadSystemKind();
@@ -145,7 +145,7 @@ internal partial class Module1
         FreeNativeObject(dialog);
     }
 
-    /// <summary>Radio update (dh, FormCommUpdate): form at +264, handler at +2388, event slot at
+    /// <summary>Radio update (CommUpdateDialog, FormCommUpdate): form at +264, handler at +2388, event slot at
     /// +2392.</summary>
     internal static unsafe void OpenRadioUpdate(FirmUpdateMenuDialog* dialog)
     {

@@ -6,7 +6,7 @@ using WD_ZS10_FORM;
 internal partial class Module1
 {
     /// <summary>
-    /// Opens the language dialog (hm, FormLanguage) modally and frees it when it closes;
+    /// Opens the language dialog (LanguageDialog, FormLanguage) modally and frees it when it closes;
     /// BtnLanguageConfirm stores the chosen language.
     /// </summary>
     internal static unsafe void OpenLanguageDialog(MainLaunchView* view)
@@ -32,7 +32,7 @@ internal partial class Module1
 
     /// <summary>
     /// OnInitDialog of the language dialog: +268 = the current language, CbLanguage lists the
-    /// languages (shown by number) and crf selects the current one.
+    /// languages (shown by number) and SelectCurrentLanguage selects the current one.
     /// </summary>
     internal static unsafe void InitLanguageDialog(LanguageDialog* dialog)
     {
@@ -181,7 +181,7 @@ internal partial class Module1
 
     /// <summary>
     /// Opens the terminal registration menu (u, FormTermRegistMenu) modally; its buttons open
-    /// cob and coc.
+    /// OpenTermRegistRadio and OpenTermRegistLine.
     /// </summary>
     internal static unsafe void OpenTermRegistMenu(MainLaunchView* view)
     {

@@ -105,7 +105,7 @@ internal partial class Module1
 
     // Radio OTAP
 
-    /// <summary>Open: the chosen file's name goes to LblFileName, then crw.</summary>
+    /// <summary>Open: the chosen file's name goes to LblFileName, then UpdateOtapWriteButton.</summary>
     internal static unsafe void BrowseOtapFirmware(OtapSuotaDialog* dialog)
     {
         FormOtapSuota form = GetOtapSuotaForm((OtapSuotaFormHandle*)((byte*)dialog + 264));
@@ -118,7 +118,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Write: sends the file to each selected terminal (cry of them, the k-th in slot
+    /// Write: sends the file to each selected terminal (GetSelectedTerminalCount of them, the k-th in slot
     /// a(dialog, k)); then the write stays disabled (+979 = 1) until the next reload.
     /// </summary>
     internal static unsafe void WriteOtapFirmware(OtapSuotaDialog* dialog)
@@ -231,7 +231,7 @@ internal partial class Module1
         }
     }
 
-    // Radio update (dh)
+    // Radio update (CommUpdateDialog)
 
     /// <summary>What a radio update run sends: the file and the units' numbers. Its GCHandle is
     /// the slot at +2392.</summary>
@@ -257,7 +257,7 @@ internal partial class Module1
         return (RadioUpdateRun)HandleAt((byte*)dialog + 2392).Target;
     }
 
-    /// <summary>Mode-4 step message: shown as any step message (con).</summary>
+    /// <summary>Mode-4 step message: shown as any step message (ShowStepMessage).</summary>
     internal static unsafe void ShowModeFourStepMessage(CommUpdateDialog* dialog, uint messageId)
     {
         ShowStepMessage(dialog, messageId);
@@ -280,7 +280,7 @@ internal partial class Module1
         }
     }
 
-    /// <summary>Records a unit's result (3 ok, 4 failed) in the store whose handle is dh+268.</summary>
+    /// <summary>Records a unit's result (3 ok, 4 failed) in the store whose handle is CommUpdateDialog+268.</summary>
     internal static unsafe void RecordUnitResult(int resultStore, byte unit, byte result)
     {
         ((byte[])GCHandle.FromIntPtr(new IntPtr(resultStore)).Target)[unit] = result;

@@ -21,7 +21,8 @@ internal static partial class DeviceCommand
     internal const byte UnitStatusRead = 0x51;
 }
 
-// Log display (hu), model information (h1) and connection status (d2, ec, ConnectStatusDialog).
+// Log display (LogDisplayDialog), model information (ModelInfoDialog) and connection status
+// (ConnectStatusBlfpDialog, ConnectStatusPfpDialog, ConnectStatusDialog).
 internal partial class Module1
 {
     // The connected system's kind is its device type (16, 17, 18: the types SetDeviceType
@@ -98,7 +99,7 @@ internal partial class Module1
         return 1 == RequestDevice(DeviceCommand.SystemKindRead, new byte[0], out byte[] system) && system.Length > 0 ? system[0] : (byte)0;
     }
 
-    /// <summary>Connection status of a PFP system (ec): form at +264, handler at +268.</summary>
+    /// <summary>Connection status of a PFP system (ConnectStatusPfpDialog): form at +264, handler at +268.</summary>
     internal static unsafe void OpenConnectStatusPfp(MainLaunchView* view)
     {
         ConnectStatusPfpDialog* dialog = AllocNativeObject<ConnectStatusPfpDialog>();
@@ -241,7 +242,7 @@ internal partial class Module1
         }
     }
 
-    /// <summary>Model information (h1): form at +264, handler at +268; shows the unit's model
+    /// <summary>Model information (ModelInfoDialog): form at +264, handler at +268; shows the unit's model
     /// information as it opens.</summary>
     internal static unsafe void OpenModelInfo(LogDisplayDialog* owner)
     {

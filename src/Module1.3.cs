@@ -281,8 +281,8 @@ internal partial class Module1
         LogDisplayFormRoot* logForm = (LogDisplayFormRoot*)((byte*)self + 264);
         GetLogDisplayForm(logForm).LvLogList.Columns.Clear();
         GetLogDisplayForm(logForm).LvLogList.Columns.Add("", 30, HorizontalAlignment.Center);
-        // The text column takes the list width minus the 30-pixel first column, twice cuo(45) and
-        // cuo(2), so the two columns together fit inside the list.
+        // The text column takes the list width minus the 30-pixel first column, twice GetSystemMetrics(45) and
+        // GetSystemMetrics(2), so the two columns together fit inside the list.
         int num = GetLogDisplayForm(logForm).LvLogList.Width - (GetSystemMetrics(45) * 2) - GetLogDisplayForm(logForm).LvLogList.Columns[0].Width - GetSystemMetrics(2);
         GetLogDisplayForm(logForm).LvLogList.Columns.Add("", num, HorizontalAlignment.Left);
     }

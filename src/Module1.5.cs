@@ -324,7 +324,7 @@ internal partial class Module1
         byte* data = (byte*)property;
         *(int*)(data + 2599) = 0;
         // Starts as device type 16 with update mode, sub-mode and level all 0, matching what
-        // SetDeviceType(16) would give. The status at 2599 is zeroed before hb runs.
+        // SetDeviceType(16) would give. The status at 2599 is zeroed before ResetSettingsToDefaults runs.
         data[14] = 16;
         data[15] = 0;
         data[16] = 0;
@@ -707,8 +707,8 @@ internal partial class Module1
         byte* data = (byte*)property;
         int count = 4;
         // The default is 4 slots, and it is kept whenever update mode is 1. Type 16 drops to 2 if
-        // byte 37 is 1. Other types with byte 37 set to 1 get 2, or 1 when e5 is nonzero.
-        // Otherwise the count is 4 minus e5, e.g. e5 = 1 gives 3.
+        // byte 37 is 1. Other types with byte 37 set to 1 get 2, or 1 when CountExtVoiceChannelsInMode3Or4 is nonzero.
+        // Otherwise the count is 4 minus CountExtVoiceChannelsInMode3Or4, e.g. CountExtVoiceChannelsInMode3Or4 = 1 gives 3.
         if (1 != data[15])
         {
             if (16 == data[14])
@@ -823,7 +823,7 @@ internal partial class Module1
     }
 
     // Defaults after the header: every setting 0, except the fields whose repairing getters or
-    // clamps name another default (102 -> 1 by df, 159 -> 1 by cp, 193 -> 1 by bj, 157/168/200+i
+    // clamps name another default (102 -> 1 by GetButtonTBBroad, 159 -> 1 by GetVolumeResume, 193 -> 1 by bj, 157/168/200+i
     // have minimum 1, 88 minimum 5 by ae, 166 minimum 30 by e); not modified, aux value 0.
     internal static unsafe void ResetSettingsToDefaults(clsUIProperty_Def_Upd_Mode* property)
     {

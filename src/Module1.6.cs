@@ -65,7 +65,7 @@ internal unsafe partial class Module1
     internal static int ExtVoiceRecordCVisibleState(c5* block, byte channel)
     {
         int state;
-        // The same test appears in bn, bk, bh, bf, bc and a9; only mode 3 gives 5.
+        // The same test appears in bn, ExtVoiceBroadStartChimeVisibleState, bh, bf, bc and a9; only mode 3 gives 5.
         if (3UL != (ulong)(*(byte*)((ulong)block + (ulong)(channel * 5 + 56))))
         {
             state = 0;
@@ -499,7 +499,7 @@ internal unsafe partial class Module1
         if (*(byte*)((ulong)block + 90UL) != value)
         {
             *(byte*)((ulong)block + 90UL) = value;
-            // Selecting value 2 also calls g8 before the block is marked changed.
+            // Selecting value 2 also calls NormalizeSettingsBlock before the block is marked changed.
             if (2 == value)
             {
                 NormalizeSettingsBlock(block);
@@ -1076,7 +1076,7 @@ internal unsafe partial class Module1
 
     internal static int ButtonTBFunctionLinkageVisibleState(c5* block)
     {
-        // When the byte at offset 14 is 18, the result is 0 without calling g9.
+        // When the byte at offset 14 is 18, the result is 0 without calling CheckNoPendingEntry.
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
             return 0;
@@ -1126,7 +1126,7 @@ internal unsafe partial class Module1
     internal static int ButtonTBExtRadioVisibleState(c5* block)
     {
         byte kind = *(byte*)((ulong)block + 14UL);
-        // This passes the same kind test as the value-2 case in dl: 17, or 16 together with the
+        // This passes the same kind test as the value-2 case in GetButtonTBFunctionLinkage: 17, or 16 together with the
         // byte at offset 15 being 1.
         if (17 != kind)
         {
@@ -1142,7 +1142,7 @@ internal unsafe partial class Module1
         }
 
         int state;
-        // Calling dl here may also rewrite an invalid mode to 0.
+        // Calling GetButtonTBFunctionLinkage here may also rewrite an invalid mode to 0.
         if (1UL == (ulong)GetButtonTBFunctionLinkage(block))
         {
             state = 5;
@@ -1230,7 +1230,7 @@ internal unsafe partial class Module1
     internal static int ButtonTBBroadReceptEnableState(c5* block)
     {
         int state;
-        // This tests the raw byte without the range repair that c9 applies, so a stored 2 or more
+        // This tests the raw byte without the range repair that GetButtonTBStartLink applies, so a stored 2 or more
         // still gives 1.
         if (0UL != (ulong)(*(byte*)((ulong)block + 104UL)))
         {
@@ -1375,7 +1375,7 @@ internal unsafe partial class Module1
         if (*(byte*)((ulong)entry + 106UL) != value)
         {
             *(byte*)((ulong)entry + 106UL) = value;
-            // g8 runs only when the new value is 5 and this entry's byte at offset 111 is 2.
+            // NormalizeSettingsBlock runs only when the new value is 5 and this entry's byte at offset 111 is 2.
             if (5UL == (ulong)value && 2 == (ulong)(*(byte*)((ulong)entry + 111UL)))
             {
                 NormalizeSettingsBlock(block);

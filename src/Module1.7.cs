@@ -181,8 +181,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// On a change to 2, g8 runs before the dirty flag is raised. Writing the same value twice
-	/// never triggers g8 a second time.
+	/// On a change to 2, NormalizeSettingsBlock runs before the dirty flag is raised. Writing the same value twice
+	/// never triggers NormalizeSettingsBlock a second time.
 	/// </summary>
 	internal unsafe static void SetFunctionRowPtt(stck* state, byte index, byte value)
 	{
@@ -190,7 +190,7 @@ internal partial class Module1
 		if (*field != value)
 		{
 			*field = value;
-			// Only a change into 2 triggers g8. Changing from 2 to another value does not call it.
+			// Only a change into 2 triggers NormalizeSettingsBlock. Changing from 2 to another value does not call it.
 			if (2 == value)
 			{
 				Module1.NormalizeSettingsBlock(state);
@@ -622,7 +622,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns 1 only when byte 155 is exactly 1. Several related options (cc, ca) also depend on
+	/// Returns 1 only when byte 155 is exactly 1. Several related options (cc, BNJudgeTimeEnableState) also depend on
 	/// this byte.
 	/// </summary>
 	internal unsafe static int GetBNFunction(stck* state)

@@ -445,15 +445,15 @@ internal partial class Module1 {
         WireFunctionRows(self);
         HideTextBoxAtLabel(new SystemSetWindow(self), label, textBox);
     }
-    // Func-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
+    // Func-column double-click: offers the row's choices in CbFuncCommon over the stored label (see ShowFunctionRowChoiceBox).
     internal static unsafe void OfferFuncColumnChoices(ja* self, byte index) {
         OfferFunctionRowChoices(self, FunctionRowColumn.Func, index);
     }
-    // PTT-column double-click: offers the row's choices in CbFuncCommon over the stored label (see kn).
+    // PTT-column double-click: offers the row's choices in CbFuncCommon over the stored label (see ShowFunctionRowChoiceBox).
     internal static unsafe void OfferPttColumnChoices(ja* self, byte index) {
         OfferFunctionRowChoices(self, FunctionRowColumn.Ptt, index);
     }
-    // Cell updates of the function-button grid, called by kp in its order: per row (1 short ...
+    // Cell updates of the function-button grid, called by RefreshFunctionRows in its order: per row (1 short ...
     // 3 long) Func, Ptt, groups 1 to 4, CtrlPoint, ExtRadio, Broad, BroadRecv.
     internal static unsafe void RefreshFunctionButton1ShortFunc(ja* self) {
         RefreshFunctionRowCell(self, 0, FunctionRowColumn.Func);

@@ -411,7 +411,7 @@ internal partial class Module1
 		{
 			byte mode;
 			// The flag at offset 2357 restricts codes 0–4 unless the mode byte at offset 276 is 2;
-			// mode 4 always takes the coq path first.
+			// mode 4 always takes the ShowModeFourStepMessage path first.
 			bool restricted = 0 != *((byte*)dialog + 2357);
 			switch (procCode)
 			{

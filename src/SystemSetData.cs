@@ -275,7 +275,7 @@ internal partial class Module1
         return 1;
     }
 
-    // ---- dialog steps (n2 and b(ja*, int)) ----
+    // ---- dialog steps (InitSystemSetDialog and b(ja*, int)) ----
 
     internal static unsafe void WireSystemSetButtons(ja* dialog)
     {

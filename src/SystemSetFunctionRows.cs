@@ -27,7 +27,7 @@ internal unsafe partial struct ja
         internal byte EditedFunctionRow;
         internal bool FunctionRowsWired;
 
-        // CbFuncCommon.SelectedIndexChanged, subscribed before kn adds d3, so the block holds
+        // CbFuncCommon.SelectedIndexChanged, subscribed before ShowFunctionRowChoiceBox adds OnCbFuncCommonSelectedIndexChanged, so the block holds
         // the pick before h0 writes it into the row.
         internal void CommitFunctionRowChoice(object sender, EventArgs e)
         {
@@ -198,7 +198,7 @@ internal partial class Module1
 
     /// <summary>
     /// Fills CbFuncCommon with the column's choices, selects the row's block value (adding its
-    /// number when no choice holds it) and shows the box over the cell stored at +268/+272 (kn).
+    /// number when no choice holds it) and shows the box over the cell stored at +268/+272 (ShowFunctionRowChoiceBox).
     /// </summary>
     internal static unsafe void OfferFunctionRowChoices(ja* self, FunctionRowColumn column, byte row)
     {

@@ -24,7 +24,7 @@ internal unsafe partial struct ja
             get { return instanceStyle ?? (instanceStyle = Module1.ForSystemSetDialog(Dialog)); }
         }
 
-        // CbFuncCommon.SelectedIndexChanged while the combo box is shown over a cell (kn adds it,
+        // CbFuncCommon.SelectedIndexChanged while the combo box is shown over a cell (ShowFunctionRowChoiceBox adds it,
         // h0 removes it): commits the choice into the cell.
         internal void OnCbFuncCommonSelectedIndexChanged(object sender, EventArgs e)
         {

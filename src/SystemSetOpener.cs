@@ -51,7 +51,7 @@ internal partial class Module1
     /// Subscribes the System Set handlers of all three styles to their controls: ev's forwarders
     /// (pointer style), the Focus* statics through ev.Window and the handlers of ev.InstanceStyle.
     /// Focus handlers run on their control's Enter; a cell's text box focuses on Click and edits on
-    /// DoubleClick. CbFuncCommon.SelectedIndexChanged is left to kn/h0.
+    /// DoubleClick. CbFuncCommon.SelectedIndexChanged is left to ShowFunctionRowChoiceBox/h0.
     /// </summary>
     private static void WireSystemSetEvents(FormSystemSet form, ja.GetOrCreateDialogEvents ev)
     {

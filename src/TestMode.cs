@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using WD_ZS10_FORM;
 
 /// <summary>
-/// Named view of the test mode dialog object (`g1*`): the form and window handle come from the
+/// Named view of the test mode dialog object (`TestModeNativeDialog*`): the form and window handle come from the
 /// native object, the test settings are kept here.
 /// </summary>
 internal sealed unsafe class TestMode

@@ -1,6 +1,6 @@
 // Native types of the test mode dialog.
 
-/// <summary>GCHandle slot at +264 of the test mode dialog (`g1`), holding its FormTestMode.</summary>
+/// <summary>GCHandle slot at +264 of the test mode dialog (`TestModeNativeDialog`), holding its FormTestMode.</summary>
 internal unsafe partial struct TestModeFormRoot
 {
 }

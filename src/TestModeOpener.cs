@@ -5,7 +5,7 @@ using WD_ZS10_FORM;
 internal partial class Module1
 {
     /// <summary>
-    /// Opens the test mode dialog (g1, FormTestMode) modally and frees it when it closes.
+    /// Opens the test mode dialog (TestModeNativeDialog, FormTestMode) modally and frees it when it closes.
     /// </summary>
     internal static unsafe void OpenTestMode(MainLaunchView* view)
     {

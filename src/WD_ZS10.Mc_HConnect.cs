@@ -23,7 +23,7 @@ internal partial class Module1
             {
                 Int32 acquisitionCount = default;
                 // Counts how many of the two 5-byte records (modes at 56 and 61) are in mode 3 or
-                // 4. The result is 0, 1 or 2, the same count e5 computes.
+                // 4. The result is 0, 1 or 2, the same count CountExtVoiceChannelsInMode3Or4 computes.
                 acquisitionCount = 0;
 
                 byte secondAlarm = default;
@@ -1353,7 +1353,7 @@ internal partial class Module1
 
     /// <summary>
     /// Reads the fourth byte of the record, which is 59 for index 0 and 64 for index 1, the same
-    /// bytes ck clears.
+    /// bytes SetBaseSelect clears.
     /// </summary>
     internal static unsafe byte GetExtVoiceGroup(c5* state, byte index)
     {

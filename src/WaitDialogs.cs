@@ -1,4 +1,5 @@
-// The retry-wait (dc), wait (dd) and progress-wait (c1) dialogs: their OnTimer and an opener
+// The retry-wait (RetryWaitDialog), wait (WaitDialog) and progress-wait
+// (ProgressWaitDialog) dialogs: their OnTimer and an opener
 // for each. One call runs a transfer while the dialog shows:
 //
 //   int RunWithRetryWaitDialog(Func<int> step, byte mode = 0)
@@ -172,7 +173,7 @@ internal partial class Module1
         return transfer.Result;
     }
 
-    /// <summary>The wait dialogs' form: a plain one, with the progress bar for dd and c1.</summary>
+    /// <summary>The wait dialogs' form: a plain one, with the progress bar for WaitDialog and ProgressWaitDialog.</summary>
     private static Form CreateWaitForm(string name, ProgressBar progressBar)
     {
         Form form = new Form

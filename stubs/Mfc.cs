@@ -44,7 +44,7 @@ internal partial class Module1
         return (RuntimeClassInfo*)BaseRuntimeClassBlock;
     }
 
-    // The own message maps of g2 and the OTAP dialog t; one empty table serves both.
+    // The own message maps of g2 and the OTAP dialog (OtapSuotaDialog); one empty table serves both.
 
     internal static unsafe ClassMessageMap* dm()
     {

@@ -805,7 +805,7 @@ using System.Windows.Forms;
 
 #region Setup_and_refresh
 
-        // Setup steps called by n2 (initialise the dialog), in n2's order.
+        // Setup steps called by InitSystemSetDialog (initialise the dialog), in InitSystemSetDialog's order.
         internal static unsafe void SetupSettingBindings(ja* dialog)
         {
             EventsOf(dialog).Bindings = BuildSettingBindings(cue((jh*)((byte*)dialog + 264)));
@@ -876,7 +876,7 @@ using System.Windows.Forms;
             cue((jh*)((byte*)dialog + 264)).tabControl1.SelectedIndex = 0;
         }
 
-        // Display updates called by b(ja*, int) after a setting changes; ny, nw and nx are above.
+        // Display updates called by b(ja*, int) after a setting changes; RefreshSystemPage, RefreshExtVoicePage and RefreshSystemGroupPage are above.
         internal static unsafe void RefreshButtonPage(ja* dialog)
         {
             RefreshSettingPage(dialog, PageButton);
@@ -958,7 +958,7 @@ using System.Windows.Forms;
             RestoreRememberedFocus(dialog);
         }
 
-        // Action behind BtnInit: reads or initialises the settings (see nt, lr, k6).
+        // Action behind BtnInit: reads or initialises the settings (see nt, OnInitButtonClick, k6).
         internal static unsafe void InitializeDialogSettings(ja* dialog)
         {
             // Init: the defaults InitUiProperty sets; they differ from the device until written.
@@ -968,7 +968,7 @@ using System.Windows.Forms;
             RefreshSettingDisplays(dialog, 1);
         }
 
-        // Action behind BtnWrite: writes the settings to the device (see ns, lp, k7).
+        // Action behind BtnWrite: writes the settings to the device (see ns, OnWriteButtonClick, OnExecuteButtonClick).
         internal static unsafe void WriteDialogSettings(ja* dialog)
         {
             // Write: the block goes to the device.
@@ -976,7 +976,7 @@ using System.Windows.Forms;
             RefreshSettingDisplays(dialog, 0);
         }
 
-        // Action of the button handled by ll.
+        // Action of the button handled by OnReadButtonClick.
         internal static unsafe void ReadDialogSettings(ja* dialog)
         {
             // Read: the device's settings image replaces the block.

@@ -25,7 +25,7 @@ namespace WD_ZS10_FORM
             LblIdInfo = FormControls.Create<Label>(nameof(LblIdInfo));
             // Shown by the code when the exit code is 500.
             LblIdInfo.Visible = false;
-            // The message id of the current step (con, coq) and one row per unit: its number and
+            // The message id of the current step (ShowStepMessage, ShowModeFourStepMessage) and one row per unit: its number and
             // its recorded result (3 ok, 4 failed).
             LblStatus = FormControls.Create<Label>(nameof(LblStatus));
             DgvUnitResults = FormControls.Create<DataGridView>(nameof(DgvUnitResults));

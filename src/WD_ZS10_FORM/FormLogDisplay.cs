@@ -25,7 +25,7 @@ namespace WD_ZS10_FORM
             BtnLogClear = FormControls.Create<Button>(nameof(BtnLogClear));
             BtnModelInfo = FormControls.Create<Button>(nameof(BtnModelInfo));
             BtnLogClose = FormControls.Create<Button>(nameof(BtnLogClose));
-            // The code adds the two columns (j(hu*)).
+            // The code adds the two columns (InitLogDisplay).
             LvLogList.View = View.Details;
             LvLogList.Size = new Size(640, 400);
             Controls.Add(FormControls.Flow(

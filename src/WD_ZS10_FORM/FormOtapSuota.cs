@@ -27,7 +27,7 @@ namespace WD_ZS10_FORM
             ChkWriteAll = FormControls.Create<CheckBox>(nameof(ChkWriteAll));
             DgvTerminalList = FormControls.Create<DataGridView>(nameof(DgvTerminalList));
             BtnClose = FormControls.Create<Button>(nameof(BtnClose));
-            // An empty file name means no file is chosen (crw).
+            // An empty file name means no file is chosen (UpdateOtapWriteButton).
             LblFileName.Text = "";
             // 12 terminal rows; column 4 is the write selection box.
             FormControls.AddColumns(DgvTerminalList, 4);

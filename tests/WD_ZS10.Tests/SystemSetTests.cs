@@ -77,7 +77,7 @@ public unsafe class SystemSetTests : DialogTest
         Assert.Equal(0, Module1.IsModified(block));
         Module1.SetVoiceQuality(block, 3);
         Assert.Equal(1, Module1.IsModified(block));
-        // ck: 37 becoming 1 clears 77 values 1..3 and sets both slot bits of every record E.
+        // SetBaseSelect: 37 becoming 1 clears 77 values 1..3 and sets both slot bits of every record E.
         Module1.SetExtVoiceBroadControlTermLink(block, (byte)0, (byte)2);
         Module1.SetBaseSelect(block, 1);
         Assert.Equal(0, ((byte*)block)[77]);
