@@ -318,7 +318,7 @@ internal partial class Module1
         }
     }
 
-    // ---- the named view's setup steps (Module1.8) ----
+    // ---- the named view's setup steps (SystemSetFocusAndChannelSetup.cs) ----
 
     private static bool OutsideExt(SettingBinding binding)
     {

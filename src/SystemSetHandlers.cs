@@ -12,13 +12,14 @@ internal unsafe partial struct ja
         private SystemSetWindow window;
         private Module1 instanceStyle;
 
-        // Named view of this dialog for the SystemSetWindow handlers (Module1.8).
+        // Named view of this dialog for the SystemSetWindow handlers (SystemSetFocusAndChannelSetup.cs).
         internal SystemSetWindow Window
         {
             get { return window ?? (window = new SystemSetWindow(Dialog)); }
         }
 
-        // Module1 instance bound to this dialog for the instance-style handlers (Module1.10, 1.11).
+        // Module1 instance bound to this dialog for the instance-style handlers
+        // (SystemSetFunctionButtonHandlers.cs, SystemSetChangeHandlers.cs).
         internal Module1 InstanceStyle
         {
             get { return instanceStyle ?? (instanceStyle = Module1.ForSystemSetDialog(Dialog)); }

@@ -2,9 +2,10 @@ using System.Windows.Forms;
 using WD_ZS10_FORM;
 
 /// <summary>
-/// State of the instance-style System Set handlers (Module1.10, Module1.11). An instance is bound
-/// to one `ja` dialog and reads and writes that dialog's handle slots, so it shares the form, the
-/// remembered control and the edited cell with the pointer-style and SystemSetWindow handlers.
+/// State of the instance-style System Set handlers (SystemSetFunctionButtonHandlers.cs,
+/// SystemSetChangeHandlers.cs). An instance is bound to one `ja` dialog and reads and writes that
+/// dialog's handle slots, so it shares the form, the remembered control and the edited cell with
+/// the pointer-style and SystemSetWindow handlers.
 /// </summary>
 internal partial class Module1
 {
