@@ -202,7 +202,7 @@ internal unsafe partial class Module1
     {
         // The box shows a 1-based number and the block stores it 0-based. A box value of 0 wraps
         // to 65535 in the ushort subtraction, and the clamp then turns it into 4, not 0.
-        ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+        ushort number = (ushort)((ushort)decimal.ToInt16(nud.Value) - 1u);
         // Only the upper bound needs checking, because the unsigned value cannot go below 0.
         if (4U < (ulong)number)
         {
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
 
     internal static void WriteExtVoiceControlTermControlTime(c5* block, byte channel, NudCustom nud)
     {
-        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        double amount = decimal.ToDouble(nud.Value);
         // The box value is scaled down by 100 and rounded half up. Example: 1250 gives 12.5 + 0.5
         // = 13, and 20000 gives 200, which is clamped to 100.
         ushort number = (ushort)((uint)(amount / 100d + 0.5) & 65535u);
@@ -423,7 +423,7 @@ internal unsafe partial class Module1
 
     internal static void WriteButtonLongPressTime(c5* block, NudCustom nud)
     {
-        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        double amount = decimal.ToDouble(nud.Value);
         // Tenths are stored as an integer. Example: 2.34 gives 23.4 + 0.5 = 23, and the result is
         // then held between 5 and 50.
         ushort number = (ushort)((uint)(amount * 10d + 0.5) & 65535u);
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
     {
         // 1-based box value stored 0-based; a 0 in the box wraps and is clamped to 4, as in the
         // per-channel version.
-        ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+        ushort number = (ushort)((ushort)decimal.ToInt16(nud.Value) - 1u);
         if (4U < (ulong)number)
         {
             number = 4;
@@ -650,7 +650,7 @@ internal unsafe partial class Module1
 
     internal static void WriteButtonTBHoldOffTime(c5* block, NudCustom nud)
     {
-        double amount = decimal.ToDouble(((NumericUpDown)nud).Value);
+        double amount = decimal.ToDouble(nud.Value);
         // Example: 456 / 10 = 45.6, plus 0.5 gives 46. Inputs of 1005 and above end up as 100.
         ushort number = (ushort)((uint)(amount / 10d + 0.5) & 65535u);
         if (100U < (ulong)number)
@@ -685,7 +685,7 @@ internal unsafe partial class Module1
     {
         // No offset is subtracted, so the box value is stored as is, from 0 to 10. Negative input
         // becomes a large ushort and is clamped to 10.
-        ushort number = (ushort)(decimal.ToInt16(((NumericUpDown)nud).Value));
+        ushort number = (ushort)(decimal.ToInt16(nud.Value));
         if (10U < (ulong)number)
         {
             number = 10;
@@ -730,7 +730,7 @@ internal unsafe partial class Module1
         // block untouched. The field at offset 96 is the same one w writes.
         if (18 == (ulong)(*(byte*)((ulong)block + 14UL)))
         {
-            ushort number = (ushort)((ushort)decimal.ToInt16(((NumericUpDown)nud).Value) - 1u);
+            ushort number = (ushort)((ushort)decimal.ToInt16(nud.Value) - 1u);
             if (4U < (ulong)number)
             {
                 number = 4;

@@ -101,7 +101,7 @@ internal partial class Module1
         {
             return;
         }
-        ushort value = (ushort)Math.Min(9999m, Math.Max(0m, ((NumericUpDown)box).Value));
+        ushort value = (ushort)Math.Min(9999m, Math.Max(0m, box.Value));
         if (*(ushort*)((byte*)block + 162) != value)
         {
             *(ushort*)((byte*)block + 162) = value;
@@ -114,7 +114,7 @@ internal partial class Module1
     {
         if (*(int*)((byte*)block + 2599) == 0)
         {
-            SetRaw(block, offset, (byte)((NumericUpDown)box).Value);
+            SetRaw(block, offset, (byte)box.Value);
         }
     }
 

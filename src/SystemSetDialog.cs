@@ -36,14 +36,12 @@ using System.Windows.Forms;
 
         internal static unsafe int ExtControlToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int ExtControlToneVisibleState(c5* setting)
         {
-            int val = 5;
-            return val;
+            return 5;
         }
 
         /// <summary>
@@ -90,14 +88,12 @@ using System.Windows.Forms;
 
         internal static unsafe int KeyLockToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int KeyLockToneVisibleState(c5* setting)
         {
-            int val = 0;
-            return val;
+            return 0;
         }
 
         internal static unsafe int GetNoiseCancelTone(c5* setting)
@@ -141,14 +137,12 @@ using System.Windows.Forms;
 
         internal static unsafe int NoiseCancelToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int NoiseCancelToneVisibleState(c5* setting)
         {
-            int val = 5;
-            return val;
+            return 5;
         }
 
         internal static unsafe int GetModeChangeTone(c5* setting)
@@ -192,14 +186,12 @@ using System.Windows.Forms;
 
         internal static unsafe int ModeChangeToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int ModeChangeToneVisibleState(c5* setting)
         {
-            int val = 5;
-            return val;
+            return 5;
         }
 
         internal static unsafe int GetVolumeChangeTone(c5* setting)
@@ -243,14 +235,12 @@ using System.Windows.Forms;
 
         internal static unsafe int VolumeChangeToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int VolumeChangeToneVisibleState(c5* setting)
         {
-            int val = 5;
-            return val;
+            return 5;
         }
 
         internal static unsafe int GetEndTone(c5* setting)
@@ -294,14 +284,12 @@ using System.Windows.Forms;
 
         internal static unsafe int EndToneEnableState(c5* setting)
         {
-            int val = 1;
-            return val;
+            return 1;
         }
 
         internal static unsafe int EndToneVisibleState(c5* setting)
         {
-            int val = 5;
-            return val;
+            return 5;
         }
 
         /// <summary>
@@ -445,7 +433,7 @@ using System.Windows.Forms;
 
         internal static unsafe void WriteReleaseTimeNud(c5* setting, byte index, WD_ZS10_FORM.NudCustom control)
         {
-            ushort count = (ushort)decimal.ToInt16(((NumericUpDown)control).Value);
+            ushort count = (ushort)decimal.ToInt16(control.Value);
             // The spin box value is forced into 1..10 before it is narrowed to a byte, so the
             // stored count always fits; for example 12 becomes 10 and 0 becomes 1.
             if (10 < count)
