@@ -766,11 +766,11 @@ internal unsafe partial struct LogDisplayProxyRoot
 [StructLayout(LayoutKind.Sequential, Size = 368)]
 internal unsafe partial struct ja
 {
-    internal sealed partial class GetOrCreateDialogEvents
+    internal sealed partial class DelegateProxy
     {
         internal readonly ja* Dialog;
 
-        internal GetOrCreateDialogEvents(ja* dialog)
+        internal DelegateProxy(ja* dialog)
         {
             Dialog = dialog;
         }
@@ -783,12 +783,12 @@ internal unsafe partial struct jc
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct jd
+internal unsafe partial struct SystemSetProxyFactory
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct je
+internal unsafe partial struct SystemSetProxyRoot
 {
 }
 
@@ -803,17 +803,17 @@ internal unsafe partial struct jm
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct jn
+internal unsafe partial struct SystemSetFrame
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct kv
+internal unsafe partial struct SystemSetCellLabelRoot
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal unsafe partial struct kw
+internal unsafe partial struct SystemSetCellTextBoxRoot
 {
 }
 

@@ -26,7 +26,7 @@ internal sealed class SettingBinding
 
 internal unsafe partial struct ja
 {
-    internal sealed partial class GetOrCreateDialogEvents
+    internal sealed partial class DelegateProxy
     {
         // Settings block of this dialog (2624 bytes), allocated and freed by the opener.
         internal c5* Settings;

@@ -30,9 +30,9 @@ internal partial class Module1
         return EventsOf(dialog).Settings;
     }
 
-    internal static unsafe ja.GetOrCreateDialogEvents EventsOf(ja* dialog)
+    internal static unsafe ja.DelegateProxy EventsOf(ja* dialog)
     {
-        return a((jd*)((byte*)dialog + 358), dialog);
+        return GetOrCreateDialogEvents((SystemSetProxyFactory*)((byte*)dialog + 358), dialog);
     }
 
     // ---- block getters and setters by offset ----

@@ -656,7 +656,7 @@ using System.Windows.Forms;
 
 #region For_overall_processing 全体にかかわる処理
 
-        internal static unsafe void a(jn* owner)
+        internal static unsafe void a(SystemSetFrame* owner)
         {
             DestroyDialog((DialogBase*)owner);
             return;
@@ -1222,7 +1222,7 @@ using System.Windows.Forms;
 
         [DebuggerStepThrough]
         [SecuritySafeCritical]
-        internal static unsafe kv* AllocEditedCellLabelHandle(kv* handle)
+        internal static unsafe SystemSetCellLabelRoot* AllocEditedCellLabelHandle(SystemSetCellLabelRoot* handle)
         {
             // Allocates an empty normal handle whose target is set later; the pointer is stored as
             // 32 bits, which fits only in a 32-bit process.
@@ -1233,7 +1233,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void FreeEditedCellLabelHandle(kv* handle)
+        internal static unsafe void FreeEditedCellLabelHandle(SystemSetCellLabelRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1243,7 +1243,7 @@ using System.Windows.Forms;
 
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal static unsafe kw* AllocEditedCellTextBoxHandle(kw* handle)
+        internal static unsafe SystemSetCellTextBoxRoot* AllocEditedCellTextBoxHandle(SystemSetCellTextBoxRoot* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1252,7 +1252,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void FreeEditedCellTextBoxHandle(kw* handle)
+        internal static unsafe void FreeEditedCellTextBoxHandle(SystemSetCellTextBoxRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1282,20 +1282,20 @@ using System.Windows.Forms;
             return (Control)gCHandle.Target;
         }
 
-        internal static unsafe ja.GetOrCreateDialogEvents a(jd* holder, ja* dialog)
+        internal static unsafe ja.DelegateProxy GetOrCreateDialogEvents(SystemSetProxyFactory* holder, ja* dialog)
         {
-            je* handle = (je*)((byte*)holder + 4);
+            SystemSetProxyRoot* handle = (SystemSetProxyRoot*)((byte*)holder + 4);
             // Creates the helper object on first use and returns the same instance on later calls.
             if (GetDialogEvents(handle) == null)
             {
-                SetDialogEvents(handle, new ja.GetOrCreateDialogEvents(dialog));
+                SetDialogEvents(handle, new ja.DelegateProxy(dialog));
             }
             return GetDialogEvents(handle);
         }
 
         [SecuritySafeCritical]
         [DebuggerStepThrough]
-        internal static unsafe je* AllocDialogEventsHandle(je* handle)
+        internal static unsafe SystemSetProxyRoot* AllocDialogEventsHandle(SystemSetProxyRoot* handle)
         {
             System.IntPtr value = GCHandle.ToIntPtr(GCHandle.Alloc(null));
             *(int*)handle = value.ToInt32();
@@ -1304,7 +1304,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe void FreeDialogEventsHandle(je* handle)
+        internal static unsafe void FreeDialogEventsHandle(SystemSetProxyRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Free();
@@ -1314,7 +1314,7 @@ using System.Windows.Forms;
 
         [DebuggerStepThrough]
         [SecurityCritical]
-        internal static unsafe je* SetDialogEvents(je* handle, ja.GetOrCreateDialogEvents value)
+        internal static unsafe SystemSetProxyRoot* SetDialogEvents(SystemSetProxyRoot* handle, ja.DelegateProxy value)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             // Replaces the target of an existing handle; the slot must already hold an allocated
@@ -1324,17 +1324,17 @@ using System.Windows.Forms;
         }
 
         [SecuritySafeCritical]
-        internal static unsafe ja.GetOrCreateDialogEvents GetDialogEvents(je* handle)
+        internal static unsafe ja.DelegateProxy GetDialogEvents(SystemSetProxyRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
-            return (ja.GetOrCreateDialogEvents)gCHandle.Target;
+            return (ja.DelegateProxy)gCHandle.Target;
         }
 
         [SecuritySafeCritical]
-        internal static unsafe ja.GetOrCreateDialogEvents cuc(je* handle)
+        internal static unsafe ja.DelegateProxy GetDialogEventsTarget(SystemSetProxyRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
-            return (ja.GetOrCreateDialogEvents)gCHandle.Target;
+            return (ja.DelegateProxy)gCHandle.Target;
         }
 
         internal static unsafe WD_ZS10_FORM.FormSystemSet ctw(jm* owner)
@@ -1370,7 +1370,7 @@ using System.Windows.Forms;
 
         // Returns the label of the function-button cell being edited (slot +268).
         [SecuritySafeCritical]
-        internal static unsafe Label GetEditedCellLabel(kv* handle)
+        internal static unsafe Label GetEditedCellLabel(SystemSetCellLabelRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (Label)gCHandle.Target;
@@ -1378,7 +1378,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe kv* SetEditedCellLabel(kv* handle, Label label)
+        internal static unsafe SystemSetCellLabelRoot* SetEditedCellLabel(SystemSetCellLabelRoot* handle, Label label)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Target = label;
@@ -1387,7 +1387,7 @@ using System.Windows.Forms;
 
         // Returns the text box of the function-button cell being edited (slot +272).
         [SecuritySafeCritical]
-        internal static unsafe TextBox GetEditedCellTextBox(kw* handle)
+        internal static unsafe TextBox GetEditedCellTextBox(SystemSetCellTextBoxRoot* handle)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             return (TextBox)gCHandle.Target;
@@ -1395,7 +1395,7 @@ using System.Windows.Forms;
 
         [SecurityCritical]
         [DebuggerStepThrough]
-        internal static unsafe kw* SetEditedCellTextBox(kw* handle, TextBox textBox)
+        internal static unsafe SystemSetCellTextBoxRoot* SetEditedCellTextBox(SystemSetCellTextBoxRoot* handle, TextBox textBox)
         {
             GCHandle gCHandle = GCHandle.FromIntPtr(new System.IntPtr(*(int*)handle));
             gCHandle.Target = textBox;

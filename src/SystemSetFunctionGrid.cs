@@ -225,45 +225,45 @@ internal partial class Module1 {
     }
     internal static unsafe void CloseFunctionRowChoiceBox(ja* self, object sender, EventArgs e) {
         ja* formPtr = (ja*)((nint)self + 264);
-        jd* handlerSlot;
-        ja.GetOrCreateDialogEvents handler;
+        SystemSetProxyFactory* handlerSlot;
+        ja.DelegateProxy handler;
         FormSystemSet form = cue((jh*)formPtr);
-        GetEditedCellLabel((kv*)((nint)self + 268)).Text = form.CbFuncCommon.Text;
-        handlerSlot = (jd*)((nint)self + 358 + 4);
-        if (GetDialogEvents((je*)handlerSlot) == null) {
-            SetDialogEvents((je*)handlerSlot, new ja.GetOrCreateDialogEvents(self));
+        GetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268)).Text = form.CbFuncCommon.Text;
+        handlerSlot = (SystemSetProxyFactory*)((nint)self + 358 + 4);
+        if (GetDialogEvents((SystemSetProxyRoot*)handlerSlot) == null) {
+            SetDialogEvents((SystemSetProxyRoot*)handlerSlot, new ja.DelegateProxy(self));
         }
-        handler = GetDialogEvents((je*)handlerSlot);
+        handler = GetDialogEvents((SystemSetProxyRoot*)handlerSlot);
         cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged -= new EventHandler(handler.OnCbFuncCommonSelectedIndexChanged);
         cue((jh*)formPtr).CbFuncCommon.Visible = false;
-        GetEditedCellTextBox((kw*)((nint)self + 272)).Visible = true;
+        GetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272)).Visible = true;
         cue((jh*)formPtr).CbFuncCommon.TabIndex = *(int*)((nint)self + 285);
     }
     internal static unsafe void ShowFunctionRowChoiceBox(ja* self) {
         ja* formPtr, labelPtr;
-        jd* handlerSlot = (jd*)((nint)self + 358 + 4);
-        if (GetDialogEvents((je*)handlerSlot) == null) {
-            SetDialogEvents((je*)handlerSlot, new ja.GetOrCreateDialogEvents(self));
+        SystemSetProxyFactory* handlerSlot = (SystemSetProxyFactory*)((nint)self + 358 + 4);
+        if (GetDialogEvents((SystemSetProxyRoot*)handlerSlot) == null) {
+            SetDialogEvents((SystemSetProxyRoot*)handlerSlot, new ja.DelegateProxy(self));
         }
         ja* textPtr;
         FormSystemSet formForSavedTab;
-        ja.GetOrCreateDialogEvents handler = GetDialogEvents((je*)handlerSlot);
+        ja.DelegateProxy handler = GetDialogEvents((SystemSetProxyRoot*)handlerSlot);
         formPtr = (ja*)((nint)self + 264);
         cue((jh*)formPtr).CbFuncCommon.SelectedIndexChanged += new EventHandler(handler.OnCbFuncCommonSelectedIndexChanged);
         FormSystemSet formForTop = cue((jh*)formPtr);
         labelPtr = (ja*)((nint)self + 268);
-        formForTop.CbFuncCommon.Top = GetEditedCellLabel((kv*)labelPtr).Top;
-        cue((jh*)formPtr).CbFuncCommon.Left = GetEditedCellLabel((kv*)labelPtr).Left;
-        cue((jh*)formPtr).CbFuncCommon.Width = GetEditedCellLabel((kv*)labelPtr).Width;
-        cue((jh*)formPtr).CbFuncCommon.Height = GetEditedCellLabel((kv*)labelPtr).Height;
+        formForTop.CbFuncCommon.Top = GetEditedCellLabel((SystemSetCellLabelRoot*)labelPtr).Top;
+        cue((jh*)formPtr).CbFuncCommon.Left = GetEditedCellLabel((SystemSetCellLabelRoot*)labelPtr).Left;
+        cue((jh*)formPtr).CbFuncCommon.Width = GetEditedCellLabel((SystemSetCellLabelRoot*)labelPtr).Width;
+        cue((jh*)formPtr).CbFuncCommon.Height = GetEditedCellLabel((SystemSetCellLabelRoot*)labelPtr).Height;
         cue((jh*)formPtr).CbFuncCommon.Visible = true;
         formForSavedTab = cue((jh*)formPtr);
         *(int*)((nint)self + 285) = formForSavedTab.CbFuncCommon.TabIndex;
         FormSystemSet formForTabIndex = cue((jh*)formPtr);
         textPtr = (ja*)((nint)self + 272);
-        formForTabIndex.CbFuncCommon.TabIndex = GetEditedCellTextBox((kw*)textPtr).TabIndex;
+        formForTabIndex.CbFuncCommon.TabIndex = GetEditedCellTextBox((SystemSetCellTextBoxRoot*)textPtr).TabIndex;
         cue((jh*)formPtr).CbFuncCommon.Focus();
-        GetEditedCellTextBox((kw*)textPtr).Visible = false;
+        GetEditedCellTextBox((SystemSetCellTextBoxRoot*)textPtr).Visible = false;
     }
     internal static unsafe void ApplyLabelAndTextBoxState(ja* self, int state, Label label, TextBox textBox) {
         bool textEnabled;
@@ -308,9 +308,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn1Short_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn1Short_Func);
         OfferFuncColumnChoices(self, (byte)0);
     }
     internal static unsafe void FocusFunctionButton1LongFunc(ja* self, object sender, EventArgs e) {
@@ -320,9 +320,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn1Long_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn1Long_Func);
         OfferFuncColumnChoices(self, (byte)1);
     }
     internal static unsafe void FocusFunctionButton2ShortFunc(ja* self, object sender, EventArgs e) {
@@ -332,9 +332,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn2Short_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn2Short_Func);
         OfferFuncColumnChoices(self, (byte)2);
     }
     internal static unsafe void FocusFunctionButton2LongFunc(ja* self, object sender, EventArgs e) {
@@ -344,9 +344,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn2Long_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn2Long_Func);
         OfferFuncColumnChoices(self, (byte)3);
     }
     internal static unsafe void FocusFunctionButton3ShortFunc(ja* self, object sender, EventArgs e) {
@@ -356,9 +356,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn3Short_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn3Short_Func);
         OfferFuncColumnChoices(self, (byte)4);
     }
     internal static unsafe void FocusFunctionButton3LongFunc(ja* self, object sender, EventArgs e) {
@@ -368,9 +368,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn3Long_Func);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn3Long_Func);
         OfferFuncColumnChoices(self, (byte)5);
     }
     internal static unsafe void FocusFunctionButton1ShortPtt(ja* self, object sender, EventArgs e) {
@@ -380,9 +380,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn1Short_Ptt);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn1Short_Ptt);
         OfferPttColumnChoices(self, (byte)0);
     }
     internal static unsafe void FocusFunctionButton1LongPtt(ja* self, object sender, EventArgs e) {
@@ -392,9 +392,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn1Long_Ptt);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn1Long_Ptt);
         OfferPttColumnChoices(self, (byte)1);
     }
     internal static unsafe void FocusFunctionButton2ShortPtt(ja* self, object sender, EventArgs e) {
@@ -404,9 +404,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn2Short_Ptt);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn2Short_Ptt);
         OfferPttColumnChoices(self, (byte)2);
     }
     internal static unsafe void FocusFunctionButton2LongPtt(ja* self, object sender, EventArgs e) {
@@ -416,9 +416,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn2Long_Ptt);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn2Long_Ptt);
         OfferPttColumnChoices(self, (byte)3);
     }
     internal static unsafe void FocusFunctionButton3ShortPtt(ja* self, object sender, EventArgs e) {
@@ -428,9 +428,9 @@ internal partial class Module1 {
         ja* formPtr = (ja*)((nint)self + 264);
         FormSystemSet textForm;
         FormSystemSet labelForm = cue((jh*)formPtr);
-        SetEditedCellLabel((kv*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
+        SetEditedCellLabel((SystemSetCellLabelRoot*)((nint)self + 268), labelForm.LblFuncBtn3Short_Ptt);
         textForm = cue((jh*)formPtr);
-        SetEditedCellTextBox((kw*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
+        SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((nint)self + 272), textForm.TxtFuncBtn3Short_Ptt);
         OfferPttColumnChoices(self, (byte)4);
     }
     internal static unsafe void FocusFunctionButton3LongPtt(ja* self, object sender, EventArgs e) {

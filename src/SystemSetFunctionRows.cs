@@ -20,7 +20,7 @@ internal enum FunctionRowColumn
 
 internal unsafe partial struct ja
 {
-    internal sealed partial class GetOrCreateDialogEvents
+    internal sealed partial class DelegateProxy
     {
         // Cell whose choices CbFuncCommon offers (set by Module1.OfferFunctionRowChoices).
         internal FunctionRowColumn EditedFunctionColumn;
@@ -203,7 +203,7 @@ internal partial class Module1
     internal static unsafe void OfferFunctionRowChoices(ja* self, FunctionRowColumn column, byte row)
     {
         FormSystemSet form = cue((jh*)((nint)self + 264));
-        ja.GetOrCreateDialogEvents handler = EventsOf(self);
+        ja.DelegateProxy handler = EventsOf(self);
         handler.EditedFunctionColumn = column;
         handler.EditedFunctionRow = row;
         byte current = ReadFunctionRowValue(FunctionRowsBlock(self), column, row);
@@ -228,7 +228,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WireFunctionRows(ja* self)
     {
-        ja.GetOrCreateDialogEvents handler = EventsOf(self);
+        ja.DelegateProxy handler = EventsOf(self);
         if (handler.FunctionRowsWired)
         {
             return;

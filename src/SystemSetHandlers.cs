@@ -3,11 +3,11 @@ using System;
 internal unsafe partial struct ja
 {
     /// <summary>
-    /// Per-dialog managed object, kept in the handle at +362 (holder +358, see Module1.a(jd*, ja*)).
+    /// Per-dialog managed object, kept in the handle at +362 (holder +358, see GetOrCreateDialogEvents).
     /// Its methods are the event handlers the form's controls subscribe; each forwards to the
     /// Module1 handler of this dialog.
     /// </summary>
-    internal sealed partial class GetOrCreateDialogEvents
+    internal sealed partial class DelegateProxy
     {
         private SystemSetWindow window;
         private Module1 instanceStyle;

@@ -47,14 +47,14 @@ internal partial class Module1
     // Label of the function-button cell being edited, slot +268.
     internal unsafe Label m_label
     {
-        get { return GetEditedCellLabel((kv*)((byte*)SystemSetDialog + 268)); }
-        set { SetEditedCellLabel((kv*)((byte*)SystemSetDialog + 268), value); }
+        get { return GetEditedCellLabel((SystemSetCellLabelRoot*)((byte*)SystemSetDialog + 268)); }
+        set { SetEditedCellLabel((SystemSetCellLabelRoot*)((byte*)SystemSetDialog + 268), value); }
     }
 
     // Text box of that cell, slot +272.
     internal unsafe TextBox m_textBox
     {
-        get { return GetEditedCellTextBox((kw*)((byte*)SystemSetDialog + 272)); }
-        set { SetEditedCellTextBox((kw*)((byte*)SystemSetDialog + 272), value); }
+        get { return GetEditedCellTextBox((SystemSetCellTextBoxRoot*)((byte*)SystemSetDialog + 272)); }
+        set { SetEditedCellTextBox((SystemSetCellTextBoxRoot*)((byte*)SystemSetDialog + 272), value); }
     }
 }

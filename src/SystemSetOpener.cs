@@ -8,13 +8,13 @@ internal partial class Module1
     {
         ja* d = AllocNativeObject<ja>();
         AllocSystemSetFormHandle((jh*)((byte*)d + 264));
-        AllocEditedCellLabelHandle((kv*)((byte*)d + 268));
-        AllocEditedCellTextBoxHandle((kw*)((byte*)d + 272));
+        AllocEditedCellLabelHandle((SystemSetCellLabelRoot*)((byte*)d + 268));
+        AllocEditedCellTextBoxHandle((SystemSetCellTextBoxRoot*)((byte*)d + 272));
         AllocRememberedFocusHandle((jc*)((byte*)d + 276));
-        AllocDialogEventsHandle((je*)((byte*)d + 362));
+        AllocDialogEventsHandle((SystemSetProxyRoot*)((byte*)d + 362));
         FormSystemSet form = new FormSystemSet();
         SetSystemSetForm((jh*)((byte*)d + 264), form);
-        ja.GetOrCreateDialogEvents ev = a((jd*)((byte*)d + 358), d);
+        ja.DelegateProxy ev = GetOrCreateDialogEvents((SystemSetProxyFactory*)((byte*)d + 358), d);
         // The dialog's settings block: zeroed, then the code's own init.
         ev.Settings = InitUiProperty(AllocNativeObject<clsUIProperty_Def_Upd_Mode>());
         RegisterWindow(d, form, null, null, null, exchange => SystemSet_DoDataExchange(ev.Dialog, exchange));
@@ -39,10 +39,10 @@ internal partial class Module1
             DestroyUiProperty(ev.Settings);
             FreeNativeObject(ev.Settings);
             FreeSystemSetFormHandle((jh*)((byte*)d + 264));
-            FreeEditedCellLabelHandle((kv*)((byte*)d + 268));
-            FreeEditedCellTextBoxHandle((kw*)((byte*)d + 272));
+            FreeEditedCellLabelHandle((SystemSetCellLabelRoot*)((byte*)d + 268));
+            FreeEditedCellTextBoxHandle((SystemSetCellTextBoxRoot*)((byte*)d + 272));
             FreeRememberedFocusHandle((jc*)((byte*)d + 276));
-            FreeDialogEventsHandle((je*)((byte*)d + 362));
+            FreeDialogEventsHandle((SystemSetProxyRoot*)((byte*)d + 362));
             FreeNativeObject(d);
         }
     }
@@ -53,7 +53,7 @@ internal partial class Module1
     /// Focus handlers run on their control's Enter; a cell's text box focuses on Click and edits on
     /// DoubleClick. CbFuncCommon.SelectedIndexChanged is left to ShowFunctionRowChoiceBox/h0.
     /// </summary>
-    private static void WireSystemSetEvents(FormSystemSet form, ja.GetOrCreateDialogEvents ev)
+    private static void WireSystemSetEvents(FormSystemSet form, ja.DelegateProxy ev)
     {
         SystemSetWindow window = ev.Window;
         Module1 style = ev.InstanceStyle;

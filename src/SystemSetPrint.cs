@@ -7,7 +7,7 @@ using WD_ZS10_FORM;
 
 internal unsafe partial struct ja
 {
-    internal sealed partial class GetOrCreateDialogEvents
+    internal sealed partial class DelegateProxy
     {
         // Print preview handle of this dialog (al creates it, the opener frees it).
         internal PreviewDialogHandle* Preview;
