@@ -1,4 +1,4 @@
-/* Stands in for the two user32.dll calls of nativeMethods.cs (GetSystemMenu, EnableMenuItem),
+/* Stands in for the two user32.dll calls of NativeMethods.cs (GetSystemMenu, EnableMenuItem),
  * which Mono has no library for. WinForms under Mono has no window system menu to grey, so the
  * menu handle is a dummy and EnableMenuItem changes nothing. Mono reaches this library through
  * the dllmap in WD_ZS10.exe.config. */
