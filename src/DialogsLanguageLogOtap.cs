@@ -656,7 +656,7 @@ internal partial class Module1
         // set to -15 and both the selected flag (+468) and the selectable flag (+472) are cleared.
         for (ushort num = 0; num < 12; ++num)
         {
-            byte* entry = (byte*)self + num * 29;
+            byte* entry = (byte*)self + num * OtapEntrySize;
             *(sbyte*)(entry + 447) = -15;
             *(int*)(entry + 468) = 0;
             *(int*)(entry + 472) = 0;
@@ -677,7 +677,7 @@ internal partial class Module1
         {
             for (ushort num = 0; num < 12; num++)
             {
-                byte* entry = (byte*)self + num * 29;
+                byte* entry = (byte*)self + num * OtapEntrySize;
                 // Only entries whose status byte is 0 and whose +472 flag is 1 are ticked or
                 // unticked, so rows in any other state keep their checkbox as it is.
                 if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
@@ -690,7 +690,7 @@ internal partial class Module1
         {
             for (ushort num = 0; num < 12; num++)
             {
-                byte* entry = (byte*)self + num * 29;
+                byte* entry = (byte*)self + num * OtapEntrySize;
                 if (0 == *(entry + 447) && 1 == *(int*)(entry + 472))
                 {
                     GetOtapSuotaForm(form).DgvTerminalList.Rows[num].Cells[4].Value = false;
