@@ -38,7 +38,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyPasswordFormsDialog(PasswordFormsDialog* dialog)
     {
-        DestroyDialogBase((DialogBase*)dialog);
+        DestroyDialog((DialogBase*)dialog);
     }
 
     internal static unsafe void PasswordDialogDataExchange(PasswordDialog* dialog, DataExchange* exchange)
@@ -288,7 +288,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyProductInfoFormsDialog(ProductInfoFormsDialog* dialog)
     {
-        DestroyDialogBase((DialogBase*)dialog);
+        DestroyDialog((DialogBase*)dialog);
     }
 
     internal static unsafe void ProductInfoDialogDataExchange(ProductInfoDialog* dialog, DataExchange* exchange)
@@ -929,7 +929,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAuxFormsDialog(AuxFormsDialog* dialog)
     {
-        DestroyDialogBase((DialogBase*)dialog);
+        DestroyDialog((DialogBase*)dialog);
     }
 
     internal static unsafe void AuxDialogDataExchange(AuxDialog* dialog, DataExchange* exchange)

@@ -90,11 +90,6 @@ internal partial class Module1
         *(int*)((byte*)window + 32) = 0;
     }
 
-    internal static unsafe void DestroyDialogBase(DialogBase* dialog)
-    {
-        DestroyDialog(dialog);
-    }
-
     /// <summary>CCommonDialog destructor: a common dialog has no entry in the handle table.</summary>
     internal static unsafe void DestroyCommDialogBase(CommDialogBase* dialog)
     {
